@@ -28,7 +28,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
         public enum DetailsAnwesenheitsübersichtWert
         {
             Buchungsfarbe,
-            Text
+            Text,
+            // Values other parts use that have no same-meaning value above.
+            Abteilungswechsel = 2,
+            Arbeitszeit = 3,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Anwesend = Buchungsfarbe,
+            PAGehtBzwBemerkung = Text,
         }
 
         public enum DetailsBuchungsübersichtWert
@@ -38,13 +44,50 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             Modell,
             Status,
             Tagessumme,
-            Detailtexte
+            Detailtexte,
+            // Values other parts use that have no same-meaning value above.
+            Abschluss = 6,
+            AnzeigenSkanv = 7,
+            AutomatischErzeugt = 8,
+            DifferenzGueltigkeitsAuswertung = 9,
+            GAZRegeln = 10,
+            Haltepunkte = 11,
+            NochmalMitVerkürzungenAnzeigen = 12,
+            unbekannt = 13,
+            // Names other parts use for a value above (aliases, the same stored value).
+            AZModell = Modell,
+            AnmerkungAktuellerMonat = Detailtexte,
+            Brutto = Tagessumme,
+            Buchungen = Buchung,
+            Buchungsstatus = Status,
+            DetailTexte = Detailtexte,
+            DifferenzTotal = Tagessumme,
+            EAZ = Modell,
+            Feiertag = Feiertage,
+            Kommen_Gehen = Buchung,
+            Kommen_Gehen_Status = Status,
+            NettoIV = Tagessumme,
+            NettoOV = Tagessumme,
+            Ordnungsfehler = Status,
+            Sollzeit = Modell,
+            TagesSumme = Tagessumme,
+            UrlaubstageTotal = Tagessumme,
         }
 
         public enum DetailsPlanungsübersichtWert
         {
             Saldo,
-            Buchung
+            Buchung,
+            // Values other parts use that have no same-meaning value above.
+            LiefereArbeitsschritt = 2,
+            LiefereAuftrag = 3,
+            ToolTipEinblenden = 4,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Anwesenheit = Buchung,
+            Arbeitszeit = Saldo,
+            MitTageszielIstSaldo = Saldo,
+            MitZeiteintraegen = Buchung,
+            TeiersaldoEinblenden = Saldo,
         }
 
         // Für Menüeinträge in Plugins: "Meinmenu", Vollzugriff
@@ -56,7 +99,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             /// rather than test for a non-zero value.
             /// </summary>
             KeinZugriff     = 0,
-            Vollzugriff     = 100
+            Vollzugriff     = 100,
+            // Names other parts use for a value above (aliases, the same stored value).
+            ErlaubtPrivil = Vollzugriff,
+            Mittel = Vollzugriff,
         }
 
         /// <summary>
@@ -82,7 +128,36 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             /// </summary>
             BewilligenGemässListeAusserEigene   =   70,
             BewilligenGemässListe               =   80,
-            Vollzugriff                         =   100
+            Vollzugriff                         =   100,
+            // Values other parts use that have no same-meaning value above.
+            AblehnungenBewilligungenNurFürVorgesetzte = 101,
+            BerechtigteMitarbeiterVonAuswaehlbarenOrgEinheitenAntraegeBewilligen = 102,
+            BewilligenGemäßListe = 103,
+            JaAberNurBestätigteAntärgeEigenerUntergebener = 104,
+            LesenAendernBewilligung = 105,
+            // Names other parts use for a value above (aliases, the same stored value).
+            AblehnenUndBewilligenAdminToolRechteSetzen = Vollzugriff,
+            AblehnenUndBewilligenVorgesetztenRichtig = BewilligenGemässListe,
+            Admin = Vollzugriff,
+            AlleAntraegeBewilligen = Vollzugriff,
+            AlleMitarbeiter = Vollzugriff,
+            Ansehen = AntragStellen,
+            Anzeigen_Dialog_Anträge_Bewilligen = Vollzugriff,
+            Anzeigen_EigeneOE_Editieren = BewilligenGemässListe,
+            Anzeigen_EigeneOE_Genehmigen = BewilligenGemässListeAusserEigene,
+            Bewilligen = Vollzugriff,
+            BewilligenGemäßListeAusserEigene = BewilligenGemässListe,
+            Eigene = BewilligenGemässListe,
+            InstellvertretungAntraegeBewilligen = BewilligenGemässListe,
+            Ja = Vollzugriff,
+            JaAberNurAnträgeEigenerUntergebener = BewilligenGemässListe,
+            KeinRecht = KeinZugriff,
+            LesenAendernZeitenAendern = AntragStellen,
+            Nein = KeinZugriff,
+            NichtBearbeiten = KeinZugriff,
+            Stellvertretungsregel = BewilligenGemässListe,
+            StellvertretungsregelEigene = BewilligenGemässListe,
+            Vollzugriff_gemäss_Urlaubsanspruch = BewilligenGemässListe,
         }
 
         /// <summary>
@@ -97,7 +172,25 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             KeinZugriff,
             AntragStellen = 50,
             AntragStellenGemässListe = 80,
-            AntragStellenFürAlle=100
+            AntragStellenFürAlle=100,
+            // Values other parts use that have no same-meaning value above.
+            AntragStellenGemäßListe = 101,
+            BerechtigteMitarbeiterVonAuswaehlbarenOrgEinheitenAntraegeStellen = 102,
+            Lesen = 103,
+            // Names other parts use for a value above (aliases, the same stored value).
+            AlleAntraegeStellen = AntragStellenFürAlle,
+            AntragStellenAlle = AntragStellenFürAlle,
+            AntragStellenNurEigene = AntragStellenGemässListe,
+            Anzeigen_AllePersonenDerEigenenOE_Rechner_SKANV = AntragStellenGemässListe,
+            Erlaubt = AntragStellenFürAlle,
+            Fremde = AntragStellenGemässListe,
+            IstManager = AntragStellenFürAlle,
+            KeinRecht = KeinZugriff,
+            Keine = KeinZugriff,
+            LesenAendernUndNeu = AntragStellen,
+            NichtBerechtigt = KeinZugriff,
+            NurEigeneAntraegeStellen = AntragStellenGemässListe,
+            UeberAlleOrgEinheiten = AntragStellenGemässListe,
         }
 
         /// <summary>
@@ -110,14 +203,35 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             /// </summary>
             KeinZugriff,
             NurLesenGemässListe = 30,
-            NurLesen = 50
+            NurLesen = 50,
+            // Values other parts use that have no same-meaning value above.
+            JaZugeordneteOrgEinheitMitUnterOE = 51,
+            LesenGemäßListeInkEigene = 52,
+            // Names other parts use for a value above (aliases, the same stored value).
+            AlleNonNDerEigenenOE = NurLesenGemässListe,
+            Eigene = NurLesenGemässListe,
+            JaZugeordneteOrgEinheit = NurLesenGemässListe,
+            KeinRecht = KeinZugriff,
+            Lesen = NurLesen,
+            Lesen_gemäss_TZ_Rechten = NurLesenGemässListe,
+            Nein = KeinZugriff,
+            UeberAlleOrgEinheiten = NurLesenGemässListe,
         }
 
         public enum RechtAufAuftragszeiten
         {
             KeinZugriff = 0,
             NurLesen = 20,
-            Vollzugriff = 100
+            Vollzugriff = 100,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Administrieren = Vollzugriff,
+            Bearbeiten = Vollzugriff,
+            DurchgehendEroXBereich = Vollzugriff,
+            Kein = KeinZugriff,
+            KeinRecht = KeinZugriff,
+            Kein_Zugriff = KeinZugriff,
+            Lesezugriff__gemäss_Liste = NurLesen,
+            Nein = KeinZugriff,
         }
 
         // Recht auf Personal im Allgemeinen
@@ -134,7 +248,23 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             /// Membergruppen und Orgeinheiten scheinen in diesem Sinn keine Bedeutung zu haben.
             /// </summary>
             MitarbeiterAufListe = 50,
-            Vollzugriff         = 100
+            Vollzugriff         = 100,
+            // Values other parts use that have no same-meaning value above.
+            PersonalProfil = 101,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Bearbeiten = Vollzugriff,
+            DurchgehendEroXBereich = Vollzugriff,
+            EditierenVonPersonenIhrerOE_MoeglichEntfernenStempelStandort = MitarbeiterAufListe,
+            Kein = KeinZugriff,
+            KeinPersonal = KeinZugriff,
+            KeinRecht = KeinZugriff,
+            Kein_Zugriff = KeinZugriff,
+            Personaloffline = Vollzugriff,
+            VollzugriffGemäßListe = MitarbeiterAufListe,
+            alleMitarbeiter = Vollzugriff,
+            keineZugriff = KeinZugriff,
+            nurEigeneOgrEinheiten = MitarbeiterAufListe,
+            ÜberAlleOrgEinheiten = MitarbeiterAufListe,
         }
 
         /// <summary>
@@ -156,7 +286,22 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             /// <summary>
             /// Der Benutzer kann alle Orgeinheiten (von allen Mitarbeitern) sehen.
             /// </summary>
-            NurLesen          = 50
+            NurLesen          = 50,
+            // Values other parts use that have no same-meaning value above.
+            LesenGemäßListeInkEigene = 51,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Abteilung = NurLesenGemässListe,
+            AlleMitarbeiter = NurLesen,
+            AlleNonNDerEigenenOE = NurLesenGemässListe,
+            Eigene = NurLesenGemässListe,
+            KeinRecht = KeinZugriff,
+            Keine = KeinZugriff,
+            Lesen = NurLesen,
+            Lesen_gemäss_TZ_Rechten = NurLesenGemässListe,
+            Nein = KeinZugriff,
+            SachbearbeiterWebMitarbeiter = NurLesen,
+            SachbearbeiterWebMitarbeiterMitEigenenDaten = NurLesenGemässListe,
+            UeberAlleOrgEinheiten = NurLesenGemässListe,
         }
 
         /// <summary>
@@ -181,7 +326,35 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             /// </summary>
             NurLesen = 21,
             Provisorisch    = 30,
-            Vollzugriff     = 100
+            Vollzugriff     = 100,
+            // Values other parts use that have no same-meaning value above.
+            Automatisch = 101,
+            BuchenNachGebuchterZeit = 102,
+            EigeneBearbeiten = 103,
+            EigeneLesen = 104,
+            LesendAberNachVisierungNichtMehrBearbeitbar = 105,
+            NurLesenDelegierung = 106,
+            Schreibend = 107,
+            VisierungNachSollzeiten = 108,
+            VisierungV = 109,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Anzeigen_SKANV_BearbeitenEigeneDieDerAnwesenheitEntsprechen = Vollzugriff,
+            BuchenNachEigenerUhr = Vollzugriff,
+            BuchungBeantragen = Vollzugriff,
+            EigeneBuchungen = Vollzugriff,
+            EigeneBuchungenEigenesTermOrAbtl = Vollzugriff,
+            EigeneMitViewingartichelRecht = NurLesen,
+            ErlaubtVollzugriff = Vollzugriff,
+            KeinZugriffAufWeb = Ausblenden,
+            KeinZugriff_TZ = Ausblenden,
+            Keine = Ausblenden,
+            KeineBuchungen = Ausblenden,
+            Lesezugriff_TZ = NurLesen,
+            Nichts = Ausblenden,
+            NichtsSehen = Ausblenden,
+            NurLesend = NurLesen,
+            SchreibendeDelegierung = Vollzugriff,
+            SelbstdiagnoseApp = Vollzugriff,
         }
 
         public enum RechtEigeneRapportierenImWeb
@@ -197,7 +370,28 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             /// </summary>
             VisierenGemässListeAusserEigene= 70,
             VisierenGemässListe= 80,
-            Vollzugriff = 100
+            Vollzugriff = 100,
+            // Values other parts use that have no same-meaning value above.
+            Ja = 101,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Anzeigen_SKANV_Dialog_Kriterien = NurLesen,
+            EigeneMonatssaldenRapportieren = VisierenGemässListe,
+            ErlaubtVollzugriff = Vollzugriff,
+            Kein = KeinZugriff,
+            Lesen = NurLesen,
+            Lesen80 = VisierenGemässListe,
+            LesenZugriff = NurLesen,
+            Nein = KeinZugriff,
+            NichtsFuerKunden0 = KeinZugriff,
+            NurLesen20 = NurLesen,
+            NurLesen70 = VisierenGemässListeAusserEigene,
+            Provisorisch = ProvisorischRapportieren,
+            Provisorisch30 = ProvisorischRapportieren,
+            Provisorisch_gemäss_OE_Rechten = ProvisorischRapportieren,
+            SaldenundWochenrapportieren = Vollzugriff,
+            Verwenden_SKANV_Dialog_Kriterien = Vollzugriff,
+            Vollzugriff100 = Vollzugriff,
+            Vollzugriff_gemäss_OE_Rechten = VisierenGemässListe,
         }
 
         /// <summary>
@@ -212,7 +406,65 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             ProvisorischGemässListe = 50,
             Provisorisch = 60,
             VollzugriffGemässListe=80,
-            Vollzugriff     = 100
+            Vollzugriff     = 100,
+            // Values other parts use that have no same-meaning value above.
+            AlleMitarbeiterMitVerwalten = 101,
+            AlleVerschwiegen = 102,
+            Automatisch = 103,
+            AutomatischVisiert = 104,
+            Bearbeiten = 105,
+            BuchenMitFolgestufeOhneKontrolle = 106,
+            BuchenMitFolgestufeZurKontrolle = 107,
+            DelegierteMitarbeiter = 108,
+            DelegierteMitarbeiterMitVerwalten = 109,
+            Feld_1_Und_2_Bearbeiten = 110,
+            Feld_1_Und_2_Und_Feld_SZBenutzer_1_Bearbeiten = 111,
+            Feld_2_Bearbeiten = 112,
+            Feld_SZBenutzer_1_BearbeitenOderAnzeigen = 113,
+            Feld_SZBenutzer_2_BearbeitenOderAnzeigen = 114,
+            FremdeBenutzer = 115,
+            FremdeVerschwiegen = 116,
+            Korrigieren = 117,
+            Lesen = 118,
+            LesenUndAendern = 119,
+            RechteGemässOrgEinheitenUndNeu = 120,
+            Suchen = 121,
+            UeberAlleOrgEinheiten = 122,
+            VisierungNichtDurchgeführt = 123,
+            VisierungSollzeitenDurchgeführt = 124,
+            VisierungVDurchgeführt = 125,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Alle = Vollzugriff,
+            AlleMitarbeiter = Vollzugriff,
+            AnzeigenEigeneOE_UndAendernFremdeNurFuerPersonenEigenerOEAufTaeglicheStunden = VollzugriffGemässListe,
+            AnzeigenEigeneOE_UndEditierenFremdeNurFuerPersonenEigenerOEs = VollzugriffGemässListe,
+            AnzeigenEigeneOE_UndEditieren_FremdeNurFuerPersonenEigenerOEs = VollzugriffGemässListe,
+            BuchenFremdeBuchungenZurBearbeitung = VollzugriffGemässListe,
+            BuchenUndVisierenZurBearbeitung = Vollzugriff,
+            BuchungBeantragen = Vollzugriff,
+            BuchungenAnzeigen = NurLesen,
+            EigeneTärifsTerminalUndAbtl = VollzugriffGemässListe,
+            Feld_1_Bearbeiten = Vollzugriff,
+            FremdeNurLeseRecht = NurLesenGemässListe,
+            KeinRecht = KeinZugriff,
+            Keine = KeinZugriff,
+            KeineBerechtigung = KeinZugriff,
+            KeineMASuchen = KeinZugriff,
+            KorrigierenEigeneOrgEinheiten = VollzugriffGemässListe,
+            LesenAendernUndNeu = NurLesen,
+            LesenAlle = NurLesen,
+            LesenGemäßListe = NurLesenGemässListe,
+            Lesend = NurLesen,
+            Nein = KeinZugriff,
+            Nichts = KeinZugriff,
+            NurEigene = VollzugriffGemässListe,
+            NurEigeneOrgEinheit = VollzugriffGemässListe,
+            NurInformationen = NurLesen,
+            ProvisorischGemäßListe = ProvisorischGemässListe,
+            Rapportieren = Vollzugriff,
+            RechteGemässOrgEinheiten = VollzugriffGemässListe,
+            SicherheitsNiveau = VollzugriffGemässListe,
+            VollzugriffGemäßListe = VollzugriffGemässListe,
         }
 
         public enum RechtFremdeRapportierenImWeb
@@ -223,7 +475,41 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             ProvisorischGemässListe = 50,
             Provisorisch    = 60,
             VollzugriffGemässListe = 90,
-            Vollzugriff     = 100
+            Vollzugriff     = 100,
+            // Values other parts use that have no same-meaning value above.
+            AuftragszeitenAlleFelder = 101,
+            AuftragszeitenMitDetailsUndKommentare = 102,
+            AuftragszeitenTätigkeiten = 103,
+            AuftragszeitenTätigkeitenUndKommentare = 104,
+            Bearbeiten = 105,
+            Ja = 106,
+            Rapportieren = 107,
+            RapportierenOhneBearbeitenalterEinträge = 108,
+            Suchen = 109,
+            // Names other parts use for a value above (aliases, the same stored value).
+            AnzeigenEigeneOE_UndAendernFremdeNurFuerPersonenEigenerOEAufTaeglicheStunden = VollzugriffGemässListe,
+            AnzeigenEigeneOE_UndEditierenFremdeNurFuerPersonenEigenerOEs = VollzugriffGemässListe,
+            AnzeigenEigeneOE_UndEditieren_FremdeNurFuerPersonenEigenerOEs = VollzugriffGemässListe,
+            AuftragszeitenMitDetails = Vollzugriff,
+            AuftragszeitenUeberAlleOrgEinheiten = VollzugriffGemässListe,
+            ErlaubtVollzugriff = Vollzugriff,
+            Kein = KeinZugriff,
+            KeinRecht = KeinZugriff,
+            Korrigieren = Vollzugriff,
+            KorrigierenEigeneOrgEinheiten = VollzugriffGemässListe,
+            Lesen = NurLesen,
+            LesenAlle = NurLesen,
+            LesenGemäßListe = NurLesenGemässListe,
+            MitAnmerkungen30 = NurLesen,
+            Nein = KeinZugriff,
+            OhneAnmerkungen20 = NurLesenGemässListe,
+            ProvisorischGemäßListe = ProvisorischGemässListe,
+            RapportierenundVisieren = Vollzugriff,
+            RapportiertAbgeschlossen90 = VollzugriffGemässListe,
+            RapportiertMitAnmerkungen60 = Provisorisch,
+            RapportiertOhneAnmerkungen50 = ProvisorischGemässListe,
+            Vollzugriff100 = Vollzugriff,
+            VollzugriffGemäßListe = VollzugriffGemässListe,
         }
 
         /// <summary>
@@ -238,7 +524,29 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             KeinZugriff = 0,
             NurLesen = 20,
             VollzugriffGemässListe= 90,
-            Vollzugriff     = 100
+            Vollzugriff     = 100,
+            // Values other parts use that have no same-meaning value above.
+            Admin = 101,
+            Alle = 102,
+            AlleMitarbeiterAllerOrgEinheiten = 103,
+            AlleMitarbeiterDerZugewiesenenOrgEinheitenUndUnterEinheiten = 104,
+            Hr = 105,
+            LesenAlleZeiteinträgeIm_TZ = 106,
+            LesenGemäßListeInkEigene = 107,
+            WennElementInDerOe = 108,
+            // Names other parts use for a value above (aliases, the same stored value).
+            AendernAnwesenheit = Vollzugriff,
+            EigenePE_AnzeigenRechnungsrapport = NurLesen,
+            KeinRecht = KeinZugriff,
+            Keine = KeinZugriff,
+            KorrekturDesGarantOderETMOEwennVorhanden = VollzugriffGemässListe,
+            Lesen = NurLesen,
+            LesenNurEigeneZeiteinträge = NurLesen,
+            Nein = KeinZugriff,
+            Selbst = Vollzugriff,
+            WennEigenerBenutzer = VollzugriffGemässListe,
+            niergends = KeinZugriff,
+            ÜberAlleKategorien = Vollzugriff,
         }
 
         public enum RechtJahresübersichtImWeb
@@ -246,7 +554,21 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             KeinZugriff = 0,
             NurLesen = 20,
             VollzugriffGemässListe=90,
-            Vollzugriff = 100
+            Vollzugriff = 100,
+            // Values other parts use that have no same-meaning value above.
+            LesenGemäßListeInkEigene = 101,
+            LesenGemäß_TZ_Rechten = 102,
+            MITARBEITERFILTER = 103,
+            UeberPersoenlich = 104,
+            // Names other parts use for a value above (aliases, the same stored value).
+            EigenePE_AnzeigenGesamtverzeichnis = NurLesen,
+            KeinRecht = KeinZugriff,
+            Lesen = NurLesen,
+            LesenNurEigene = NurLesen,
+            NEIN = KeinZugriff,
+            NURSICH = Vollzugriff,
+            STELLVERTRETUNGEN = VollzugriffGemässListe,
+            UeberAlleOrgEinheiten = VollzugriffGemässListe,
         }
 
         /// <summary>
@@ -298,7 +620,22 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             /// <summary>
             /// In Anlehnung an Einsatzplanung: Der Benutzer kann alle Orgeinheiten von den Mitarbeitern sehen.
             /// </summary>
-            NurLesen             = 50
+            NurLesen             = 50,
+            // Values other parts use that have no same-meaning value above.
+            LesenGemäßListeInkEigene = 51,
+            NurAngemeldeteOrgEinheiten = 52,
+            // Names other parts use for a value above (aliases, the same stored value).
+            AlleN_Eigen_Fremde_OE = NurLesenGemässListe,
+            Alles = NurLesen,
+            Eigene = NurLesenGemässListe,
+            EigeneOEUndTiefereNiveaus = NurLesenGemässListe,
+            EigeneStellvertretungen = NurLesenGemässListe,
+            KeinRecht = KeinZugriff,
+            Lesen = NurLesen,
+            Lesen_gemäss_TZ_Rechten = NurLesenGemässListe,
+            Nein = KeinZugriff,
+            NichtErlaubt = KeinZugriff,
+            UeberAlleOrgEinheiten = NurLesenGemässListe,
         }
 
         /// <summary>
@@ -319,7 +656,20 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             Ausblenden = 0,
             KeinZugriff = 20,
             NurLesen = 21,
-            Vollzugriff = 100
+            Vollzugriff = 100,
+            // Values other parts use that have no same-meaning value above.
+            Erlaubt = 101,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Anzeigen = NurLesen,
+            Anzeigen_SKANV_DialogStempeln = NurLesen,
+            Anzeigen_SKANV_Resatdefaulttext = NurLesen,
+            ErlaubtVollzugriff = Vollzugriff,
+            GanzerZugriff = Vollzugriff,
+            KeinZugriff_TZ = Ausblenden,
+            Lesezugriff_TZ = NurLesen,
+            Nein = Ausblenden,
+            Restricted = Vollzugriff,
+            Verboten = Ausblenden,
         }
 
         public enum RechtWebZeiteinträge
@@ -330,7 +680,27 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             Ausblenden = 0,
             NurLesen = 20,
             VollzugriffGemässListe= 90,
-            Vollzugriff = 100
+            Vollzugriff = 100,
+            // Values other parts use that have no same-meaning value above.
+            AlleMasAbTeamleiter = 101,
+            LesenAlleZeiteinträgeIm_TZ = 102,
+            LesenGemäßListeInkEigene = 103,
+            LesenProjektleiterMitarbeiterBeschränkt = 104,
+            LesenProjektleiterMitarbeiterUnbeschränkt = 105,
+            LesenUndAendernTageskommentare = 106,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Admin = Vollzugriff,
+            Aendern = Vollzugriff,
+            Fremde_EinträgeAnzeigenErfassenUndBearbeiten_FremdeOE = VollzugriffGemässListe,
+            Kein = Ausblenden,
+            KeinRecht = Ausblenden,
+            KeinZugriff = Ausblenden,
+            Keines = Ausblenden,
+            Lesen = NurLesen,
+            LesenNurEigeneZeiteinträge = NurLesen,
+            LesenUndAendernBuchungen = NurLesen,
+            NurEigeneMASeinesGeräts = VollzugriffGemässListe,
+            NurNaheMaSeinesGeräts = Vollzugriff,
         }
 
         // Recht auf Zeitkontrolle im Allgemeinen
@@ -353,7 +723,27 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             /// Über die Objektauswahl können nur die einer Gruppe zugeordneten Mitarbeiter erfasst werden.
             /// </summary>
             VollZugriffAufListe = 50,
-            Vollzugriff         = 100
+            Vollzugriff         = 100,
+            // Values other parts use that have no same-meaning value above.
+            Administrieren = 101,
+            NurLesenArbeitszeitmodelle = 102,
+            Unterschreiben = 103,
+            ZeitenUndArbeitszeitmodelleBearbeiten = 104,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Admin = Vollzugriff,
+            AdminToolRapport_Gesamtverzeichnis_allerPersonenDerOE = VollZugriffAufListe,
+            AdminToolRapport_SummierteVerzeichnis_DerGrundauswertungen = Vollzugriff,
+            Anzeigen = NurLesen,
+            Bearbeiten = Vollzugriff,
+            BearbeitenEigeneOrgEinheiten = VollZugriffAufListe,
+            KeinRecht = KeinZugriff,
+            Keiner = KeinZugriff,
+            Kiosk = Vollzugriff,
+            Nein = KeinZugriff,
+            NurLesenEigeneOrgEinheiten = NurLesenAufListe,
+            NurZeitenBearbeiten = Vollzugriff,
+            Vollkontrolle = Vollzugriff,
+            Vorgesetzter = VollZugriffAufListe,
         }
 
         /// <summary>
@@ -371,7 +761,16 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             /// <summary>
             /// Kann den Plan sehen, ändern und freigeben
             /// </summary>
-            Vollzugriff         = 100
+            Vollzugriff         = 100,
+            // Values other parts use that have no same-meaning value above.
+            DurchgehendEroXBereichLesen = 101,
+            // Names other parts use for a value above (aliases, the same stored value).
+            AdminTool_EditierenVonPersonenIhrerOE_MoeglichEntfernenStempelStandort = PlanenGemässListe,
+            DienstplanAdministrieren = Vollzugriff,
+            KeinRecht = KeinZugriff,
+            MitarbeiterplanungEinsehen = Planen,
+            NurLesen = Planen,
+            NurVoll = Vollzugriff,
         }
 
         #region Private Felder

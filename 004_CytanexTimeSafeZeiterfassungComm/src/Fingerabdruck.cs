@@ -11,7 +11,15 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
         /// <summary>
         /// Die unterschiedlichen Fingerprint-Datenformate.
         /// </summary>
-        public enum FingerpintVersion { Unbekannt, V2006Raw, V2007, }
+        public enum FingerpintVersion { Unbekannt, V2006Raw, V2007,
+            // Values other parts use that have no same-meaning value above.
+            SPB21H2 = 3,
+            TSZ_Alternativ = 4,
+            V2004 = 5,
+            // Names other parts use for a value above (aliases, the same stored value).
+            TSZ_V1 = V2006Raw,
+            V2006 = V2006Raw,
+        }
 
         private byte[] mFingerabdruck;
 

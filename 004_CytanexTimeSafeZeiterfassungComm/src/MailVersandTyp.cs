@@ -7,6 +7,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
   {
     MailVersandTEST,
     MailVersandTagessumme,
-    MailVersandPlanung
+    MailVersandPlanung,
+    // Names other parts use for a value above (aliases, the same stored value).
+    Planung = MailVersandPlanung,
+    TEST = MailVersandTEST,
+    Tagessummen = MailVersandTagessumme,
+    Test = MailVersandTEST,
   }
 }

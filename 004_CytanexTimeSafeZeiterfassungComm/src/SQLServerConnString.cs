@@ -12,7 +12,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
         public enum BackendTyp
         {
             SQL_Server,
-            SQL_Azure
+            SQL_Azure,
+            // Values other parts use that have no same-meaning value above.
+            SQLite = 2,
+            // Names other parts use for a value above (aliases, the same stored value).
+            AzureSQL = SQL_Azure,
         }
 
         private struct ParameterKeys
@@ -36,7 +40,9 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
         {
             Keine,
             Verschlüsselt,
-            VerschlüsseltZertifikatPrüfen
+            VerschlüsseltZertifikatPrüfen,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Unverschlüsselt = Keine,
         }
 
         private BackendTyp? mBackendTyp = null;

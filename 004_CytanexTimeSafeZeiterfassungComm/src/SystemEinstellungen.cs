@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Cytanex.Common;
 using System.ComponentModel;
-using Formatierung = Cytanex.TimeSafeZeiterfassung.Common.Konstante.Formatierung;
+using Formatierung = Cytanex.TimeSafeZeiterfassung.Common.Formatierung;
 using Exchange = Microsoft.Exchange.WebServices.Data;
 using System.Xml.Serialization;
 
@@ -1118,8 +1117,18 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
 				DatumAntrag,
 
 				///  Stellvertreter
-				Stellvertreter
-
+				Stellvertreter,
+				// Names other parts use for a value above (aliases, the same stored value).
+				AntragsArt = Antragsart,
+				Antragsdatum = DatumAntrag,
+				Begründung = EntscheidBegründung,
+				Beschreibung = AntragBeschreibung,
+				BewilligtAbgelehntDurch = EntscheidDurch,
+				Datum_Bis = DatumBis,
+				Datum_Von = DatumVon,
+				OrgEinheit_1 = AntragstellerPrimäreOrgeinheit,
+				OrgEinheit_2_n = AntragstellerAlleOrgeinheiten,
+				Stellvertretung = Stellvertreter,
 			}
 
 			/// <summary>
@@ -1137,7 +1146,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
 				ZeitraumBis,
 
 				///  Zusatzinformation am Ende der Mail
-				Ersteller
+				Ersteller,
+				// Names other parts use for a value above (aliases, the same stored value).
+				MitarbeiterName = Mitarbeiter,
+				PeriodeBis = ZeitraumBis,
+				PeriodeVom = ZeitraumVon,
 			}
 		}
 
@@ -1235,7 +1248,14 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
 				/// <summary>
 				/// z.B. {ZK7Saldo}
 				/// </summary>
-				ZK7Saldo
+				ZK7Saldo,
+				// Values other parts use that have no same-meaning value above.
+				ZK10Saldo = 11,
+				ZK8Saldo = 12,
+				ZK9Saldo = 13,
+				// Names other parts use for a value above (aliases, the same stored value).
+				Fehler = Fehlermarke,
+				UrlaubSaldo = UrlSaldo,
             }
         }
 
@@ -1247,12 +1267,28 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
 		/// <summary>
 		/// <para>Enthält die Arten möglicher Exchange-Zugriffe</para>
 		/// </summary>
-		public enum ExchangeZugriffArtWerte { ViaAPIZugriff, ViaLoginUndPasswort }
+		public enum ExchangeZugriffArtWerte { ViaAPIZugriff, ViaLoginUndPasswort,
+			// Values other parts use that have no same-meaning value above.
+			Impersonation = 2,
+			// Names other parts use for a value above (aliases, the same stored value).
+			APIZugriff = ViaAPIZugriff,
+			API_Permission = ViaAPIZugriff,
+			LoginPasswort = ViaLoginUndPasswort,
+			MitAnmeldedatenDesDienstes = ViaAPIZugriff,
+			MitAnmeldenameUndKennwort = ViaLoginUndPasswort,
+		}
 
 		/// <summary>
 		/// <para>Enthält die Arten des Mailversands</para>
 		/// </summary>
-		public enum MailversandÜberWerte { Exchange, SMTPServer }
+		public enum MailversandÜberWerte { Exchange, SMTPServer,
+			// Names other parts use for a value above (aliases, the same stored value).
+			MicrosoftExchangeOnline = Exchange,
+			MicrosoftGraph = Exchange,
+			OAuth = Exchange,
+			SMTP = SMTPServer,
+			STMP = SMTPServer,
+		}
 		
 		/// <summary>
 		/// <para>Gibt die Plugin Einstellung an</para>

@@ -72,6 +72,30 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
             BenutzerSaldenWerdenGeschreiben = 109,               
             MailVersendet                   = 110,
             AllgemeineInformation           = 111,
+            // Values other parts use that have no same-meaning value above.
+            MitarbeiterDatenUpdate = 112,
+            Notification = 113,
+            Sync_Firma = 114,
+            Sync_Start = 115,
+            System = 116,
+            // Names other parts use for a value above (aliases, the same stored value).
+            AbgleichGestartet = AbgleichStart,
+            AbgleichGestoppt = AbgleichStop,
+            BenutzerSaldenWerdenGeschrieben = BenutzerSaldenWerdenGeschreiben,
+            Config_Load = GeräteInitialisierung,
+            InformativeMeldung = AllgemeineInformation,
+            Initialisierung = GeräteInitialisierung,
+            MailVersandt = MailVersendet,
+            MitarbeiterUhrUpdate = GeräteUhrUpdate,
+            Programm_Start = AbgleichStart,
+            SaldoUpdate = BenutzerSaldenWerdenGeschreiben,
+            Sync_Core = GeräteVerbindung,
+            Sync_Dienstleistungen = GeräteUpdate,
+            Sync_Ende = AbgleichErfolgreichBeendet,
+            Sync_Error = AllgemeinerFehler,
+            Sync_User = MitarbeiterUpdate,
+            System_Info = AllgemeineInformation,
+            UhrUpdate = GeräteUhrUpdate,
         }
         #endregion
 

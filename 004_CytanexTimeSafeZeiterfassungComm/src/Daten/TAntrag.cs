@@ -137,7 +137,26 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
             /// The value 100 sits apart from the normal states and marks an open request that has
             /// been modified.
             /// </summary>
-            OffenModifiziert  = 100 // 100
+            OffenModifiziert  = 100, // 100
+            // Values other parts use that have no same-meaning value above.
+            Erfasst = 101,
+            Geloescht = 102,
+            Neu = 103,
+            Stellvertretung = 104,
+            Strittig = 105,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Beantragt = Offen,
+            Bearbeitung = OffenModifiziert,
+            BearbeitungAbgeschlossen = Bewilligt,
+            InBearbeitung = OffenModifiziert,
+            ManuelleÜberarbeitung = OffenModifiziert,
+            NichtEntschieden = Offen,
+            Pendent = Offen,
+            ZurBearbeitungFreigegeben = OffenModifiziert,
+            abgelehnt = Abgelehnt,
+            bewilligt = Bewilligt,
+            modifiziert = OffenModifiziert,
+            offen = Offen,
         }
         #endregion
 

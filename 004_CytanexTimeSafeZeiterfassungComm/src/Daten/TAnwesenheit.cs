@@ -1,6 +1,5 @@
 using System;
 
-using Cytanex.TimeSafeZeiterfassung.Common.Fehler;
 
 namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Common.Daten.Formatierung;
+using static Cytanex.TimeSafeZeiterfassung.Common.Formatierung;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 
 namespace Cytanex.TimeSafeZeiterfassung.Common.Daten

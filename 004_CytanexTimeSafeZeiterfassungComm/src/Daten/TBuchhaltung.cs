@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using Cytanex.TimeSafeZeiterfassung.Common.Fehler;
 
 namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
 {
@@ -32,6 +31,28 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
             SaldoZK,
             SaldoUrlaub,
             Trenner,
+            // Values other parts use that have no same-meaning value above.
+            Buchungsart = 8,
+            BuchungsartMitIst = 9,
+            BuchungsartMitSaldo = 10,
+            BuchungsartMitSaldoUndSummen = 11,
+            BuchungsartMitSollUndSummen = 12,
+            BuchungsartMitSummen = 13,
+            EinMitarbeiterSummenDatensatz = 14,
+            JahresSumme = 15,
+            MitarbeiterIstAktiv = 16,
+            MonatsSumme = 17,
+            ZK1 = 18,
+            ZK2 = 19,
+            // Names other parts use for a value above (aliases, the same stored value).
+            ArbeitsZeit = IstZeit,
+            BuchungsartMitSoll = BuchungsartSumme,
+            Ferienzeitsaldo = SaldoUrlaub,
+            Gleitzeitsaldo = SaldoGZ,
+            Istzeit = IstZeit,
+            Istzeitsaldo = Differenz,
+            Saldo = SaldoGZ,
+            ZK3 = SaldoZK,
         }
 
         /// <summary>

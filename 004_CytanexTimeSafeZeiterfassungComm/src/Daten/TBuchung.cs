@@ -28,7 +28,28 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
         {
             AutomatischVisiert = 0,
             VisierungAusstehend = 10,
-            Visiert = 20
+            Visiert = 20,
+            // Values other parts use that have no same-meaning value above.
+            Abgelehnt = 21,
+            Unbekannt = 22,
+            // Names other parts use for a value above (aliases, the same stored value).
+            Automatisch = AutomatischVisiert,
+            NichtVisiert = VisierungAusstehend,
+            None = AutomatischVisiert,
+            Provisorisch = VisierungAusstehend,
+            Quittiert = Visiert,
+            VisiertAbgelehnt10 = VisierungAusstehend,
+            VisiertAlles = Visiert,
+        }
+
+        /// <summary>
+        /// The names part 011 uses for approval states (cast to VisierungsStatusWert); an approval by a
+        /// deputy is an approval.
+        /// </summary>
+        public enum VisierungsStatusKonstanten
+        {
+            Visiert = VisierungsStatusWert.Visiert,
+            DelegiertVisiert = VisierungsStatusWert.Visiert,
         }
 
         public TBuchung()

@@ -1,11 +1,7 @@
 namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
 {
-  using Cytanex.Common;
-  using Cytanex.Common.Daten;
-  using Cytanex.TimeSafeZeiterfassung.Common.Daten.EntityEventArgs;
   using Cytanex.TimeSafeZeiterfassung.Common.DB;
   using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
-  using Cytanex.TimeSafeZeiterfassung.Common.Globalisierung;
   using System;
   using System.Collections.Generic;
   using System.ComponentModel.DataAnnotations;

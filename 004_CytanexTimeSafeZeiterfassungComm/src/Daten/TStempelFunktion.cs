@@ -125,7 +125,33 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
             BeginnBuchung = 1,
             EndeBuchung = 2,
             AutoBuchung = 3,
-            Ignorieren = 4
+            Ignorieren = 4,
+            // Values other parts use that have no same-meaning value above.
+            AbwesendNeutral = 5,
+            AnwesendNeutral = 6,
+            Ist = 7,
+            KarteNichtKennen = 8,
+            Schicht = 9,
+            VonAbwesend = 10,
+            VonAnwesend = 11,
+            VonNeutral = 12,
+            // Names other parts use for a value above (aliases, the same stored value).
+            AnzeigenUndIgnorieren = Ignorieren,
+            Auto = AutoBuchung,
+            Beginn = BeginnBuchung,
+            Ende = EndeBuchung,
+            Geht = EndeBuchung,
+            Inaktiv = NichtSichtbar,
+            Kommt = BeginnBuchung,
+            Nicht = NichtSichtbar,
+        }
+
+        /// <summary>
+        /// The name part 005 uses for the stored behaviour values (same values as EnVerhalten).
+        /// </summary>
+        public enum VerhaltenWert
+        {
+            unsichtbar = EnVerhalten.NichtSichtbar,
         }
 
         #endregion

@@ -1,5 +1,4 @@
 using System;
-using Cytanex.TimeSafeZeiterfassung.Common.Fehler;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 
 

@@ -19,9 +19,25 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Interfaces
         TimeSafeZeiterfassungAuftrag = 2,
         TimeSafeZeiterfassungPlanung = 4,
         TimeSafeZeiterfassungLohnexport = 8,
+        // Values other parts use that have no same-meaning value above.
+        Zeiterfassung_Komplett = 6000,
+        // Names other parts use for a value above (aliases, the same stored value).
+        Personalzeiterfassung = TimeSafeZeiterfassung,
     }
     /// <summary>
     /// Status für einen Lizenzkey
     /// </summary>
-    public enum TLizenzStatus { KeinKey, UngültigFehlerhaft, UngültigAbgelaufen, Gültig }
+    public enum TLizenzStatus { KeinKey, UngültigFehlerhaft, UngültigAbgelaufen, Gültig,
+        // Values other parts use that have no same-meaning value above.
+        ZulässigAberLäuftGleichAb = 4,
+        // Names other parts use for a value above (aliases, the same stored value).
+        Abgelaufen = UngültigAbgelaufen,
+        Demo = KeinKey,
+        IstZulässig = Gültig,
+        KeinLizenzSchlüssel = KeinKey,
+        LizenzAbgelaufen = UngültigAbgelaufen,
+        LizenzInvalide = UngültigFehlerhaft,
+        LizenzOk = Gültig,
+        Ungültig = UngültigFehlerhaft,
+    }
 }

@@ -1,0 +1,38 @@
+using System;
+using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
+using Xunit;
+
+namespace TSZ.Tests.Common
+{
+    public class UIExceptionAuswertenTests
+    {
+        [Fact]
+        public void FacException_gibt_Titel_und_Text()
+        {
+            var lEx = new FacException(FacException.ExDetail.EMailVersenden, "hans@example.org", new InvalidOperationException("SMTP weg"));
+
+            UIExceptionAuswerten.Auswerten(lEx, out string lTitel, out string lMeldung, out string lDetails);
+
+            Assert.False(string.IsNullOrEmpty(lTitel));
+            Assert.Contains("hans@example.org", lMeldung);
+            Assert.Contains("SMTP weg", lDetails);
+        }
+
+        [Fact]
+        public void Alias_Name_hat_denselben_Text()
+        {
+            UIExceptionAuswerten.Auswerten(new FacException(FacException.ExDetail.MailVersandFehlgeschlagen, "a@b.c"), out string lTitel1, out string lMeldung1, out _);
+            UIExceptionAuswerten.Auswerten(new FacException(FacException.ExDetail.EMailVersenden, "a@b.c"), out string lTitel2, out string lMeldung2, out _);
+
+            Assert.Equal(lTitel2, lTitel1);
+            Assert.Equal(lMeldung2, lMeldung1);
+        }
+
+        [Fact]
+        public void Detail_ohne_Text_gibt_Ersatztext()
+        {
+            UIExceptionAuswerten.Auswerten(new FacException(FacException.ExDetail.ObjektNichtGefunden, "x"), out string lTitel, out _, out _);
+            Assert.Equal("Meldung-Übersetzung fehlt", lTitel);
+        }
+    }
+}
