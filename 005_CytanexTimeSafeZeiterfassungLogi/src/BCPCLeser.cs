@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.PCLeser;
 
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer

@@ -1,8 +1,6 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Common.Transfer;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 using System;
 
 

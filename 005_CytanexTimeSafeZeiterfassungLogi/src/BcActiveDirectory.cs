@@ -20,6 +20,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
             try
             {
+                // The directory types are touched only in this local function, so a runtime
+                // without them (Mono) lands in the catch below, as without a reachable domain.
+                bool PrüfeAmDomänenController()
+                {
                 bool lLoginOk = false;
                 using (PrincipalContext lKontext = ErzeugeDomänenKontext(pLoginDaten))
                 {
@@ -32,6 +36,9 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                 }
 
                 return lLoginOk;
+                }
+
+                return PrüfeAmDomänenController();
             }
             catch (Exception)
             {
@@ -53,6 +60,9 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
             try
             {
+                // As in PrüfePasswort, only the local function touches the directory types.
+                string? LiefereAmDomänenController()
+                {
                 // The context binds without explicit credentials, so the lookup runs under the
                 // process identity.
                 using (PrincipalContext lKontext = ErzeugeDomänenKontextAnonym(pDomäne))
@@ -65,6 +75,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                         }
                     }
                 }
+                return null;
+                }
+
+                return LiefereAmDomänenController();
             }
             catch (Exception)
             {

@@ -1,6 +1,7 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using Cytanex.TimeSafeZeiterfassung.Common;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using System;
 using System.Collections.Generic;
 using System.Linq;

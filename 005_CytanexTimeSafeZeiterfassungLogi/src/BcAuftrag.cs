@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using Cytanex.TimeSafeZeiterfassung.Common;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 {

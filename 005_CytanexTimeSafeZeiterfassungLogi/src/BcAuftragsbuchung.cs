@@ -5,7 +5,6 @@ using System.Linq;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 using Cytanex.TimeSafeZeiterfassung.Logik.Plugins;
 
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer

@@ -1,12 +1,7 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Stammdaten = Cytanex.TimeSafeZeiterfassung.Common.Interfaces.IBcStammdatenzugriff;
 using System.Linq;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Common.Transfer;
-using static Cytanex.TimeSafeZeiterfassung.Logik.Common.LGlobaleDaten;
 using Cytanex.TimeSafeZeiterfassung.Common;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
-using RECORDCIDVEC = Cytanex.TimeSafeZeiterfassung.Common.Transfer.TDSTable.TDSTRecord.TCIDVecUInt;
 
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 {

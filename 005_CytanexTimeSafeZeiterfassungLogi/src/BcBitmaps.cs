@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Font = System.Drawing.Font;
-using static Cytanex.TimeSafeZeiterfassung.Logik.Common.LGlobaleDaten;
 
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 {

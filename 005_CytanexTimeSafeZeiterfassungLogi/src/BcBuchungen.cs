@@ -2,7 +2,7 @@ using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex4.Common.Logging;
 using System;
 using System.Collections.Generic;
@@ -357,7 +357,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
     private static int BestimmeDifferenzZuSollzeit(TSZDB pDB, TBenutzer pBenutzer, DateTime pDatum, int pSollzeit, int pProzAnteil)
     {
-      int? lIstzeit = TSZDBEx.SucheBuchungen(pDB, new DateTime?(pDatum), new DateTime?(pDatum), new Guid?(pBenutzer.Id), null, new bool?(), new Guid?(), new Guid?(), new bool?(), new bool?(), new bool?(), new DateTime?(), new Guid?(), new Guid?(), new Guid?(), new bool?(), new TAnzeigeFilter?(TAnzeigeFilter.Alle), new Guid?(), (Ansicht) null, (string) null, (string) null).Select<TBuchung, int?>((Func<TBuchung, int?>) (lBu => lBu.BerechneteIstzeit)).Sum();
+      int? lIstzeit = TSZDBEx.SucheBuchungen(pDB, new DateTime?(pDatum), new DateTime?(pDatum), new Guid?(pBenutzer.Id), null, new bool?(), new Guid?(), new Guid?(), new bool?(), new bool?(), new bool?(), new DateTime?(), new Guid?(), new Guid?(), new Guid?(), new bool?(), new TAnzeigeFilter?(TAnzeigeFilter.Alle), new Guid?(), null, null, null).Select<TBuchung, int?>((Func<TBuchung, int?>) (lBu => lBu.BerechneteIstzeit)).Sum();
       // Integer division truncates. Example: 33 * 100 / 100 is 33, and 50 * 455 / 100 is 227.
       return pProzAnteil * pSollzeit / 100 - lIstzeit.GetValueOrDefault(0);
     }

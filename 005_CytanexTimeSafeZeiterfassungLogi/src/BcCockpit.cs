@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 {

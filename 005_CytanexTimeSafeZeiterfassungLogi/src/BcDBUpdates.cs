@@ -543,7 +543,7 @@ public class BcDBUpdates
 
         var istAzureDB = csbTemp.Backend == SQLServerConnString.BackendTyp.AzureSQL;
 
-        using (var schlSQL = new System.Data.SqlClient.SqlConnection(csbTemp.ConnectionString))
+        using (var schlSQL = System.Data.Entity.Database.DefaultConnectionFactory.CreateConnection(csbTemp.ConnectionString))
         {
             schlSQL.Open();
             var befehl = schlSQL.CreateCommand();
@@ -581,7 +581,7 @@ public class BcDBUpdates
 
         // Das läuft unter einer andere User DB ab
         csbTemp.DatenbankName = strDBName;
-        using (var schlSQL = new System.Data.SqlClient.SqlConnection(csbTemp.ConnectionString))
+        using (var schlSQL = System.Data.Entity.Database.DefaultConnectionFactory.CreateConnection(csbTemp.ConnectionString))
         {
             schlSQL.Open();
             var befehl = schlSQL.CreateCommand();

@@ -4,7 +4,7 @@ using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Properties;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using System.Data.Common;
 using System.Linq;
 
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
@@ -33,6 +33,12 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             Start = 5,
             Abschluss = 6,
             Beginn = 7,
+            // Values the programs show that this class does not report.
+            FehlerAufgetreten = 8,
+            MitarbeiterBeendet = 9,
+            // Names other parts use for a value above (aliases, the same value).
+            IstFertig = Abschluss,
+            MitarbeiterGestartet = Start,
         }
 
         public delegate void DFortschritt(AktionWert pAktion, string pMitarbeiter = null);
@@ -234,13 +240,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                 }
             }
 
-            using (SqlConnection lSQLConnection = new SqlConnection(pDB.Database.Connection.ConnectionString))
+            using (DbConnection lSQLConnection = System.Data.Entity.Database.DefaultConnectionFactory.CreateConnection(pDB.Database.Connection.ConnectionString))
             {
                 lSQLConnection.Open();
-                SqlCommand lSQLCommand = lSQLConnection.CreateCommand();
+                DbCommand lSQLCommand = lSQLConnection.CreateCommand();
                 // The database key IDDB is bound here, not the Guid Id.
-                lSQLCommand.Parameters.AddWithValue("@pMitarbeiterID", pMitarbeiter.IDDB);
-                lSQLCommand.Parameters.AddWithValue("@pStichtag", pStichtag);
+                FügeParameterHinzu(lSQLCommand, "@pMitarbeiterID", pMitarbeiter.IDDB);
+                FügeParameterHinzu(lSQLCommand, "@pStichtag", pStichtag);
                 // The timeout is in seconds, about 100 minutes, because the delete can cover large
                 // amounts of data.
                 lSQLCommand.CommandTimeout = 6000;
@@ -249,6 +255,14 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                 lSQLCommand.ExecuteNonQuery();
             }
 
+        }
+
+        private static void FügeParameterHinzu(DbCommand pCommand, string pName, object pWert)
+        {
+            DbParameter lParameter = pCommand.CreateParameter();
+            lParameter.ParameterName = pName;
+            lParameter.Value = pWert;
+            pCommand.Parameters.Add(lParameter);
         }
 
         #endregion

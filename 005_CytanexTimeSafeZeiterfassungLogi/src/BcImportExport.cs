@@ -13,7 +13,6 @@ using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Exceptions;
 using Cytanex4.Common.Utilities.CsvImportExport;
 using TSSaldo = Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte.BerichtSaldoÜbersicht.TSSaldo;
 
@@ -229,7 +228,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 						// A card number may belong to one employee only; a match on the same
 						// employee (same Id) is allowed so that re-importing an unchanged row does
 						// not fail.
-						if (lDB.SucheMitarbeiter(geraeteKartenNr: lGerkaNr).Any(x => x.Id != lMitarbeiter.Id))
+						if (lDB.SucheMitarbeiter(pRFID: lGerkaNr).Any(x => x.Id != lMitarbeiter.Id))
 						{
 							throw new Exception("Doppelte RF-ID Karte");
 						}
@@ -259,7 +258,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 				{
 					// First throws when no cost centre with exactly this number exists, so an
 					// unknown number fails the row.
-					lMitarbeiter.TKostenstelle = lDB.SucheKostenstellen(nummer: pBenutzerExport.Kostenstelle, exakteSuche: true).First();
+					lMitarbeiter.TKostenstelle = lDB.SucheKostenstellen(pNummer: pBenutzerExport.Kostenstelle, pExakteSuche: true).First();
 				}
 
 				lFeldName = "Benutzer.OrgEinheitID";

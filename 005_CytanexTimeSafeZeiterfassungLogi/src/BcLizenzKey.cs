@@ -1,6 +1,5 @@
 using System;
 using Cytanex.TimeSafeZeiterfassung.Common;
-using Cytanex.TimeSafeZeiterfassung.Common.BetriebsDaten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;

@@ -1,7 +1,7 @@
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Common.SystemEinstellungen;
+using static Cytanex.TimeSafeZeiterfassung.Common.SystemEinstellungen;
 using System;
 using System.Net.Mail;
 

@@ -37,7 +37,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
         public static bool IstInaktiv(TSZDB pDB, string pLogin)
         {
-            List<TBenutzer> gefundeneMitarbeiter = TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (string)null, new Guid?(), (List<Guid>)null, new Guid?(), pLogin, new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (IEnumerable<string>)null, (List<Guid>)null);
+            List<TBenutzer> gefundeneMitarbeiter = TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (List<Guid>)null, new Guid?(), (List<Guid>)null, new Guid?(), pLogin, new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (string)null, (List<string>)null);
             if (gefundeneMitarbeiter.Any<TBenutzer>())
             {
                 if (gefundeneMitarbeiter.Count == 1)
@@ -51,7 +51,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         {
             if (string.IsNullOrEmpty(pLogin))
                 return (TBenutzer)null;
-            List<TBenutzer> mitarbeiter = TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (string)null, new Guid?(), (List<Guid>)null, new Guid?(), pLogin, new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (IEnumerable<string>)null, (List<Guid>)null).Where<TBenutzer>((Func<TBenutzer, bool>)(x => !x.IstAusgetreten(DateTime.Now))).ToList<TBenutzer>();
+            List<TBenutzer> mitarbeiter = TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (List<Guid>)null, new Guid?(), (List<Guid>)null, new Guid?(), pLogin, new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (string)null, (List<string>)null).Where<TBenutzer>((Func<TBenutzer, bool>)(x => !x.IstAusgetreten(DateTime.Now))).ToList<TBenutzer>();
             if (!mitarbeiter.Any<TBenutzer>())
             {
                 LoginDaten loginDaten = new LoginDaten(pLogin, (string)null);
@@ -63,7 +63,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                     else
                         alternativerLogin = BcActiveDirectory.LiefereUserPrincipalName(loginDaten.Domäne, loginDaten.Login);
                     if (!string.IsNullOrEmpty(alternativerLogin))
-                        mitarbeiter = TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (string)null, new Guid?(), (List<Guid>)null, new Guid?(), alternativerLogin, new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (IEnumerable<string>)null, (List<Guid>)null).Where<TBenutzer>((Func<TBenutzer, bool>)(x => !x.IstAusgetreten(DateTime.Now))).ToList<TBenutzer>();
+                        mitarbeiter = TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (List<Guid>)null, new Guid?(), (List<Guid>)null, new Guid?(), alternativerLogin, new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (string)null, (List<string>)null).Where<TBenutzer>((Func<TBenutzer, bool>)(x => !x.IstAusgetreten(DateTime.Now))).ToList<TBenutzer>();
                 }
             }
             TBenutzer benutzer = mitarbeiter.FirstOrDefault<TBenutzer>();
@@ -133,7 +133,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
         public static TBenutzer LiefereDemoBenutzer(TSZDB pDB)
         {
-            return TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (string)null, new Guid?(), (List<Guid>)null, new Guid?(), "Muster", new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (IEnumerable<string>)null, (List<Guid>)null).FirstOrDefault<TBenutzer>();
+            return TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (List<Guid>)null, new Guid?(), (List<Guid>)null, new Guid?(), "Muster", new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (string)null, (List<string>)null).FirstOrDefault<TBenutzer>();
         }
 
         public static TBenutzer ErzeugeSuperUser(string pLoginName)
@@ -186,12 +186,12 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
         public static int AnzahlAktiveMitarbeiter(TSZDB pDB)
         {
-            return TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (string)null, new Guid?(), (List<Guid>)null, new Guid?(), (string)null, new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (IEnumerable<string>)null, (List<Guid>)null).Count;
+            return TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (List<Guid>)null, new Guid?(), (List<Guid>)null, new Guid?(), (string)null, new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (string)null, (List<string>)null).Count;
         }
 
         public static List<TBenutzer> SucheMitarbeiterMitFingerabdruck(TSZDB pDB, Fingerabdruck pFingerabdruck, int pMindestScore = 50)
         {
-            return BcFingerabdruckVergleich.SucheMitarbeiter(pFingerabdruck, TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (string)null, new Guid?(), (List<Guid>)null, new Guid?(), (string)null, new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (IEnumerable<string>)null, (List<Guid>)null), pMindestScore);
+            return BcFingerabdruckVergleich.SucheMitarbeiter(pFingerabdruck, TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (List<Guid>)null, new Guid?(), (List<Guid>)null, new Guid?(), (string)null, new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (string)null, (List<string>)null), pMindestScore);
         }
 
         public static void SetzePruefpunkteZurück(TSZDB pDB)
@@ -257,7 +257,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         {
             if (string.IsNullOrEmpty(pBenutzer._WebBenutzerName))
                 return (TBenutzer)null;
-            return TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (string)null, new Guid?(), (List<Guid>)null, new Guid?(), pBenutzer._WebBenutzerName, new bool?(), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (IEnumerable<string>)null, (List<Guid>)null).Where<TBenutzer>((Func<TBenutzer, bool>)(o => o.Id != pBenutzer.Id)).FirstOrDefault<TBenutzer>();
+            return TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (List<Guid>)null, new Guid?(), (List<Guid>)null, new Guid?(), pBenutzer._WebBenutzerName, new bool?(), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (string)null, (List<string>)null).Where<TBenutzer>((Func<TBenutzer, bool>)(o => o.Id != pBenutzer.Id)).FirstOrDefault<TBenutzer>();
         }
 
         public static void Lösche(TSZDB pDB, TBenutzer pBenutzer, ILizenzInformation pLizenz)
@@ -297,14 +297,14 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
         public static TBenutzer SucheRFIDDoublette(TSZDB pDB, Guid pMitarbeiterID, string pGeraeteKartenNr)
         {
-            return TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (string)null, new Guid?(), (List<Guid>)null, new Guid?(), (string)null, new bool?(), pGeraeteKartenNr, (string)null, new int?(), new bool?(), new DateTime?(), (IEnumerable<string>)null, (List<Guid>)null).Where<TBenutzer>((Func<TBenutzer, bool>)(o => o.Id != pMitarbeiterID)).FirstOrDefault<TBenutzer>();
+            return TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (List<Guid>)null, new Guid?(), (List<Guid>)null, new Guid?(), (string)null, new bool?(), pGeraeteKartenNr, (string)null, new int?(), new bool?(), new DateTime?(), (string)null, (List<string>)null).Where<TBenutzer>((Func<TBenutzer, bool>)(o => o.Id != pMitarbeiterID)).FirstOrDefault<TBenutzer>();
         }
 
         public static TBenutzer SuchePersonalNrDoublette(TSZDB pDB, TBenutzer pMitarbeiter)
         {
             if (string.IsNullOrEmpty(pMitarbeiter.PersonalNummer))
                 return (TBenutzer)null;
-            return TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (string)null, new Guid?(), (List<Guid>)null, new Guid?(), (string)null, new bool?(), (string)null, pMitarbeiter.PersonalNummer, new int?(), new bool?(), new DateTime?(), (IEnumerable<string>)null, (List<Guid>)null).Where<TBenutzer>((Func<TBenutzer, bool>)(o => o.Id != pMitarbeiter.Id)).FirstOrDefault<TBenutzer>();
+            return TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (List<Guid>)null, new Guid?(), (List<Guid>)null, new Guid?(), (string)null, new bool?(), (string)null, pMitarbeiter.PersonalNummer, new int?(), new bool?(), new DateTime?(), (string)null, (List<string>)null).Where<TBenutzer>((Func<TBenutzer, bool>)(o => o.Id != pMitarbeiter.Id)).FirstOrDefault<TBenutzer>();
         }
 
         public static TBenutzerArbeitszeitModell NeuesMitarbeiterAZModell(
@@ -335,7 +335,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             nurAbschluss.Datum = new DateTime(nurAbschluss.Datum.Year, nurAbschluss.Datum.Month, 1).AddMonths(1).AddDays(-1.0);
             nurAbschluss.Id = Guid.NewGuid();
             nurAbschluss.SaldoGleitzeit = 0;
-            nurAbschluss.SummeFerienbezug = 0M;
+            nurAbschluss.SummeFerienbezug = 0;
             nurAbschluss.TBenutzer = pMitarbeiter;
             pMitarbeiter.Abschlüsse.Add(nurAbschluss);
             pDB.tAbschluss.Add(nurAbschluss);
@@ -599,7 +599,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
           IUhr pUhr)
         {
             DateTime aktuelleZeit = pUhr.AktuelleZeit;
-            foreach (TBenutzer tbenutzer in TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (string)null, new Guid?(), (List<Guid>)null, new Guid?(), (string)null, new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (IEnumerable<string>)null, (List<Guid>)null))
+            foreach (TBenutzer tbenutzer in TSZDBEx.SucheMitarbeiter(pDB, new Guid?(), (List<Guid>)null, new Guid?(), (List<Guid>)null, new Guid?(), (string)null, new bool?(true), (string)null, (string)null, new int?(), new bool?(), new DateTime?(), (string)null, (List<string>)null))
             {
                 DateTime? austrittsDatumDb = tbenutzer.AustrittsDatumDB;
                 DateTime dateTime = tbenutzer.LetzteModifikationDB;

@@ -9,7 +9,6 @@ using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
 #if !ORACLE
-using Cytanex4.Common.SqlServerVersioning;
 using System.Data.Entity.Infrastructure;
 #endif
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer

@@ -141,7 +141,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         public static List<TBenutzer> SucheMitarbeiter(TSZDB pTSZDB, List<Guid> pMitarbeiterIDs, Guid? pOrgeinheitID, DateTime pVon, DateTime pBis)
         {
             // Starts with the employees that are active in the database for the given IDs.
-            List<TBenutzer> lMitarbeiter = pTSZDB.SucheMitarbeiter(null, pMitarbeiterIDs, aktivDB: true).ToList();
+            List<TBenutzer> lMitarbeiter = pTSZDB.SucheMitarbeiter(null, pMitarbeiterIDs, pAktiv: true).ToList();
 
             /// ---------------  Hinzufügen von Emit aktivem Status, welche aber im Planungsmonat nicht mehr aktiv sind, aber im Planungsmonat über Planungen noch die ursprüngliche Org haben
             IQueryable<Guid> lEingeplanteMitarbeiter = pTSZDB.tPlantag.Where(lPlan => lPlan.Datum >= pVon && lPlan.Datum <= pBis && lPlan.PlantagStamm.OrgEinheitID.HasValue && pOrgeinheitID == lPlan.PlantagStamm.OrgEinheitID).Select(lPlan => lPlan.BenutzerID).Distinct();

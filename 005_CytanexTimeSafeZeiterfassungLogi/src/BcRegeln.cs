@@ -2,7 +2,7 @@ using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex4.Common.Logging;
 using System;
 using System.Collections.Generic;
@@ -473,7 +473,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                                 // The correction takes its order, work step and cost center only
                                 // when the bookings that overlap the required window name a single
                                 // clear assignment.
-                                IAuftragsObjekt? lZuordnung = pTagessumme.Buchungen.Where(lBuchung => lBuchung.Kommt < lPause.Zeitbereich.IntBis && lBuchung.Geht > lPause.Zeitbereich.IntVon).Select<TBuchung, IAuftragsObjekt>(lBuchung => lBuchung).ToList().BestimmeEindeutigeAuftragsdaten();
+                                IAuftragsObjekt? lZuordnung = BcAuftragsbuchung.BestimmeEindeutigeAuftragsdaten(pTagessumme.Buchungen.Where(lBuchung => lBuchung.Kommt < lPause.Zeitbereich.IntBis && lBuchung.Geht > lPause.Zeitbereich.IntVon).Select<TBuchung, IAuftragsObjekt>(lBuchung => lBuchung).ToList());
                                 if (lZuordnung != null)
                                 {
                                     lBuchung.TAuftrag = lZuordnung.TAuftrag;

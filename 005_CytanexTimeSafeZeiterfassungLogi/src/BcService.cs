@@ -111,7 +111,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
                             foreach (TBenutzer benutzer in TSZDBEx.SucheMitarbeiter(
                                      tszDB,
-                                     mitarbeiterverwaltung: true))
+                                     pAktiv: true))
                             {
                                 // Staff who have left are skipped and get no balance entry, so no
                                 // balance is shown for them on any terminal.
@@ -168,7 +168,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                         // the previous pass and not since the last actual sync.
                         lLetzterUhrverlustCheck = globalData.Uhr.AktuelleZeit;
 
-                        List<TGerät> lGeräte = TSZDBEx.SucheGeräte(tszDB, deaktiviert: false);
+                        List<TGerät> lGeräte = TSZDBEx.SucheGeräte(tszDB, pAusgeblendet: false);
 
                         for (int i = 0; i < lGeräte.Count; i++)
                         {
@@ -192,7 +192,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
                                 List<TBenutzer> lMitarbeiter = TSZDBEx.SucheMitarbeiter(
                                     tszDB,
-                                    geräteMitGeändertenMitarbeitern: lGeräteLetzterGeräteDurchgeführterAbgleich);
+                                    pFürAbgleichSeit: lGeräteLetzterGeräteDurchgeführterAbgleich);
 
                                 // A null interval on the terminal falls back to the system-wide
                                 // interval. Example: last sync at 10:00 with 300 s means punches
@@ -251,8 +251,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                                             // Stempelfunktionen
                                             List<TStempelFunktion> lStempelFunktionenDB = TSZDBEx.SucheStempelFunktionen(
                                                 tszDB,
-                                                aOhneManuelle: true,
-                                                ohneTechnische: true);
+                                                pSichtbar: true);
 
                                             lStempelFunktionenDB = BcGeräte.FiltereStempelfunktionenNachGerät(geräteDB, lStempelFunktionenDB);
 

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Cytanex.TimeSafeZeiterfassung.Common;
-using Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
+using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Daten.TSZDB;
+using static Cytanex.TimeSafeZeiterfassung.Common.Daten.TSZDB;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
 
 
@@ -120,7 +120,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 		/// <param name="pMitarbeiter"></param>
 		/// <param name="pLiefereOrgeinheiten">liefere aus Berechtigung Objekt die relevanten IDs</param>
 		/// <returns></returns>
-		public static List<Guid> ListeDerOrgEinheitIDs(List<TBenutzer> pMitarbeiter, Func<Berechtigung.Berechtigung, List<Guid>> pLiefereOrgeinheiten)
+		public static List<Guid> ListeDerOrgEinheitIDs(List<TBenutzer> pMitarbeiter, Func<Berechtigung, List<Guid>> pLiefereOrgeinheiten)
 		{
 			// Guid.Empty in a user's list stands for "own org unit" and is replaced by that user's
 			// OrgEinheitID. For example, [Empty, A] for a user in unit B gives [Empty, A, B]. The
@@ -153,13 +153,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 		/// <param name="pMitarbeiter"></param>
 		/// <param name="pLiefereRechtAlsInt"></param>
 		/// <returns></returns>
-		public static int BestimmeGrösstesRechtAufFunktion(List<TBenutzer> pMitarbeiter, Func<Berechtigung.Berechtigung, int> pLiefereRechtAlsInt)
+		public static int BestimmeGrösstesRechtAufFunktion(List<TBenutzer> pMitarbeiter, Func<Berechtigung, int> pLiefereRechtAlsInt)
 		{
 			// Starts at 0, so an empty user list returns 0. Example: rights 1, 3 and 2 give 3.
 			int lGewaehltesRecht = 0;
 			foreach (var lMitarbeiter in pMitarbeiter)
 			{
-				Berechtigung.Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
+				Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
 				int lRecht = pLiefereRechtAlsInt(lBerechtigung);
 				if (lRecht > lGewaehltesRecht)
 				{
@@ -177,14 +177,14 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 		/// <param name="pLiefereDetails"></param>
 		/// <returns></returns>
 		public static List<DetailsEnum> BestimmeDetails<DetailsEnum>(List<TBenutzer> pMitarbeiter
-			, Func<Berechtigung.Berechtigung, List<DetailsEnum>> pLiefereDetails)
+			, Func<Berechtigung, List<DetailsEnum>> pLiefereDetails)
 		{
 			List<DetailsEnum> lDetails = new List<DetailsEnum>();
 	
 
 			foreach (var lMitarbeiter in pMitarbeiter)
 			{
-				Berechtigung.Berechtigung lBerechtigungen = lMitarbeiter.TBerechtigung._Berechtigung;
+				Berechtigung lBerechtigungen = lMitarbeiter.TBerechtigung._Berechtigung;
 				lDetails.AddRange(pLiefereDetails(lBerechtigungen));
 			}
 
@@ -209,7 +209,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 			RechtFremdeBuchungenImWeb lRechtAufAntrag = RechtFremdeBuchungenImWeb.Nein;
 			foreach (var lMitarbeiter in pAlleRelevantenMitarbeiter)
 			{
-				Berechtigung.Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
+				Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
 				var lOrgEinheitenMitarbeiter = lBerechtigung.LiefereOrgEinheitenWebIDsInklMAOrgeinheit(lMitarbeiter);
 
 				// A right that is not listed in this switch throws NotImplementedException. A new
@@ -288,7 +288,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 			RechtFremdeRapportierenImWeb lRechtAufAntrag = RechtFremdeRapportierenImWeb.Nein;
 			foreach (var lMitarbeiter in pAlleRelevantenMitarbeiter)
 			{
-				Berechtigung.Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
+				Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
 				var lOrgEinheitenMitarbeiter = lBerechtigung.LiefereOrgEinheitenWebIDsInklMAOrgeinheit(lMitarbeiter);
 
 				switch (lBerechtigung.WebFremdeRapportieren)
@@ -364,7 +364,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
 			foreach (var lMitarbeiter in pAlleRelevantenMitarbeiter)
 			{
-				Berechtigung.Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
+				Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
 				List<Guid> l_VollzugriffOrgeinheitenMitarbeiter = lBerechtigung.LiefereVollzugriffOrgeinheitenIDsInklMAOrgeinheit(lMitarbeiter);
 
 				switch (lBerechtigung.Zeitkontrolle)
@@ -448,7 +448,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 			RechtZeitkontrolle lRechtAufAntrag = RechtZeitkontrolle.Nein;
 			foreach (var lMitarbeiter in pAlleRelevantenMitarbeiter)
 			{
-				Berechtigung.Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
+				Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
 				List<Guid> l_VollzugriffOrgeinheitenMitarbeiter = lBerechtigung.LiefereVollzugriffOrgeinheitenIDsInklMAOrgeinheit(lMitarbeiter);
 
 				switch (lBerechtigung.Zeitkontrolle)
@@ -511,7 +511,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 			RechtZeitkontrolle lRechtAufBuchung = RechtZeitkontrolle.Nein;
 			foreach (var lMitarbeiter in pAlleRelevantenMitarbeiter)
 			{
-				Berechtigung.Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
+				Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
 				switch (lBerechtigung.Zeitkontrolle)
 				{
 					case RechtZeitkontrolle.NurLesenEigeneOrgEinheiten:
@@ -554,7 +554,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 			RechtFremdeBuchungenImWeb lFremdeBearbeiten = RechtFremdeBuchungenImWeb.Nein;
 			foreach (var lMitarbeiter in pRelevanteMitarbeiter)
 			{
-				Berechtigung.Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
+				Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
 				var lOrgEinheitenMitarbeiter = lBerechtigung.LiefereOrgEinheitenWebIDsInklMAOrgeinheit(lMitarbeiter);
 
 				var l = pOrgEinheitenDesZiels.Select((o) => o.Id);
@@ -617,7 +617,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 			RechtFremdeRapportierenImWeb lRechtAnderenMitarbeitern = RechtFremdeRapportierenImWeb.Nein;
 			foreach (var lMitarbeiter in pRelevanteMitarbeiter)
 			{
-				Berechtigung.Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
+				Berechtigung lBerechtigung = lMitarbeiter.TBerechtigung._Berechtigung;
 				var lOrgEinheitenMitarbeiter = lBerechtigung.LiefereOrgEinheitenWebIDsInklMAOrgeinheit(lMitarbeiter);
 
 				var l = pOrgEinheitenDesZiels.Select((o) => o.Id);

@@ -4,11 +4,10 @@ using System.Linq;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 using System.Data.SqlClient;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 using System.Data.Entity;
-using Cytanex.TimeSafeZeiterfassung.Common.Diagnose;
 
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 {

@@ -1,5 +1,5 @@
 using System;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 {

@@ -3,7 +3,6 @@ using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Hilfsklassen;
 using Cytanex4.Common.Logging;
-using Cytanex4.Common.Verfahren;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -113,7 +112,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         {
             TZeiteintrag xZeiteintrag = NeuerZeitEintrag(pDB);
             // If no user with this Id is found the entry has no user set.
-            xZeiteintrag.TBenutzer = pDB.SucheMitarbeiter(pBenutzerID: pBenutzerID).FirstOrDefault();
+            xZeiteintrag.TBenutzer = pDB.SucheMitarbeiter(pID: pBenutzerID).FirstOrDefault();
             xZeiteintrag.FunktionDB = pFunktion;
             xZeiteintrag.Kommentar = pKommentar;
 
@@ -141,7 +140,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
             // Without a matching stamp function the order, step and cost centre stay null unless
             // they were passed in.
-            var xStempelFunktion = pDB.SucheStempelFunktionen(pFunktionsnummer: pFunktion).FirstOrDefault();
+            var xStempelFunktion = pDB.SucheStempelFunktionen(pNummer: pFunktion).FirstOrDefault();
 
             //Auftragsdaten aus der Stempelfunktion auslesen wenn nicht explizit mitgeliefert
             if (pAuftrag == null)
@@ -195,10 +194,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             if (pStempleinträge.Count <= 0)
                 return; //nichts zu tun
 
-            var xGerät = pDB.SucheGeräte(pGeräteID: pGeräteID).FirstOrDefault();
+            var xGerät = pDB.SucheGeräte(pID: pGeräteID).FirstOrDefault();
             // Both hidden and hardware-relevant functions are loaded, so a punch whose function is
             // hidden can still be imported.
-            var xAlleStempelFunktionen = pDB.SucheStempelFunktionen(pAusblenden: true, pHardwareRelevant: true);
+            var xAlleStempelFunktionen = pDB.SucheStempelFunktionen();
             var xGeräteStempelFunktionen = BcGeräte.FiltereStempelfunktionenNachGerät(xGerät, xAlleStempelFunktionen);
 
             foreach (var lEintrag in pStempleinträge)
@@ -209,13 +208,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                 if (xStempelFunktion == null)
                     continue;
 
-                var xBenutzer = pDB.SucheMitarbeiter(pBenutzerNr: lEintrag.BenutzerNr, pNurAktive: true).FirstOrDefault();
+                var xBenutzer = pDB.SucheMitarbeiter(pGeräteBenutzerNr: lEintrag.BenutzerNr, pAktiv: true).FirstOrDefault();
                 // Punches of unknown or inactive users are dropped without notice.
                 if (xBenutzer == null)
                     continue;
 
                 //ist ein Eintrag mit Benutzer, Gerät, Zeitstpunkt und Funktion bereits vorhanden?
-                var xZeiteinträge = pDB.SucheZeiteinträge(pBenutzerID: xBenutzer.IDDB, pZeitpunkt: lEintrag.Zeitstempel, pFunktionsnummer: lEintrag.Status, pGeräteID: pGeräteID);
+                var xZeiteinträge = pDB.SucheZeiteinträge(pMitarbeiterID: xBenutzer.IDDB, pZeitpunkt: lEintrag.Zeitstempel, pStempelfunktion: lEintrag.Status, pVonDiesemGerätID: pGeräteID);
                 // The lookup matches user, time, function and device, so reading the same terminal
                 // again does not create the entries a second time.
                 if (xZeiteinträge.Any())

@@ -16,6 +16,20 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             Keine,
             Buchungsfarbe,
             AnAbwesend,
+            // Names other parts use for a value above (aliases, the same value).
+            None = Keine,
+            Ohne = Keine,
+            NurSollzeit = Keine,
+            Tagesart = Keine,
+            Symbol = Keine,
+            Standard = Buchungsfarbe,
+            Buchungsstaus = Buchungsfarbe,
+            WieBuchung = Buchungsfarbe,
+            Arbeitszeit = Buchungsfarbe,
+            Farbe = Buchungsfarbe,
+            IstUndSollZeitMitBuchungen = Buchungsfarbe,
+            Anwesenheit = AnAbwesend,
+            IstUndSollZeitOhneBuchungen = AnAbwesend,
         }
 
         /// <summary>

@@ -3,8 +3,7 @@ using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte;
 using GrapeCity.ActiveReports.Data;
 using System.IO;
 using GrapeCity.ActiveReports.Export.Pdf.Section;
-using Cytanex.TimeSafeZeiterfassung.Common.BetriebsDaten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using GrapeCity.ActiveReports.Export.Word.Section;
 

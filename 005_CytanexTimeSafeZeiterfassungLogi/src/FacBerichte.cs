@@ -1,7 +1,7 @@
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte;
 using System;
 

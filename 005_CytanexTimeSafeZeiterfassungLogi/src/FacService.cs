@@ -13,6 +13,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         /// Each service is only started when it is enabled in the local application settings.
         /// Device server and sync share one static connection dictionary.
         /// </summary>
+        /// <summary>
+        /// The form the service (007) calls; its flag (false there) selects nothing different.
+        /// </summary>
+        public static void Starte(bool pInteraktiv) => Starte();
+
         public static void Starte()
         {
             try

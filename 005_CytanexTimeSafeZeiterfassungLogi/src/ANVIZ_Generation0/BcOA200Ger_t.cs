@@ -330,7 +330,7 @@ internal class BcOA200Gerät : IGerät
         List<TZeiteintrag> lNeueEinträge = new();
         foreach (GeräteStempeleintrag lEintrag in pEinträge)
         {
-            TBenutzer? lBenutzer = pDB.SucheMitarbeiter(null, BenutzerNummer: lEintrag.BenutzerNr).FirstOrDefault();
+            TBenutzer? lBenutzer = pDB.SucheMitarbeiter(null, pGeräteBenutzerNr: lEintrag.BenutzerNr).FirstOrDefault();
             if (lBenutzer is null)
             {
                 mLogger.Log(Cytanex4.Common.Logging.Level.InformationImportant, MethodBase.GetCurrentMethod().Name + " - Unbekannter Benutzer Nr. '{1}' auf Gerät '{0}' entdeckt!", this.Identifikation, lEintrag.BenutzerNr.ToString());

@@ -2,9 +2,7 @@ using GrapeCity.ActiveReports.SectionReportModel;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
-using Cytanex.TimeSafeZeiterfassung.Common.Extensions;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -53,11 +51,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
                 else
                     mKostenstelle = null;
                 if (pAuftrag != null)
-                    mAuftrag = pDB.SucheAufträge(auftrag: pAuftrag).FirstOrDefault();
+                    mAuftrag = pDB.SucheAufträge(pID: pAuftrag).FirstOrDefault();
                 else
                     mAuftrag = null;
                 if (pArbeitsschritt != null)
-                    mArbeitsschritt = pDB.SucheArbeitsschritte(arbeitsschritt:pArbeitsschritt).FirstOrDefault();
+                    mArbeitsschritt = pDB.SucheArbeitsschritte(pID: pArbeitsschritt).FirstOrDefault();
                 else
                     mArbeitsschritt = null;
 

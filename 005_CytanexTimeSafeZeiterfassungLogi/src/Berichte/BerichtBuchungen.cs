@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
 using GrapeCity.ActiveReports;
@@ -150,7 +150,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
 
 		public void GruppeMitarbeiterFuss_Format(BerichtBuchungen rpt)
 		{
-			((GrapeCity.ActiveReports.SectionReportModel.SubReport)rpt.GruppeMitarbeiterFuss.Controls["mUnterberichtSummenBuchungsart"]).Report = FacBerichte.LiefereUnterBerichtSummenProBuchungsart(mBuchungen, mAktuellerBenutzer, mGlobaleDaten);
+			((GrapeCity.ActiveReports.SectionReportModel.SubReport)rpt.GruppeMitarbeiterFuss.Controls["mUnterberichtSummenBuchungsart"]).Report = (GrapeCity.ActiveReports.SectionReport)FacBerichte.LiefereUnterBerichtSummenProBuchungsart(mBuchungen, mAktuellerBenutzer, mGlobaleDaten);
 			((GrapeCity.ActiveReports.SectionReportModel.SubReport)rpt.GruppeMitarbeiterFuss.Controls["mUnterberichtSummenBuchungsart"]).Report.PrintWidth = this.mUnterberichtSummenBuchungsart.Width;
 		}
 

@@ -10,7 +10,6 @@ using DDCssLib;
 
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Enums;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 

@@ -8,7 +8,7 @@ using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Common.Formatierung;
+using static Cytanex.TimeSafeZeiterfassung.Common.Formatierung;
 
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
 {
@@ -238,7 +238,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
         /// </summary>
         public void GruppeMitarbeiterFuss_Format(BerichtTagessummen rpt)
         {
-            ((SubReport)rpt.mGruppeSummenProBuchungsartFuss.Controls["mUnterberichtSummenBuchungsart"]).Report = FacBerichte.LiefereUnterBerichtSummenProBuchungsart(this.mTagessummen, this.mAktuellerBenutzer, this.mGlobaleDaten);
+            ((SubReport)rpt.mGruppeSummenProBuchungsartFuss.Controls["mUnterberichtSummenBuchungsart"]).Report = (GrapeCity.ActiveReports.SectionReport)FacBerichte.LiefereUnterBerichtSummenProBuchungsart(this.mTagessummen, this.mAktuellerBenutzer, this.mGlobaleDaten);
             ((SubReport)rpt.mGruppeSummenProBuchungsartFuss.Controls["mUnterberichtSummenBuchungsart"]).Report.PrintWidth = this.mUnterberichtSummenBuchungsart.Width;
 
             // The row with the latest date is the employee's balance at the end of the period. It

@@ -198,7 +198,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
         {
             // The common assembly is loaded by name and added to the report so the report can use
             // its types.
-            pReport.AddAssembly(Assembly.Load("Cytanex.TimeSafeZeiterfassung.Logik.Common"));
+            pReport.AddAssembly(Assembly.Load("Cytanex.TimeSafeZeiterfassung.Common"));
         }
 
         /// <summary>

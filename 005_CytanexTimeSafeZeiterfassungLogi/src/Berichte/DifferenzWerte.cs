@@ -1,6 +1,3 @@
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Infrastructure;
-
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
 {
     /// <summary>

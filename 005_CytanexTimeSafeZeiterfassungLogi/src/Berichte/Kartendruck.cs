@@ -6,7 +6,6 @@ using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Logik.Base;
 
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
 {

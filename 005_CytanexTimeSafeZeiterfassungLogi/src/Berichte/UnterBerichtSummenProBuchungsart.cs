@@ -7,10 +7,8 @@ using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.SectionReportModel;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Globalisierung;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Rechner;
 
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
 {

@@ -8,7 +8,7 @@ using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
 using System.Data.SqlClient;
 using System.Data.Entity.Infrastructure;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Properties;
 
 namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff
@@ -23,7 +23,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff
         /// Speichert die Daten der <see cref="TSZDB"/>-Instanz
         /// </summary>
         /// <param name="pDB">Der <see cref="TSZDB"/>, der gespeichert werden soll</param>
-        public static void Speichere(TSZDB pDB, GlobaleDaten pGlobaleDaten, bool pÄnderungMarkieren)
+        public static void Speichere(TSZDB pDB, GlobaleDaten pGlobaleDaten, bool pÄnderungMarkieren = true)
         {
             // Any failure discards the pending changes, so the context is never left half-saved.
             // Errors that are not FacException are wrapped in one.
@@ -144,8 +144,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff
             // The connection is never closed here, so the caller has to dispose the returned
             // reader. A reader opened with the default CommandBehavior leaves the connection open
             // even then.
-            var Connection = new SqlConnection(pConnectionString);
-            SqlCommand Comand = Connection.CreateCommand();
+            var Connection = System.Data.Entity.Database.DefaultConnectionFactory.CreateConnection(pConnectionString);
+            var Comand = Connection.CreateCommand();
             Comand.CommandText = pSQLStatement;
             Comand.CommandTimeout = pTimeOutInSekunden;
             Connection.Open();

@@ -107,7 +107,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ExchangeAbgleich
             List<Sollzustand> lFeiertage = BestimmeSollzustandFeiertage(lReferenzdatum);
             lResultat.AddRange(lFeiertage);
 
-            List<Sollzustand> lDienstpläne = BestimmeSollzustandDienstpläne(mTSZDB.SucheMitarbeiter(pNurAktive: true), lReferenzdatum, mEinstellungen.ExchangeAbgleichDienstpläneAktiv, mEinstellungen.Exchange_AllgemeinerKalender);
+            List<Sollzustand> lDienstpläne = BestimmeSollzustandDienstpläne(mTSZDB.SucheMitarbeiter(pAktiv: true), lReferenzdatum, mEinstellungen.ExchangeAbgleichDienstpläneAktiv, mEinstellungen.Exchange_AllgemeinerKalender);
             lResultat.AddRange(lDienstpläne);
 
             return lResultat;
@@ -163,7 +163,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ExchangeAbgleich
         {
             List<MitarbeiterFeiertag> lResultat = new List<MitarbeiterFeiertag>();
 
-            foreach (TBenutzer lMitarbeiter in mTSZDB.SucheMitarbeiter(pNurAktive: true))
+            foreach (TBenutzer lMitarbeiter in mTSZDB.SucheMitarbeiter(pAktiv: true))
             {
                 SucheFeiertage(lMitarbeiter, pReferenzdatum).ForEach(x => lResultat.Add(new MitarbeiterFeiertag
                 {

@@ -2,7 +2,7 @@ using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex4.Common.Logging;
 using System;
 using System.Threading;
@@ -60,7 +60,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Identifikation
             ApplikationsEinstellungen lAppEinstellungen = ApplikationsEinstellungen.Lesen();
             // The preview callback must be set through Server() before Starte. A null callback
             // throws here, outside the try, and ends the thread.
-            IdentifikationFingerprint lFingerprint = new IdentifikationFingerprint(lAppEinstellungen.PCLeserTyp, mVorschauMethode.Invoke());
+            IdentifikationFingerprint lFingerprint = new IdentifikationFingerprint((LeserTyp)lAppEinstellungen.PCLeserTyp, mVorschauMethode.Invoke());
             IdentifikationTWN3 lTWN3 = new IdentifikationTWN3(lAppEinstellungen.TWN3PortName);
             Thread.Sleep(300);
 

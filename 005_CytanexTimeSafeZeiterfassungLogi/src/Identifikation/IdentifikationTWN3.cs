@@ -1,5 +1,5 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex4.Common.Logging;
 using System;
 using System.Collections.Generic;

@@ -197,7 +197,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.KABA
             List<TBenutzer> lAlleMitarbeiter = pDB.tBenutzer.Where(lMA => !string.IsNullOrEmpty(lMA.GeräteKartenNr)).ToList();
 
             TGerät lGerät = pDB.tGerät.Find(GeräteID);
-            List<TStempelFunktion> lStempelfunktionen = pDB.SucheStempelFunktionen(pNurEntscheidbare: true, pIstAktiv: true);
+            List<TStempelFunktion> lStempelfunktionen = pDB.SucheStempelFunktionen(pSichtbar: true, pAktiv: true);
             BcGeräte.FiltereStempelfunktionenNachGerät(lGerät, lStempelfunktionen);
 
             foreach (BookingEintrag lBooking in pBookingEinträge)

@@ -8,7 +8,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.PCLeser
     using System.Text;
 
     using Cytanex.TimeSafeZeiterfassung.Common;
-    using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+    using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 
     /// <summary>
     /// Reader class bound to AvzScanner.dll; every native call goes through the protected

@@ -90,6 +90,15 @@ public class Einstellungen : SerialisierbareKlasse
         Sage50WinLohn = 2,
         HeimSoft = 3,
         Sage200_Connect_Lohndaten = 4,
+        // Names other parts use for a value above (aliases, the same stored value).
+        Standard = TimeSafeStandard,
+        TimeSafe = TimeSafeStandard,
+        Sage50Winlohn = Sage50WinLohn,
+        Sage50_Winlohn = Sage50WinLohn,
+        Sage200Connect = Sage200_Connect_Lohndaten,
+        Heimsoft = HeimSoft,
+        AbacusFlatfile = Abacus_Flat_File,
+        AbcusFlatFile = Abacus_Flat_File,
     }
 
     public void SpeichereInSystemeinstellungen(SystemEinstellungen pSystemEinstellungen)

@@ -186,7 +186,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten {
     public static int LiefereNächsteGeräteBenutzerNr(this TSZDB pDB) {
 
       int lGeräteBenutzerNr;
-      using (var lReader = pDB.FühreSQLAus("")) {
+      // The highest device user number in use; no row when there is no employee yet.
+      using (var lReader = pDB.FühreSQLAus("SELECT MAX([GeräteBenutzerNr]) FROM [dbo].[tBenutzer] HAVING COUNT(*) > 0")) {
 
         if (lReader.Read()) {
           lGeräteBenutzerNr = lReader.GetInt32(0);
@@ -1048,7 +1049,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten {
 
       if (pAntragStatus != null) {
         if (pAntragStatus.Value == TAntrag.AntragsStatus.Bearbeitung) {
-          lAnträge = lAnträge.Where(o => o.statusInt == (int) pAntragStatus.Value || o.statusInt == (int)Antrag.AntragLogik.Antragstatus.Geändert );
+          lAnträge = lAnträge.Where(o => o.statusInt == (int) pAntragStatus.Value || o.statusInt == (int)TAntrag.AntragsStatus.OffenModifiziert );
         } else {
           lAnträge = lAnträge.Where(o => o.statusInt == (int)pAntragStatus.Value);
         }

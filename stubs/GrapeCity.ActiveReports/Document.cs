@@ -1,0 +1,87 @@
+// Stand-in for the section-report library's document model: the rows a report printed, the printer
+// settings and the drawing types (image, font) its controls take.
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace GrapeCity.ActiveReports.Document
+{
+    public class Zelle
+    {
+        public float X { get; set; }
+        public string Text { get; set; }
+    }
+
+    /// <summary>One printed section instance.</summary>
+    public class Zeile
+    {
+        public List<Zelle> Zellen { get; } = new List<Zelle>();
+        public bool NeueSeite { get; set; }
+    }
+
+    public class Printer
+    {
+        public string PrinterName { get; set; } = "";
+        public global::GrapeCity.ActiveReports.Printing.PaperKind PaperKind { get; set; }
+    }
+
+    public class SectionDocument : IDisposable
+    {
+        public string Name { get; set; }
+        public Printer Printer { get; set; } = new Printer();
+        /// <summary>Rows of the page header, repeated on every page.</summary>
+        public List<Zeile> Kopf { get; } = new List<Zeile>();
+        /// <summary>Rows of the report body.</summary>
+        public List<Zeile> Zeilen { get; } = new List<Zeile>();
+        /// <summary>Rows of the page footer, repeated on every page.</summary>
+        public List<Zeile> Fuss { get; } = new List<Zeile>();
+        internal PageSettings Seite { get; set; } = new PageSettings();
+
+        /// <summary>The body rows cut into pages of the given number of rows (page breaks kept).</summary>
+        public List<List<Zeile>> Seiten(int pZeilenProSeite)
+        {
+            var lSeiten = new List<List<Zeile>> { new List<Zeile>() };
+            foreach (Zeile z in Zeilen)
+            {
+                if (lSeiten[lSeiten.Count - 1].Count >= pZeilenProSeite) lSeiten.Add(new List<Zeile>());
+                lSeiten[lSeiten.Count - 1].Add(z);
+                if (z.NeueSeite) lSeiten.Add(new List<Zeile>());
+            }
+            if (lSeiten.Count > 1 && lSeiten[lSeiten.Count - 1].Count == 0) lSeiten.RemoveAt(lSeiten.Count - 1);
+            return lSeiten;
+        }
+
+        public void Dispose() { }
+    }
+}
+
+namespace GrapeCity.ActiveReports.Document.Drawing
+{
+    public class Image
+    {
+        public Image(byte[] pBytes) { Bytes = pBytes; }
+        public byte[] Bytes { get; }
+
+        public static Image FromStream(Stream pStream)
+        {
+            var ms = new MemoryStream();
+            pStream.CopyTo(ms);
+            return new Image(ms.ToArray());
+        }
+
+        public static explicit operator Image(System.Drawing.Image pBild)
+        {
+            if (pBild == null) return null;
+            var ms = new MemoryStream();
+            pBild.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+            return new Image(ms.ToArray());
+        }
+    }
+
+    public class Font
+    {
+        public Font(string pName, float pGrösse) { Name = pName; Size = pGrösse; }
+        public string Name { get; }
+        public float Size { get; }
+    }
+}

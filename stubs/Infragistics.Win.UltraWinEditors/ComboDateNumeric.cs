@@ -1,0 +1,434 @@
+// Stand-in for the WinForms control library (namespace Infragistics.Win.UltraWinEditors), built on
+// System.Windows.Forms: the combo editor (ComboBox, with a checked list for multiple choice), the
+// date/time editor (DateTimePicker) and the numeric editor (NumericUpDown).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    /// <summary>Settings of a combo that shows check boxes in its list.</summary>
+    public partial class CheckedListSettings
+    {
+        public string ListSeparator { get; set; } = ", ";
+        public CheckStyle CheckBoxStyle { get; set; }
+        public ContentAlignment CheckBoxAlignment { get; set; }
+        public EditorWithComboValueSource EditorValueSource { get; set; }
+        public ItemCheckArea ItemCheckArea { get; set; }
+    }
+
+    /// <summary>The checked items of a combo.</summary>
+    public partial class CheckedValueListItemsCollection : IEnumerable<ValueListItem>
+    {
+        private readonly Func<IEnumerable<ValueListItem>> mQuelle;
+        internal CheckedValueListItemsCollection(Func<IEnumerable<ValueListItem>> q) { mQuelle = q; }
+        public int Count { get { return mQuelle().Count(); } }
+        public ValueListItem this[int index] { get { return mQuelle().ElementAt(index); } }
+        public object[] All { get { return mQuelle().Cast<object>().ToArray(); } }
+        public IEnumerator<ValueListItem> GetEnumerator() { return mQuelle().GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    /// <summary>Combo editor over a value list or a data source; built on a WinForms ComboBox.</summary>
+    public partial class UltraComboEditor : EditorControlBase
+    {
+        protected readonly ComboBox mCombo;
+        private ValueList mValueList;
+        private object mDataSource;
+        private bool mBaut;
+        private object mWert;
+
+        public UltraComboEditor() : this(new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false }) { }
+        private UltraComboEditor(ComboBox pCombo) : base(pCombo)
+        {
+            mCombo = pCombo;
+            mValueList = new ValueList();
+            mValueList.ValueListItems.CollectionChanged += (s, e) => FülleListe();
+            mCombo.SelectedIndexChanged += BeiAuswahl;
+            mCombo.SelectionChangeCommitted += (s, e) => OnSelectionChangeCommitted(e);
+            mCombo.DropDown += BeiDropDown;
+            mCombo.DropDownClosed += (s, e) => OnAfterCloseUp(EventArgs.Empty);
+            mCombo.Validating += BeiValidating;
+            Height = mCombo.PreferredHeight;
+        }
+
+        // ---- items and sources ----
+        public ValueListItemsCollection Items { get { return mValueList.ValueListItems; } }
+        public ValueList ValueList
+        {
+            get { return mValueList; }
+            set
+            {
+                mValueList = value ?? new ValueList();
+                mValueList.ValueListItems.CollectionChanged += (s, e) => FülleListe();
+                FülleListe();
+            }
+        }
+        public ValueListSortStyle SortStyle { get { return mValueList.SortStyle; } set { mValueList.SortStyle = value; FülleListe(); } }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+        public object DataSource
+        {
+            get { return mDataSource; }
+            set { mDataSource = value; ÜbernehmeDatenquelle(); }
+        }
+        public string DataMember { get; set; }
+        private void ÜbernehmeDatenquelle()
+        {
+            var lListe = ListBindingHelper.GetList(mDataSource, DataMember) as IEnumerable;
+            mBaut = true;
+            Items.Clear();
+            if (lListe != null)
+            {
+                var lProps = string.IsNullOrEmpty(DataMember) ? ListBindingHelper.GetListItemProperties(mDataSource) : ListBindingHelper.GetListItemProperties(lListe);
+                var lWertProp = string.IsNullOrEmpty(ValueMember) ? null : lProps.Find(ValueMember, true);
+                var lTextProp = string.IsNullOrEmpty(DisplayMember) ? null : lProps.Find(DisplayMember, true);
+                foreach (var o in lListe)
+                {
+                    var lWert = lWertProp != null ? lWertProp.GetValue(o) : o;
+                    var lText = lTextProp != null ? Convert.ToString(lTextProp.GetValue(o)) : Convert.ToString(o);
+                    Items.Add(new ValueListItem(lWert, lText) { Tag = o, ListObject = o });
+                }
+            }
+            mBaut = false;
+            FülleListe();
+        }
+        private void FülleListe()
+        {
+            if (mBaut) return;
+            mBaut = true;
+            try
+            {
+                mCombo.BeginUpdate();
+                mCombo.Items.Clear();
+                foreach (var i in mValueList.SortierteEinträge()) mCombo.Items.Add(i);
+                mCombo.EndUpdate();
+                ZeigeWert();
+            }
+            finally { mBaut = false; }
+        }
+        private IList<ValueListItem> Sortiert { get { return mCombo.Items.Cast<ValueListItem>().ToList(); } }
+
+        // ---- value ----
+        public bool Nullable { get; set; } = true;
+        public string NullText { get; set; }
+        public bool LimitToList { get; set; }
+        public override object Value
+        {
+            get
+            {
+                if (IstMehrfach) return CheckedItems.Select(i => i.DataValue).ToList();
+                var i2 = SelectedItem;
+                if (i2 != null) return i2.DataValue;
+                if (mCombo.DropDownStyle != ComboBoxStyle.DropDownList && !string.IsNullOrEmpty(mCombo.Text) && !LimitToList) return mWert ?? mCombo.Text;
+                return mWert;
+            }
+            set
+            {
+                if (value is DBNull) value = null;
+                if (IstMehrfach && value is IEnumerable lWerte && !(value is string))
+                {
+                    var l = lWerte.Cast<object>().ToList();
+                    foreach (var i in Items) i.CheckState = l.Any(w => ValueList.GleicherWert(w, i.DataValue)) ? CheckState.Checked : CheckState.Unchecked;
+                    ZeigeWert();
+                    return;
+                }
+                var lAlt = Value;
+                mWert = value;
+                ZeigeWert();
+                if (!ValueList.GleicherWert(lAlt, Value)) OnValueChanged(EventArgs.Empty);
+            }
+        }
+        private void ZeigeWert()
+        {
+            bool lAlt = mBaut; mBaut = true;
+            try
+            {
+                if (IstMehrfach)
+                {
+                    mCombo.SelectedIndex = -1;
+                    mCombo.Text = string.Join(CheckedListSettings.ListSeparator, CheckedItems.Select(i => i.DisplayText));
+                    return;
+                }
+                var lItem = mWert == null ? null : Sortiert.FirstOrDefault(i => ValueList.GleicherWert(i.DataValue, mWert));
+                if (lItem != null) mCombo.SelectedItem = lItem;
+                else
+                {
+                    mCombo.SelectedIndex = -1;
+                    if (mCombo.DropDownStyle != ComboBoxStyle.DropDownList) mCombo.Text = mWert == null ? (NullText ?? "") : mWert.ToString();
+                }
+            }
+            finally { mBaut = lAlt; }
+        }
+        private void BeiAuswahl(object sender, EventArgs e)
+        {
+            if (mBaut) return;
+            var lAlt = mWert;
+            mWert = (mCombo.SelectedItem as ValueListItem)?.DataValue;
+            OnSelectionChanged(EventArgs.Empty);
+            if (!ValueList.GleicherWert(lAlt, mWert)) OnValueChanged(EventArgs.Empty);
+        }
+        private void BeiValidating(object sender, CancelEventArgs e)
+        {
+            if (IstMehrfach || mCombo.SelectedItem != null) return;
+            string lText = mCombo.Text;
+            var lItem = Sortiert.FirstOrDefault(i => string.Equals(i.DisplayText, lText, StringComparison.CurrentCultureIgnoreCase));
+            if (lItem != null) { SelectedItem = lItem; return; }
+            if (string.IsNullOrEmpty(lText) && Nullable && ItemNotInList == null) { Value = null; return; }
+            if (ItemNotInList != null)
+            {
+                var a = new ValidationErrorEventArgs(mWert, lText);
+                ItemNotInList(this, a);
+                if (a.RetainFocus) e.Cancel = true;
+            }
+            else if (LimitToList) e.Cancel = true;
+            else if (!string.IsNullOrEmpty(lText)) { mWert = lText; OnValueChanged(EventArgs.Empty); }
+        }
+
+        public ValueListItem SelectedItem
+        {
+            get { return IstMehrfach ? null : mCombo.SelectedItem as ValueListItem; }
+            set { if (value == null) { mCombo.SelectedIndex = -1; mWert = null; } else { mCombo.SelectedItem = value; } }
+        }
+        public int SelectedIndex
+        {
+            get { return mCombo.SelectedIndex; }
+            set { mCombo.SelectedIndex = value < mCombo.Items.Count ? value : -1; if (value < 0) { mWert = null; } }
+        }
+        public override string Text { get { return mCombo.Text; } set { mCombo.Text = value; } }
+        public void SelectAll() { mCombo.SelectAll(); }
+        public int SelectionStart { get { return mCombo.SelectionStart; } set { mCombo.SelectionStart = value; } }
+        public int SelectionLength { get { return mCombo.SelectionLength; } set { mCombo.SelectionLength = value; } }
+        public override bool ReadOnly { get { return base.ReadOnly; } set { base.ReadOnly = value; mCombo.Enabled = !value && Enabled; } }
+
+        // ---- drop-down ----
+        public DropDownStyle DropDownStyle
+        {
+            get { return mCombo.DropDownStyle == ComboBoxStyle.DropDownList ? DropDownStyle.DropDownList : DropDownStyle.DropDown; }
+            set { mCombo.DropDownStyle = value == DropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; ZeigeWert(); }
+        }
+        public Infragistics.Win.AutoCompleteMode AutoCompleteMode { get; set; }
+        public AutoSuggestFilterMode AutoSuggestFilterMode { get; set; }
+        /// <summary>The filter mode in effect (Default means StartsWith).</summary>
+        public AutoSuggestFilterMode AutoSuggestFilterModeResolved { get { return AutoSuggestFilterMode == AutoSuggestFilterMode.Default ? AutoSuggestFilterMode.StartsWith : AutoSuggestFilterMode; } }
+        public int MaxDropDownItems { get { return mCombo.MaxDropDownItems; } set { mCombo.MaxDropDownItems = Math.Max(1, Math.Min(100, value)); } }
+        private int mListenBreite;
+        /// <summary>-1 sizes the list to its content, 0 to the control's width.</summary>
+        public int DropDownListWidth
+        {
+            get { return mListenBreite; }
+            set { mListenBreite = value; if (value > 0) mCombo.DropDownWidth = value; }
+        }
+        public bool IsDroppedDown { get { return mCombo.DroppedDown; } }
+        public void DropDown() { if (IstMehrfach) ZeigeCheckListe(); else if (mCombo.CanFocus || mCombo.Visible) mCombo.DroppedDown = true; }
+        public void CloseUp() { mCombo.DroppedDown = false; }
+        public event CancelEventHandler BeforeDropDown;
+        public event EventHandler AfterCloseUp;
+        public event EventHandler SelectionChanged;
+        public event EventHandler SelectionChangeCommitted;
+        public delegate void ItemNotInListEventHandler(object sender, ValidationErrorEventArgs e);
+        public event ItemNotInListEventHandler ItemNotInList;
+        protected virtual void OnSelectionChanged(EventArgs e) { SelectionChanged?.Invoke(this, e); }
+        protected virtual void OnSelectionChangeCommitted(EventArgs args) { SelectionChangeCommitted?.Invoke(this, args); }
+        protected virtual void OnAfterCloseUp(EventArgs e) { AfterCloseUp?.Invoke(this, e); }
+        private void BeiDropDown(object sender, EventArgs e)
+        {
+            var a = new CancelEventArgs();
+            BeforeDropDown?.Invoke(this, a);
+            if (mListenBreite < 0)
+            {
+                int w = mCombo.Width;
+                using (var g = mCombo.CreateGraphics())
+                    foreach (ValueListItem i in mCombo.Items) w = Math.Max(w, (int)g.MeasureString(i.DisplayText, mCombo.Font).Width + 24);
+                mCombo.DropDownWidth = w;
+            }
+            if (a.Cancel || IstMehrfach) { BeginInvoke((Action)(() => { mCombo.DroppedDown = false; if (!a.Cancel) ZeigeCheckListe(); })); }
+        }
+
+        // ---- checked list ----
+        private CheckedListSettings mCheckedListSettings;
+        public CheckedListSettings CheckedListSettings { get { return mCheckedListSettings ?? (mCheckedListSettings = new CheckedListSettings()); } }
+        private bool IstMehrfach { get { return mCheckedListSettings != null && mCheckedListSettings.CheckBoxStyle == CheckStyle.CheckBox; } }
+        public CheckedValueListItemsCollection CheckedItems
+        {
+            get { return new CheckedValueListItemsCollection(() => Sortiert.Where(i => i.CheckState == CheckState.Checked)); }
+        }
+        private void ZeigeCheckListe()
+        {
+            var lListe = new CheckedListBox { CheckOnClick = true, BorderStyle = System.Windows.Forms.BorderStyle.None };
+            var lEinträge = Sortiert;
+            foreach (var i in lEinträge) lListe.Items.Add(i, i.CheckState == CheckState.Checked);
+            lListe.ItemCheck += (s, e) =>
+            {
+                lEinträge[e.Index].CheckState = e.NewValue;
+                BeginInvoke((Action)(() => { ZeigeWert(); OnValueChanged(EventArgs.Empty); }));
+            };
+            lListe.Width = Math.Max(Width, 150);
+            lListe.Height = Math.Min(300, Math.Max(1, lEinträge.Count) * lListe.ItemHeight + 6);
+            var lHost = new ToolStripControlHost(lListe) { AutoSize = false, Size = lListe.Size, Margin = Padding.Empty, Padding = Padding.Empty };
+            var lPopup = new ToolStripDropDown { Padding = Padding.Empty };
+            lPopup.Items.Add(lHost);
+            lPopup.Closed += (s, e) => OnAfterCloseUp(EventArgs.Empty);
+            lPopup.Show(this, new Point(0, Height));
+        }
+    }
+
+    /// <summary>Date/time editor; built on a WinForms DateTimePicker, with an empty (null) state.</summary>
+    public partial class UltraDateTimeEditor : EditorControlBase
+    {
+        private readonly DateTimePicker mPicker;
+        private bool mIstLeer;
+        private bool mSetzt;
+        private string mMaske;
+        public UltraDateTimeEditor() : this(new DateTimePicker { Format = DateTimePickerFormat.Short }) { }
+        private UltraDateTimeEditor(DateTimePicker p) : base(p)
+        {
+            mPicker = p;
+            mPicker.ValueChanged += (s, e) =>
+            {
+                if (mSetzt) return;
+                mIstLeer = false; ZeigeFormat();
+                OnValueChanged(EventArgs.Empty); DateTimeChanged?.Invoke(this, EventArgs.Empty);
+            };
+            mPicker.KeyDown += (s, e) =>
+            {
+                if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && Nullable && !ReadOnly) { Value = null; e.Handled = true; }
+            };
+            Height = mPicker.PreferredHeight;
+        }
+        public event EventHandler DateTimeChanged;
+        public bool Nullable { get; set; } = true;
+        public string NullText { get; set; }
+        public string FormatString { get; set; }
+        public string MaskInput { get { return mMaske; } set { mMaske = value; ZeigeFormat(); } }
+        public DateTime MinDate { get { return mPicker.MinDate; } set { mPicker.MinDate = value < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : value; } }
+        public DateTime MaxDate { get { return mPicker.MaxDate; } set { mPicker.MaxDate = value > DateTimePicker.MaximumDateTime ? DateTimePicker.MaximumDateTime : value; } }
+        public DateTime DateTime { get { return mIstLeer ? DateTime.MinValue : mPicker.Value; } set { Value = value; } }
+        public override object Value
+        {
+            get { return mIstLeer ? null : (object)mPicker.Value; }
+            set
+            {
+                bool lAltLeer = mIstLeer; var lAlt = mPicker.Value;
+                mSetzt = true;
+                try
+                {
+                    if (value == null || value is DBNull) mIstLeer = true;
+                    else
+                    {
+                        var d = value is DateTime dt ? dt : Convert.ToDateTime(value, CultureInfo.CurrentCulture);
+                        if (d < mPicker.MinDate) d = mPicker.MinDate; if (d > mPicker.MaxDate) d = mPicker.MaxDate;
+                        mPicker.Value = d; mIstLeer = false;
+                    }
+                }
+                finally { mSetzt = false; }
+                ZeigeFormat();
+                if (lAltLeer != mIstLeer || (!mIstLeer && lAlt != mPicker.Value)) { OnValueChanged(EventArgs.Empty); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
+            }
+        }
+        public override string Text { get { return mIstLeer ? "" : mPicker.Text; } set { if (string.IsNullOrEmpty(value)) Value = null; else { DateTime d; if (DateTime.TryParse(value, out d)) Value = d; } } }
+        public override bool ReadOnly { get { return base.ReadOnly; } set { base.ReadOnly = value; mPicker.Enabled = !value && Enabled; } }
+        private void ZeigeFormat()
+        {
+            mPicker.Format = DateTimePickerFormat.Custom;
+            if (mIstLeer) { mPicker.CustomFormat = " "; return; }
+            mPicker.CustomFormat = FormatAusMaske(mMaske);
+            mPicker.ShowUpDown = !string.IsNullOrEmpty(mMaske) && !mMaske.Contains("d") && !mMaske.Contains("y");
+        }
+        /// <summary>Turns an input mask (dd.mm.yyyy hh:mm) into a date format.</summary>
+        internal static string FormatAusMaske(string pMaske)
+        {
+            if (string.IsNullOrEmpty(pMaske) || pMaske == "{date}") return CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+            if (pMaske == "{time}") return CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern;
+            if (pMaske == "{LOC}dd.mm.yyyy hh:mm" || pMaske == "{date} {time}") return CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " " + CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern;
+            var m = pMaske.Replace("{LOC}", "");
+            // Month is "mm" before the time part and "MM" in formats; minutes stay "mm".
+            int lZeit = m.IndexOf("hh", StringComparison.OrdinalIgnoreCase);
+            string lDatum = lZeit < 0 ? m : m.Substring(0, lZeit);
+            string lUhr = lZeit < 0 ? "" : m.Substring(lZeit);
+            return lDatum.Replace("mm", "MM") + lUhr.Replace("hh", "HH");
+        }
+        public void DropDown() { mPicker.Focus(); SendKeys.Send("%{DOWN}"); }
+        public void SelectAll() { mPicker.Focus(); }
+    }
+
+    /// <summary>Numeric editor; built on a WinForms NumericUpDown, with an empty (null) state.</summary>
+    public partial class UltraNumericEditor : EditorControlBase
+    {
+        private readonly NumericUpDown mZahl;
+        private bool mIstLeer;
+        private bool mSetzt;
+        private NumericType mTyp = NumericType.Integer;
+        public UltraNumericEditor() : this(new NumericUpDown { Minimum = int.MinValue, Maximum = int.MaxValue }) { }
+        private UltraNumericEditor(NumericUpDown n) : base(n)
+        {
+            mZahl = n;
+            mZahl.ValueChanged += (s, e) => { if (!mSetzt) { mIstLeer = false; OnValueChanged(EventArgs.Empty); } };
+            mZahl.TextChanged += (s, e) => { if (!mSetzt && mZahl.Text.Length == 0 && Nullable) { mIstLeer = true; OnValueChanged(EventArgs.Empty); } };
+            Height = mZahl.PreferredHeight;
+        }
+        public NumericType NumericType
+        {
+            get { return mTyp; }
+            set { mTyp = value; mZahl.DecimalPlaces = value == NumericType.Integer ? 0 : Math.Max(mZahl.DecimalPlaces, 2); }
+        }
+        public bool Nullable { get; set; }
+        public string NullText { get; set; }
+        public char PromptChar { get; set; } = '_';
+        private string mFormat;
+        public string FormatString { get { return mFormat; } set { mFormat = value; ÜbernehmeStellen(value); } }
+        private string mMaske;
+        public string MaskInput { get { return mMaske; } set { mMaske = value; ÜbernehmeStellen(value); } }
+        private void ÜbernehmeStellen(string f)
+        {
+            if (string.IsNullOrEmpty(f) || mTyp == NumericType.Integer) return;
+            int p = f.LastIndexOfAny(new[] { '.', ',' });
+            if (p >= 0) mZahl.DecimalPlaces = Math.Min(10, f.Length - p - 1);
+        }
+        public object MinValue { get { return Konvertiere(mZahl.Minimum); } set { mZahl.Minimum = Convert.ToDecimal(value); } }
+        public object MaxValue { get { return Konvertiere(mZahl.Maximum); } set { mZahl.Maximum = Convert.ToDecimal(value); } }
+        public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
+        public SpinWrapBehavior SpinWrapBehavior { get; set; }
+        public decimal SpinIncrement { get { return mZahl.Increment; } set { mZahl.Increment = value; } }
+        public override object Value
+        {
+            get { return mIstLeer ? null : Konvertiere(mZahl.Value); }
+            set
+            {
+                mSetzt = true;
+                try
+                {
+                    if (value == null || value is DBNull || (value is string s && s.Length == 0)) { mIstLeer = true; mZahl.Text = ""; }
+                    else
+                    {
+                        var d = Convert.ToDecimal(value, CultureInfo.CurrentCulture);
+                        d = Math.Max(mZahl.Minimum, Math.Min(mZahl.Maximum, d));
+                        mZahl.Value = d; mIstLeer = false; mZahl.Text = d.ToString("F" + mZahl.DecimalPlaces);
+                    }
+                }
+                finally { mSetzt = false; }
+                OnValueChanged(EventArgs.Empty);
+            }
+        }
+        public int Int32Value { get { return mIstLeer ? 0 : (int)mZahl.Value; } }
+        public override string Text { get { return mIstLeer ? "" : mZahl.Text; } set { Value = string.IsNullOrEmpty(value) ? null : (object)decimal.Parse(value, CultureInfo.CurrentCulture); } }
+        public override bool ReadOnly { get { return mZahl.ReadOnly; } set { mZahl.ReadOnly = value; mZahl.Increment = value ? 0 : 1; } }
+        public void SelectAll() { mZahl.Select(0, mZahl.Text.Length); }
+        private object Konvertiere(decimal d)
+        {
+            switch (mTyp)
+            {
+                case NumericType.Double: return (double)d;
+                case NumericType.Decimal: return d;
+                default: return (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, d));
+            }
+        }
+    }
+}

@@ -1,0 +1,184 @@
+// Stand-in for the WinForms control library (namespace Infragistics.Win.UltraWinEditors), built on
+// System.Windows.Forms: text, combo, date/time, numeric, check, radio, option set and picture editors.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Shared;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    /// <summary>Base of text editors; built on a WinForms TextBox.</summary>
+    public abstract partial class TextEditorControlBase : EditorControlBase
+    {
+        protected readonly TextBox mTextBox;
+        protected TextEditorControlBase() : this(new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle }) { }
+        private TextEditorControlBase(TextBox pBox) : base(pBox)
+        {
+            mTextBox = pBox;
+            mTextBox.TextChanged += (s, e) => { if (!mSetzt) OnValueChanged(EventArgs.Empty); };
+        }
+        private bool mSetzt;
+        public override string Text { get { return mTextBox.Text; } set { mTextBox.Text = value; } }
+        public override object Value { get { return mTextBox.Text; } set { mTextBox.Text = value == null || value is DBNull ? "" : value.ToString(); } }
+        public override bool ReadOnly { get { return mTextBox.ReadOnly; } set { mTextBox.ReadOnly = value; } }
+        public int MaxLength { get { return mTextBox.MaxLength; } set { mTextBox.MaxLength = value <= 0 ? 32767 : value; } }
+        public bool Multiline { get { return mTextBox.Multiline; } set { mTextBox.Multiline = value; } }
+        public bool AcceptsReturn { get { return mTextBox.AcceptsReturn; } set { mTextBox.AcceptsReturn = value; } }
+        public bool AcceptsTab { get { return mTextBox.AcceptsTab; } set { mTextBox.AcceptsTab = value; } }
+        public bool WordWrap { get { return mTextBox.WordWrap; } set { mTextBox.WordWrap = value; } }
+        public char PasswordChar { get { return mTextBox.PasswordChar; } set { mTextBox.PasswordChar = value; } }
+        public ScrollBars Scrollbars { get { return mTextBox.ScrollBars; } set { mTextBox.ScrollBars = value; } }
+        public CharacterCasing CharacterCasing { get { return mTextBox.CharacterCasing; } set { mTextBox.CharacterCasing = value; } }
+        public string NullText { get; set; }
+        public int SelectionStart { get { return mTextBox.SelectionStart; } set { mTextBox.SelectionStart = value; } }
+        public int SelectionLength { get { return mTextBox.SelectionLength; } set { mTextBox.SelectionLength = value; } }
+        public string SelectedText { get { return mTextBox.SelectedText; } set { mTextBox.SelectedText = value; } }
+        public int TextLength { get { return mTextBox.TextLength; } }
+        public void SelectAll() { mTextBox.SelectAll(); }
+        public void Select(int start, int length) { mTextBox.Select(start, length); }
+        public void AppendText(string text) { mTextBox.AppendText(text); }
+        public void Clear() { mTextBox.Clear(); }
+        public void ScrollToCaret() { mTextBox.ScrollToCaret(); }
+    }
+
+    /// <summary>Text editor; built on a WinForms TextBox.</summary>
+    public partial class UltraTextEditor : TextEditorControlBase
+    {
+    }
+
+    /// <summary>Check box; built on the WinForms CheckBox.</summary>
+    public partial class UltraCheckEditor : CheckBox, ISupportInitialize
+    {
+        public UltraCheckEditor()
+        {
+            CheckedChanged += (s, e) => CheckedValueChanged?.Invoke(this, EventArgs.Empty);
+            CheckStateChanged += (s, e) => CheckedValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+        private AppearanceBase mAppearance;
+        public AppearanceBase Appearance
+        {
+            get { return mAppearance ?? (mAppearance = new Appearance()); }
+            set { mAppearance = value; mAppearance?.WendeAn(this); }
+        }
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
+        public bool UseAppStyling { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public event EventHandler CheckedValueChanged;
+        /// <summary>true, false or null (indeterminate).</summary>
+        public object CheckedValue
+        {
+            get { return CheckState == CheckState.Indeterminate ? null : (object)Checked; }
+            set
+            {
+                if (value == null || value is DBNull) CheckState = ThreeState ? CheckState.Indeterminate : CheckState.Unchecked;
+                else Checked = Convert.ToBoolean(value);
+            }
+        }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>Radio button; built on the WinForms RadioButton.</summary>
+    public partial class UltraRadioButton : RadioButton, ISupportInitialize
+    {
+        private AppearanceBase mAppearance;
+        public AppearanceBase Appearance
+        {
+            get { return mAppearance ?? (mAppearance = new Appearance()); }
+            set { mAppearance = value; mAppearance?.WendeAn(this); }
+        }
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
+        public bool UseAppStyling { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>Picture box; built on the WinForms PictureBox.</summary>
+    public partial class UltraPictureBox : PictureBox, ISupportInitialize
+    {
+        /// <summary>The picture: an image (other values show nothing).</summary>
+        public new object Image { get { return base.Image; } set { base.Image = value as System.Drawing.Image; } }
+        private UIElementBorderStyle mRahmen;
+        /// <summary>Border of the picture; solid and other styles show as a single line.</summary>
+        public new UIElementBorderStyle BorderStyle
+        {
+            get { return mRahmen; }
+            set { mRahmen = value; base.BorderStyle = value == UIElementBorderStyle.None || value == UIElementBorderStyle.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        public AppearanceBase Appearance { get; set; } = new Appearance();
+        public bool UseAppStyling { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>A set of radio options, one per value list item.</summary>
+    public partial class UltraOptionSet : EditorControlBase
+    {
+        private readonly FlowLayoutPanel mPanel;
+        private bool mBaut;
+        public UltraOptionSet() : this(new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true }) { }
+        private UltraOptionSet(FlowLayoutPanel p) : base(p)
+        {
+            mPanel = p;
+            Items = new OptionSetItemsCollection(this);
+        }
+        public ValueListItemsCollection Items { get; private set; }
+        public int ItemSpacingVertical { get; set; }
+        public int ItemSpacingHorizontal { get; set; }
+        public Point ItemOrigin { get; set; }
+        public ContentAlignment CheckAlign { get; set; }
+        private int mCheckedIndex = -1;
+        public int CheckedIndex
+        {
+            get { return mCheckedIndex; }
+            set
+            {
+                if (value < -1 || value >= Items.Count) value = -1;
+                if (mCheckedIndex == value) return;
+                mCheckedIndex = value;
+                mBaut = true;
+                for (int i = 0; i < mPanel.Controls.Count; i++) ((RadioButton)mPanel.Controls[i]).Checked = i == value;
+                mBaut = false;
+                OnValueChanged(EventArgs.Empty);
+            }
+        }
+        public ValueListItem CheckedItem
+        {
+            get { return mCheckedIndex < 0 ? null : Items[mCheckedIndex]; }
+            set { CheckedIndex = value == null ? -1 : Items.IndexOf(value); }
+        }
+        public override object Value
+        {
+            get { return CheckedItem?.DataValue; }
+            set { var i = Items.FirstOrDefault(x => ValueList.GleicherWert(x.DataValue, value)); CheckedIndex = i == null ? -1 : Items.IndexOf(i); }
+        }
+        public override string Text { get { return CheckedItem?.DisplayText ?? ""; } set { } }
+        internal void Baue()
+        {
+            mBaut = true;
+            mPanel.Controls.Clear();
+            for (int i = 0; i < Items.Count; i++)
+            {
+                int lIndex = i;
+                var r = new RadioButton { Text = Items[i].DisplayText, AutoSize = true, Checked = i == mCheckedIndex, Margin = new Padding(3, ItemSpacingVertical / 2, 3, ItemSpacingVertical / 2) };
+                r.CheckedChanged += (s, e) => { if (!mBaut && r.Checked) CheckedIndex = lIndex; };
+                mPanel.Controls.Add(r);
+            }
+            mBaut = false;
+        }
+        private class OptionSetItemsCollection : ValueListItemsCollection
+        {
+            private readonly UltraOptionSet mSet;
+            public OptionSetItemsCollection(UltraOptionSet s) { mSet = s; }
+            protected override void OnItemAdded(ValueListItem item) { base.OnItemAdded(item); mSet.Baue(); }
+            protected override void OnItemRemoved(ValueListItem item) { mSet.Baue(); }
+        }
+    }
+}

@@ -1,0 +1,256 @@
+// Stand-in for the WinForms control library (namespaces Infragistics.Documents.Excel and
+// Infragistics.Win.UltraWinGrid.ExcelExport), built on System.Windows.Forms: a small workbook model
+// that saves a real spreadsheet file (Office Open XML .xlsx for Excel2007, else SpreadsheetML XML),
+// and the grid exporter that fills it from a grid's visible rows and columns.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Security;
+using System.Text;
+using Infragistics.Win.UltraWinGrid;
+
+namespace Infragistics.Documents.Excel
+{
+    /// <summary>Text of a cell comment.</summary>
+    public partial class FormattedString
+    {
+        public FormattedString(string unformattedString) { UnformattedString = unformattedString; }
+        public string UnformattedString { get; set; }
+        public override string ToString() { return UnformattedString; }
+    }
+
+    public partial class WorksheetCellComment
+    {
+        public FormattedString Text { get; set; }
+        public string Author { get; set; }
+    }
+
+    public partial class WorksheetCell
+    {
+        public object Value { get; set; }
+        public WorksheetCellComment Comment { get; set; }
+    }
+
+    public partial class WorksheetRow
+    {
+        private readonly SortedDictionary<int, WorksheetCell> mZellen = new SortedDictionary<int, WorksheetCell>();
+        internal WorksheetRow(int index) { Index = index; }
+        public int Index { get; private set; }
+        public WorksheetCellCollection Cells { get { return new WorksheetCellCollection(this); } }
+        internal WorksheetCell Zelle(int i) { WorksheetCell c; if (!mZellen.TryGetValue(i, out c)) mZellen[i] = c = new WorksheetCell(); return c; }
+        internal IEnumerable<KeyValuePair<int, WorksheetCell>> Zellen { get { return mZellen; } }
+        public void SetCellValue(int columnIndex, object value) { Zelle(columnIndex).Value = value; }
+        public object GetCellValue(int columnIndex) { return Zelle(columnIndex).Value; }
+        public void SetCellComment(int columnIndex, WorksheetCellComment comment) { Zelle(columnIndex).Comment = comment; }
+        public WorksheetCellComment GetCellComment(int columnIndex) { return Zelle(columnIndex).Comment; }
+    }
+
+    public partial class WorksheetCellCollection
+    {
+        private readonly WorksheetRow mRow;
+        internal WorksheetCellCollection(WorksheetRow r) { mRow = r; }
+        public WorksheetCell this[int index] { get { return mRow.Zelle(index); } }
+    }
+
+    public partial class WorksheetRowCollection
+    {
+        private readonly SortedDictionary<int, WorksheetRow> mZeilen = new SortedDictionary<int, WorksheetRow>();
+        public WorksheetRow this[int index] { get { WorksheetRow r; if (!mZeilen.TryGetValue(index, out r)) mZeilen[index] = r = new WorksheetRow(index); return r; } }
+        internal IEnumerable<WorksheetRow> Alle { get { return mZeilen.Values; } }
+    }
+
+    public partial class Worksheet
+    {
+        internal Worksheet(string name, Workbook workbook) { Name = name; Workbook = workbook; }
+        public Workbook Workbook { get; private set; }
+        public string Name { get; set; }
+        public WorksheetRowCollection Rows { get; } = new WorksheetRowCollection();
+    }
+
+    public partial class WorksheetCollection : IEnumerable<Worksheet>
+    {
+        private readonly List<Worksheet> mListe = new List<Worksheet>();
+        private readonly Workbook mWorkbook;
+        internal WorksheetCollection(Workbook wb) { mWorkbook = wb; }
+        public Worksheet Add(string name) { var w = new Worksheet(name, mWorkbook); mListe.Add(w); return w; }
+        public int Count { get { return mListe.Count; } }
+        public Worksheet this[int index] { get { return mListe[index]; } }
+        public Worksheet this[string name] { get { return mListe.FirstOrDefault(w => w.Name == name); } }
+        public IEnumerator<Worksheet> GetEnumerator() { return mListe.GetEnumerator(); }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    /// <summary>A workbook; <see cref="Save(string)"/> writes it as a real spreadsheet file.</summary>
+    public partial class Workbook
+    {
+        public Workbook() : this(WorkbookFormat.Excel2007) { }
+        public Workbook(WorkbookFormat format) { CurrentFormat = format; Worksheets = new WorksheetCollection(this); }
+        public WorkbookFormat CurrentFormat { get; private set; }
+        public WorksheetCollection Worksheets { get; private set; }
+        public void SetCurrentFormat(WorkbookFormat format) { CurrentFormat = format; }
+
+        public void Save(string fileName)
+        {
+            using (var s = File.Create(fileName)) Save(s);
+        }
+        public void Save(Stream stream)
+        {
+            if (Worksheets.Count == 0) Worksheets.Add("Sheet1");
+            if (CurrentFormat == WorkbookFormat.Excel2007) SchreibeXlsx(stream);
+            else { var b = Encoding.UTF8.GetBytes(SpreadsheetMl()); stream.Write(b, 0, b.Length); }
+        }
+
+        private static string X(string s) { return SecurityElement.Escape(s ?? ""); }
+        private static string Spalte(int i) { var s = ""; i++; while (i > 0) { int m = (i - 1) % 26; s = (char)('A' + m) + s; i = (i - 1) / 26; } return s; }
+        private static bool IstZahl(object v) { return v is byte || v is short || v is int || v is long || v is float || v is double || v is decimal || v is ushort || v is uint || v is ulong || v is sbyte; }
+
+        private void SchreibeXlsx(Stream pZiel)
+        {
+            using (var zip = new ZipArchive(pZiel, ZipArchiveMode.Create, true))
+            {
+                Action<string, string> teil = (name, inhalt) =>
+                {
+                    using (var w = new StreamWriter(zip.CreateEntry(name).Open(), new UTF8Encoding(false))) w.Write(inhalt);
+                };
+                var ct = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/styles.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.styles+xml\"/>");
+                var wb = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets>");
+                var rels = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">");
+                for (int i = 0; i < Worksheets.Count; i++)
+                {
+                    int n = i + 1;
+                    ct.Append("<Override PartName=\"/xl/worksheets/sheet" + n + ".xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/>");
+                    wb.Append("<sheet name=\"" + X(Worksheets[i].Name) + "\" sheetId=\"" + n + "\" r:id=\"rId" + n + "\"/>");
+                    rels.Append("<Relationship Id=\"rId" + n + "\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet" + n + ".xml\"/>");
+                    teil("xl/worksheets/sheet" + n + ".xml", BlattXml(Worksheets[i]));
+                }
+                rels.Append("<Relationship Id=\"rId" + (Worksheets.Count + 1) + "\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/styles\" Target=\"styles.xml\"/></Relationships>");
+                ct.Append("</Types>");
+                wb.Append("</sheets></workbook>");
+                teil("[Content_Types].xml", ct.ToString());
+                teil("_rels/.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+                teil("xl/workbook.xml", wb.ToString());
+                teil("xl/_rels/workbook.xml.rels", rels.ToString());
+                teil("xl/styles.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><styleSheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><numFmts count=\"1\"><numFmt numFmtId=\"164\" formatCode=\"dd.mm.yyyy hh:mm\"/></numFmts><fonts count=\"2\"><font><sz val=\"11\"/><name val=\"Calibri\"/></font><font><b/><sz val=\"11\"/><name val=\"Calibri\"/></font></fonts><fills count=\"2\"><fill><patternFill patternType=\"none\"/></fill><fill><patternFill patternType=\"gray125\"/></fill></fills><borders count=\"1\"><border><left/><right/><top/><bottom/><diagonal/></border></borders><cellStyleXfs count=\"1\"><xf numFmtId=\"0\" fontId=\"0\" fillId=\"0\" borderId=\"0\"/></cellStyleXfs><cellXfs count=\"3\"><xf numFmtId=\"0\" fontId=\"0\" fillId=\"0\" borderId=\"0\" xfId=\"0\"/><xf numFmtId=\"164\" fontId=\"0\" fillId=\"0\" borderId=\"0\" xfId=\"0\" applyNumberFormat=\"1\"/><xf numFmtId=\"0\" fontId=\"1\" fillId=\"0\" borderId=\"0\" xfId=\"0\" applyFont=\"1\"/></cellXfs></styleSheet>");
+            }
+        }
+
+        private static string BlattXml(Worksheet w)
+        {
+            var sb = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
+            foreach (var r in w.Rows.Alle)
+            {
+                sb.Append("<row r=\"" + (r.Index + 1) + "\">");
+                foreach (var p in r.Zellen)
+                {
+                    var v = p.Value.Value;
+                    if (v == null || v is DBNull) continue;
+                    string adr = Spalte(p.Key) + (r.Index + 1);
+                    int stil = r.Index == 0 && w.Rows.Alle.Count() > 1 && v is string ? 2 : 0;
+                    if (v is bool b) sb.Append("<c r=\"" + adr + "\" t=\"b\"><v>" + (b ? 1 : 0) + "</v></c>");
+                    else if (IstZahl(v)) sb.Append("<c r=\"" + adr + "\"><v>" + Convert.ToString(v, CultureInfo.InvariantCulture) + "</v></c>");
+                    else if (v is DateTime d) sb.Append("<c r=\"" + adr + "\" s=\"1\"><v>" + d.ToOADate().ToString(CultureInfo.InvariantCulture) + "</v></c>");
+                    else sb.Append("<c r=\"" + adr + "\" t=\"inlineStr\"" + (stil > 0 ? " s=\"2\"" : "") + "><is><t xml:space=\"preserve\">" + X(Convert.ToString(v, CultureInfo.CurrentCulture)) + "</t></is></c>");
+                }
+                sb.Append("</row>");
+            }
+            sb.Append("</sheetData></worksheet>");
+            return sb.ToString();
+        }
+
+        private string SpreadsheetMl()
+        {
+            var sb = new StringBuilder("<?xml version=\"1.0\"?><?mso-application progid=\"Excel.Sheet\"?><Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\">");
+            foreach (var w in Worksheets)
+            {
+                sb.Append("<Worksheet ss:Name=\"" + X(w.Name) + "\"><Table>");
+                foreach (var r in w.Rows.Alle)
+                {
+                    sb.Append("<Row ss:Index=\"" + (r.Index + 1) + "\">");
+                    foreach (var p in r.Zellen)
+                    {
+                        var v = p.Value.Value;
+                        string typ = v is bool ? "Boolean" : IstZahl(v) ? "Number" : v is DateTime ? "DateTime" : "String";
+                        string text = v is DateTime d ? d.ToString("s") : v is bool b ? (b ? "1" : "0") : Convert.ToString(v, CultureInfo.InvariantCulture);
+                        sb.Append("<Cell ss:Index=\"" + (p.Key + 1) + "\"><Data ss:Type=\"" + typ + "\">" + X(text) + "</Data>");
+                        if (p.Value.Comment?.Text != null) sb.Append("<Comment><Data>" + X(p.Value.Comment.Text.UnformattedString) + "</Data></Comment>");
+                        sb.Append("</Cell>");
+                    }
+                    sb.Append("</Row>");
+                }
+                sb.Append("</Table></Worksheet>");
+            }
+            sb.Append("</Workbook>");
+            return sb.ToString();
+        }
+    }
+}
+
+namespace Infragistics.Win.UltraWinGrid.ExcelExport
+{
+    using Infragistics.Documents.Excel;
+
+    public class CellExportingEventArgs : CancelEventArgs
+    {
+        public CellExportingEventArgs(UltraGridRow row, UltraGridColumn column, object value, Worksheet sheet, int rowIndex, int columnIndex)
+        {
+            GridRow = row; GridColumn = column; Value = value; CurrentWorksheet = sheet; CurrentRowIndex = rowIndex; CurrentColumnIndex = columnIndex;
+        }
+        public UltraGridRow GridRow { get; private set; }
+        public UltraGridColumn GridColumn { get; private set; }
+        public object Value { get; set; }
+        public Worksheet CurrentWorksheet { get; private set; }
+        public Workbook Workbook { get { return CurrentWorksheet?.Workbook; } }
+        public int CurrentRowIndex { get; private set; }
+        public int CurrentColumnIndex { get; private set; }
+    }
+    public delegate void CellExportingEventHandler(object sender, CellExportingEventArgs e);
+
+    /// <summary>Exports a grid's visible rows and columns into a workbook.</summary>
+    public partial class UltraGridExcelExporter : Component
+    {
+        public UltraGridExcelExporter() { }
+        public UltraGridExcelExporter(IContainer container) : this() { container?.Add(this); }
+        public event CellExportingEventHandler CellExporting;
+
+        public Workbook Export(UltraGrid grid, string fileName) { return Export(grid, fileName, WorkbookFormat.Excel2007); }
+        public Workbook Export(UltraGrid grid, string fileName, WorkbookFormat format)
+        {
+            var wb = new Workbook(format);
+            Export(grid, wb);
+            wb.Save(fileName);
+            return wb;
+        }
+        public Workbook Export(UltraGrid grid, Workbook workbook)
+        {
+            var ws = workbook.Worksheets.Count > 0 ? workbook.Worksheets[0] : workbook.Worksheets.Add("Sheet1");
+            return Export(grid, ws);
+        }
+        public Workbook Export(UltraGrid grid, Worksheet worksheet)
+        {
+            UltraGridColumn[] lSpalten;
+            var lKöpfe = grid.DruckSpalten(out lSpalten);
+            for (int i = 0; i < lKöpfe.Length; i++) worksheet.Rows[0].SetCellValue(i, lKöpfe[i]);
+            int z = 1;
+            foreach (var r in grid.Rows.Where(x => !x.Hidden))
+            {
+                for (int i = 0; i < lSpalten.Length; i++)
+                {
+                    var c = lSpalten[i];
+                    var zelle = r.Cells[c];
+                    object v = zelle.Value;
+                    if (v != null && (c.ValueList != null || zelle.ValueList != null || !(v is IConvertible) || v.GetType().IsEnum)) v = zelle.Text;
+                    var a = new CellExportingEventArgs(r, c, v, worksheet, z, i);
+                    CellExporting?.Invoke(this, a);
+                    if (a.Cancel) continue;
+                    worksheet.Rows[z].SetCellValue(i, a.Value);
+                }
+                z++;
+            }
+            return worksheet.Workbook;
+        }
+    }
+}

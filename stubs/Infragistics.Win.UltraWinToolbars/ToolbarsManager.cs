@@ -1,0 +1,342 @@
+// Stand-in for the WinForms control library (namespace Infragistics.Win.UltraWinToolbars), built on
+// System.Windows.Forms: the toolbars manager and its dock areas. Each toolbar becomes a ToolStrip
+// in the dock area of its docked position; popup menu tools become drop-down buttons and context
+// menus.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinToolbars
+{
+    /// <summary>Edge area of the container that holds docked toolbars.</summary>
+    public partial class UltraToolbarsDockArea : Control
+    {
+        private UltraToolbarsManager mManager;
+        private DockedPosition mPosition;
+        public UltraToolbarsDockArea() { SetStyle(ControlStyles.Selectable, false); TabStop = false; }
+        public UltraToolbarsManager ToolbarsManager
+        {
+            get { return mManager; }
+            set { mManager = value; mManager?.MeldeDockArea(this); }
+        }
+        public DockedPosition DockedPosition
+        {
+            get { return mPosition; }
+            set
+            {
+                mPosition = value;
+                Dock = value == DockedPosition.Top ? DockStyle.Top : value == DockedPosition.Bottom ? DockStyle.Bottom : value == DockedPosition.Left ? DockStyle.Left : DockStyle.Right;
+                mManager?.Geändert();
+            }
+        }
+        public AppearanceBase Appearance { get; set; } = new Appearance();
+        internal void Zeige(List<ToolStrip> pLeisten)
+        {
+            SuspendLayout();
+            Controls.Clear();
+            bool lVertikal = mPosition == DockedPosition.Left || mPosition == DockedPosition.Right;
+            int lGrösse = 0;
+            for (int i = pLeisten.Count - 1; i >= 0; i--)
+            {
+                var s = pLeisten[i];
+                s.Dock = lVertikal ? DockStyle.Left : DockStyle.Top;
+                if (lVertikal) s.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+                Controls.Add(s);
+                lGrösse += lVertikal ? s.PreferredSize.Width : s.PreferredSize.Height;
+            }
+            if (lVertikal) Width = lGrösse; else Height = lGrösse;
+            ResumeLayout();
+        }
+    }
+
+    /// <summary>Manages the toolbars, menus and tools of a container.</summary>
+    public partial class UltraToolbarsManager : Component, ISupportInitialize
+    {
+        private readonly List<UltraToolbarsDockArea> mDockAreas = new List<UltraToolbarsDockArea>();
+        private readonly List<KeyValuePair<ToolStripItem, ToolBase>> mEinträge = new List<KeyValuePair<ToolStripItem, ToolBase>>();
+        private bool mInInit;
+        private bool mBaut;
+        private Control mContainer;
+
+        public UltraToolbarsManager() { Tools = new ToolsCollection(this); Toolbars = new ToolbarsCollection(this); }
+        public UltraToolbarsManager(IContainer container) : this() { container?.Add(this); }
+
+        public ToolsCollection Tools { get; private set; }
+        public ToolbarsCollection Toolbars { get; private set; }
+        public ToolbarSettings ToolbarSettings { get; } = new ToolbarSettings();
+        public Control DockWithinContainer
+        {
+            get { return mContainer; }
+            set { mContainer = value; Geändert(); }
+        }
+        public Type DockWithinContainerBaseType { get; set; }
+        public ImageList ImageListLarge { get; set; }
+        public ImageList ImageListSmall { get; set; }
+        public bool LockToolbars { get; set; }
+        public int ShowFullMenusDelay { get; set; }
+        public bool ShowQuickCustomizeButton { get; set; }
+        public int DesignerFlags { get; set; }
+        public bool UseAppStyling { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public ToolbarStyle Style { get; set; }
+        public bool Enabled { get; set; } = true;
+        private bool mVisible = true;
+        /// <summary>Shows or hides all toolbars of this manager.</summary>
+        public bool Visible
+        {
+            get { return mVisible; }
+            set { mVisible = value; foreach (var a in mDockAreas) a.Visible = value; }
+        }
+
+        public event ToolClickEventHandler ToolClick;
+        public event ToolEventHandler ToolValueChanged;
+        public event BeforeToolbarListDropdownEventHandler BeforeToolbarListDropdown;
+        public event BeforeToolDropdownEventHandler BeforeToolDropdown;
+        public event ToolEventHandler AfterToolCloseup;
+        protected virtual void OnToolClick(ToolClickEventArgs e) { ToolClick?.Invoke(this, e); }
+
+        public void BeginInit() { mInInit = true; }
+        public void EndInit() { mInInit = false; Baue(); }
+
+        internal void MeldeDockArea(UltraToolbarsDockArea a) { if (!mDockAreas.Contains(a)) mDockAreas.Add(a); Geändert(); }
+        internal void Geändert() { if (!mInInit && !mBaut) Baue(); }
+        internal void MeldeKlick(ToolBase t) { if (Enabled) OnToolClick(new ToolClickEventArgs(t, null)); }
+        internal void MeldeWertGeändert(ToolBase t) { ToolValueChanged?.Invoke(this, new ToolEventArgs(t)); }
+
+        private bool Gross(UltraToolbar t)
+        {
+            var v = t?.Settings.UseLargeImages ?? DefaultableBoolean.Default;
+            if (v == DefaultableBoolean.Default) v = ToolbarSettings.UseLargeImages;
+            return v == DefaultableBoolean.True;
+        }
+
+        /// <summary>Builds the ToolStrips of all toolbars into the dock areas.</summary>
+        private void Baue()
+        {
+            if (mDockAreas.Count == 0 && mContainer == null) return;
+            mBaut = true;
+            try
+            {
+                mEinträge.Clear();
+                var lProBereich = new Dictionary<DockedPosition, List<ToolStrip>>();
+                foreach (var tb in Toolbars.Where(t => t.Visible).OrderBy(t => t.DockedRow).ThenBy(t => t.DockedColumn))
+                {
+                    var lLeiste = tb.IsMainMenuBar ? new MenuStrip() : new ToolStrip();
+                    lLeiste.GripStyle = ToolStripGripStyle.Hidden;
+                    lLeiste.ShowItemToolTips = true;
+                    lLeiste.Tag = tb;
+                    lLeiste.MouseUp += (s, e) =>
+                    {
+                        // The toolbar list of a right click is raised as an event; the stand-in has no list of its own to show.
+                        if (e.Button == MouseButtons.Right) BeforeToolbarListDropdown?.Invoke(this, new BeforeToolbarListDropdownEventArgs(true, ShowQuickCustomizeButton));
+                    };
+                    lLeiste.CanOverflow = true;
+                    bool lGross = Gross(tb);
+                    if (lGross) lLeiste.ImageScalingSize = new Size(32, 32);
+                    foreach (var t in tb.Tools)
+                    {
+                        if (t.InstanceProps.IsFirstInGroup && lLeiste.Items.Count > 0) lLeiste.Items.Add(new ToolStripSeparator());
+                        var e = ErzeugeEintrag(t, false, lGross, tb);
+                        if (e != null) lLeiste.Items.Add(e);
+                    }
+                    List<ToolStrip> l;
+                    if (!lProBereich.TryGetValue(tb.DockedPosition, out l)) lProBereich[tb.DockedPosition] = l = new List<ToolStrip>();
+                    l.Add(lLeiste);
+                }
+                foreach (DockedPosition p in Enum.GetValues(typeof(DockedPosition)))
+                {
+                    var lBereich = mDockAreas.FirstOrDefault(a => a.DockedPosition == p);
+                    List<ToolStrip> l;
+                    if (!lProBereich.TryGetValue(p, out l)) l = new List<ToolStrip>();
+                    if (lBereich == null && l.Count > 0 && mContainer != null)
+                    {
+                        lBereich = new UltraToolbarsDockArea { Name = "_Toolbars_Dock_Area_" + p };
+                        lBereich.DockedPosition = p;
+                        mDockAreas.Add(lBereich);
+                        lBereich.ToolbarsManager = this;
+                        mContainer.Controls.Add(lBereich);
+                    }
+                    lBereich?.Zeige(l);
+                }
+            }
+            finally { mBaut = false; }
+        }
+
+        private ToolStripItem ErzeugeEintrag(ToolBase t, bool pImMenü, bool pGross, UltraToolbar pLeiste)
+        {
+            ToolStripItem e;
+            if (t.mManager == null) t.mManager = this;
+            var sp = t.SharedProps;
+            if (t is PopupMenuTool pm)
+            {
+                ToolStripDropDownItem d = pImMenü ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+                // The menu's tools are those of the root tool unless this instance has its own.
+                var lQuelle = pm.Tools.Count > 0 ? pm : Tools.OfType<PopupMenuTool>().FirstOrDefault(x => x.Key == pm.Key) ?? pm;
+                foreach (var k in lQuelle.Tools)
+                {
+                    if (k.InstanceProps.IsFirstInGroup && d.DropDownItems.Count > 0) d.DropDownItems.Add(new ToolStripSeparator());
+                    var ke = ErzeugeEintrag(k, true, false, pLeiste);
+                    if (ke != null) d.DropDownItems.Add(ke);
+                }
+                d.DropDownOpening += (s, a) => BeforeToolDropdown?.Invoke(this, new BeforeToolDropdownEventArgs(t));
+                d.DropDownClosed += (s, a) => AfterToolCloseup?.Invoke(this, new ToolEventArgs(t));
+                e = d;
+            }
+            else if (t is ControlContainerTool cc)
+            {
+                var c = cc.Control;
+                if (c == null) return null;
+                var w = t.InstanceProps.Width > 0 ? t.InstanceProps.Width : sp.Width > 0 ? sp.Width : c.Width;
+                c.Width = w;
+                e = new ToolStripControlHost(c) { AutoSize = false, Size = new Size(w, Math.Max(c.Height, 22)) };
+            }
+            else if (t is ComboBoxTool cb)
+            {
+                var lCombo = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                if (sp.Width > 0) lCombo.Width = sp.Width;
+                lCombo.SelectedIndexChanged += (s, a) =>
+                {
+                    if (mBaut) return;
+                    var i = lCombo.SelectedItem as ValueListItem;
+                    foreach (var x in GleicheTools(t).OfType<ComboBoxTool>()) x.SetzeAusAuswahl(i?.DataValue);
+                };
+                e = lCombo;
+            }
+            else if (t is LabelTool)
+            {
+                e = new ToolStripLabel();
+            }
+            else if (t is TextBoxTool)
+            {
+                e = new ToolStripTextBox();
+            }
+            else
+            {
+                var b = pImMenü ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+                b.Click += (s, a) => t.Klick();
+                e = b;
+            }
+            e.Tag = t;
+            e.Name = t.Key;
+            mEinträge.Add(new KeyValuePair<ToolStripItem, ToolBase>(e, t));
+            Übernehme(e, t, pImMenü, pGross, pLeiste);
+            return e;
+        }
+
+        private IEnumerable<ToolBase> GleicheTools(ToolBase t)
+        {
+            return Tools.Where(x => x.Key == t.Key).Concat(mEinträge.Where(p => p.Value.Key == t.Key).Select(p => p.Value)).Distinct();
+        }
+
+        /// <summary>Brings an item up to date with its tool's shared and instance properties.</summary>
+        private void Übernehme(ToolStripItem e, ToolBase t, bool pImMenü, bool pGross, UltraToolbar pLeiste)
+        {
+            var sp = t.SharedProps;
+            string lText = t.CaptionResolved;
+            if (!(e is ToolStripControlHost) || e is ToolStripComboBox || e is ToolStripTextBox)
+            {
+                if (!(e is ToolStripComboBox) && !(e is ToolStripTextBox)) e.Text = lText;
+            }
+            e.ToolTipText = sp.ToolTipText ?? lText;
+            e.Enabled = sp.Enabled && Enabled;
+            e.Visible = t.VisibleResolved;
+            var lApp = pGross ? sp.AppearancesLarge.Appearance : sp.AppearancesSmall.Appearance;
+            var lInstanz = pGross ? t.InstanceProps.AppearancesLarge.Appearance : t.InstanceProps.AppearancesSmall.Appearance;
+            if (lInstanz.Image != null) lApp = lInstanz;
+            var lBild = (lApp.Image ?? (pGross ? sp.AppearancesSmall.Appearance.Image : sp.AppearancesLarge.Appearance.Image)) as Image;
+            if (lBild == null && lApp.Image is int lIndex)
+            {
+                var il = pGross ? ImageListLarge : ImageListSmall;
+                if (il != null && lIndex >= 0 && lIndex < il.Images.Count) lBild = il.Images[lIndex];
+            }
+            if (!(e is ToolStripControlHost)) e.Image = lBild;
+            var lStil = sp.DisplayStyle != ToolDisplayStyle.Default ? sp.DisplayStyle : (pLeiste != null && pLeiste.Settings.ToolDisplayStyle != ToolDisplayStyle.Default ? pLeiste.Settings.ToolDisplayStyle : ToolbarSettings.ToolDisplayStyle);
+            if (!pImMenü && !(e is ToolStripControlHost))
+            {
+                switch (lStil)
+                {
+                    case ToolDisplayStyle.ImageOnlyOnToolbars: e.DisplayStyle = lBild != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text; break;
+                    case ToolDisplayStyle.TextOnlyAlways:
+                    case ToolDisplayStyle.TextOnlyInMenus: e.DisplayStyle = ToolStripItemDisplayStyle.Text; break;
+                    default: e.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText; break;
+                }
+                var lPlatz = pLeiste != null && pLeiste.Settings.CaptionPlacement != TextPlacement.Default ? pLeiste.Settings.CaptionPlacement : ToolbarSettings.CaptionPlacement;
+                if (lStil == ToolDisplayStyle.ImageAndTextOnRight || lPlatz == TextPlacement.Right || lPlatz == TextPlacement.RightOfImage) e.TextImageRelation = TextImageRelation.ImageBeforeText;
+                else if (lStil == ToolDisplayStyle.ImageAndTextOnLeft || lPlatz == TextPlacement.Left) e.TextImageRelation = TextImageRelation.TextBeforeImage;
+                else if (pGross || lPlatz == TextPlacement.BelowImage || lPlatz == TextPlacement.Below || lPlatz == TextPlacement.Bottom) e.TextImageRelation = TextImageRelation.ImageAboveText;
+                if (pGross) e.ImageScaling = ToolStripItemImageScaling.None;
+            }
+            if (e is ToolStripMenuItem mi)
+            {
+                if (t is StateButtonTool sb) mi.Checked = sb.Checked;
+                if (sp.Shortcut != Shortcut.None) try { mi.ShortcutKeys = (Keys)sp.Shortcut; } catch (Exception) { }
+            }
+            if (e is ToolStripButton tb && t is StateButtonTool sb2) { tb.CheckOnClick = false; tb.Checked = sb2.Checked; }
+            if (e is ToolStripComboBox cmb && t is ComboBoxTool ct)
+            {
+                bool alt = mBaut; mBaut = true;
+                try
+                {
+                    cmb.Items.Clear();
+                    foreach (var i in ct.ValueList.SortierteEinträge()) cmb.Items.Add(i);
+                    var sel = ct.SelectedItem ?? (mEinträge.Select(p => p.Value).OfType<ComboBoxTool>().FirstOrDefault(x => x.Key == t.Key && x.Value != null)?.SelectedItem);
+                    cmb.SelectedItem = sel;
+                }
+                finally { mBaut = alt; }
+            }
+        }
+
+        /// <summary>Updates the items of all tools with this key.</summary>
+        internal void AktualisiereEinträge(string pKey)
+        {
+            foreach (var p in mEinträge.Where(p => string.Equals(p.Value.Key, pKey, StringComparison.OrdinalIgnoreCase)).ToList())
+            {
+                var lLeiste = p.Value.OwningToolbar;
+                bool lMenü = p.Key.IsOnDropDown;
+                Übernehme(p.Key, p.Value, lMenü, !lMenü && Gross(lLeiste), lLeiste);
+            }
+        }
+
+        internal ContextMenuStrip ErzeugeMenü(PopupMenuTool pTool)
+        {
+            var lMenü = new ContextMenuStrip { ShowImageMargin = true };
+            var lQuelle = pTool.Tools.Count > 0 ? pTool : Tools.OfType<PopupMenuTool>().FirstOrDefault(x => x.Key == pTool.Key) ?? pTool;
+            foreach (var k in lQuelle.Tools)
+            {
+                if (k.InstanceProps.IsFirstInGroup && lMenü.Items.Count > 0) lMenü.Items.Add(new ToolStripSeparator());
+                var e = ErzeugeEintrag(k, true, false, null);
+                if (e != null) lMenü.Items.Add(e);
+            }
+            lMenü.Opening += (s, a) => { var b = new BeforeToolDropdownEventArgs(pTool); BeforeToolDropdown?.Invoke(this, b); a.Cancel = b.Cancel; };
+            lMenü.Closed += (s, a) => AfterToolCloseup?.Invoke(this, new ToolEventArgs(pTool));
+            return lMenü;
+        }
+
+        private readonly Dictionary<Control, string> mKontextMenüs = new Dictionary<Control, string>();
+        /// <summary>Shows the popup menu tool with this key as the control's context menu.</summary>
+        public void SetContextMenuUltra(Control control, string popupMenuKey)
+        {
+            if (control == null) return;
+            mKontextMenüs[control] = popupMenuKey;
+            if (string.IsNullOrEmpty(popupMenuKey)) { control.ContextMenuStrip = null; return; }
+            var lTool = Tools.OfType<PopupMenuTool>().FirstOrDefault(x => x.Key == popupMenuKey);
+            if (lTool == null) return;
+            var lMenü = ErzeugeMenü(lTool);
+            lMenü.Opening += (s, a) => { foreach (ToolStripItem i in lMenü.Items) if (i.Tag is ToolBase tb) Übernehme(i, tb, true, false, null); };
+            control.ContextMenuStrip = lMenü;
+        }
+        public string GetContextMenuUltra(Control control) { string k; return mKontextMenüs.TryGetValue(control, out k) ? k : null; }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) foreach (var p in mEinträge) (p.Key as ToolStripControlHost)?.Control?.Parent?.Controls.Remove(((ToolStripControlHost)p.Key).Control);
+            base.Dispose(disposing);
+        }
+    }
+
+    public enum ToolbarStyle { Default, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007, Office2010, Office2013 }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Data.Common;
+using System.Data.Entity;
+using System.IO;
+using System.Runtime.CompilerServices;
+using EntityFramework.PostgreSql;
+using Xunit;
+
+namespace TSZ.Tests.Db
+{
+  /// <summary>
+  /// A fresh test database on the local PostgreSQL (started by .ci/pg-start.sh), created with the
+  /// project's schema and minimal data scripts through the provider's raw-SQL path.
+  /// </summary>
+  public sealed class PostgreSqlDatenbank
+  {
+    public const string Name = "TSZTest_Db";
+    public static readonly string ConnectionString = "Data Source=127.0.0.1;Initial Catalog=" + Name + ";User ID=tsz;Password=tsz";
+
+    public PostgreSqlDatenbank()
+    {
+      PostgreSqlKonfiguration.Registriere();
+      using (var master = Öffne("Data Source=127.0.0.1;Initial Catalog=master;User ID=tsz;Password=tsz"))
+      {
+        Führe(master, "-- PostgreSQL\nDROP DATABASE IF EXISTS \"" + Name + "\" WITH (FORCE)");
+        Führe(master, "CREATE DATABASE [" + Name + "] ");
+      }
+      using (var db = Öffne(ConnectionString))
+      {
+        Führe(db, string.Format(Skript("LeereDatenbankErstellen").Replace("GO", ""), Name));
+        Führe(db, Skript("MinimalDaten").Replace("GO", ""));
+      }
+    }
+
+    public static DbConnection Öffne(string pConnectionString)
+    {
+      var v = Database.DefaultConnectionFactory.CreateConnection(pConnectionString);
+      try
+      {
+        v.Open();
+      }
+      catch (Exception ex)
+      {
+        v.Dispose();
+        throw new InvalidOperationException("PostgreSQL is not reachable on 127.0.0.1:5432 as tsz/tsz: start it with .ci/pg-start.sh (" + ex.Message + ")", ex);
+      }
+      return v;
+    }
+
+    public static int Führe(DbConnection pVerbindung, string pSql)
+    {
+      using (var cmd = pVerbindung.CreateCommand())
+      {
+        cmd.CommandText = pSql;
+        return cmd.ExecuteNonQuery();
+      }
+    }
+
+    public static string Skript(string pName)
+    {
+      var dir = new DirectoryInfo(AppContext.BaseDirectory);
+      while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "005_CytanexTimeSafeZeiterfassungLogi")))
+        dir = dir.Parent;
+      Assert.NotNull(dir);
+      return File.ReadAllText(Path.Combine(dir.FullName, "005_CytanexTimeSafeZeiterfassungLogi", "src", "Properties", "Sql", pName + ".sql"));
+    }
+  }
+
+  internal static class EFRegistrierung
+  {
+    /// <summary>Every test of this assembly runs EF6 on the PostgreSQL provider, as the programs do.</summary>
+    [ModuleInitializer]
+    internal static void Registriere() => PostgreSqlKonfiguration.Registriere();
+  }
+
+  [CollectionDefinition("PostgreSql")]
+  public sealed class PostgreSqlSammlung : ICollectionFixture<PostgreSqlDatenbank>
+  {
+  }
+}
