@@ -3,14 +3,16 @@ using System.Data.Common;
 using System.Data.Entity;
 using System.IO;
 using System.Runtime.CompilerServices;
+using Cytanex.TimeSafeZeiterfassung.Common;
+using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using EntityFramework.PostgreSql;
 using Xunit;
 
 namespace TSZ.Tests.Db
 {
   /// <summary>
-  /// A fresh test database on the local PostgreSQL (started by .ci/pg-start.sh), created with the
-  /// project's schema and minimal data scripts through the provider's raw-SQL path.
+  /// A fresh test database on the local PostgreSQL (started by .ci/pg-start.sh), created as the
+  /// programs create one: BcDBUpdates.ErzeugeNeueDB (schema and minimal data scripts of 005).
   /// </summary>
   public sealed class PostgreSqlDatenbank
   {
@@ -21,15 +23,8 @@ namespace TSZ.Tests.Db
     {
       PostgreSqlKonfiguration.Registriere();
       using (var master = Öffne("Data Source=127.0.0.1;Initial Catalog=master;User ID=tsz;Password=tsz"))
-      {
         Führe(master, "-- PostgreSQL\nDROP DATABASE IF EXISTS \"" + Name + "\" WITH (FORCE)");
-        Führe(master, "CREATE DATABASE [" + Name + "] ");
-      }
-      using (var db = Öffne(ConnectionString))
-      {
-        Führe(db, string.Format(Skript("LeereDatenbankErstellen").Replace("GO", ""), Name));
-        Führe(db, Skript("MinimalDaten").Replace("GO", ""));
-      }
+      BcDBUpdates.ErzeugeNeueDB(new SQLServerConnString(ConnectionString));
     }
 
     public static DbConnection Öffne(string pConnectionString)

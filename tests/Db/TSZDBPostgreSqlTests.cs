@@ -89,27 +89,6 @@ namespace TSZ.Tests.Db
     }
 
     [Fact]
-    public void RohesTSqlUpdateAusBcTagessummen()
-    {
-      Guid id, abschluss = Guid.NewGuid();
-      using (var db = new TSZDB(PostgreSqlDatenbank.ConnectionString))
-      {
-        var m = NeuerMitarbeiter(db, "Abschluss");
-        id = m.IDDB;
-        NeueBuchung(db, m, new DateTime(2026, 1, 30), 60);
-        NeueBuchung(db, m, new DateTime(2026, 2, 2), 60);
-        db.tAbschluss.Add(new TAbschluss { Id = abschluss, BenutzerID = id, Name = "Januar", Datum = new DateTime(2026, 1, 31) });
-        db.Speichere();
-      }
-      // the statement as BcTagessummen.ErzeugeAbschluss writes it
-      string lSQL = String.Format("UPDATE dbo.tBuchung set AbschlussID='{0}' where BenutzerID='{1}' AND AbschlussID is null AND Datum<='{2}'", abschluss, id, new DateTime(2026, 1, 31).ToString("yyyyMMdd"));
-      using (var v = PostgreSqlDatenbank.Öffne(PostgreSqlDatenbank.ConnectionString))
-        Assert.Equal(1, PostgreSqlDatenbank.Führe(v, lSQL));
-      using (var db = new TSZDB(PostgreSqlDatenbank.ConnectionString, true))
-        Assert.Equal(new Guid?[] { abschluss, null }, db.tBuchung.Where(b => b.BenutzerID == id).OrderBy(b => b.DatumDB).Select(b => b.AbschlussID).ToArray());
-    }
-
-    [Fact]
     public void ZeitOffsetAusGespeicherterProzedur()
     {
       using (var v = PostgreSqlDatenbank.Öffne(PostgreSqlDatenbank.ConnectionString))
@@ -134,36 +113,6 @@ namespace TSZ.Tests.Db
         string ddl = ((IObjectContextAdapter)db).ObjectContext.CreateDatabaseScript();
         Assert.Contains(ddl, PostgreSqlDatenbank.Skript("LeereDatenbankErstellen"));
       }
-    }
-
-    [Fact]
-    public void DatenLöschenSkriptLöschtBisZumStichtag()
-    {
-      Guid id;
-      using (var db = new TSZDB(PostgreSqlDatenbank.ConnectionString))
-      {
-        var m = NeuerMitarbeiter(db, "Löschen");
-        id = m.IDDB;
-        NeueBuchung(db, m, new DateTime(2025, 12, 30), 60);
-        NeueBuchung(db, m, new DateTime(2026, 1, 2), 60);
-        db.Speichere();
-      }
-      // as BcDatenLöschen.LöscheDatenViaSQL runs it
-      using (var v = PostgreSqlDatenbank.Öffne(PostgreSqlDatenbank.ConnectionString))
-      using (var cmd = v.CreateCommand())
-      {
-        foreach (var p in new[] { Tuple.Create("@pMitarbeiterID", (object)id), Tuple.Create("@pStichtag", (object)new DateTime(2026, 1, 1)) })
-        {
-          var par = cmd.CreateParameter();
-          par.ParameterName = p.Item1;
-          par.Value = p.Item2;
-          cmd.Parameters.Add(par);
-        }
-        cmd.CommandText = PostgreSqlDatenbank.Skript("DatenLoeschenDELETEStatement");
-        cmd.ExecuteNonQuery();
-      }
-      using (var db = new TSZDB(PostgreSqlDatenbank.ConnectionString, true))
-        Assert.Equal(new[] { new DateTime(2026, 1, 2) }, db.tBuchung.Where(b => b.BenutzerID == id).Select(b => b.DatumDB).ToArray());
     }
 
     [Fact]

@@ -553,6 +553,11 @@ ALTER TABLE "dbo"."tZeiteintrag" ADD CONSTRAINT "FK51_tZeiteintrag_BuchungsID" F
 CREATE INDEX "IX51_tZeiteintrag_BuchungsID" ON "dbo"."tZeiteintrag" ("BuchungsID");
 ALTER TABLE "dbo"."tBuchung" ADD CONSTRAINT "FK52_tBuchung_AbschlussID" FOREIGN KEY ("AbschlussID") REFERENCES "dbo"."tAbschluss" ("ID");
 CREATE INDEX "IX52_tBuchung_AbschlussID" ON "dbo"."tBuchung" ("AbschlussID");
+-- Two nullable keys the model maps as required take NULL, as the programs leave them empty: working-time
+-- models without a holiday rule (BcMitarbeiter.NeuesMitarbeiterAZModell) and booking types without a
+-- wage type (BcBuchungsarten.NeueBuchungsArt; the payroll export skips them).
+ALTER TABLE "dbo"."tBenutzerArbeitszeitModell" ALTER COLUMN "AZRegelFeiertagID" DROP NOT NULL;
+ALTER TABLE "dbo"."tBuchungsArt" ALTER COLUMN "LohnartID" DROP NOT NULL;
 
 -- Stored procedure LiefereZeitOffset (TSZDBEx.LiefereZeitOffset: exec LiefereZeitOffset 'yyyyMMdd HH:mm:ss'):
 -- seconds from the given time to the database server's time, counted as DateDiff(ss, …, GETDATE()).

@@ -7,10 +7,11 @@
 -- * the master data an employee and a booking point at: root org unit, permission set, holiday
 --   calendar, day/week/month working-time rules, wage type, booking type and the two stamp functions
 --   of the terminals (arrive/leave), and the error types the rules set on bookings.
+-- * the booking type of the bookings the rules create for errors (settings BuchungsArtIDAutoFehler).
 -- Serialised settings texts are XML (SerialisierFunktionen); an empty root element means defaults.
 
 INSERT INTO "dbo"."tSystemeinstellungen" ("ID", "SystemEinstellungen", "LetzteÄnderung", "DBVersion")
-VALUES ('00000000-0000-0000-0000-000000000001', '<SystemEinstellungen />', '(System)', '25.5.0');
+VALUES ('00000000-0000-0000-0000-000000000001', '<SystemEinstellungen><BuchungsArtIDAutoFehler>00000000-0000-0000-0000-000000000002</BuchungsArtIDAutoFehler></SystemEinstellungen>', '(System)', '25.5.0');
 
 INSERT INTO "dbo"."tOrgEinheit" ("ID", "Name", "VaterOrgEinheitID", "LetzteÄnderung")
 VALUES ('00000000-0000-0000-0000-000000000001', 'Firma', NULL, '(System)');
@@ -36,9 +37,12 @@ VALUES ('00000000-0000-0000-0000-000000000001', 'Lohn', '1', TRUE, '(System)');
 INSERT INTO "dbo"."tBuchungsArt" ("ID", "Name", "AnteilProz", "SystemEintrag", "LetzteÄnderung", "GleitzeitFaktor",
   "ZK3Faktor", "ZK4Faktor", "ZK5Faktor", "ZK6Faktor", "ZK7Faktor", "FerienFaktor", "kuerzel", "sichtbarimweb",
   "OrgeinheitenIDSerialisiert", "IstZeit", "InAnwesenheitUebersichtAnzeigen", "FarbCode", "aktiv", "LohnartID", "alsanwesendanzeigen")
-VALUES ('00000000-0000-0000-0000-000000000001', 'Arbeitszeit', 100, 1, '(System)', 100,
+VALUES ('00000000-0000-0000-0000-000000000001', 'Arbeitszeit', 100, 1, '(System)', 1,
   0, 0, 0, 0, 0, 0, 'A', 1,
-  NULL, 1, 1, 0, 1, '00000000-0000-0000-0000-000000000001', 1);
+  NULL, 1, 1, 0, 1, '00000000-0000-0000-0000-000000000001', 1),
+       ('00000000-0000-0000-0000-000000000002', 'Fehler', 100, 1, '(System)', 0,
+  0, 0, 0, 0, 0, 0, 'F', 0,
+  NULL, 0, 0, 0, 1, NULL, 0);
 
 INSERT INTO "dbo"."tStempelFunktion" ("funktionsnummer", "bezeichnung", "buchungsartID", "letzteaenderung", "verhalten", "aktiv", "AuftragZwingend", "ArbeitsschrittZwingend")
 VALUES (1, 'Kommen', '00000000-0000-0000-0000-000000000001', '(System)', 1, TRUE, FALSE, FALSE),

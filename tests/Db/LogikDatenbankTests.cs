@@ -1,0 +1,267 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Cytanex.TimeSafeZeiterfassung.Common;
+using Cytanex.TimeSafeZeiterfassung.Common.Daten;
+using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
+using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
+using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
+using TSZ.Tests.Logik;
+using Xunit;
+
+namespace TSZ.Tests.Db
+{
+  /// <summary>
+  /// A database of its own, created as the programs create it (BcDBUpdates.ErzeugeNeueDB), with the
+  /// shared data the programs build from it (BcSystemeinstellungen.ErzeugeGlobaleDaten) on a fixed
+  /// clock (14.3.2025 10:30); dropped after. Without a licence key two employees can be active.
+  /// </summary>
+  public sealed class NeueLogikDatenbank : IDisposable
+  {
+    public readonly string ConnectionString;
+    public readonly GlobaleDaten GlobaleDaten;
+
+    public NeueLogikDatenbank()
+    {
+      var lConn = new SQLServerConnString("Data Source=127.0.0.1;Initial Catalog=TSZTest_" + Guid.NewGuid().ToString("N").Substring(0, 12) + ";User ID=tsz;Password=tsz");
+      BcDBUpdates.ErzeugeNeueDB(lConn);
+      ConnectionString = lConn.ConnectionString;
+      using (var lDB = BcTSZDB.PrüfeDBVerbindung(ConnectionString))
+        GlobaleDaten = BcSystemeinstellungen.ErzeugeGlobaleDaten(lDB, new ApplikationsEinstellungen { TimeSafeConnection = ConnectionString }, AppContext.BaseDirectory);
+      GlobaleDaten.Uhr = new FesteUhr();
+    }
+
+    public void Dispose()
+    {
+      using (var v = PostgreSqlDatenbank.Öffne("Data Source=127.0.0.1;Initial Catalog=master;User ID=tsz;Password=tsz"))
+        PostgreSqlDatenbank.Führe(v, "-- PostgreSQL\nDROP DATABASE IF EXISTS \"" + new SQLServerConnString(ConnectionString).DatenbankName + "\" WITH (FORCE)");
+    }
+  }
+
+  public abstract class LogikDatenbankBasis : IClassFixture<NeueLogikDatenbank>
+  {
+    protected static readonly Guid Arbeitszeit = new Guid("00000000-0000-0000-0000-000000000001");
+    protected readonly GlobaleDaten G;
+
+    protected LogikDatenbankBasis(NeueLogikDatenbank pDB) => G = pDB.GlobaleDaten;
+
+    /// <summary>An employee as the admin creates one, starting 1.2.2025, login = name, password "geheim".</summary>
+    protected TBenutzer NeuerMitarbeiter(TSZDB pDB, string pName)
+    {
+      var m = BcMitarbeiter.NeuerMitarbeiter(pDB, G);
+      m.ErstesAZModell.Name = "_";
+      m.ErsterAbschluss.Name = "Datenübernahme";
+      m.Nachname = pName;
+      m.WebBenutzerName = pName;
+      m._WebPasswort = BcMitarbeiter.VerschlüsslePasswort("geheim");
+      m.Startdatum = new DateTime(2025, 2, 1);
+      return m;
+    }
+
+    protected static TBuchung NeueBuchung(TSZDB pDB, TBenutzer pMitarbeiter, DateTime pDatum, int pKommt, int pGeht, Guid pArt)
+    {
+      var b = BcBuchungen.ErzeugeNeueBuchung(pDB, pDatum);
+      b.TBenutzer = pMitarbeiter;
+      b.TBuchungsArt = pDB.tBuchungsArt.Find(pArt);
+      b.Datum = pDatum;
+      b.Kommt = pKommt;
+      b.Geht = pGeht;
+      b.Dauer = pGeht - pKommt;
+      return b;
+    }
+  }
+
+  /// <summary>Creating and updating the database; employees, booking types and bookings; login; errors.</summary>
+  public class LogikDatenbankTests : LogikDatenbankBasis
+  {
+    public LogikDatenbankTests(NeueLogikDatenbank pDB) : base(pDB) { }
+
+    [Fact]
+    public void NeueDBIstAktuellUndUpdateLäuft()
+    {
+      Assert.False(BcDBUpdates.IstDBUpdateNotwendig(G.SystemEinstellungen));
+      BcSystemeinstellungen.SpeichereDBVersion(G, "25.4.1");
+      BcSystemeinstellungen.AktualisiereSystemEinstellungen(G);
+      Assert.True(BcDBUpdates.IstDBUpdateNotwendig(G.SystemEinstellungen));
+      BcDBUpdates.DBUpdateDurchführen(G);   // version step, REINDEX, login fix
+      BcSystemeinstellungen.AktualisiereSystemEinstellungen(G);
+      Assert.Equal("25.5.0", G.SystemEinstellungen.DBVersion);
+      Assert.False(BcDBUpdates.IstDBUpdateNotwendig(G.SystemEinstellungen));
+    }
+
+    [Fact]
+    public void MitarbeiterBuchungsartUndBuchungenAnlegenUndSuchen()
+    {
+      Guid id, art;
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        var m = NeuerMitarbeiter(db, "Anlegen");
+        var ba = BcBuchungsarten.NeueBuchungsArt(db);
+        ba.Name = "Kurs";
+        (id, art) = (m.Id, ba.Id);
+        NeueBuchung(db, m, new DateTime(2025, 3, 3), 480, 720, Arbeitszeit);
+        NeueBuchung(db, m, new DateTime(2025, 3, 4), 480, 600, art);
+        BcTSZDB.Speichere(db, G);
+      }
+      using (var db = G.NeueTSZDB)
+      {
+        var m = db.SucheMitarbeiter(pLogin: " anlegen ", pAktiv: true).Single();
+        Assert.Equal(id, m.Id);
+        Assert.Equal(new DateTime(2025, 2, 1), m.Startdatum);
+        Assert.Equal(new DateTime(2025, 1, 31), m.ErsterAbschluss.Datum);
+        Assert.Equal("14.03.2025 10:30:00, (System)", m.LetzteAenderung);   // stamped by BcTSZDB.Speichere
+        Assert.Equal("Kurs", db.SucheBuchungsarten(pID: art).Single().Name);
+        var b = db.SucheBuchungen(pMitarbeiterID: id, pNachDiesemZeitpunkt: new DateTime(2025, 3, 4));
+        Assert.Equal(new[] { (120, art) }, b.Select(x => (x.Dauer.Value, x.BuchungsArtID)));
+        Assert.Equal(m.LetzteAenderung, b[0].LetzteAenderung);
+      }
+    }
+
+    [Fact]
+    public void AnmeldungPrüftDasPasswort()
+    {
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        NeuerMitarbeiter(db, "Login");
+        BcTSZDB.Speichere(db, G);
+      }
+      using (var db = G.NeueTSZDB)
+      {
+        Assert.Equal("Login", BcMitarbeiter.PrüfeAnmeldung(db, "login", "geheim")?.Nachname);
+        Assert.Null(BcMitarbeiter.PrüfeAnmeldung(db, "login", "falsch"));
+        Assert.Null(BcMitarbeiter.PrüfeAnmeldung(db, "niemand", "geheim"));
+      }
+    }
+
+    [Fact]
+    public void UngültigeDatenWerdenZurFacException()
+    {
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        BcBuchungsarten.NeueBuchungsArt(db);   // no name
+        var ex = Assert.Throws<FacException>(() => BcTSZDB.Speichere(db, G));
+        Assert.Equal(FacException.ExDetail.DatenSpeichern, ex.Detail);
+        Assert.Contains("Name", ex.Message);
+        Assert.False(db.ÄnderungenSindVorhanden);   // discarded
+      }
+      var neuer = SystemEinstellungen.ErzeugeAusText(null);
+      neuer.DBVersion = "99.0.0";
+      Assert.Equal(FacException.ExDetail.DBIstNeuer, Assert.Throws<FacException>(() => BcDBUpdates.IstDBUpdateNotwendig(neuer)).Detail);
+    }
+  }
+
+  /// <summary>Bookings formed from clock entries, day totals from the working-time model.</summary>
+  public class BuchungenUndTagessummenTests : LogikDatenbankBasis
+  {
+    public BuchungenUndTagessummenTests(NeueLogikDatenbank pDB) : base(pDB) { }
+
+    [Fact]
+    public void BuchungenAusZeiteinträgen()
+    {
+      Guid id;
+      var tag = new DateTime(2025, 3, 5);
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        id = NeuerMitarbeiter(db, "Stempel").Id;
+        BcTSZDB.Speichere(db, G);
+        BcZeiteinträge.Stempeln(db, id, 1, tag.AddHours(7.5), null, null, null, "Webclient", "Test", "Web");
+        BcZeiteinträge.Stempeln(db, id, 2, tag.AddHours(12), null, null, null, "Webclient", "Test", "Web");
+        BcZeiteinträge.Stempeln(db, id, 1, tag.AddHours(13), null, null, null, "Webclient", "Test", "Web");
+        BcTSZDB.Speichere(db, G);
+      }
+      using (var db = G.NeueTSZDBZumÄndern)
+        BcBuchungen.BildeBuchungen(db, G, false, id);
+      using (var db = G.NeueTSZDB)
+      {
+        var b = db.SucheBuchungen(pMitarbeiterID: id, pNurGelöschte: false).OrderBy(x => x.Kommt).ToList();
+        Assert.Equal(new int?[] { 450, 780 }, b.Select(x => x.Kommt));
+        Assert.Equal(new int?[] { 720, null }, b.Select(x => x.Geht));
+        Assert.Null(b[0].FehlerArtID);
+        Assert.Equal(Konstanten.FehlerArt.StempelEintragÜberfällig, b[1].FehlerArtID);   // no leave within the threshold
+        Assert.Empty(db.SucheZeiteinträge(pMitarbeiterID: id, pUnverbucht: true));
+      }
+    }
+
+    [Fact]
+    public void TagessummeNachArbeitszeitmodell()
+    {
+      Guid id;
+      var dienstag = new DateTime(2025, 3, 4);
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        var m = NeuerMitarbeiter(db, "Summe");
+        m.Startdatum = dienstag;
+        var tp = BcTagesprogramme.NeuesTagesprogramm(db);
+        tp.Name = "Acht Stunden";
+        tp._TPParameter.IntSollzeit = 480;
+        m.ErstesAZModell.ProgrammDienstagID = tp.Id;
+        NeueBuchung(db, m, dienstag, 480, 780, Arbeitszeit);
+        id = m.Id;
+        BcTSZDB.Speichere(db, G);
+      }
+      using (var db = G.NeueTSZDB)
+      {
+        var ts = BcTagessummen.SucheTagessummen(db, new List<Guid> { id }, dienstag, dienstag, G, false, out var status).Single();
+        Assert.Equal((480, 300, -180), (ts.SollZeit, ts.IstZeit, ts.GleitzeitSaldo));
+        Assert.True(status.BuchungenSindFehlerfrei);
+      }
+    }
+  }
+
+  /// <summary>Month closing (raw UPDATE of the bookings) and deleting data up to a cut-off day.</summary>
+  public class AbschlussUndDatenLöschenTests : LogikDatenbankBasis
+  {
+    public AbschlussUndDatenLöschenTests(NeueLogikDatenbank pDB) : base(pDB) { }
+
+    [Fact]
+    public void AbschlussÜbernimmtBuchungenBisZumDatum()
+    {
+      Guid id;
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        var m = NeuerMitarbeiter(db, "Abschluss");
+        id = m.Id;
+        NeueBuchung(db, m, new DateTime(2025, 2, 27), 480, 540, Arbeitszeit);
+        NeueBuchung(db, m, new DateTime(2025, 3, 3), 480, 540, Arbeitszeit);
+        BcTSZDB.Speichere(db, G);
+      }
+      using (var db = G.NeueTSZDB)
+      {
+        BcTagessummen.ErzeugeAbschluss(db, "Februar", new DateTime(2025, 2, 28), new List<Guid> { id }, G, out var resultat, db.SucheOrgEinheiten());
+        Assert.Equal(1, resultat.AbschlüsseErzeugt);
+      }
+      using (var db = G.NeueTSZDB)
+      {
+        var februar = db.SucheMitarbeiter(id).Single().LetzterAbschluss;
+        Assert.Equal(("Februar", new DateTime(2025, 2, 28), 60), (februar.Name, februar.Datum, februar.SaldoGleitzeit));
+        Assert.Equal(new Guid?[] { februar.Id, null }, db.SucheBuchungen(pMitarbeiterID: id).OrderBy(b => b.Datum).Select(b => b.AbschlussID));
+      }
+    }
+
+    [Fact]
+    public void DatenLöschenBisZumStichtag()
+    {
+      Guid id;
+      var stichtag = new DateTime(2025, 3, 1);
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        var m = NeuerMitarbeiter(db, "Löschen");
+        id = m.Id;
+        NeueBuchung(db, m, new DateTime(2025, 2, 27), 480, 540, Arbeitszeit);
+        NeueBuchung(db, m, new DateTime(2025, 3, 3), 480, 540, Arbeitszeit);
+        BcTSZDB.Speichere(db, G);
+      }
+      var schritte = new List<BcDatenLöschen.AktionWert>();
+      using (var db = G.NeueTSZDB)
+        BcDatenLöschen.LöscheDaten(db, stichtag, id, (a, n) => schritte.Add(a), G);
+      Assert.Equal(new[] { BcDatenLöschen.AktionWert.Beginn, BcDatenLöschen.AktionWert.Start, BcDatenLöschen.AktionWert.LoescheTemporal, BcDatenLöschen.AktionWert.LoescheDaten, BcDatenLöschen.AktionWert.Abschluss }, schritte);
+      using (var db = G.NeueTSZDB)
+      {
+        Assert.Equal(new[] { new DateTime(2025, 3, 3) }, db.SucheBuchungen(pMitarbeiterID: id).Select(b => b.Datum));
+        var m = db.SucheMitarbeiter(id).Single();
+        Assert.Equal(stichtag, m.ErstesAZModell.GueltigAb);
+        Assert.Equal((new DateTime(2025, 2, 28), 60), (m.LetzterAbschluss.Datum, m.LetzterAbschluss.SaldoGleitzeit));   // carries the balance
+      }
+    }
+  }
+}
