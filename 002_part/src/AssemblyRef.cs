@@ -9,8 +9,6 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Shared;
 using Infragistics.Win.AppStyling;
-using Infragistics.Win.AppStyling.Rules;
-using Infragistics.Win.AppStyling.Serialization;
 using System.Security.Permissions;
 using System.Security;
 

@@ -1,7 +1,6 @@
 // Stand-in for the WinForms control library, built on System.Windows.Forms: settings the programs
 // only set in their designer code (look, docking and customising flags). The stand-in keeps them as
 // plain properties; they do not change how its controls work.
-#pragma warning disable 67
 
 namespace Infragistics.Win.Misc
 {
@@ -12,7 +11,6 @@ namespace Infragistics.Win.Misc
 
     public partial class UltraLabel
     {
-        public System.Drawing.Color BackColorInternal { get; set; }
         public System.Drawing.Size InnerBorderPadding { get; set; }
     }
 

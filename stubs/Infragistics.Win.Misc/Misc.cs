@@ -25,6 +25,7 @@ namespace Infragistics.Win.Misc
             get { return new System.Drawing.Size(base.Padding.Left, base.Padding.Top); }
             set { base.Padding = new System.Windows.Forms.Padding(value.Width, value.Height, value.Width, value.Height); }
         }
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
         public UIElementBorderStyle BorderStyleInner { get; set; }
         public UIElementBorderStyle BorderStyleOuter { get; set; }
         public bool UseAppStyling { get; set; }

@@ -51,6 +51,7 @@ namespace Infragistics.Win.UltraWinEditors
             mCombo = pCombo;
             mValueList = new ValueList();
             mValueList.ValueListItems.CollectionChanged += (s, e) => FülleListe();
+            mValueList.ValueListItems.EintragGeändert += BeiEintragGeändert;
             mCombo.SelectedIndexChanged += BeiAuswahl;
             mCombo.SelectionChangeCommitted += (s, e) => OnSelectionChangeCommitted(e);
             mCombo.DropDown += BeiDropDown;
@@ -68,26 +69,35 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 mValueList = value ?? new ValueList();
                 mValueList.ValueListItems.CollectionChanged += (s, e) => FülleListe();
+                mValueList.ValueListItems.EintragGeändert += BeiEintragGeändert;
                 FülleListe();
             }
         }
         public ValueListSortStyle SortStyle { get { return mValueList.SortStyle; } set { mValueList.SortStyle = value; FülleListe(); } }
-        public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
+        private string mDisplayMember, mValueMember, mDataMember;
+        private IBindingList mGebundeneListe;
+        public string DisplayMember { get { return mDisplayMember; } set { mDisplayMember = value; ÜbernehmeDatenquelle(); } }
+        public string ValueMember { get { return mValueMember; } set { mValueMember = value; ÜbernehmeDatenquelle(); } }
         public object DataSource
         {
             get { return mDataSource; }
             set { mDataSource = value; ÜbernehmeDatenquelle(); }
         }
-        public string DataMember { get; set; }
+        public string DataMember { get { return mDataMember; } set { mDataMember = value; ÜbernehmeDatenquelle(); } }
+        private void BeiListeGeändert(object sender, ListChangedEventArgs e) { ÜbernehmeDatenquelle(); }
+        /// <summary>Fills the items from the data source (again after the source or its list changed).</summary>
         private void ÜbernehmeDatenquelle()
         {
-            var lListe = ListBindingHelper.GetList(mDataSource, DataMember) as IEnumerable;
+            if (mGebundeneListe != null) { mGebundeneListe.ListChanged -= BeiListeGeändert; mGebundeneListe = null; }
+            if (mDataSource == null) return;
+            var lListe = DatenQuellenHilfe.Liste(mDataSource, DataMember);
+            mGebundeneListe = lListe as IBindingList;
+            if (mGebundeneListe != null) mGebundeneListe.ListChanged += BeiListeGeändert;
             mBaut = true;
             Items.Clear();
             if (lListe != null)
             {
-                var lProps = string.IsNullOrEmpty(DataMember) ? ListBindingHelper.GetListItemProperties(mDataSource) : ListBindingHelper.GetListItemProperties(lListe);
+                var lProps = ListBindingHelper.GetListItemProperties(lListe);
                 var lWertProp = string.IsNullOrEmpty(ValueMember) ? null : lProps.Find(ValueMember, true);
                 var lTextProp = string.IsNullOrEmpty(DisplayMember) ? null : lProps.Find(DisplayMember, true);
                 foreach (var o in lListe)
@@ -114,6 +124,7 @@ namespace Infragistics.Win.UltraWinEditors
             }
             finally { mBaut = false; }
         }
+        private void BeiEintragGeändert(object sender, EventArgs e) { if (IstMehrfach && !mBaut) ZeigeWert(); }
         private IList<ValueListItem> Sortiert { get { return mCombo.Items.Cast<ValueListItem>().ToList(); } }
 
         // ---- value ----
@@ -227,6 +238,7 @@ namespace Infragistics.Win.UltraWinEditors
             set { mListenBreite = value; if (value > 0) mCombo.DropDownWidth = value; }
         }
         public bool IsDroppedDown { get { return mCombo.DroppedDown; } }
+        public bool DroppedDown { get { return mCombo.DroppedDown; } set { if (value) DropDown(); else CloseUp(); } }
         public void DropDown() { if (IstMehrfach) ZeigeCheckListe(); else if (mCombo.CanFocus || mCombo.Visible) mCombo.DroppedDown = true; }
         public void CloseUp() { mCombo.DroppedDown = false; }
         public event CancelEventHandler BeforeDropDown;
@@ -297,6 +309,7 @@ namespace Infragistics.Win.UltraWinEditors
                 mIstLeer = false; ZeigeFormat();
                 OnValueChanged(EventArgs.Empty); DateTimeChanged?.Invoke(this, EventArgs.Empty);
             };
+            mPicker.CloseUp += (s, e) => AfterCloseUp?.Invoke(this, EventArgs.Empty);
             mPicker.KeyDown += (s, e) =>
             {
                 if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && Nullable && !ReadOnly) { Value = null; e.Handled = true; }
@@ -304,6 +317,7 @@ namespace Infragistics.Win.UltraWinEditors
             Height = mPicker.PreferredHeight;
         }
         public event EventHandler DateTimeChanged;
+        public event EventHandler AfterCloseUp;
         public bool Nullable { get; set; } = true;
         public string NullText { get; set; }
         public string FormatString { get; set; }

@@ -1,7 +1,6 @@
 // Stand-in for the WinForms control library, built on System.Windows.Forms: settings the programs
 // only set in their designer code (look, docking and customising flags). The stand-in keeps them as
 // plain properties; they do not change how its controls work.
-#pragma warning disable 67
 
 namespace Infragistics.Win.UltraWinEditors
 {
@@ -12,14 +11,11 @@ namespace Infragistics.Win.UltraWinEditors
 
     public partial class UltraComboEditor
     {
-        public bool DroppedDown { get; set; }
         public int KeyboardSearchInterval { get; set; }
     }
 
     public partial class UltraDateTimeEditor
     {
-        public event System.EventHandler AfterCloseUp;
-        public event System.EventHandler AfterExitEditMode;
         public Infragistics.Win.ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
         public Infragistics.Win.ButtonAlignment SpinButtonAlignment { get; set; }
         public Infragistics.Win.ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
@@ -46,7 +42,6 @@ namespace Infragistics.Win.UltraWinEditors
     public partial class UltraTextEditor
     {
         public bool AlwaysInEditMode { get; set; }
-        public event System.ComponentModel.CancelEventHandler BeforeEnterEditMode;
         public bool Nullable { get; set; }
     }
 

@@ -178,7 +178,7 @@ namespace Infragistics.Win.UltraWinEditors
             private readonly UltraOptionSet mSet;
             public OptionSetItemsCollection(UltraOptionSet s) { mSet = s; }
             protected override void OnItemAdded(ValueListItem item) { base.OnItemAdded(item); mSet.Baue(); }
-            protected override void OnItemRemoved(ValueListItem item) { mSet.Baue(); }
+            protected override void OnItemRemoved(ValueListItem item) { base.OnItemRemoved(item); mSet.Baue(); }
         }
     }
 }

@@ -89,7 +89,7 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
     /// <summary>Font source for PDFsharp: the TrueType fonts installed on the system.</summary>
     internal class SystemSchriften : IFontResolver
     {
-        internal const string Familie = "Grid Sans";
+        internal const string Familie = "Arial";
         private static readonly object mSperre = new object();
         private static bool mRegistriert;
         internal static void Registriere()

@@ -1,7 +1,6 @@
 // Stand-in for the WinForms control library, built on System.Windows.Forms: settings the programs
 // only set in their designer code (look, docking and customising flags). The stand-in keeps them as
 // plain properties; they do not change how its controls work.
-#pragma warning disable 67
 
 namespace Infragistics.Win.UltraWinGrid
 {
@@ -15,9 +14,6 @@ namespace Infragistics.Win.UltraWinGrid
 
     public partial class UltraGrid
     {
-        public event Infragistics.Win.UltraWinGrid.CancelableCellEventHandler BeforeCellActivate;
-        public event Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventHandler BeforeExitEditMode;
-        public event Infragistics.Win.UltraWinGrid.RowEventHandler BeforeRowActivate;
         public string StyleSetName { get; set; }
     }
 

@@ -13,6 +13,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum AllowAddNew
     {
+        Default,
         FixedAddRowOnBottom,
         FixedAddRowOnTop,
         No,
@@ -37,6 +38,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum AllowGroupMoving
     {
+        Default,
         NotAllowed
     }
 
@@ -79,6 +81,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum FilterClearButtonLocation
     {
+        Default,
         Cell,
         CellLeft,
         Hidden,
@@ -96,6 +99,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum FilterEvaluationTrigger
     {
+        Default,
         OnCellValueChange
     }
 
@@ -133,8 +137,9 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum FilterUIType
     {
-        FilterRow,
-        HeaderIcons
+        Default,
+        HeaderIcons,
+        FilterRow
     }
 
     public enum FixedHeaderIndicator
@@ -145,17 +150,20 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum GroupByBoxStyle
     {
+        Default,
         Compact
     }
 
     public enum GroupByRowExpansionStyle
     {
+        Default,
         Disabled,
         DoubleClick
     }
 
     public enum GroupByRowInitialExpansionState
     {
+        Default,
         Expanded
     }
 
@@ -171,24 +179,28 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum LoadStyle
     {
+        Default,
         LoadOnDemand,
         PreloadRows
     }
 
     public enum NewBandLoadStyle
     {
-        Hide,
-        Show
+        Default,
+        Show,
+        Hide
     }
 
     public enum NewColumnLoadStyle
     {
-        Hide,
-        Show
+        Default,
+        Show,
+        Hide
     }
 
     public enum Nullable
     {
+        Automatic,
         DBNull,
         Disallow,
         Empty,
@@ -208,17 +220,20 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum RowFilterAction
     {
+        Default,
         ApplyFilters,
         HideFilteredOutRows
     }
 
     public enum RowFilterMode
     {
+        Default,
         AllRowsInBand
     }
 
     public enum RowSelectorHeaderStyle
     {
+        Default,
         ColumnChooserButton,
         ExtendFirstColumn,
         SeparateElement
@@ -226,18 +241,21 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum RowSizing
     {
+        Default,
         AutoFree,
         Fixed
     }
 
     public enum ScrollBounds
     {
+        Default,
         ScrollToFill,
         ScrollToLastItem
     }
 
     public enum ScrollStyle
     {
+        Default,
         Deferred,
         Immediate
     }
@@ -260,12 +278,13 @@ namespace Infragistics.Win.UltraWinGrid
         Disabled
     }
 
+    [System.Flags]
     public enum SummaryDisplayAreas
     {
-        None,
-        BottomFixed,
-        GroupByRowsFooter,
-        InGroupByRows
+        None = 0,
+        BottomFixed = 1,
+        GroupByRowsFooter = 2,
+        InGroupByRows = 4
     }
 
     public enum SupportDataErrorInfo
@@ -278,8 +297,9 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum TipStyle
     {
-        Hide,
-        Show
+        Default,
+        Show,
+        Hide
     }
 
     public enum UltraComboStyle
@@ -324,11 +344,13 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum ViewStyle
     {
+        Default,
         SingleBand
     }
 
     public enum ViewStyleBand
     {
+        Default,
         OutlookGroupBy,
         Vertical
     }

@@ -70,7 +70,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal UltraGridRow NeueZeile()
         {
-            var lListe = ListBindingHelper.GetList(DataSource, DataMember) as IList;
+            var lListe = DatenQuellenHilfe.Liste(DataSource, DataMember);
             if (lListe == null) return null;
             object lNeu;
             if (lListe is IBindingList bl && bl.AllowNew) lNeu = bl.AddNew();

@@ -24,7 +24,10 @@ namespace Infragistics.Win.UltraWinGrid
         public AllowAddNew AllowAddNew { get; set; }
         public AllowColMoving AllowColMoving { get; set; }
         public AllowColSizing AllowColSizing { get; set; }
-        public DefaultableBoolean AllowRowFiltering { get; set; }
+        internal Action Geändert;
+        private DefaultableBoolean mAllowRowFiltering;
+        private FilterUIType mFilterUIType;
+        public DefaultableBoolean AllowRowFiltering { get { return mAllowRowFiltering; } set { mAllowRowFiltering = value; Geändert?.Invoke(); } }
         public CellClickAction CellClickAction { get; set; }
         public SelectType SelectTypeRow { get; set; }
         public SelectType SelectTypeCell { get; set; }
@@ -36,7 +39,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int CellPadding { get; set; }
         public int CellSpacing { get; set; }
         public DefaultableBoolean CellMultiLine { get; set; }
-        public FilterUIType FilterUIType { get; set; }
+        public FilterUIType FilterUIType { get { return mFilterUIType; } set { mFilterUIType = value; Geändert?.Invoke(); } }
         public FilterOperatorLocation FilterOperatorLocation { get; set; }
         public FilterOperatorDefaultValue FilterOperatorDefaultValue { get; set; }
         public FilterOperandStyle FilterOperandStyle { get; set; }
@@ -107,7 +110,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         internal UltraGridBase mGrid;
         public UltraGridLayout() { Bands = new BandsCollection(this); BandsSerializer = new BandsSerializerCollection(this); }
-        internal UltraGridLayout(UltraGridBase pGrid) : this() { mGrid = pGrid; }
+        internal UltraGridLayout(UltraGridBase pGrid) : this() { mGrid = pGrid; Override.Geändert = () => mGrid?.LayoutGeändert(); }
         public UltraGridBase Grid { get { return mGrid; } }
         public BandsCollection Bands { get; private set; }
         public BandsSerializerCollection BandsSerializer { get; private set; }
@@ -191,7 +194,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly UltraGridLayout mLayout;
         internal BandsCollection(UltraGridLayout l) { mLayout = l; }
         public UltraGridLayout Layout { get { return mLayout; } }
-        protected override void OnItemAdded(UltraGridBand item) { item.mLayout = mLayout; }
+        protected override void OnItemAdded(UltraGridBand item) { item.mLayout = mLayout; item.Override.Geändert = () => mLayout.mGrid?.LayoutGeändert(); }
         public override UltraGridBand this[int index]
         {
             get
@@ -294,8 +297,11 @@ namespace Infragistics.Win.UltraWinGrid
 
     public abstract partial class HeaderBase
     {
-        public string Caption { get; set; }
-        public int VisiblePosition { get; set; }
+        private string mCaption;
+        private int mVisiblePosition;
+        public string Caption { get { return mCaption; } set { mCaption = value; Geändert(); } }
+        public int VisiblePosition { get { return mVisiblePosition; } set { mVisiblePosition = value; Geändert(); } }
+        internal virtual void Geändert() { }
         public AppearanceBase Appearance { get; set; } = new Appearance();
         public string ToolTipText { get; set; }
         public bool Fixed { get; set; }
@@ -307,6 +313,7 @@ namespace Infragistics.Win.UltraWinGrid
     public partial class ColumnHeader : HeaderBase
     {
         internal ColumnHeader(UltraGridColumn c) { Column = c; }
+        internal override void Geändert() { Column?.Band?.Layout?.mGrid?.LayoutGeändert(); }
         public UltraGridColumn Column { get; private set; }
         public UltraGridBand Band { get { return Column.Band; } }
     }
@@ -515,7 +522,7 @@ namespace Infragistics.Win.UltraWinGrid
         public string Description { get; set; }
         private bool mHidden;
         public bool Hidden { get { return mHidden; } set { if (mHidden == value) return; mHidden = value; mGrid?.ZeilenGeändert(); } }
-        public bool IsFilteredOut { get { return false; } }
+        public bool IsFilteredOut { get { return mGrid != null && !mGrid.BestehtFilter(this); } }
         public bool Expanded { get; set; } = true;
         public Activation Activation { get; set; }
         public int Height { get; set; }

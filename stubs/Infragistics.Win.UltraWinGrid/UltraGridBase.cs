@@ -55,8 +55,15 @@ namespace Infragistics.Win.UltraWinGrid
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize,
             };
             mCaption = new Label { Dock = DockStyle.Top, Visible = false, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
+            mFilterZeile = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false, BackColor = SystemColors.Info };
             Controls.Add(mView);
+            Controls.Add(mFilterZeile);
             Controls.Add(mCaption);
+            mView.Scroll += (s, e) => PlatziereFilter();
+            mView.ColumnWidthChanged += (s, e) => PlatziereFilter();
+            mView.ColumnDisplayIndexChanged += (s, e) => PlatziereFilter();
+            mView.RowHeadersWidthChanged += (s, e) => PlatziereFilter();
+            mView.SizeChanged += (s, e) => PlatziereFilter();
             mView.CellValueNeeded += BeiCellValueNeeded;
             mView.CellValuePushed += BeiCellValuePushed;
             mView.CellFormatting += BeiCellFormatting;
@@ -66,9 +73,28 @@ namespace Infragistics.Win.UltraWinGrid
             mView.CurrentCellChanged += BeiCurrentCellChanged;
             mView.RowValidating += BeiRowValidating;
             mView.ColumnHeaderMouseClick += BeiHeaderClick;
-            mView.ColumnWidthChanged += (s, e) => { if (mUnterdrücke == 0 && e.Column.Tag is UltraGridColumn c) c.Width = e.Column.Width; };
-            mView.ColumnDisplayIndexChanged += (s, e) => { if (mUnterdrücke == 0 && e.Column.Tag is UltraGridColumn c) c.Header.VisiblePosition = e.Column.DisplayIndex; };
+            mView.ColumnWidthChanged += (s, e) =>
+            {
+                if (mUnterdrücke > 0 || !(e.Column.Tag is UltraGridColumn c)) return;
+                mUnterdrücke++;
+                try { c.Width = e.Column.Width; }
+                finally { mUnterdrücke--; }
+            };
+            mView.ColumnDisplayIndexChanged += (s, e) =>
+            {
+                if (mUnterdrücke > 0 || !(e.Column.Tag is UltraGridColumn c)) return;
+                mUnterdrücke++;
+                try { foreach (DataGridViewColumn dc in mView.Columns) if (dc.Tag is UltraGridColumn x) x.Header.VisiblePosition = dc.DisplayIndex; }
+                finally { mUnterdrücke--; }
+            };
             mView.CellBeginEdit += BeiCellBeginEdit;
+            mView.CellValidating += (s, e) =>
+            {
+                if (mUnterdrücke > 0 || !mView.IsCurrentCellInEditMode || BeforeExitEditMode == null) return;
+                var a = new BeforeExitEditModeEventArgs(false, false);
+                BeforeExitEditMode(this, a);
+                if (a.Cancel) e.Cancel = true;
+            };
             mView.CellEndEdit += (s, e) => AfterExitEditMode?.Invoke(this, EventArgs.Empty);
             mView.CurrentCellDirtyStateChanged += BeiDirty;
             mView.DataError += (s, e) => { e.ThrowException = false; };
@@ -191,8 +217,8 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 try
                 {
-                    lListe = ListBindingHelper.GetList(mDataSource, mDataMember) as IList;
-                    lProps = Eigenschaften(mDataSource, mDataMember);
+                    lListe = DatenQuellenHilfe.Liste(mDataSource, mDataMember);
+                    lProps = DatenQuellenHilfe.Eigenschaften(mDataSource, mDataMember);
                 }
                 catch (Exception) { lListe = null; }
             }
@@ -230,12 +256,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
             foreach (var r in mRows.ToList()) OnInitializeRow(new InitializeRowEventArgs(r, false));
             BaueSpalten();
-        }
-        /// <summary>The item properties of a data source's list (Mono lacks the three-argument helper).</summary>
-        internal static PropertyDescriptorCollection Eigenschaften(object pQuelle, string pMember)
-        {
-            if (string.IsNullOrEmpty(pMember)) return ListBindingHelper.GetListItemProperties(pQuelle);
-            return ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(pQuelle, pMember));
         }
         private static bool IstListe(Type t)
         {
@@ -373,8 +393,10 @@ namespace Infragistics.Win.UltraWinGrid
                 var lSel = Override(o => o.SelectedRowAppearance);
                 if (lSel != null && !lSel.BackColor.IsEmpty) mView.DefaultCellStyle.SelectionBackColor = lSel.BackColor;
                 if (lSel != null && !lSel.ForeColor.IsEmpty) mView.DefaultCellStyle.SelectionForeColor = lSel.ForeColor;
+                if (Override(o => o.RowSelectorWidth) > 0) mView.RowHeadersWidth = Math.Max(4, Override(o => o.RowSelectorWidth));
                 if (Override(o => o.DefaultRowHeight) > 0) mView.RowTemplate.Height = Override(o => o.DefaultRowHeight);
                 mCaption.Visible = mLayout.CaptionVisible == DefaultableBoolean.True;
+                BaueFilterZeile();
                 mView.ResumeLayout();
                 ZeigeAn(lAktiv);
             }
@@ -391,12 +413,14 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 var lSelektiert = SelektierteZeilen();
                 if (mView.IsCurrentCellInEditMode) mView.CancelEdit();
-                mAnzeige = mRows.Where(r => !r.Hidden).ToList();
+                mAnzeige = mRows.Where(r => !r.Hidden && BestehtFilter(r)).ToList();
                 mView.Rows.Clear();
                 if (mView.Columns.Count > 0) mView.RowCount = mAnzeige.Count;
                 mView.ClearSelection();
                 if (pAktiv != null && mAnzeige.Contains(pAktiv)) SetzeAktiv(pAktiv, null);
                 else if (mView.Columns.Count > 0 && mAnzeige.Count > 0) mView.CurrentCell = null;
+                // Activating a row does not select it: the selection is set back as it was.
+                mView.ClearSelection();
                 foreach (var r in lSelektiert) { int i = mAnzeige.IndexOf(r); if (i >= 0) mView.Rows[i].Selected = true; }
                 mLetzteAktiveZeile = ActiveRow;
                 mView.Invalidate();
@@ -418,7 +442,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
         internal void AktualisiereAlle(bool pInitializeRow, bool pNeuLaden)
         {
-            if (pNeuLaden) { LadeZeilen(ListBindingHelper.GetList(mDataSource, mDataMember) as IList); }
+            if (pNeuLaden) { LadeZeilen(DatenQuellenHilfe.Liste(mDataSource, mDataMember)); }
             if (pInitializeRow)
             {
                 mUnterdrücke++;
@@ -569,8 +593,16 @@ namespace Infragistics.Win.UltraWinGrid
             mLetzteZelle = mView.CurrentCell;
             if (!EventManager.AllEventsEnabled) { mLetzteAktiveZeile = ActiveRow; return; }
             var lAktiv = ActiveRow;
+            if (lAktiv != mLetzteAktiveZeile && mLetzteAktiveZeile != null && mLetzteAktiveZeile.mGeändert && !SchreibeZeile(mLetzteAktiveZeile))
+            {
+                // The row update was cancelled: the old row stays active.
+                var lAlt = mLetzteAktiveZeile;
+                BeginInvoke((Action)(() => SetzeAktiv(lAlt, null)));
+                return;
+            }
             if (lAktiv != mLetzteAktiveZeile)
             {
+                if (lAktiv != null) BeforeRowActivate?.Invoke(this, new RowEventArgs(lAktiv));
                 mLetzteAktiveZeile = lAktiv;
                 AfterRowActivate?.Invoke(this, EventArgs.Empty);
             }
@@ -600,7 +632,7 @@ namespace Infragistics.Win.UltraWinGrid
             BeforeRowsDeleted?.Invoke(this, a);
             if (a.Cancel) return false;
             if (a.DisplayPromptMsg && MessageBox.Show(FindForm(), "Delete " + pZeilen.Length + " row(s)?", "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return false;
-            var lListe = ListBindingHelper.GetList(mDataSource, mDataMember) as IList;
+            var lListe = DatenQuellenHilfe.Liste(mDataSource, mDataMember);
             foreach (var r in pZeilen)
             {
                 if (lListe != null && !lListe.IsReadOnly && !lListe.IsFixedSize && r.ListObject != null) lListe.Remove(r.ListObject);
@@ -610,6 +642,65 @@ namespace Infragistics.Win.UltraWinGrid
             AfterRowsDeleted?.Invoke(this, EventArgs.Empty);
             return true;
         }
+
+        // ================================================================== filter row
+
+        private readonly Panel mFilterZeile;
+        private readonly Dictionary<UltraGridColumn, string> mFilter = new Dictionary<UltraGridColumn, string>();
+
+        /// <summary>Whether a row passes the texts typed into the filter row.</summary>
+        internal bool BestehtFilter(UltraGridRow r)
+        {
+            if (mFilter.Count == 0 || !mFilterZeile.Visible) return true;
+            var lOperator = Override(o => o.FilterOperatorDefaultValue);
+            foreach (var p in mFilter)
+            {
+                if (string.IsNullOrEmpty(p.Value) || !mSpalten.Contains(p.Key)) continue;
+                var t = r.Cells[p.Key].Text ?? "";
+                bool ok;
+                switch (lOperator)
+                {
+                    case FilterOperatorDefaultValue.StartsWith: ok = t.StartsWith(p.Value, StringComparison.CurrentCultureIgnoreCase); break;
+                    case FilterOperatorDefaultValue.Equals: ok = string.Equals(t, p.Value, StringComparison.CurrentCultureIgnoreCase); break;
+                    default: ok = t.IndexOf(p.Value, StringComparison.CurrentCultureIgnoreCase) >= 0; break;
+                }
+                if (!ok) return false;
+            }
+            return true;
+        }
+
+        /// <summary>A text box per visible column above the rows, when row filtering with a filter row is on.</summary>
+        private void BaueFilterZeile()
+        {
+            bool lAn = Override(o => o.AllowRowFiltering) == DefaultableBoolean.True && Override(o => o.FilterUIType) == FilterUIType.FilterRow;
+            foreach (Control c in mFilterZeile.Controls.Cast<Control>().ToList()) c.Dispose();
+            mFilterZeile.Controls.Clear();
+            mFilterZeile.Visible = lAn;
+            if (!lAn) return;
+            foreach (var c in mSpalten)
+            {
+                var lSpalte = c;
+                string lWert;
+                var t = new TextBox { Tag = c, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle, Text = mFilter.TryGetValue(c, out lWert) ? lWert : "" };
+                t.TextChanged += (s, e) => { mFilter[lSpalte] = t.Text; ZeigeAn(); };
+                mFilterZeile.Controls.Add(t);
+            }
+            PlatziereFilter();
+        }
+        private void PlatziereFilter()
+        {
+            if (!mFilterZeile.Visible) return;
+            foreach (Control t in mFilterZeile.Controls)
+            {
+                int i = mSpalten.IndexOf(t.Tag as UltraGridColumn);
+                if (i < 0 || i >= mView.Columns.Count) { t.Visible = false; continue; }
+                var r = mView.GetColumnDisplayRectangle(i, false);
+                t.Visible = r.Width > 0;
+                if (r.Width > 0) t.SetBounds(r.X, 0, r.Width, mFilterZeile.Height);
+            }
+        }
+        /// <summary>Clears the texts of the filter row.</summary>
+        public void LöscheFilter() { mFilter.Clear(); BaueFilterZeile(); ZeigeAn(); }
 
         // ================================================================== sorting
 
@@ -901,6 +992,8 @@ namespace Infragistics.Win.UltraWinGrid
         public event EventHandler AfterRowActivate;
         public event EventHandler AfterCellActivate;
         public event CancelableCellEventHandler BeforeCellActivate;
+        public event RowEventHandler BeforeRowActivate;
+        public event BeforeExitEditModeEventHandler BeforeExitEditMode;
         public event BeforeSortChangeEventHandler BeforeSortChange;
         public event BandEventHandler AfterSortChange;
         public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;

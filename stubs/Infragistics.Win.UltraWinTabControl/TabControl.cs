@@ -194,13 +194,19 @@ namespace Infragistics.Win.UltraWinTabControl
                 mKopfLeiste.Controls.Add(b);
             }
             mKopfLeiste.ResumeLayout();
+            ZeigeSeite();
         }
         private void ZeigeSeite()
         {
             foreach (var t in Tabs)
                 if (t.TabPage != null) t.TabPage.Visible = t == mSelected;
             foreach (Control c in mKopfLeiste.Controls)
-                if (c is CheckBox b) b.Checked = b.Tag == mSelected;
+                if (c is CheckBox b)
+                {
+                    b.Checked = b.Tag == mSelected;
+                    b.BackColor = b.Checked ? SystemColors.Window : SystemColors.Control;
+                    b.Font = new Font(Font, b.Checked ? FontStyle.Bold : FontStyle.Regular);
+                }
         }
     }
 }

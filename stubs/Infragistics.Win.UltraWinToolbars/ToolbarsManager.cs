@@ -71,7 +71,38 @@ namespace Infragistics.Win.UltraWinToolbars
         public Control DockWithinContainer
         {
             get { return mContainer; }
-            set { mContainer = value; Geändert(); }
+            set
+            {
+                if (mContainer != null) mContainer.ParentChanged -= BeiContainerParent;
+                mContainer = value;
+                if (mContainer != null) { mContainer.ParentChanged += BeiContainerParent; BeiContainerParent(mContainer, EventArgs.Empty); }
+                Geändert();
+            }
+        }
+
+        // ---- shortcuts: the form of the container previews its keys for the tools' shortcuts ----
+        private Form mForm;
+        private void BeiContainerParent(object sender, EventArgs e)
+        {
+            var lForm = (mContainer as Form) ?? mContainer?.FindForm();
+            if (mForm != null && (lForm != mForm || !HatKürzel)) { mForm.KeyDown -= BeiFormKeyDown; mForm = null; }
+            if (mForm == null && lForm != null && HatKürzel)
+            {
+                mForm = lForm;
+                mForm.KeyPreview = true;
+                mForm.KeyDown += BeiFormKeyDown;
+            }
+            // The container may sit in a control that joins a form later.
+            for (var p = mContainer?.Parent; p != null && mForm == null; p = p.Parent) { p.ParentChanged -= BeiContainerParent; p.ParentChanged += BeiContainerParent; }
+        }
+        private bool HatKürzel { get { return Tools.Any(t => t.SharedPropsInternal.Shortcut != Shortcut.None); } }
+        private void BeiFormKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Handled || !Enabled || !mVisible || mContainer == null || !mContainer.Visible) return;
+            var lTool = Tools.FirstOrDefault(t => t.SharedProps.Shortcut != Shortcut.None && (Keys)t.SharedProps.Shortcut == e.KeyData && t.SharedProps.Enabled && t.SharedProps.Visible);
+            if (lTool == null) return;
+            e.Handled = true;
+            lTool.Klick();
         }
         public Type DockWithinContainerBaseType { get; set; }
         public ImageList ImageListLarge { get; set; }
@@ -100,7 +131,7 @@ namespace Infragistics.Win.UltraWinToolbars
         protected virtual void OnToolClick(ToolClickEventArgs e) { ToolClick?.Invoke(this, e); }
 
         public void BeginInit() { mInInit = true; }
-        public void EndInit() { mInInit = false; Baue(); }
+        public void EndInit() { mInInit = false; Baue(); BeiContainerParent(this, EventArgs.Empty); }
 
         internal void MeldeDockArea(UltraToolbarsDockArea a) { if (!mDockAreas.Contains(a)) mDockAreas.Add(a); Geändert(); }
         internal void Geändert() { if (!mInInit && !mBaut) Baue(); }

@@ -194,7 +194,11 @@ namespace Infragistics.Win
         }
         public ValueListItem Insert(int index, object dataValue, string displayText) { var i = new ValueListItem(dataValue, displayText); base.Insert(index, i); return i; }
         public int Add(ValueListItem item) { return base.Add(item); }
-        protected override void OnItemAdded(ValueListItem item) { item.ValueList = mValueList; }
+        protected override void OnItemAdded(ValueListItem item) { item.ValueList = mValueList; item.SubObjectPropChanged += MeldeEintrag; }
+        protected override void OnItemRemoved(ValueListItem item) { item.SubObjectPropChanged -= MeldeEintrag; }
+        /// <summary>Raised when a property of an item (e.g. its check state) changes.</summary>
+        public event EventHandler EintragGeändert;
+        private void MeldeEintrag(PropChangeInfo p) { EintragGeändert?.Invoke(this, EventArgs.Empty); }
         public void AddRange(ValueListItem[] items) { foreach (var i in items) base.Add(i); }
         protected override string KeyOf(ValueListItem item) { return item.DisplayText; }
     }
@@ -357,5 +361,15 @@ namespace Infragistics.Win
     /// <summary>Helpers of the library.</summary>
     public static partial class Utilities
     {
+    }
+}
+
+namespace Infragistics.Win
+{
+    /// <summary>Drawing switches of the library.</summary>
+    public static partial class DrawUtility
+    {
+        /// <summary>Whether text is drawn with GDI+ rather than GDI; the stand-in's controls draw as WinForms does.</summary>
+        public static bool UseGDIPlusTextRendering { get; set; } = true;
     }
 }
