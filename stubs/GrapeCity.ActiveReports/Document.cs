@@ -4,6 +4,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
+// The viewer stand-in lays out and prints pages with the document's page settings.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("GrapeCity.ActiveReports.Viewer.Win")]
+
 namespace GrapeCity.ActiveReports.Document
 {
     public class Zelle

@@ -1,0 +1,71 @@
+// Stand-in for the section-report library's page layout of the WinForms viewer and printing: cuts a
+// report's Document into pages as the PDF export does (page header and footer on every page) and draws
+// a page's rows in points. A layout renderer is not rebuilt: each printed row is one line of texts.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using GrapeCity.ActiveReports.Document;
+
+namespace GrapeCity.ActiveReports.Viewer.Win
+{
+    internal class SeitenAufbau
+    {
+        /// <summary>Row height in points, as in the PDF export.</summary>
+        internal const float ZeilenHöhe = 12F;
+
+        private readonly SectionDocument mDokument;
+
+        internal SeitenAufbau(SectionDocument pDokument)
+        {
+            mDokument = pDokument;
+            PageSettings ps = pDokument.Seite ?? new PageSettings();
+            Quer = ps.Orientation == global::GrapeCity.ActiveReports.Document.Section.PageOrientation.Landscape;
+            Breite = (Quer ? ps.PaperHeight : ps.PaperWidth) * 72F;
+            Höhe = (Quer ? ps.PaperWidth : ps.PaperHeight) * 72F;
+            Oben = ps.Margins.Top * 72F;
+            Links = ps.Margins.Left * 72F;
+            Unten = ps.Margins.Bottom * 72F;
+            int lZeilenProSeite = Math.Max(1, (int)((Höhe - Oben - Unten) / ZeilenHöhe) - pDokument.Kopf.Count - pDokument.Fuss.Count - 1);
+            Seiten = pDokument.Seiten(lZeilenProSeite);
+        }
+
+        internal bool Quer { get; }
+        /// <summary>Page width and height in points.</summary>
+        internal float Breite { get; }
+        internal float Höhe { get; }
+        private float Oben { get; }
+        private float Links { get; }
+        private float Unten { get; }
+        /// <summary>The body rows of each page.</summary>
+        internal List<List<Zeile>> Seiten { get; }
+
+        /// <summary>Draws page pSeite (from 0) with its top left corner at the origin, in points.</summary>
+        internal void Zeichne(Graphics g, int pSeite)
+        {
+            using (var lSchrift = new Font(FontFamily.GenericSansSerif, 9F, FontStyle.Regular, GraphicsUnit.World))
+            {
+                float y = Oben;
+                foreach (Zeile z in mDokument.Kopf) y = Zeichne(g, lSchrift, z, y, pSeite);
+                foreach (Zeile z in Seiten[pSeite]) y = Zeichne(g, lSchrift, z, y, pSeite);
+                y = Höhe - Unten - mDokument.Fuss.Count * ZeilenHöhe;
+                foreach (Zeile z in mDokument.Fuss) y = Zeichne(g, lSchrift, z, y, pSeite);
+            }
+        }
+
+        private float Zeichne(Graphics g, Font pSchrift, Zeile z, float y, int pSeite)
+        {
+            int lZeilen = 1;
+            foreach (Zelle c in z.Zellen)
+            {
+                string[] lTeile = (c.Text ?? "").Replace("{PageNumber}", (pSeite + 1).ToString()).Replace("{PageCount}", Seiten.Count.ToString())
+                    .Replace("\r", "").Split('\n');
+                for (int i = 0; i < lTeile.Length; i++)
+                {
+                    g.DrawString(lTeile[i], pSchrift, Brushes.Black, Links + c.X * 72F, y + i * ZeilenHöhe);
+                }
+                lZeilen = Math.Max(lZeilen, lTeile.Length);
+            }
+            return y + lZeilen * ZeilenHöhe;
+        }
+    }
+}
