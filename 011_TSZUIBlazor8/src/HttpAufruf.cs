@@ -10,7 +10,7 @@ public class HttpAufruf
         ClientIP = pRequest?.HttpContext?.Connection?.RemoteIpAddress?.ToString();
         // Without a request context PathBase is null, so this yields "/"; e.g. "/app" gives
         // "/app/".
-        BasePfad = pRequest?.HttpContext?.Request?.PathBase + $"/";
+        BasePfad = pRequest?.HttpContext?.Request?.PathBase.Value + $"/";
     }
 
     public string ClientIP { get; set; }

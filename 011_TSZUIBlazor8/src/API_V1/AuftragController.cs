@@ -4,7 +4,6 @@ using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Microsoft.AspNetCore.Mvc;
 using Swashbuckle.AspNetCore.Annotations;
 using TSZ.UI.Blazor8.Logik;
-using Cytanex.TimeSafeZeiterfassung.Common.Phasen;
 
 namespace TSZ.UI.Blazor8.API_V1;
 

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Microsoft.AspNetCore.Mvc;
 using Swashbuckle.AspNetCore.Annotations;
@@ -26,7 +25,7 @@ namespace TSZ.UI.Blazor8.API_V1
 			}
 			catch (ApplicationException Ex)
 			{
-				return BadRequest(Ex.Message, pBeispielRequest: new BuchungDeleteParameter { IDs = new List<Guid> { Guid.NewGuid() } });
+				return BadRequest(Ex.Message, pParamterDateiBeispiel: new BuchungDeleteParameter { IDs = new List<Guid> { Guid.NewGuid() } });
 			}
 		}
 
@@ -45,7 +44,7 @@ namespace TSZ.UI.Blazor8.API_V1
 					if (lBuchung.TAbschluss != null)
 						throw new ApplicationException("Abschluss vorhanden!");
 
-					BcBuchungen.Lösche(lDB, lBuchung, pGlobaleDaten: mGlobaleDaten!.Value, pEndgültigLöschen: true);
+					BcBuchungen.Lösche(lDB, lBuchung, pGlobaleDaten: mGlobaleDaten!.Value, pEndgültig: true);
 				}
 
 				Speichere(lDB);
@@ -76,7 +75,7 @@ namespace TSZ.UI.Blazor8.API_V1
 			}
 			catch (ApplicationException Ex)
 			{
-				return BadRequest(Ex.Message, pBeispielRequest: new BuchungPostParameter { Von = DateTime.Now.AddDays(-1), Bis = DateTime.Now });
+				return BadRequest(Ex.Message, pParamterDateiBeispiel: new BuchungPostParameter { Von = DateTime.Now.AddDays(-1), Bis = DateTime.Now });
 			}
 		}
 
@@ -95,7 +94,7 @@ namespace TSZ.UI.Blazor8.API_V1
 			}
 			catch (ApplicationException Ex)
 			{
-				return BadRequest(Ex.Message, pBeispielRequest: new BuchungPutParameter());
+				return BadRequest(Ex.Message, pParamterDateiBeispiel: new BuchungPutParameter());
 			}
 		}
 
@@ -138,7 +137,7 @@ namespace TSZ.UI.Blazor8.API_V1
 			if (pParameter.InklusiveDeaktivierteBuchungen == true)
 				lBuchungsArt = TAnzeigeFilter.Alle;
 
-			var lBuchungsListe = pDB.SucheBuchungen(pParameter.Von, pParameter.Bis, AuftragsID: lAuftragsID, UserIDNullListe: lUserIDListe, AntragsID: pParameter.AntragsID, AnzeigeFilter: lBuchungsArt);
+			var lBuchungsListe = pDB.SucheBuchungen(pParameter.Von, pParameter.Bis, pAuftragID: lAuftragsID, pMitarbeiterIDs: lUserIDListe, pAntragsID: pParameter.AntragsID, pAnzeigeFilter: lBuchungsArt);
 			return lBuchungsListe;
 		}
 
@@ -162,14 +161,14 @@ namespace TSZ.UI.Blazor8.API_V1
 			pNeuerDatensatz = false;
 			using (TSZDB lDB = TSZDBFunktionen.NeueDBZumÄndern())
 			{
-				TBuchung? lBuchung = SucheZuParameter(llambda: () => lDB.SucheBuchungen(pBuchungsID: pParameter.ID).FirstOrDefault(), pParameter?.ID.ToString(), nameof(pParameter.ID));
-				TBenutzer? lBenutzer = this.SucheZuParameter(llambda: () => lDB.SucheMitarbeiter(pPersNr: pParameter.PersNr).FirstOrDefault(), pParameter.PersNr, nameof(pParameter.PersNr));
-				TAuftrag? lAuftrag = SucheZuParameter(llambda: () => lDB.SucheAufträge(pAuftragsNr: pParameter.AuftragNr).FirstOrDefault(), pParameter.AuftragNr, nameof(pParameter.AuftragNr));
-				TArbeitsschritt? lArbeitsschritt = SucheZuParameter(llambda: () => lDB.SucheArbeitsschritte(pArbeitsschrittNr: pParameter.ArbeitsschrittNr).FirstOrDefault(), pParameter.ArbeitsschrittNr, nameof(pParameter.ArbeitsschrittNr));
-				TBuchungsArt? lBuchungsArt = SucheZuParameter(llambda: () => lDB.tBuchungsArt.Where(o => o.Name.Equals(pParameter.Buchungsart)).FirstOrDefault(), pParameter.Buchungsart, nameof(pParameter.Buchungsart));
-				TFehlerArt? lFehlerArt = SucheZuParameter(llambda: () => lDB.tFehlerArt.Where(o => o.Beschreibung.Equals(pParameter.Fehler)).FirstOrDefault(), pParameter.Fehler, nameof(pParameter.Fehler));
-				TKostenstelle? lKostenstelle = SucheZuParameter(llambda: () => lDB.SucheKostenstellen(pKostenstellNr: pParameter.KostenstellNr).FirstOrDefault(), pParameter.KostenstellNr, nameof(pParameter.KostenstellNr));
-				TBenutzer? lEnterInTimeBenutzer = SucheZuParameter(llambda: () => lDB.SucheMitarbeiter(pPersNr: pParameter.VisiertDurchPersNr).FirstOrDefault(), pParameter.VisiertDurchPersNr, nameof(pParameter.VisiertDurchPersNr));
+				TBuchung? lBuchung = SucheZuParameter(pDatenSuche: () => lDB.SucheBuchungen(pBuchungsId: pParameter.ID).FirstOrDefault(), pParameter?.ID.ToString(), nameof(pParameter.ID));
+				TBenutzer? lBenutzer = this.SucheZuParameter(pDatenSuche: () => lDB.SucheMitarbeiter(pPersNr: pParameter.PersNr).FirstOrDefault(), pParameter.PersNr, nameof(pParameter.PersNr));
+				TAuftrag? lAuftrag = SucheZuParameter(pDatenSuche: () => lDB.SucheAufträge(pNummer: pParameter.AuftragNr).FirstOrDefault(), pParameter.AuftragNr, nameof(pParameter.AuftragNr));
+				TArbeitsschritt? lArbeitsschritt = SucheZuParameter(pDatenSuche: () => lDB.SucheArbeitsschritte(pNummer: pParameter.ArbeitsschrittNr).FirstOrDefault(), pParameter.ArbeitsschrittNr, nameof(pParameter.ArbeitsschrittNr));
+				TBuchungsArt? lBuchungsArt = SucheZuParameter(pDatenSuche: () => lDB.tBuchungsArt.Where(o => o.Name.Equals(pParameter.Buchungsart)).FirstOrDefault(), pParameter.Buchungsart, nameof(pParameter.Buchungsart));
+				TFehlerArt? lFehlerArt = SucheZuParameter(pDatenSuche: () => lDB.tFehlerArt.Where(o => o.Beschreibung.Equals(pParameter.Fehler)).FirstOrDefault(), pParameter.Fehler, nameof(pParameter.Fehler));
+				TKostenstelle? lKostenstelle = SucheZuParameter(pDatenSuche: () => lDB.SucheKostenstellen(pNummer: pParameter.KostenstellNr).FirstOrDefault(), pParameter.KostenstellNr, nameof(pParameter.KostenstellNr));
+				TBenutzer? lEnterInTimeBenutzer = SucheZuParameter(pDatenSuche: () => lDB.SucheMitarbeiter(pPersNr: pParameter.VisiertDurchPersNr).FirstOrDefault(), pParameter.VisiertDurchPersNr, nameof(pParameter.VisiertDurchPersNr));
 
 				if (lBuchung == null)
 				{

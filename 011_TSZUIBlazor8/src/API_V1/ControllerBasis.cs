@@ -68,7 +68,7 @@ namespace TSZ.UI.Blazor8.API_V1
 
             if (!String.IsNullOrEmpty(pPersonalNr))
             {
-                TBenutzer? mitarbeiter = pDB.SucheMitarbeiter(pPersonalNummer: pPersonalNr).FirstOrDefault();
+                TBenutzer? mitarbeiter = pDB.SucheMitarbeiter(pPersNr: pPersonalNr).FirstOrDefault();
                 if (mitarbeiter is null)
                 {
                     throw new ApplicationException("Kein Mitarbeiter mit PersonalNr: " + pPersonalNr + " gefunden!");
@@ -118,7 +118,7 @@ namespace TSZ.UI.Blazor8.API_V1
             // Benutzer-IDs zu angeforderten/suchrelevanten Org-Einheiten holen
             foreach (Guid orgEinheitenID in orgEinheitenIDs)
             {
-                List<TBenutzer> mitarbeiterDerOrgeinheit = pDB.SucheMitarbeiter(pOrganisationseinheitenID: orgEinheitenID);
+                List<TBenutzer> mitarbeiterDerOrgeinheit = pDB.SucheMitarbeiter(pOrgEinheitID: orgEinheitenID);
                 result.AddRange(mitarbeiterDerOrgeinheit.Select(o => o.Id));
             }
 
@@ -141,7 +141,7 @@ namespace TSZ.UI.Blazor8.API_V1
             }
             else if (!String.IsNullOrEmpty(pPersonalNr))
             {
-                TBenutzer? result = pDB.SucheMitarbeiter(pPersonalNummer: pPersonalNr).FirstOrDefault();
+                TBenutzer? result = pDB.SucheMitarbeiter(pPersNr: pPersonalNr).FirstOrDefault();
                 if (result is null)
                 {
                     throw new ApplicationException(pRolle + ": Kein Mitarbeiter mit der Personal-Nr: '" + pPersonalNr + "' vorhanden!");
@@ -154,7 +154,7 @@ namespace TSZ.UI.Blazor8.API_V1
             return null;
         }
 
-        protected void Speichere(TSZDB pDB, Guid? GeaendertDurchMitarbeiterID)
+        protected void Speichere(TSZDB pDB, Guid? GeaendertDurchMitarbeiterID = null)
         {
             if (GeaendertDurchMitarbeiterID.HasValue)
             {

@@ -4,7 +4,6 @@ using System.Linq;
 using Microsoft.AspNetCore.Mvc;
 using Swashbuckle.AspNetCore.Annotations;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 using TSZ.UI.Blazor8.Logik;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using TSZ.BusinessLogik;
@@ -53,7 +52,7 @@ namespace TSZ.UI.Blazor8.API_V1
 
 			using(TSZDB vDB = TSZDBFunktionen.NeueDBZumÄndern())
 			{
-				List<TBenutzer> vBenutzer = vDB.SucheMitarbeiter(pPersonalNr: pParameter.PersonalNr).ToList();
+				List<TBenutzer> vBenutzer = vDB.SucheMitarbeiter(pPersNr: pParameter.PersonalNr).ToList();
 				MitarbeiterPostResultat vResult = new MitarbeiterPostResultat();
 				foreach(TBenutzer vMitarbeiter in vBenutzer)
 				{
@@ -111,7 +110,7 @@ namespace TSZ.UI.Blazor8.API_V1
 
 			using(TSZDB vDB = TSZDBFunktionen.NeueDBZumÄndern())
 			{
-				TBenutzer vBenutzer = vDB.SucheMitarbeiter(pPersonalNr: pParameter.PersonalNr).FirstOrDefault();
+				TBenutzer vBenutzer = vDB.SucheMitarbeiter(pPersNr: pParameter.PersonalNr).FirstOrDefault();
 				if(vBenutzer == null)
 				{
 					 pNeuerDatensatz = true;
@@ -199,7 +198,7 @@ namespace TSZ.UI.Blazor8.API_V1
 				pBenutzer.TBerechtigung = SucheZuParameter(()=>pDB.SucheBerechtigungen(pParameter.Berechtigung)?.FirstOrDefault(), pParameter.Berechtigung, nameof(pParameter.Berechtigung));
 
 			if(pParameter.KostenstellenNummerGesetzt)
-				pBenutzer.TKostenstelle = SucheZuParameter(()=>pDB.SucheKostenstellen(pNummer:pParameter.KostenstellenNummer, pNurEigene:true)?.FirstOrDefault(), pParameter.KostenstellenNummer, nameof(pParameter.KostenstellenNummer));
+				pBenutzer.TKostenstelle = SucheZuParameter(()=>pDB.SucheKostenstellen(pNummer:pParameter.KostenstellenNummer)?.FirstOrDefault(), pParameter.KostenstellenNummer, nameof(pParameter.KostenstellenNummer));
 		}
 	}
 	

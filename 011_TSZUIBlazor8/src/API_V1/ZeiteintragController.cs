@@ -1,4 +1,4 @@
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Microsoft.AspNetCore.Http.Extensions;
 using Microsoft.AspNetCore.Mvc;
@@ -49,8 +49,7 @@ namespace TSZ.UI.Blazor8.API_V1
 
             using var lDB = TSZDBFunktionen.NeueDBZumÄndern();
 
-            var lBenutzer = Common.Daten.TSZDBEx.SucheMitarbeiter(lDB, pMitarbeiterID: null, pOrgEinheitenID: null, pOptionalGruppenID: null, pAusweisnummer: null,
-                pVorname: null, pZugewiesen: null, pNachname: null, pPersonalNr: pParameter.PersonalNr)
+            var lBenutzer = Common.Daten.TSZDBEx.SucheMitarbeiter(lDB, pPersNr: pParameter.PersonalNr)
                 .FirstOrDefault();
 
             if (lBenutzer == null)
@@ -58,9 +57,9 @@ namespace TSZ.UI.Blazor8.API_V1
                 throw new ApplicationException("Mitarbeiter '" + pParameter.PersonalNr + "' existiert nicht!");
             }
 
-            var lAuftrag = SucheZuParameter(() => Common.Daten.TSZDBEx.SucheAufträge(lDB, pFilterProjekte: null, pAuftragsnummer: pParameter.AuftragNr, pAuftragsID: null, pSelectteOrgEinheitenListe: null).FirstOrDefault(), pParameter.AuftragNr, "AuftragNr");
-            var lArbeitsschritt = SucheZuParameter(() => Common.Daten.TSZDBEx.SucheArbeitsschritte(lDB, pFilterArbeitsschritte: null, pArbeitsschrittNr: pParameter.ArbeitsschrittNr, pArbeitsschrittID: null, pSelectteOrgEinheitenListe: null).FirstOrDefault(), pParameter.ArbeitsschrittNr, "ArbeitsschrittNr");
-            var lKostenstelle = SucheZuParameter(() => Common.Daten.TSZDBEx.SucheKostenstellen(lDB, pKostenstellenID: null, pNummer: pParameter.KostenstellNr, pMitUnterkostenstellen: true, pZugeordnet: null, pSuchText: null).FirstOrDefault(), pParameter.KostenstellNr, "KostenstellNr");
+            var lAuftrag = SucheZuParameter(() => Common.Daten.TSZDBEx.SucheAufträge(lDB, pNummer: pParameter.AuftragNr).FirstOrDefault(), pParameter.AuftragNr, "AuftragNr");
+            var lArbeitsschritt = SucheZuParameter(() => Common.Daten.TSZDBEx.SucheArbeitsschritte(lDB, pNummer: pParameter.ArbeitsschrittNr).FirstOrDefault(), pParameter.ArbeitsschrittNr, "ArbeitsschrittNr");
+            var lKostenstelle = SucheZuParameter(() => Common.Daten.TSZDBEx.SucheKostenstellen(lDB, pNummer: pParameter.KostenstellNr).FirstOrDefault(), pParameter.KostenstellNr, "KostenstellNr");
 
             var lZeitpunkt = mGlobaleDaten.Value.Uhr.AktuelleZeit;
 
@@ -85,7 +84,7 @@ namespace TSZ.UI.Blazor8.API_V1
             }
 
             var lEintrag = BcZeiteinträge.Stempeln(lDB, lBenutzer.Id, pParameter.StempelFkt.Value, lZeitpunkt,
-                lAuftrag, lArbeitsschritt, lKostenstelle, "Webclient", lTerminalName, lTerminalInfo, pFallsLesefehlerDannFolgendeGeodaten: null, pParameter.Kommentar);
+                lAuftrag, lArbeitsschritt, lKostenstelle, "Webclient", lTerminalName, lTerminalInfo, pGeodaten: null, pParameter.Kommentar);
 
             Speichere(lDB);
 

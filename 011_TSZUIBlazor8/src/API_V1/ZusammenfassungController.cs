@@ -1,4 +1,3 @@
-using Gcef.Data.DataEngine;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
@@ -75,7 +74,7 @@ namespace TSZ.UI.Blazor8.API_V1
             }
 
             using var db = TSZDBFunktionen.NeueDBZumÄndern();
-            TBenutzer? mitarbeiter = db.SucheMitarbeiter(pPersonalNummer: pParameter.PersonalNr).FirstOrDefault();
+            TBenutzer? mitarbeiter = db.SucheMitarbeiter(pPersNr: pParameter.PersonalNr).FirstOrDefault();
 
             var mitarbeiterIDs = new List<Guid>();
             if (mitarbeiter is not null)

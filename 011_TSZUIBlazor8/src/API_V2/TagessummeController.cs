@@ -3,6 +3,7 @@ using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Microsoft.AspNetCore.Mvc;
 using Swashbuckle.AspNetCore.Annotations;
+using TSZ.UI.Blazor8.API_V1;
 
 namespace TSZ.UI.Blazor8.API_V2;
 

@@ -1,10 +1,9 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.StempelSätze;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Microsoft.AspNetCore.Mvc;
 using Swashbuckle.AspNetCore.Annotations;
-using TSZ.BusinessLogik.StempelSätze;
 using TSZ.UI.Blazor8.Logik;
+using TSZ.UI.Blazor8.API_V1;
 
 namespace TSZ.UI.Blazor8.API_V2;
 [Route("API/V2/Zeiteintrag")]
@@ -79,10 +78,10 @@ public class ZeiteintragController : ControllerBasis
             db.tAuftrag.Find(pParameter.AuftragID),
             db.tArbeitsschritt.Find(pParameter.ArbeitsschrittID),
             db.tKostenstelle.Find(pParameter.KostenstelleID),
-            terminalInfo: terminalInfo,
-            terminalTyp: "Webclient",
-            terminalName: terminal, 
-            kommentar: pParameter.Kommentar);
+            pTerminalInfo: terminalInfo,
+            pGeräteTyp: "Webclient",
+            pClientName: terminal, 
+            pKommentar: pParameter.Kommentar);
 
         Speichere(db);
 

@@ -77,7 +77,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         {
             // Models are loaded with each employee so the model list can be built without further
             // queries.
-            var Liste = mDB.SucheMitarbeiter(null, null, null, null, null, null, true, includeEigenschaften: ["ArbeitszeitModelle"]);
+            var Liste = mDB.SucheMitarbeiter(null, null, null, null, null, null, true, pIncludes: ["ArbeitszeitModelle"]);
             return Liste
                 .Where(m => m.Id != mMitarbeiter.Id)
                 .OrderBy(m => m.ToString())

@@ -205,7 +205,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
         private List<TBuchungsArt> LeseBuchungsarten()
         {
-            var lAlleAnzeigbaren = mDBZumÄndern.SucheBuchungsarten(anzeigbar: true).ToList();
+            var lAlleAnzeigbaren = mDBZumÄndern.SucheBuchungsarten(pSichtbarImWeb: true).ToList();
             // Adds the currently linked booking type even when it is not displayable, so a stored
             // selection still appears in the list; with no ID set, the lookup uses an empty Guid.
             lAlleAnzeigbaren.Ergänze(mDBZumÄndern.tBuchungsArt.Find(RegelParameter.GZSaldoMaximumKorrekturBuchungsArtID.GetValueOrDefault()));
@@ -300,7 +300,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
             // Parameter sind bereits im Objekt festgelegt, müssen nur persistiert werden.
             ArbeitszeitregelMonat._Parameter = RegelParameter;
-            BcTSZDB.Speichere(mDBZumÄndern, mKontext.GD, mitSendeIdent: true);
+            BcTSZDB.Speichere(mDBZumÄndern, mKontext.GD, pÄnderungMarkieren: true);
             return true;
         }
 

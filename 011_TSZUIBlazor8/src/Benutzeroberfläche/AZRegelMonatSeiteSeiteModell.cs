@@ -164,7 +164,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                 // Deletion runs on the page context mDB, since pAZRegelMonat was loaded from it;
                 // the lDB opened here is disposed without being used.
                 BcWochenprogramme.Lösche(mDB, pAZRegelMonat);
-                BcTSZDB.Speichere(mDB, mKontext.GD, mitSendeIdent: true);
+                BcTSZDB.Speichere(mDB, mKontext.GD, pÄnderungMarkieren: true);
             }
         }
 

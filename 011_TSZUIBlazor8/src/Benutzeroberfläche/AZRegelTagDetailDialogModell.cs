@@ -269,7 +269,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
             // Vorholzeiten PrüfArt-Parameter fehlende Vorholzeit Buchungsart einlesen,
             // falls die ID nicht mehr in der Buchungsarten Datenbank vorhanden ist.
-            List<TBuchungsArt> vorholzeitBuchungsarten = mDBZumÄndern.SucheBuchungsarten(isSollbuchung: true);
+            List<TBuchungsArt> vorholzeitBuchungsarten = mDBZumÄndern.SucheBuchungsarten().Where(b => b.IstZeit).ToList();
             foreach (Guid vorholzeitRelevanteBuchungsartId in RegelParameter.VorholzeitRelevanteBuchungsartIDs)
             {
                 vorholzeitBuchungsarten.Ergänze(
@@ -401,7 +401,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             // Assigning back makes sure the edited parameters are stored on the entity before
             // saving.
             ArbeitszeitregelTag._TPParameter = RegelParameter;
-            mDBZumÄndern.Speichere(mKontext.GD, true);
+            BcTSZDB.Speichere(mDBZumÄndern, mKontext.GD, true);
             return true;
         }
 
@@ -442,7 +442,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         {
             // Starts with the target-time booking types and adds each type referenced by the rule
             // parameters. Unset IDs are searched as Guid.Empty.
-            List<TBuchungsArt> buchungsarten = mDBZumÄndern.SucheBuchungsarten(isSollbuchung: true);
+            List<TBuchungsArt> buchungsarten = mDBZumÄndern.SucheBuchungsarten().Where(b => b.IstZeit).ToList();
             buchungsarten.Ergänze(
                 mDBZumÄndern.SucheBuchungsarten(RegelParameter.AutoAbsenzBuchungsArtID ?? Guid.Empty).FirstOrDefault());
             buchungsarten.Ergänze(

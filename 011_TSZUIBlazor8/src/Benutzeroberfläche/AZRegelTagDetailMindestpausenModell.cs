@@ -75,7 +75,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             // The dialog edits the passed break object directly, so changes reach
             // RegelParameter.PflichtPausen without copying back. A cancel only skips the refresh
             // and the change event.
-            var vModell = new MindestpauseDetailDialogModell(mStrings, mStrings["Mindestpausen"], pMindestpause, readOnly: true);
+            var vModell = new MindestpauseDetailDialogModell(mStrings, mStrings["Mindestpausen"], pMindestpause, pArbeitszeitAnzeigen: true);
 
             var vDialogResultat = await Dialoge.ÖffneDialog<MindestpauseDetailDialog, MindestpauseDetailDialogModell>(mDialogService, x => x.Modell, vModell);
 

@@ -69,7 +69,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         {
             // Edits are made on pBlockzeit itself, which is an element of
             // RegelParameter.Sperrzeiten, so a confirmed dialog only needs to sort again.
-            var vModell = new ZeitbereichDetailDialogModell(mStrings, mStrings["Sperrzeiten"], pBlockzeit, null, readOnly: true);
+            var vModell = new ZeitbereichDetailDialogModell(mStrings, mStrings["Sperrzeiten"], pBlockzeit, null, pArbeitszeitAnzeigen: true);
 
             var vDialogResultat = await Dialoge.ÖffneDialog<ZeitbereichDetailDialog, ZeitbereichDetailDialogModell>(mDialogService, x => x.Modell, vModell);
 

@@ -67,7 +67,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         {
             // The surcharge is passed in place of a time range, so the dialog edits this object
             // directly.
-            var vModell = new ZeitbereichDetailDialogModell(mStrings, mStrings["Zuschläge"], null, pZuschlag, readOnly: true);
+            var vModell = new ZeitbereichDetailDialogModell(mStrings, mStrings["Zuschläge"], null, pZuschlag, pArbeitszeitAnzeigen: true);
 
             var vDialogResultat = await Dialoge.ÖffneDialog<ZeitbereichDetailDialog, ZeitbereichDetailDialogModell>(mDialogService, x => x.Modell, vModell);
 

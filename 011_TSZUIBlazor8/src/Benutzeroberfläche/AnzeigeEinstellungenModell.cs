@@ -1,6 +1,6 @@
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Formatierung.Mitarbeiter;
+using static Cytanex.TimeSafeZeiterfassung.Common.Formatierung.Mitarbeiter;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using MudBlazor;
 using System;
@@ -97,7 +97,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
 		private List<Feld?> LiefereFelderListe()
 		{
-			return Enum.GetValues(typeof(Feld)).Cast<Feld?>().ToList();
+			return Enum.GetValues(typeof(Feld)).Cast<Feld?>().Distinct().ToList();
 		}
 
 		private List<int> LiefereUrlaubssaldoRundenListe()

@@ -102,7 +102,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
     }
 
     public List<TAuftrag> BestimmeAufträge() {
-      List<TAuftrag> lAufträge = TSZDBEx.SucheAufträge(mDBZumÄndern, pNurAktive: true);
+      List<TAuftrag> lAufträge = TSZDBEx.SucheAufträge(mDBZumÄndern, pAktiv: true);
       return lAufträge
         .OrderBy(p => p.Bezeichnung)
         .ToList();

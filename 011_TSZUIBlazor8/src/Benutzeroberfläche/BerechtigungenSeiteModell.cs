@@ -64,7 +64,7 @@ public class BerechtigungenSeiteModell : IDisposable
     /// <summary>
     /// Editing is allowed only from the level Ändern upward in the Personal area.
     /// </summary>
-    public bool HatBerechtigung => mKontext.Berechtigungen.Personal >= TBerechtigungStufe.Ändern;
+    public bool HatBerechtigung => mKontext.Berechtigungen.Personal >= Berechtigung.RechtAufPersonal.MitarbeiterAufListe;
 
     public void ButtonAktualisieren()
     {

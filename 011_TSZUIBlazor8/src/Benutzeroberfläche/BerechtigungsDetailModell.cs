@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
+using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
@@ -161,42 +161,42 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
             // KeinZugriff_TZ is hidden from the choice list but still translated below, so stored
             // groups holding it can be shown without throwing.
-            RechteWebTerminal = Enum.GetValues(typeof(RechtWebterminal)).Cast<RechtWebterminal>().Where(r => r != RechtWebterminal.KeinZugriff_TZ).ToList();
-            RechteEigeneBuchungenImWeb = Enum.GetValues(typeof(RechtEigeneBuchungenImWeb)).Cast<RechtEigeneBuchungenImWeb>().Where(r => r != RechtEigeneBuchungenImWeb.KeinZugriff_TZ).ToList();
-            RechteWebZeiteinträge = Enum.GetValues(typeof(RechtWebZeiteinträge)).Cast<RechtWebZeiteinträge>().ToList();
-            RechteFremdeBuchungenImWeb = Enum.GetValues(typeof(RechtFremdeBuchungenImWeb)).Cast<RechtFremdeBuchungenImWeb>().ToList();
+            RechteWebTerminal = Enum.GetValues(typeof(RechtWebterminal)).Cast<RechtWebterminal>().Distinct().Where(r => r != RechtWebterminal.KeinZugriff_TZ).ToList();
+            RechteEigeneBuchungenImWeb = Enum.GetValues(typeof(RechtEigeneBuchungenImWeb)).Cast<RechtEigeneBuchungenImWeb>().Distinct().Where(r => r != RechtEigeneBuchungenImWeb.KeinZugriff_TZ).ToList();
+            RechteWebZeiteinträge = Enum.GetValues(typeof(RechtWebZeiteinträge)).Cast<RechtWebZeiteinträge>().Distinct().ToList();
+            RechteFremdeBuchungenImWeb = Enum.GetValues(typeof(RechtFremdeBuchungenImWeb)).Cast<RechtFremdeBuchungenImWeb>().Distinct().ToList();
             // The two "gemäss OE Rechten" values are left out of the choices for own reports; a
             // group that already holds one of them still has that value stored but will not find
             // it in the list.
             RechteEigenerRapportImWeb = new List<RechtEigeneRapportierenImWeb>();        // Entferne Option Zugriff gemäss Liste
-            foreach (RechtEigeneRapportierenImWeb rEigenerRapport in Enum.GetValues(typeof(RechtEigeneRapportierenImWeb)).Cast<RechtEigeneRapportierenImWeb>())
+            foreach (RechtEigeneRapportierenImWeb rEigenerRapport in Enum.GetValues(typeof(RechtEigeneRapportierenImWeb)).Cast<RechtEigeneRapportierenImWeb>().Distinct())
             {
                 if ((rEigenerRapport != RechtEigeneRapportierenImWeb.Vollzugriff_gemäss_OE_Rechten) && (rEigenerRapport != RechtEigeneRapportierenImWeb.Provisorisch_gemäss_OE_Rechten))
                     RechteEigenerRapportImWeb.Add(rEigenerRapport);
             }
-            RechteFremderRapportImWeb = Enum.GetValues(typeof(RechtFremdeRapportierenImWeb)).Cast<RechtFremdeRapportierenImWeb>().ToList();
-            RechteTagessummenImWeb = Enum.GetValues(typeof(RechtTagessummenImWeb)).Cast<RechtTagessummenImWeb>().ToList();
-            RechteAnträgeStellenImWeb = Enum.GetValues(typeof(RechtAnträgeStellenImWeb)).Cast<RechtAnträgeStellenImWeb>().ToList();
+            RechteFremderRapportImWeb = Enum.GetValues(typeof(RechtFremdeRapportierenImWeb)).Cast<RechtFremdeRapportierenImWeb>().Distinct().ToList();
+            RechteTagessummenImWeb = Enum.GetValues(typeof(RechtTagessummenImWeb)).Cast<RechtTagessummenImWeb>().Distinct().ToList();
+            RechteAnträgeStellenImWeb = Enum.GetValues(typeof(RechtAnträgeStellenImWeb)).Cast<RechtAnträgeStellenImWeb>().Distinct().ToList();
             // Vollzugriff_gemäss_Urlaubsanspruch is not offered and has no case in
             // ÜbersetzeRechteAnträgeBewilligenImWeb, so translating a stored value of it throws.
-            RechteAnträgeBewilligenImWeb = Enum.GetValues(typeof(RechtAnträgeBewilligenImWeb)).Cast<RechtAnträgeBewilligenImWeb>().Where(r => r != RechtAnträgeBewilligenImWeb.Vollzugriff_gemäss_Urlaubsanspruch).ToList();
-            RechteAnwesenheitsübersicht = Enum.GetValues(typeof(RechtAnwesenheitsübersicht)).Cast<RechtAnwesenheitsübersicht>().ToList();
+            RechteAnträgeBewilligenImWeb = Enum.GetValues(typeof(RechtAnträgeBewilligenImWeb)).Cast<RechtAnträgeBewilligenImWeb>().Distinct().Where(r => r != RechtAnträgeBewilligenImWeb.Vollzugriff_gemäss_Urlaubsanspruch).ToList();
+            RechteAnwesenheitsübersicht = Enum.GetValues(typeof(RechtAnwesenheitsübersicht)).Cast<RechtAnwesenheitsübersicht>().Distinct().ToList();
             // The detail lists are sorted by their translated text, so the order follows the
             // current language rather than enum order.
-            DetailsAnwesenheitsübersichtImWeb = Enum.GetValues(typeof(DetailsAnwesenheitsübersichtWert)).Cast<DetailsAnwesenheitsübersichtWert>().OrderBy(d => ÜbersetzeDetailsAnwesenheitsübersicht(d)).ToList();
-            RechteBuchungsübersichtImWeb = Enum.GetValues(typeof(RechtBuchungsübersicht)).Cast<RechtBuchungsübersicht>().ToList();
+            DetailsAnwesenheitsübersichtImWeb = Enum.GetValues(typeof(DetailsAnwesenheitsübersichtWert)).Cast<DetailsAnwesenheitsübersichtWert>().Distinct().OrderBy(d => ÜbersetzeDetailsAnwesenheitsübersicht(d)).ToList();
+            RechteBuchungsübersichtImWeb = Enum.GetValues(typeof(RechtBuchungsübersicht)).Cast<RechtBuchungsübersicht>().Distinct().ToList();
             // unbekannt is excluded from the choices; its translation is an empty string, so
             // listing it would show a blank entry.
-            DetailsBuchungsübersichtImWeb = Enum.GetValues(typeof(DetailsBuchungsübersichtWert)).Cast<DetailsBuchungsübersichtWert>().Where(d => d != DetailsBuchungsübersichtWert.unbekannt).OrderBy(d => ÜbersetzeDetailsBuchungsübersicht(d)).ToList();
-            RechtePlanungsansichtImWeb = Enum.GetValues(typeof(RechtPlanungsansichtWeb)).Cast<RechtPlanungsansichtWeb>().ToList();
-            DetailsPlanungsübersichtImWeb = Enum.GetValues(typeof(DetailsPlanungsübersichtWert)).Cast<DetailsPlanungsübersichtWert>().OrderBy(d => ÜbersetzeDetailsPlanungsübersicht(d)).ToList();
-            RechteJahresübersichtImWeb = Enum.GetValues(typeof(RechtJahresübersichtImWeb)).Cast<RechtJahresübersichtImWeb>().ToList();
-            RechteAufPersonal = Enum.GetValues(typeof(RechtAufPersonal)).Cast<RechtAufPersonal>().ToList();
+            DetailsBuchungsübersichtImWeb = Enum.GetValues(typeof(DetailsBuchungsübersichtWert)).Cast<DetailsBuchungsübersichtWert>().Distinct().Where(d => d != DetailsBuchungsübersichtWert.unbekannt).OrderBy(d => ÜbersetzeDetailsBuchungsübersicht(d)).ToList();
+            RechtePlanungsansichtImWeb = Enum.GetValues(typeof(RechtPlanungsansichtWeb)).Cast<RechtPlanungsansichtWeb>().Distinct().ToList();
+            DetailsPlanungsübersichtImWeb = Enum.GetValues(typeof(DetailsPlanungsübersichtWert)).Cast<DetailsPlanungsübersichtWert>().Distinct().OrderBy(d => ÜbersetzeDetailsPlanungsübersicht(d)).ToList();
+            RechteJahresübersichtImWeb = Enum.GetValues(typeof(RechtJahresübersichtImWeb)).Cast<RechtJahresübersichtImWeb>().Distinct().ToList();
+            RechteAufPersonal = Enum.GetValues(typeof(RechtAufPersonal)).Cast<RechtAufPersonal>().Distinct().ToList();
             // Stammdaten and System use the same Recht enum but get separate list instances, so
             // changing one list does not change the other.
-            RechteAufStammdaten = Enum.GetValues(typeof(Recht)).Cast<Recht>().ToList();
-            RechteSystem = Enum.GetValues(typeof(Recht)).Cast<Recht>().ToList();
-            RechteAufAufträge = Enum.GetValues(typeof(RechtAufAuftragszeiten)).Cast<RechtAufAuftragszeiten>().ToList();
+            RechteAufStammdaten = Enum.GetValues(typeof(Recht)).Cast<Recht>().Distinct().ToList();
+            RechteSystem = Enum.GetValues(typeof(Recht)).Cast<Recht>().Distinct().ToList();
+            RechteAufAufträge = Enum.GetValues(typeof(RechtAufAuftragszeiten)).Cast<RechtAufAuftragszeiten>().Distinct().ToList();
             // Lesezugriff__gemäss_Liste is offered only for groups that already hold it, so such a
             // group keeps a valid selection, while new or other groups cannot choose it; removing
             // it after building the list keeps the rest in enum order.

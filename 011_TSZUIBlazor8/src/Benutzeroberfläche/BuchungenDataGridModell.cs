@@ -1,4 +1,4 @@
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using static Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcAuftragstamm;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
@@ -281,7 +281,7 @@ public class BuchungenDataGridModell
 
     public async Task BuchungBearbeitenDialogAnzeigen(Cytanex.TimeSafeZeiterfassung.Common.Daten.TBuchung pBuchung)
     {
-        BuchungErstellenBearbeitenDialogModell lModell = new(mDialogService, mKontext, Strings, pBearbeitetBuchungsId: pBuchung.Id);
+        BuchungErstellenBearbeitenDialogModell lModell = new(mDialogService, mKontext, Strings, pBuchungsId: pBuchung.Id);
 
         var lErgebnis = await ÖffneDialog<BuchungErstellenBearbeitenDialog, BuchungErstellenBearbeitenDialogModell>(mDialogService, x => x.BEBModell, lModell);
         if (lErgebnis.Canceled)
@@ -409,7 +409,7 @@ public class BuchungenDataGridModell
 
     public async Task BuchungDuplizierenDialogAnzeigen(Cytanex.TimeSafeZeiterfassung.Common.Daten.TBuchung pBuchung)
     {
-        BuchungErstellenBearbeitenDialogModell lModell = new(mDialogService, mKontext, Strings, pBearbeitetBuchungsId: pBuchung.Id, pDupliziereBuchung: true);
+        BuchungErstellenBearbeitenDialogModell lModell = new(mDialogService, mKontext, Strings, pBuchungsId: pBuchung.Id, pErstelleDuplikat: true);
 
         var lErgebnis = await ÖffneDialog<BuchungErstellenBearbeitenDialog, BuchungErstellenBearbeitenDialogModell>(mDialogService, x => x.BEBModell, lModell);
         if (lErgebnis.Canceled)

@@ -163,7 +163,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         private List<TBuchungsArt> LiefereBuchungsarten()
         {
             // Only active Buchungsarten are offered by default.
-            List<TBuchungsArt> lArten = mDBZumÄndern.SucheBuchungsarten(pIstAktiv:true);
+            List<TBuchungsArt> lArten = mDBZumÄndern.SucheBuchungsarten(pAktiv:true);
             
             // Ermittel welche Art aktuell ausgewählt ist
             TBuchungsArt lAktuelleBuchungsArt = mDBZumÄndern.tBuchungsArt.Find(Einstellungen.BuchungsArtIDAutoFehler);

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Extensions;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common.Extensions;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 using MudBlazor;
@@ -112,7 +110,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
         private List<TOrgEinheit> BestimmeOrganisationseinheiten()
         {
-            List<TOrgEinheit> laOrgEinheiten = mDBZumÄndern.SucheOrgEinheiten(pSuchstring: null, pSucheNachGruppenId: null);
+            List<TOrgEinheit> laOrgEinheiten = mDBZumÄndern.SucheOrgEinheiten(pName: null);
             laOrgEinheiten = laOrgEinheiten.OrderBy(p => p.Name).ToList();
             return laOrgEinheiten;
         }
@@ -207,7 +205,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             }
             else
             {
-                mDBZumÄndern.Speichere(mKontext.GD, true);
+                BcTSZDB.Speichere(mDBZumÄndern, mKontext.GD, true);
                 return true;
             }
         }

@@ -45,7 +45,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
         public List<TOrgEinheit> BestimmeOrganisationseinheiten()
         {
-            List<TOrgEinheit> laOrgEinheiten = mDB.SucheOrgEinheiten(pSuchstring: null, pSucheNachGruppenId: null);
+            List<TOrgEinheit> laOrgEinheiten = mDB.SucheOrgEinheiten(pName: null);
             laOrgEinheiten = laOrgEinheiten.OrderBy(p => p.Name).ToList();
             return laOrgEinheiten;
         }
@@ -118,7 +118,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             // Each call creates a new context without disposing the previous one, so Dispose only
             // releases the last one.
             mDB = TSZDBFunktionen.NeueDB();
-            Buchungsarten = [.. mDB.SucheBuchungsarten(pStatus: LiefereStatusAusEnum(StatusFilterModell.SelektierterStatus)).OrderBy(b => b.Name)];
+            Buchungsarten = [.. mDB.SucheBuchungsarten(pAktiv: LiefereStatusAusEnum(StatusFilterModell.SelektierterStatus)).OrderBy(b => b.Name)];
 
             foreach (TBuchungsArt b in Buchungsarten)
             {
@@ -251,7 +251,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             if (lBuchungsartZumLöschen != null)
             {
                 BcBuchungsarten.Lösche(lDB, lBuchungsartZumLöschen, mKontext.GD);
-                lDB.Speichere(mKontext.GD, true);
+                BcTSZDB.Speichere(lDB, mKontext.GD, true);
             }
         }
 
@@ -265,7 +265,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                 return;
             }
             lBuchungsartZumAktivieren.Aktiv = true;
-            lDB.Speichere(mKontext.GD, true);
+            BcTSZDB.Speichere(lDB, mKontext.GD, true);
         }
     }
 }

@@ -85,7 +85,7 @@ public class DienstplanDetailDialogModell
 
     private List<TTagesprogramm> BestimmeArbeitszeitRegeln()
     {
-        var regeln = TSZDBEx.SucheTagesprogramme(pDB: mDBZumÄndern, pAktiv: true);
+        var regeln = TSZDBEx.SucheTagesprogramme(pDB: mDBZumÄndern, pAktive: true);
         // The list holds only active rules, so a roster's current rule that is inactive is added
         // so it stays selectable.
         if (Dienstplan.TagesAZRegelID.HasValue)

@@ -72,7 +72,7 @@ public class DienstpläneSeiteModell : IDisposable
         // tracked by mDB; delete and activate save through the database of the latest load.
         mDB = TSZDBFunktionen.NeueDBZumÄndern();
         Dienstpläne = TSZDBEx.SuchePlantagStamm(pDB: mDB,
-                                                pAktive: LiefereStatusAusEnum(StatusFilterModell.SelektierterStatus));
+                                                pAktiv: LiefereStatusAusEnum(StatusFilterModell.SelektierterStatus));
 
         // Only the status filter goes to the query; the search text is applied separately per row
         // by SucheFilter.

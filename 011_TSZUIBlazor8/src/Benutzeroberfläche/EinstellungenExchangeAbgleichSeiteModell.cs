@@ -198,7 +198,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             SystemEinstellungen = mKontext.GD.SystemEinstellungen;
             // Nullable values so the list matches the nullable selected access mode bound to the
             // dropdown.
-            ExchangeZugriffeArten = Enum.GetValues(typeof(SystemEinstellungen.ExchangeZugriffArtWerte)).Cast<SystemEinstellungen.ExchangeZugriffArtWerte?>().ToList();
+            ExchangeZugriffeArten = Enum.GetValues(typeof(SystemEinstellungen.ExchangeZugriffArtWerte)).Cast<SystemEinstellungen.ExchangeZugriffArtWerte?>().Distinct().ToList();
 
             // Booking types are sorted by name here, so the filter list and the selection keep
             // this order.

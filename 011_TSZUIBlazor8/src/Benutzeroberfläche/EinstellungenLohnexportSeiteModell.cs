@@ -30,7 +30,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
     /// <summary>
     /// Die aktuellen Lohnverbuchungseinstellungen.
     /// </summary>
-    public Einstellungen Lohneinstellungen { get; private set; }
+    public TSZ.BusinessLogik.Lohnexport.Einstellungen Lohneinstellungen { get; private set; }
 
     /// <summary>
     /// Die zugehörigen Systemeinstellungen.
@@ -404,12 +404,13 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
       this.Lohnarten = this.BestimmeLohnarten();
 
       // Hole die Lohnverbuchungseinstellungen.
-      this.Lohneinstellungen = Einstellungen.Neu(mKontext.GD.SystemEinstellungen);
+      this.Lohneinstellungen = TSZ.BusinessLogik.Lohnexport.Einstellungen.Neu(mKontext.GD.SystemEinstellungen);
 
       // Die verfügbaren Exportformate
       this.ExportFormate = Enum
         .GetValues(typeof(ExportFormatWerte))
         .Cast<ExportFormatWerte>()
+        .Distinct()
         .ToList();
     }
 
@@ -427,21 +428,21 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
     /// <summary>
     /// Übersetzt einen ExportFormatWert in die entsprechende Bezeichnung.
     /// </summary>
-    public string ÜbersetzeExportFormate(Einstellungen.ExportFormatWerte pExportFormat)
+    public string ÜbersetzeExportFormate(TSZ.BusinessLogik.Lohnexport.Einstellungen.ExportFormatWerte pExportFormat)
     {
       switch (pExportFormat)
       {
-        case Einstellungen.ExportFormatWerte.Standard:
+        case TSZ.BusinessLogik.Lohnexport.Einstellungen.ExportFormatWerte.Standard:
           // The arguments are lookup keys for TSZStrings, and the displayed text comes from that
           // lookup. Changing a key string changes which translation is found.
           return this.Strings["Timesafe Standardformat (.csv)"];
-        case Einstellungen.ExportFormatWerte.Sage50Winlohn:
+        case TSZ.BusinessLogik.Lohnexport.Einstellungen.ExportFormatWerte.Sage50Winlohn:
           return this.Strings["Sage 50 Winlohn (.asc)"];
-        case Einstellungen.ExportFormatWerte.Sage200Connect:
+        case TSZ.BusinessLogik.Lohnexport.Einstellungen.ExportFormatWerte.Sage200Connect:
           return this.Strings["Sage 200 Connect Lohndaten (.csv)"];
-        case Einstellungen.ExportFormatWerte.Heimsoft:
+        case TSZ.BusinessLogik.Lohnexport.Einstellungen.ExportFormatWerte.Heimsoft:
           return this.Strings["Heimsoft"];
-        case Einstellungen.ExportFormatWerte.AbacusFlatfile:
+        case TSZ.BusinessLogik.Lohnexport.Einstellungen.ExportFormatWerte.AbacusFlatfile:
           return this.Strings["Abacus Flat File (.asc)"];
         default:
           // Any ExportFormatWerte member without a case here throws. ExportFormate lists every

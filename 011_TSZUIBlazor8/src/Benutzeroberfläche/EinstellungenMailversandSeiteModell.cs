@@ -264,7 +264,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 			// rather than stale cached ones.
 			BcSystemeinstellungen.AktualisiereSystemEinstellungen(mKontext.GD);
 			SystemEinstellungen = mKontext.GD.SystemEinstellungen;
-			MailVersandÜberListe = Enum.GetValues(typeof(SystemEinstellungen.MailversandÜberWerte)).Cast<SystemEinstellungen.MailversandÜberWerte>().ToList();
+			MailVersandÜberListe = Enum.GetValues(typeof(SystemEinstellungen.MailversandÜberWerte)).Cast<SystemEinstellungen.MailversandÜberWerte>().Distinct().ToList();
 			// The text fields start from the stored Guids, or null when none is set.
 			mMailversandClientID = SystemEinstellungen.MailversandClientID?.ToString();
 			mMailversandTenantID = SystemEinstellungen.MailversandTenantID?.ToString();
@@ -425,7 +425,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 					var lEmpfänger = SystemEinstellungen.MailTestEmpfänger;
 					// The recipient text is used as a search term among active employees, and the
 					// first match receives the mail. No match ends with an error dialog.
-					var lBenutzer = lDB.SucheMitarbeiter(pFilterAktiv: true, pFilterSuchbegriff: lEmpfänger).FirstOrDefault();
+					var lBenutzer = lDB.SucheMitarbeiter(pAktiv: true, pEMail: lEmpfänger).FirstOrDefault();
 					if (lBenutzer is null)
 					{
 						var lMeldungKeinEmpfänger = string.Format(Strings["MeldungTestMailViaAbgleichdienstKeinMitarbeiter"], lEmpfänger);

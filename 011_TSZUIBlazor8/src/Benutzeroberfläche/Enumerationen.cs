@@ -34,4 +34,13 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         /// </summary>
         KeineErinnerungVersenden = 2
     }
+
+    /// <summary>
+    /// Welche Nummer ein KABA-Terminal von der Karte liest (gespeichert als Zahl in TGerät.KABAKartenNummerTyp).
+    /// </summary>
+    public enum KABAKartenNummerTyp
+    {
+        BadgeNr = 0,
+        UI = 1
+    }
 }

@@ -1,10 +1,8 @@
 using System;
 using System.Data.Entity;
 
-using TSZ.UI.Blazor8.Allgemeine;
 using TSZ.UI.Blazor8.Logik;
 
-using Cytanex.TimeSafeZeiterfassung.Common.Werkzeuge;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 

@@ -6,7 +6,6 @@ using System.Linq;
 using MudBlazor;
 
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Werkzeuge;
 
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 

@@ -1,13 +1,9 @@
 using System;
 using System.Linq.Expressions;
-using TSZ.UI.Blazor8.Allgemeine;
 using MudBlazor;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Werkzeuge;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
-using Cytanex.TimeSafeZeiterfassung.BusinessLogik.Primitiv;
-using Cytanex.TimeSafeZeiterfassung.Common.Zeit.Uhr;
 using TSZ.UI.Blazor8.Logik;
 using Microsoft.AspNetCore.Components.Forms;
 using Swashbuckle.AspNetCore.Annotations;

@@ -137,10 +137,9 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
       // A fresh context per refresh means the grid shows current database state rather than
       // entities cached by an earlier query.
       mDB = TSZDBFunktionen.NeueDB();
-      // The query is asked to sort by number and the result is ordered by Nummer again, so the
-      // grid order does not depend on how the query sorts.
-      Kostenstellen = TSZDBEx.SucheKostenstellen(mDB, sortiereNachNummer: true,
-                                                      filterNachAktivStatus: LiefereStatusAusEnum(StatusFilterModell.SelektierterStatus))
+      // The result is ordered by Nummer, so the grid order does not depend on how the query sorts.
+      Kostenstellen = TSZDBEx.SucheKostenstellen(mDB,
+                                                      pAktiv: LiefereStatusAusEnum(StatusFilterModell.SelektierterStatus))
                              .OrderBy(o => o.Nummer)
                              .ToList();
 

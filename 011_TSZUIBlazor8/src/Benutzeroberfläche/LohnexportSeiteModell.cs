@@ -1,6 +1,6 @@
 using MudBlazor;
 using Cytanex.TimeSafeZeiterfassung.Common;
-using Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
+using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using TSZ.BusinessLogik;
 using static TSZ.BusinessLogik.BLLohnexport;
@@ -20,7 +20,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche;
   public MitarbeiterOrgEinheitenMehrfachModell MitarbeiterFilterModell { get; set; } = null!;
   public ZeitFilterModell ZFModell { get; set; } = null!;
   public TagessummenStatusPanelModell TagessummenStatusModell { get; set; } = null!;
-  public Einstellungen Lohneinstellungen { get; private set; }
+  public TSZ.BusinessLogik.Lohnexport.Einstellungen Lohneinstellungen { get; private set; }
 
   public event Action? Geändert;
 
@@ -31,7 +31,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche;
 
   private TSZDB mDB = null!;
   private List<TTagessumme> mTagessummen = new();
-  private BcTagessummen.TSStatus mTSStatus = null!;
+  private BcTagessummen.TSStatus mTSStatus = default;
   private TSZScripts mScripts;
 
   public List<LohnexportVM> ViewModels { get; private set; } = new();
@@ -53,11 +53,11 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche;
     // selection and period.
     MitarbeiterFilterModell = BestimmeMitarbeiterFilterModell();
     MitarbeiterFilterModell.Geändert += DatenAktualisieren;
-    ZFModell = new ZeitFilterModell(pKontext, mStrings);
+    ZFModell = new ZeitFilterModell(pKontext, mStrings, "Lohnexport");
     ZFModell.Geändert += DatenAktualisieren;
     TagessummenStatusModell = new TagessummenStatusPanelModell(pStrings);
 
-    Lohneinstellungen = Einstellungen.Neu(mKontext.GD.SystemEinstellungen);
+    Lohneinstellungen = TSZ.BusinessLogik.Lohnexport.Einstellungen.Neu(mKontext.GD.SystemEinstellungen);
 
     DatenAktualisieren();
     }
@@ -137,7 +137,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche;
       lSystemeinstellungenDB.SystemEinstellungenCache = lSystemeinstellungen;
       lDB.Speichere(true);
 
-      Einstellungen lEinstellungen = Einstellungen.Neu(lSystemeinstellungen);
+      TSZ.BusinessLogik.Lohnexport.Einstellungen lEinstellungen = TSZ.BusinessLogik.Lohnexport.Einstellungen.Neu(lSystemeinstellungen);
       SetzeStundenlohnZurück(lEinstellungen);
 
       // Reloads so the new reset bookings appear in the daily totals and the view models.
@@ -145,7 +145,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche;
       }
     }
 
-  private void SetzeStundenlohnZurück(Einstellungen pEinstellungen)
+  private void SetzeStundenlohnZurück(TSZ.BusinessLogik.Lohnexport.Einstellungen pEinstellungen)
     {
     using (var lDB = mKontext.GD.NeueTSZDBZumÄndern)
       {
@@ -182,7 +182,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche;
           lDaten._Tagessumme.Buchungen.Add(lLohnResetBuchung);
           // Each booking is saved as soon as it is created, so bookings made before a failure stay
           // saved.
-          lDB.Speichere(mKontext.GD, true);
+          BcTSZDB.Speichere(lDB, mKontext.GD, true);
           }
         }
       }
@@ -206,13 +206,13 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche;
       }
 
     //Exporteinstellungen bestimmen
-    Einstellungen lEinstellungen = Einstellungen.Neu(mKontext.GD.SystemEinstellungen);
+    TSZ.BusinessLogik.Lohnexport.Einstellungen lEinstellungen = TSZ.BusinessLogik.Lohnexport.Einstellungen.Neu(mKontext.GD.SystemEinstellungen);
 
     string lDateiendung;
     string lExportString;
     switch (lEinstellungen.ExportFormat)
       {
-      case Einstellungen.ExportFormatWerte.TimeSafe:
+      case TSZ.BusinessLogik.Lohnexport.Einstellungen.ExportFormatWerte.TimeSafe:
         {
         lExportString = Exportfunktionen.ExportiereInTimeSafe(ViewModels,
           lEinstellungen,
@@ -221,7 +221,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche;
           out lDateiendung);
         }
         break;
-      case Einstellungen.ExportFormatWerte.Sage50_Winlohn:
+      case TSZ.BusinessLogik.Lohnexport.Einstellungen.ExportFormatWerte.Sage50_Winlohn:
         {
         lExportString = Exportfunktionen.ExportiereInSage50Winlohn(ViewModels,
           lEinstellungen,
@@ -229,7 +229,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche;
           out lDateiendung);
         }
         break;
-      case Einstellungen.ExportFormatWerte.Heimsoft:
+      case TSZ.BusinessLogik.Lohnexport.Einstellungen.ExportFormatWerte.Heimsoft:
         {
         lExportString = Exportfunktionen.ExportiereInHeimsoft(ViewModels,
           lEinstellungen,
@@ -237,7 +237,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche;
           out lDateiendung);
         }
         break;
-      case Einstellungen.ExportFormatWerte.AbcusFlatFile:
+      case TSZ.BusinessLogik.Lohnexport.Einstellungen.ExportFormatWerte.AbcusFlatFile:
         {
         lExportString = Exportfunktionen.ExportiereInAbcusFlatFile(ViewModels,
           lEinstellungen,
@@ -245,7 +245,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche;
           out lDateiendung);
         }
         break;
-      case Einstellungen.ExportFormatWerte.Sage200Connect:
+      case TSZ.BusinessLogik.Lohnexport.Einstellungen.ExportFormatWerte.Sage200Connect:
         {
         lExportString = Exportfunktionen.ExportiereInSage200ConnectLohndaten(ViewModels,
           lEinstellungen,
@@ -295,7 +295,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche;
   /// </summary>
   private void MachEinenPreloadDerDaten(TSZDB pDB)
     {
-    pDB.SucheMitarbeiter(ignoriereInaktive: true, lMitarbeiterFilter: MitarbeiterFilterModell.SelektierteMitarbeiterIDs.ToList());
+    pDB.SucheMitarbeiter(pAktiv: true, pMitarbeiterIDs: MitarbeiterFilterModell.SelektierteMitarbeiterIDs.ToList());
     pDB.tBuchungsArt.ToList();
     pDB.tOrgEinheit.ToList();
     pDB.tFehlerArt.ToList();
@@ -306,7 +306,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche;
     pDB.tFeiertag.ToList();
     pDB.tTagesprogramm.ToList();
     pDB.tPlantagStamm.ToList();
-    pDB.SucheMitarbeiter(ignoriereInaktive: true, lMitarbeiterFilter: MitarbeiterFilterModell.SelektierteMitarbeiterIDs.ToList());
+    pDB.SucheMitarbeiter(pAktiv: true, pMitarbeiterIDs: MitarbeiterFilterModell.SelektierteMitarbeiterIDs.ToList());
     }
 
   /// <summary>

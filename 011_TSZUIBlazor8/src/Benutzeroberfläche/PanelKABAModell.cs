@@ -1,6 +1,5 @@
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 using static Cytanex.TimeSafeZeiterfassung.Common.Daten.TSZDBEx;
 using static Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff.BcTSZDB;
 using TSZ.UI.Blazor8.Logik;
@@ -55,7 +54,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
         private List<KABAKartenNummerTyp?> LiefereKartenNrTypen()
         {
-            return [KABAKartenNummerTyp.BadgeNr, KABAKartenNummerTyp.UI];
+            return [Benutzeroberfläche.KABAKartenNummerTyp.BadgeNr, Benutzeroberfläche.KABAKartenNummerTyp.UI];
         }
 
         /// <summary>
@@ -84,9 +83,9 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                 return null;
             switch (pKartenNrTyp)
             {
-                case KABAKartenNummerTyp.BadgeNr:
+                case Benutzeroberfläche.KABAKartenNummerTyp.BadgeNr:
                     return mStrings["KABAKartenTypBadgeNr"];
-                case KABAKartenNummerTyp.UI:
+                case Benutzeroberfläche.KABAKartenNummerTyp.UI:
                     return mStrings["KABAKartenTypUI"];
                 default:
                     throw new ArgumentOutOfRangeException(nameof(pKartenNrTyp));

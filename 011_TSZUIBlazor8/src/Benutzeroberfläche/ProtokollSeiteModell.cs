@@ -74,7 +74,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             // one and LöscheCacheIntern restores a change context.
             mDB = TSZDBFunktionen.NeueDBZumÄndern();
 
-            AbgleichArten = Enum.GetValues(typeof(AbgleichEreignisArtWert)).Cast<AbgleichEreignisArtWert>().ToList();
+            AbgleichArten = Enum.GetValues(typeof(AbgleichEreignisArtWert)).Cast<AbgleichEreignisArtWert>().Distinct().ToList();
             // The setter already triggers a load, so together with the next line the constructor
             // queries twice.
             AusgewähltAbgleichArt = TAbgleichEreignis.AbgleichEreignisArtWert.Alle;
@@ -132,22 +132,23 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                 case TAbgleichEreignis.AbgleichEreignisArtWert.AbgleichStop:
                     return mStrings["AbgleichEreignisArtWert_AbgleichStop"];
 
-                case TAbgleichEreignis.AbgleichEreignisArtWert.Initialisierung:
+                case TAbgleichEreignis.AbgleichEreignisArtWert.GeräteInitialisierung:
                     // Several resource keys differ from the enum names; the keys must match the
                     // string resources, not the enum.
                     return mStrings["AbgleichEreignisArtWert_GeräteInitialisierung"];
 
-                case TAbgleichEreignis.AbgleichEreignisArtWert.MitarbeiterUhrUpdate:
+                case TAbgleichEreignis.AbgleichEreignisArtWert.GeräteUhrUpdate:
                     return mStrings["AbgleichEreignisArtWert_GeräteUhrUpdate"];
 
-                case TAbgleichEreignis.AbgleichEreignisArtWert.MitarbeiterUpdate:
+                case TAbgleichEreignis.AbgleichEreignisArtWert.GeräteUpdate:
                     return mStrings["AbgleichEreignisArtWert_GeräteUpdate"];
 
-                case TAbgleichEreignis.AbgleichEreignisArtWert.MitarbeiterDatenUpdate:
+                case TAbgleichEreignis.AbgleichEreignisArtWert.MitarbeiterUpdate:
                     return mStrings["AbgleichEreignisArtWert_MitarbeiterUpdate"];
 
                 default:
-                    throw new NotImplementedException();
+                    // Values other parts added to the enum have no text of their own.
+                    return mStrings["AbgleichEreignisArtWert_" + pAbgleichEreignisArt];
             }
         }
 

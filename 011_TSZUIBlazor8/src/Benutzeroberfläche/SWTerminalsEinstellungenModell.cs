@@ -1,7 +1,5 @@
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Importdaten;
-using Cytanex.TimeSafeZeiterfassung.Logik.BusinessLogik.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using MudBlazor;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Einstellungen;

@@ -23,7 +23,7 @@ public class StundenlohnAbrechnenDialogModell
   private SystemEinstellungen mSystemEinstellungen;
 
   public List<TBuchungsArt> Buchungsarten { get; private set; }
-  public Einstellungen Lohneinstellungen { get; private set; }
+  public TSZ.BusinessLogik.Lohnexport.Einstellungen Lohneinstellungen { get; private set; }
   public TBuchungsArt? mBuchungsartStundenlohnReset;
   /// <summary>
   /// The setter also stores the selected id, or null when none is chosen, in Lohneinstellungen, so
@@ -52,7 +52,7 @@ public class StundenlohnAbrechnenDialogModell
 
     Buchungsarten = LadeBuchungsarten();
 
-    Lohneinstellungen = Einstellungen.Neu(pSystemEinstellungen);
+    Lohneinstellungen = TSZ.BusinessLogik.Lohnexport.Einstellungen.Neu(pSystemEinstellungen);
     // If the stored id does not match any selectable booking type, the selection starts out empty.
     mBuchungsartStundenlohnReset = Lohneinstellungen.BuchungsartStundenlohnReset.HasValue ? Buchungsarten.FirstOrDefault(b => b.Id == Lohneinstellungen.BuchungsartStundenlohnReset.Value) : null;
     }
@@ -78,6 +78,6 @@ public class StundenlohnAbrechnenDialogModell
   private List<TBuchungsArt> LadeBuchungsarten()
     {
     // Only selectable booking types are offered, sorted by name.
-    return mDB.SucheBuchungsarten(mSelektierbareBuchungsarten: true).OrderBy(b => b._Name).ToList();
+    return mDB.SucheBuchungsarten(pAktiv: true).OrderBy(b => b._Name).ToList();
     }
   }

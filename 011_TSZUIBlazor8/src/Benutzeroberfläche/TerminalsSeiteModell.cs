@@ -133,7 +133,7 @@ public class TerminalsSeiteModell : IDisposable
 
   // Alle gives null, which means no filter on Ausblenden. Aktive gives false, Inaktive gives true.
   bool? lAusblenden = LiefereAktivitätsStatusAusEnum(StatusFilterModell.SelektierterStatus);
-  GeräteListe = TSZDBEx.SucheGeräte(mDB, pAusblenden: lAusblenden);
+  GeräteListe = TSZDBEx.SucheGeräte(mDB, pAusgeblendet: lAusblenden);
   // Let the page re-render after GeräteListe has been replaced.
   Geändert?.Invoke();
  }

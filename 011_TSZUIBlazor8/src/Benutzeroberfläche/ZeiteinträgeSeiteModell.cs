@@ -74,7 +74,7 @@ public class ZeiteinträgeSeiteModell : IDisposable
  {
   MitarbeiterOrgEinheit lMitarbeiterOrgEinheit = LiefereMitarbeiterLautBerechtigung(mDB, mKontext, Berechtigungen.WebZeiteinträge);
 
-  MitarbeiterFilterModell = new MitarbeiterOrgEinheitenMehrfachModell(mKontext, Strings, lMitarbeiterOrgEinheit, mKontext.MitarbeiterFilterDatenDetails, pNurImmerAngezeigtePflichten: true);
+  MitarbeiterFilterModell = new MitarbeiterOrgEinheitenMehrfachModell(mKontext, Strings, lMitarbeiterOrgEinheit, mKontext.MitarbeiterFilterDatenDetails, pMitarbeiterMehrfachAuswahl: true);
   MitarbeiterFilterModell.Geändert += AktualisiereZeiteinträge;
  }
 
@@ -102,9 +102,9 @@ public class ZeiteinträgeSeiteModell : IDisposable
 
    case Berechtigung.RechtWebZeiteinträge.NurNaheMaSeinesGeräts:
     var lOrgEinheiten2 = TSZDBEx.SucheOrgEinheiten(pDB);
-    // This case reads all org units and passes pAusblenden: true, without narrowing by the user's
+    // This case reads all org units and all active employees, without narrowing by the user's
     // relevant staff.
-    var lMitarbeiter2 = TSZDBEx.SucheMitarbeiter(pDB, pAusblenden: true);
+    var lMitarbeiter2 = TSZDBEx.SucheMitarbeiter(pDB, pAktiv: true);
     return new MitarbeiterOrgEinheit(lMitarbeiter2, lOrgEinheiten2);
    default:
     throw new NotImplementedException("Berechtigung nicht implementiert.");

@@ -4,14 +4,11 @@ using System.Linq;
 using System.Linq.Expressions;
 using MudBlazor;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Fortschritt;
-using TSZ.UI.Blazor8.Allgemeine;
 using TSZ.UI.Blazor8.Logik;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
-using Cytanex.TimeSafeZeiterfassung.Common.Werkzeuge;
-using Cytanex.TimeSafeZeiterfassung.Common.Zeit.Uhr;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Zeitschema;
+using static Cytanex.TimeSafeZeiterfassung.Common.Zeitschema;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche
 {

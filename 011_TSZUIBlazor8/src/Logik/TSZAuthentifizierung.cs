@@ -181,7 +181,7 @@ namespace TSZ.UI.Blazor8.Logik
                 return false;
             }
             var lKlarText = Encoding.ASCII.GetString(Convert.FromBase64String(pRFID));
-            TBenutzer? lBenutzer = pDB.SucheMitarbeiter(aktiv: null, aSWEKartennummer: lKlarText).FirstOrDefault();
+            TBenutzer? lBenutzer = pDB.SucheMitarbeiter(pAktiv: null, pRFID: lKlarText).FirstOrDefault();
             if (lBenutzer == null)
             {
                 // kein Benutzer gefunden
@@ -294,7 +294,7 @@ namespace TSZ.UI.Blazor8.Logik
             {
                 return null;
             }
-            var lMitarbeiter = pDB.SucheMitarbeiter(anmeldename: lClaim.Value).FirstOrDefault();
+            var lMitarbeiter = pDB.SucheMitarbeiter(pLogin: lClaim.Value).FirstOrDefault();
             var lActiv = PrüfeBenutzerBerechtigung(pJetzt, lMitarbeiter);
             if(lActiv)
             {

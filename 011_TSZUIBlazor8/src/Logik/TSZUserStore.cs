@@ -34,7 +34,7 @@ namespace TSZ.UI.Blazor8.Logik
                     return HoleUser;
                 }
                 using var lDB = TSZDBFunktionen.NeueDB();
-                var HoleBenutzer = lDB.SucheMitarbeiter(aktiv: true, anmeldename: pAnmeldename).FirstOrDefault();
+                var HoleBenutzer = lDB.SucheMitarbeiter(pAktiv: true, pLogin: pAnmeldename).FirstOrDefault();
                 if (HoleBenutzer == null)
                 {
                     // kein Benutzer gefunden

@@ -2,6 +2,7 @@ using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Microsoft.AspNetCore.Mvc;
 using Swashbuckle.AspNetCore.Annotations;
 using TSZ.UI.Blazor8.Logik;
+using TSZ.UI.Blazor8.API_V1;
 
 namespace TSZ.UI.Blazor8.API_V2.Stammdaten;
 [Route("API/V2/Einstellungen")]

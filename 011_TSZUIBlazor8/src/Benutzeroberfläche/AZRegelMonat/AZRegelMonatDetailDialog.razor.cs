@@ -1,9 +1,7 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
-using TSZ.BusinessLogik.Klassen.Allgemein;
 using TSZ.UI.Blazor8.Logik;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Select;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;

@@ -1,12 +1,11 @@
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
-using TSZ.BusinessLogik.Datenzugriff;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.BefehlsPanel;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.FilterPanel;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.MenuIconButton;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.SuchtextFilter;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.AZRegelMonat
 {

@@ -2,7 +2,7 @@ using Cytanex.TimeSafeZeiterfassung.Common;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.UIKonstanten;
+using static TSZ.UI.Blazor8.Logik.UIKonstanten;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.AZRegelTag
 {

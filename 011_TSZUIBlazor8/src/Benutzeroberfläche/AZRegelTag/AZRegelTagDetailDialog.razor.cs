@@ -1,11 +1,7 @@
-using Gcef.Data.DataEngine;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common.SecureObjektManager;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Arbeitszeitregel;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using Serilog;
 using System.ComponentModel.Design;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Anzeigen_und_Editoren.Logs;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
 using TSZ.UI.Blazor8.Logik;
 using Color = MudBlazor.Color;

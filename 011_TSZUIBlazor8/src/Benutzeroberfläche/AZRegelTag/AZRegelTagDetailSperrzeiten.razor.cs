@@ -6,10 +6,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
-using TSZ.BusinessLogik.Kommunikation;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Dialogs;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Select;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Anwesend;
 using TSZ.UI.Blazor8.Logik;
 
 #nullable disable

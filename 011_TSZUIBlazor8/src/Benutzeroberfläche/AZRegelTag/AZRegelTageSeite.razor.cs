@@ -9,7 +9,6 @@ using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.SuchtextFilter;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Untertitel;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.BaseForms;
 using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.AZRegelTag;

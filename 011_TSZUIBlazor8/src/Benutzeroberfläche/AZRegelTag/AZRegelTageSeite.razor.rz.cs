@@ -11,7 +11,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.AZRegelTag
     using MudBlazor;
     using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 
-    public partial class AZRegelTageSeite : TSZ.UI.Blazor8.Logik.BaseForms.SeiteBasis
+    public partial class AZRegelTageSeite : TSZ.UI.Blazor8.Benutzeroberfläche.SeiteBasis
     {
         #pragma warning disable 1998
         #pragma warning disable 219

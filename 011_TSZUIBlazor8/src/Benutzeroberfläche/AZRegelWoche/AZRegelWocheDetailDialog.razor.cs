@@ -5,11 +5,7 @@ using MudBlazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Buttons;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Datum;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Select;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.TextFeld;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.TimeSpan;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.AZRegelWoche
 {

@@ -10,7 +10,7 @@ using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.FilterPanel;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.MenuIconButton;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.SuchtextFilter;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.AZRegelWoche;
 

@@ -9,7 +9,6 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.DTO;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Anonym
 {

@@ -65,7 +65,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Antragsarten
 
         public List<TBuchungsArt> BestimmeBuchungsarten()
         {
-            var lResult = this.mDBZumÄndern.SucheBuchungsarten(istAktiv: true);
+            var lResult = this.mDBZumÄndern.SucheBuchungsarten(pAktiv: true);
             // Sorted by name for the selection list.
             return lResult.OrderBy(p => p.Name).ToList();
         }

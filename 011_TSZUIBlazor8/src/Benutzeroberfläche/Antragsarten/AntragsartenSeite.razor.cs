@@ -1,13 +1,8 @@
-using Cytanex.TimeSafeZeiterfassung.Common.Authentifizierung;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using System;
 using System.Threading.Tasks;
-using TSZ.UI.Blazor8.Logik.Container;
-using TSZ.UI.Blazor8.Logik.Logging;
-using TSZ.UI.Blazor8.Logik.Sitzung.Statuszustand.Warten;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
-using TSZ.UI.Blazor8.Logik.TSZSitzungsStatusZustände;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Antragsarten
 {

@@ -4,7 +4,6 @@ using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 using MudBlazor;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Fortschritt;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.ObjectAPI;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Antragsarten
 {

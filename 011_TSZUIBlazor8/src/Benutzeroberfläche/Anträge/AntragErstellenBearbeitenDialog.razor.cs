@@ -5,10 +5,9 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
 using TSZ.BusinessLogik;
-using TSZ.Kommunikation;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.UIKonstanten;
+using static TSZ.UI.Blazor8.Logik.UIKonstanten;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Anträge;
 

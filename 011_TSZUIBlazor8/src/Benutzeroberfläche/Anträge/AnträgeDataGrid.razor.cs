@@ -39,9 +39,9 @@ public partial class AnträgeDataGrid : ComponentBase
   /// async void lets the menu item's plain callback start the decision dialog; an exception here is
   /// not caught by the caller.
   /// </summary>
-  private async void BewilligeAntrag(TAntrag pAntrag) => await ADGModell.EntscheideAntrag(mDialogService, pAntrag, bewilligen: true);
+  private async void BewilligeAntrag(TAntrag pAntrag) => await ADGModell.EntscheideAntrag(mDialogService, pAntrag, pBewilligen: true);
 
-  private async void LehneAntragAb(TAntrag pAntrag) => await ADGModell.EntscheideAntrag(mDialogService, pAntrag, bewilligen: false);
+  private async void LehneAntragAb(TAntrag pAntrag) => await ADGModell.EntscheideAntrag(mDialogService, pAntrag, pBewilligen: false);
 
   private async void LöscheAntrag(TAntrag pAntrag) => await ADGModell.LöscheAntrag(mDialogService, pAntrag);
 

@@ -12,11 +12,9 @@ global using System.Net.Http.Json;
 
 global using Cytanex.TimeSafeZeiterfassung.Common;
 global using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-global using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 global using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 
 global using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein;
-global using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.UebersetzteFehlermeldung;
 global using TSZ.UI.Blazor8.Logik;
 
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Fortschritt;

@@ -1,4 +1,3 @@
-using Cytanex.TimeSafeZeiterfassung.Common.Logik.Entitymanager;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
 using System;

@@ -8,7 +8,7 @@ using MudBlazor;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Select;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.WebKonstanten;
+using static TSZ.UI.Blazor8.Logik.WebKonstanten;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Aufträge
 {

@@ -1,5 +1,5 @@
 using Microsoft.AspNetCore.Components;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Berechtigungen;
 

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using Cytanex.TimeSafeZeiterfassung.Common;
-using Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
+using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 using MudBlazor;

@@ -4,7 +4,6 @@ using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.BefehlsPanel;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.InfoTexteDialog;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.SplitButton;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Zeiteinträge;
 using TSZ.UI.Blazor8.Logik;

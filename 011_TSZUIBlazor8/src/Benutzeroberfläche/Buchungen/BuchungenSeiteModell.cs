@@ -2,14 +2,13 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
 {
     using global::TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.BuchungenFilter;
     using global::TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Fortschritt;
-    using global::TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.MitarbeiterAuswahl;
     using global::TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.MitarbeiterOrgEinheitenAuswahl;
     using global::TSZ.UI.Blazor8.Logik;
     using Cytanex.TimeSafeZeiterfassung.Common;
-    using Cytanex.TimeSafeZeiterfassung.Common.Benutzer;
+    using static Cytanex.TimeSafeZeiterfassung.Common.Benutzer;
     using Cytanex.TimeSafeZeiterfassung.Common.Daten;
     using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-    using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+    using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
     using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
     using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte;
     using MudBlazor;
@@ -17,7 +16,6 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
-    using TSZ.BusinessLogik.Auftraege;
 
     /// <summary>
     /// Page model for the bookings page: holds the period, employee and status filters and the
@@ -83,7 +81,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
             {
                 // Opening the page needs more than showing own bookings, or any level above none
                 // for foreign bookings.
-                bool lHatBerechtigung = Berechtigungen.WebBuchungenBearbeiten > TSZ_WebBuchungenBearbeiten.EigeneBuchungenAnzeigen || Berechtigungen.WebFremdeBuchungenBearbeiten > Berechtigung.RechtFremdeBuchungenImWeb.KeineBerechtigung;
+                bool lHatBerechtigung = Berechtigungen.WebBuchungenBearbeiten > Berechtigung.RechtEigeneBuchungenImWeb.KeinZugriff || Berechtigungen.WebFremdeBuchungenBearbeiten > Berechtigung.RechtFremdeBuchungenImWeb.KeineBerechtigung;
                 return lHatBerechtigung;
             }
         }
@@ -91,7 +89,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
         {
             get
             {
-                bool lHatBerechtigung = Berechtigungen.WebBuchungenBearbeiten > TSZ_WebBuchungenBearbeiten.EigeneBuchungenErfassenLöschen;
+                bool lHatBerechtigung = Berechtigungen.WebBuchungenBearbeiten > Berechtigung.RechtEigeneBuchungenImWeb.NurLesen;
                 return lHatBerechtigung;
             }
         }
@@ -107,7 +105,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
         {
             get
             {
-                bool lHatBerechtigung = (Berechtigungen.WebAnträgeStellen > RechtAnträge.KeineBerechtigung);
+                bool lHatBerechtigung = (Berechtigungen.WebAnträgeStellen > Berechtigung.RechtAnträgeStellenImWeb.KeinZugriff);
                 return lHatBerechtigung;
             }
         }
@@ -216,7 +214,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
             // The filter list starts from the employees the foreign-bookings right allows; the
             // signed-in employee is then added or removed according to the own-bookings right.
             MitarbeiterOrgEinheit lMitarbeiterOrgEinheit = LiefereMitarbeiterLautBerechtigung(mKontext, mDB, Berechtigungen.WebFremdeBuchungenBearbeiten);
-            if (mKontext.Berechtigungen.WebBuchungenBearbeiten >= TSZ_WebBuchungenBearbeiten.EigeneBuchungenErfassenLöschen)
+            if (mKontext.Berechtigungen.WebBuchungenBearbeiten >= Berechtigung.RechtEigeneBuchungenImWeb.NurLesen)
             {
                 lMitarbeiterOrgEinheit.ErgänzeMitarbeiter(mKontext.GD.AngemeldeterMitarbeiter);
             }
@@ -432,11 +430,11 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
         /// </summary>
         public static MitarbeiterOrgEinheit? LiefereMitarbeiterDieBuchungErstellenDürfen(TSZKontext pKontext, TSZDB pDB, Berechtigung pBerechtigungen, MitarbeiterOrgEinheit pMitarbeiterOrgEinheit)
         {
-            if (pBerechtigungen.WebBuchungenBearbeiten > TSZ_WebBuchungenBearbeiten.EigeneBuchungenErfassenLöschen && pBerechtigungen.WebFremdeBuchungenBearbeiten > Berechtigung.RechtFremdeBuchungenImWeb.Feld_2_Bearbeiten) // keine einschränkungen nötig.
+            if (pBerechtigungen.WebBuchungenBearbeiten > Berechtigung.RechtEigeneBuchungenImWeb.NurLesen && pBerechtigungen.WebFremdeBuchungenBearbeiten > Berechtigung.RechtFremdeBuchungenImWeb.Feld_2_Bearbeiten) // keine einschränkungen nötig.
             {
                 return pMitarbeiterOrgEinheit;
             }
-            if (pBerechtigungen.WebBuchungenBearbeiten > TSZ_WebBuchungenBearbeiten.EigeneBuchungenErfassenLöschen)
+            if (pBerechtigungen.WebBuchungenBearbeiten > Berechtigung.RechtEigeneBuchungenImWeb.NurLesen)
             {
                 // Uses the entity loaded through pDB rather than the object held by the context.
                 TBenutzer lAngemeldeterMitarbeiter = pDB.tBenutzer.Find(pKontext.GD.AngemeldeterMitarbeiter.Id);

@@ -59,7 +59,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
             var lStandard = LiefereMitarbeiterLautBerechtigung(mKontext.Berechtigungen.WebFremdeBuchungenBearbeiten);
             ErgänzeRechtaufEigeneBuchungen(mKontext.Berechtigungen.WebBuchungenBearbeiten, lStandard);
 
-            MOFFModell = new MitarbeiterOrgEinheitenMehrfachModell(pKontext, Strings, lStandard, mKontext.MitarbeiterFilterDatenDetails, pSchreibend: true);
+            MOFFModell = new MitarbeiterOrgEinheitenMehrfachModell(pKontext, Strings, lStandard, mKontext.MitarbeiterFilterDatenDetails, pMitarbeiterMehrfachAuswahl: true);
             if (pSelektierterMitarbeiter != null)
             {
                 MOFFModell.SelektiereMitarbeiter(pSelektierterMitarbeiter);
@@ -121,7 +121,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
                 case Berechtigung.RechtFremdeBuchungenImWeb.AlleMitarbeiter:
                 case Berechtigung.RechtFremdeBuchungenImWeb.AlleMitarbeiterMitVerwalten:
                     var lAlleMitarbeiter = TSZDBEx.SucheMitarbeiter(mDBZumÄndern, 
-                                                        pIstAktiv: true);
+                                                        pAktiv: true);
                     var lAlleOrgEinheitenDesWebNutzers2 = TSZDBEx.SucheOrgEinheiten(mDBZumÄndern);
                     return new MitarbeiterOrgEinheit(lAlleMitarbeiter, lAlleOrgEinheitenDesWebNutzers2);
 
@@ -256,7 +256,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
 
         public List<TBuchungsArt> BestimmeBuchungsarten()
         {
-            return TSZDBEx.SucheBuchungsarten(mDBZumÄndern, pAktiv: true, pOrgEinheiten: mKontext.GD.AngemeldeterMitarbeiter.OrgEinheiten)
+            return TSZDBEx.SucheBuchungsarten(mDBZumÄndern, pAktiv: true, pZugelassenFürOrgeinheiten: mKontext.GD.AngemeldeterMitarbeiter.OrgEinheiten)
                 .OrderBy(p => p._Name)
                 .ToList();
         }

@@ -1,5 +1,4 @@
 using System.Linq.Expressions;
-using Fennetix.Data.DataEngine;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
@@ -7,17 +6,14 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
 using TSZ.BusinessLogik;
-using TSZ.BusinessLogik.Exceptions;
-using TSZ.DomainLayer;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Basis;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.BefehlsPanel;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.FilterPanel;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.MenuIconButton;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.StatusAktivInaktivAlleFilter;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.SuchtextFilter;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
-using TSZ.UI.Blazor8.Logik.WebKonstanten;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
+using static TSZ.UI.Blazor8.Logik.WebKonstanten;
 using static MudBlazor.Colors;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungsarten;

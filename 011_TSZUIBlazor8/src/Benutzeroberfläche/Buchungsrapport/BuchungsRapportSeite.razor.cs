@@ -3,7 +3,6 @@ using MudBlazor;
 using System;
 using System.Threading.Tasks;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Steuerelemente;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Buchungsrapport.MitarbeiterRapport;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Anträge;
 

@@ -12,7 +12,7 @@ using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.MitarbeiterOrgEinheitenAuswah
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.ZeitFilter;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
 
 using TSZ.UI.Blazor8.Benutzeroberfläche.Anträge;
 

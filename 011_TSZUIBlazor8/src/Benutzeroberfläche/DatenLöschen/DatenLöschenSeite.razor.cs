@@ -4,7 +4,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
 using Serilog;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Begriffe;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Select;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.DatenLöschen;

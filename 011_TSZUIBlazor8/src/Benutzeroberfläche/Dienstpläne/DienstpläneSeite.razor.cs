@@ -5,7 +5,6 @@ using MudBlazor;
 
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.BefehlsPanel;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.FilterPanel;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Dienstpläne.DienstplanDetail;
 using TSZ.UI.Blazor8.Logik;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Dienstpläne

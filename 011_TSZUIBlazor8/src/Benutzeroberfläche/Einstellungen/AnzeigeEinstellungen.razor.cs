@@ -7,7 +7,7 @@ using MudBlazor;
 
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Select;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.UIKonstanten;
+using static TSZ.UI.Blazor8.Logik.UIKonstanten;
 
 using MitarbeiterFeld = Cytanex.TimeSafeZeiterfassung.Common.Formatierung.Mitarbeiter.Feld;
 

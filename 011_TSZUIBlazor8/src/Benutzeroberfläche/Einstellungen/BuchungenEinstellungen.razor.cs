@@ -1,9 +1,6 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common.DomainLayer.Files;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
-using TSZ.BusinessLogik.Datenbank.Stammdaten;
-using TSZ.UI.Blazor8.Allgemeine;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Select;
 using TSZ.UI.Blazor8.Logik;
 

@@ -4,8 +4,8 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
-using TSZ.UI.Blazor8.Logik.UIKonstanten;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
+using static TSZ.UI.Blazor8.Logik.UIKonstanten;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Einstellungen;
 

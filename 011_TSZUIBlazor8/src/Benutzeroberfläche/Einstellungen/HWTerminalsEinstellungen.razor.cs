@@ -3,8 +3,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Dialoge.Administration;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Gemeinsam.TSZAwesome;
 using TSZ.UI.Blazor8.Logik;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Einstellungen

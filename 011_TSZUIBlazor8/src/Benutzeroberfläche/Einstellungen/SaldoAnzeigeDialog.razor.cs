@@ -117,7 +117,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Einstellungen
         MudBlazor.IMudDialogInstance MudDialog { get; set; }
 
         [global::Microsoft.AspNetCore.Components.Parameter]
-        public TSZ.UI.Blazor8.Benutzeroberfläche.Einstellungen.SaldoAnzeigeDialogModell Modell { get; set; }
+        public TSZ.UI.Blazor8.Benutzeroberfläche.SaldoAnzeigeDialogModell Modell { get; set; }
         [global::Microsoft.AspNetCore.Components.Inject]
         private TSZ.UI.Blazor8.Logik.TSZStrings Strings { get; set; }
         private void ModellGeändert()

@@ -1,4 +1,4 @@
-using Cytanex.TimeSafeZeiterfassung.Common.Zeitschema;
+using static Cytanex.TimeSafeZeiterfassung.Common.Zeitschema;
 using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using TSZ.UI.Blazor8.Logik;

@@ -2,7 +2,7 @@ using Microsoft.AspNetCore.Components;
 using MudBlazor;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.EinstellungenExchangeAbgleich
 {

@@ -2,8 +2,8 @@ using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using MudBlazor;
-using TSZ.BusinessLogik.Lohnexport.Einstellungen;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
+using static TSZ.BusinessLogik.Lohnexport.Einstellungen;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.EinstellungenLohnexport;
 

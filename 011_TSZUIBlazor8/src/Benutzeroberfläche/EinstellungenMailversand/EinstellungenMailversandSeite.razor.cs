@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Cytanex.TimeSafeZeiterfassung.Common.DataTransferObjects.SystemEinstellungen;
-using Cytanex.TimeSafeZeiterfassung.Common.SystemEinstellungen;
+using static Cytanex.TimeSafeZeiterfassung.Common.SystemEinstellungen;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
@@ -9,8 +8,8 @@ using MudBlazor;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Select;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
-using TSZ.UI.Blazor8.Logik.UIKonstanten;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
+using static TSZ.UI.Blazor8.Logik.UIKonstanten;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.EinstellungenMailversand
 {

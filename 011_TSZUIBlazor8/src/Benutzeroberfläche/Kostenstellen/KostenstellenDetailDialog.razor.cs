@@ -5,7 +5,7 @@ using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.WebKonstanten;
+using static TSZ.UI.Blazor8.Logik.WebKonstanten;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Kostenstellen;
 

@@ -4,9 +4,8 @@ using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using MudBlazor;
-using TSZ.BusinessLogik.Kern;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Lohnarten;
 

@@ -3,13 +3,10 @@ using System.Threading.Tasks;
 
 using Microsoft.AspNetCore.Components;
 
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 
 using TSZ.BusinessLogik.Lohnexport;
-using TSZ.BusinessLogik.Tagessummen;
 
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Tagessummen;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Lohnexport
 {

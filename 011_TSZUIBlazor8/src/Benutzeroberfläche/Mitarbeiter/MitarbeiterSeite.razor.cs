@@ -6,9 +6,7 @@ using MudBlazor;
 
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.ZeitFilter;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.MitarbeiterOrgEinheitenAuswahl;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common.WSMitarbeiter.Contract;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Mitarbeiterdetails;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Mitarbeiter
 {

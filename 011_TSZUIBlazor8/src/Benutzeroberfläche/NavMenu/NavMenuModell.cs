@@ -2,6 +2,7 @@ using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using TSZ.UI.Blazor8.Logik;
+using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.NavMenu
 {
@@ -82,7 +83,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.NavMenu
                 // Either the web planning-view permission or at least partial access to shift
                 // scheduling is enough.
                 var lSichtbar = Berechtigungen.WebPlanungsansicht > 0
-                                || Berechtigungen.Einsatzplanung >= BerechtigungsStufe.Teilweise;
+                                || Berechtigungen.Einsatzplanung >= RechtEinsatzplanung.PlanenGemässListe;
 
                 return lSichtbar;
             }
@@ -98,15 +99,15 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.NavMenu
             }
         }
 
-        public bool PersonalSichtbar => Berechtigungen.Personal > BerechtigungsStufe.Nein;
-        public bool PersonalVollzugriff => Berechtigungen.Personal >= BerechtigungsStufe.Vollständig;
+        public bool PersonalSichtbar => Berechtigungen.Personal > RechtAufPersonal.KeinZugriff;
+        public bool PersonalVollzugriff => Berechtigungen.Personal >= RechtAufPersonal.Vollzugriff;
 
-        public bool StammdatenSichtbar => Berechtigungen.Arbeitsmodell > BerechtigungsStufe.Nein;
+        public bool StammdatenSichtbar => Berechtigungen.Arbeitsmodell > Recht.KeinZugriff;
 
 
-        public bool SystemSichtbar => Berechtigungen.System > BerechtigungsStufe.Nein;
+        public bool SystemSichtbar => Berechtigungen.System > Recht.KeinZugriff;
 
-        public bool JahresübersichtSichtbar => Berechtigungen.WebJahresübersicht > BerechtigungsStufe.Nein;
+        public bool JahresübersichtSichtbar => Berechtigungen.WebJahresübersicht > RechtJahresübersichtImWeb.KeinZugriff;
 
         public bool AufträgeSichtbar
         {
@@ -115,7 +116,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.NavMenu
                 // Needs the licensed module and full access. Partial access is not enough.
                 if (!mKontext.GD.Lizenz.ModulAuftragszeiten)                        return false;
 
-                return Berechtigungen.Auftragszeiten >= BerechtigungsStufe.Vollständig;
+                return Berechtigungen.Auftragszeiten >= RechtAufAuftragszeiten.Vollzugriff;
             }
         }
 

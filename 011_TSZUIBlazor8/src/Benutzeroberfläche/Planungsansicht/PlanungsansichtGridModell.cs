@@ -1,5 +1,5 @@
 using Cytanex.TimeSafeZeiterfassung.Common;
-using Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
+using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
@@ -492,7 +492,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Planungsansicht
             using TSZDB lNeueDB = TSZDBFunktionen.NeueDBZumÄndern();
 
             // Mitarbeiter ermitteln
-            var lMitarbeiter = TSZDBEx.SucheMitarbeiter(mDB, iD: pMitarbeiterId).FirstOrDefault();
+            var lMitarbeiter = TSZDBEx.SucheMitarbeiter(mDB, pID: pMitarbeiterId).FirstOrDefault();
 
             CockpitDaten lCockpitDaten = new CockpitDaten();
 

@@ -8,24 +8,11 @@ using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.BefehlsPanel;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.DruckenBefehlsButton;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.FilterPanel;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.GridAnsichtEinstellungen;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Html;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.MitarbeiterOrgEinheitenAuswahl;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.ProtokollAlsPDFAnzeigen;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Tabellen;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.VorlagenEinstellungen.VorlagenBerichtAÜPeriodeEinstellungen;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.ZeitFilter;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Anträge;
-using TSZ.UI.Blazor8.Benutzeroberfläche.SeitenBasis;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
-using TSZ.UI.Blazor8.Logik.TSZWebAppMeldung;
-using TSZ.UI.Blazor8.Services.Berichte;
-using TSZ.UI.Blazor8.Services.Fortschritt;
-using TSZ.UI.Blazor8.Services.Laden;
-using TSZ.UI.Blazor8.Services.MouseEvent;
-using TSZ.UI.Blazor8.Services.URINavigation;
-using TSZ_BusinessLogik.Logik;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Planungsansicht
 {

@@ -4,8 +4,6 @@ using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.Localization;
 using MudBlazor;
 using System.Linq.Expressions;
-using TSZ.BusinessLogik.Logik;
-using TSZ.BusinessLogik.Logik.DTO;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.FilterPanel;
 using TSZ.UI.Blazor8.Logik;
 using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;

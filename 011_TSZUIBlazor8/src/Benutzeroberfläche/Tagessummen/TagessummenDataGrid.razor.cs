@@ -1,5 +1,5 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
@@ -12,7 +12,6 @@ using System.Linq.Expressions;
 using System.Text.Json;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Properties;
 
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Tagessummen

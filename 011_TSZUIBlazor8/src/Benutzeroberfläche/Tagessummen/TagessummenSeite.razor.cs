@@ -2,8 +2,7 @@ using System;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Localization;
-using TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
-using TSZ.BusinessLogik.Res;
+using static TSZ.UI.Blazor8.Logik.TSZBerechtigungen;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Tagessummen
 {

@@ -244,7 +244,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Tagessummen
                     {
                         // The mail report uses DatumVon and DatumBis, not Zeitraum, for the
                         // period.
-                        var lPDFBericht = FacBerichte.LiefereTagessummenBericht(lMitarbeiterTagessummen, ZeitFilterModell.DatumVon, ZeitFilterModell.DatumBis, pMitDetails: false, mKontext.GD);
+                        var lPDFBericht = FacBerichte.LiefereTagessummenBericht(lMitarbeiterTagessummen, ZeitFilterModell.DatumVon, ZeitFilterModell.DatumBis, pMitAuftragszeit: false, mKontext.GD);
                         var lPDFBytes = ErzeugePDFAusBericht(lPDFBericht);
                         // Every attachment carries the same file name. Each mail goes to a single
                         // employee.

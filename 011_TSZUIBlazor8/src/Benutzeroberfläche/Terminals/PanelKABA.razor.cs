@@ -1,4 +1,4 @@
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
@@ -7,7 +7,7 @@ using MudBlazor;
 
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Select;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.WebKonstanten;
+using static TSZ.UI.Blazor8.Logik.WebKonstanten;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Terminals;
 

@@ -1,15 +1,9 @@
 using MudBlazor;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Pagination;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Titel;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Dialog;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.LokalisationsStrings;
-using TSZ.UI.Blazor8.Logik.Netzwerk.TSZService;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Microsoft.AspNetCore.Components;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.KontextDialog;
-using TSZ.UI.Blazor8.Logik.EndgültigLoeschenKandidat;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Terminals
 {

@@ -32,7 +32,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.WebTerminal
         private readonly HttpAufruf mHttpAufruf;
         private readonly System.Timers.Timer mAktualisierungstimer;
         private DateTime mNächsterCockpitAbgleich = DateTime.MinValue;
-        CockpitDaten? mCockpit;
+        CockpitDaten mCockpit;
         private TBenutzer mMitarbeiter;
         bool mAuftragsDatenPanelNichtSichtbar;
         #endregion
@@ -90,10 +90,10 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.WebTerminal
         /// These checks rely on the order of the Rechte values. A higher right includes all lower
         /// ones.
         /// </summary>
-        public bool HatBerechtigungFürWebterminalSeite => Berechtigungen.WebStempeln > Berechtigung.Rechte.NurStempelnErlaubt;
-        public bool HatBerechtigungFürStempelButtons => Berechtigungen.WebStempeln > Berechtigung.Rechte.NurVorhandeneStempelungenÄndern;
-        public bool HatBerechtigungAntragStellen => Berechtigungen.WebAnträgeStellen > Berechtigung.Rechte.KeineRechte;
-        public bool DürfenEigeneBuchungenAngezeigtWerden => Berechtigungen.WebBuchungenBearbeiten >= Berechtigung.Rechte.EigenePersonAnzeigen;
+        public bool HatBerechtigungFürWebterminalSeite => Berechtigungen.WebStempeln > Berechtigung.RechtWebterminal.KeinZugriff;
+        public bool HatBerechtigungFürStempelButtons => Berechtigungen.WebStempeln > Berechtigung.RechtWebterminal.NurLesen;
+        public bool HatBerechtigungAntragStellen => Berechtigungen.WebAnträgeStellen > Berechtigung.RechtAnträgeStellenImWeb.KeinZugriff;
+        public bool DürfenEigeneBuchungenAngezeigtWerden => Berechtigungen.WebBuchungenBearbeiten >= Berechtigung.RechtEigeneBuchungenImWeb.NurLesen;
         public List<TAntrag> Anträge { get; set; } = new List<TAntrag>();
         public List<TStellvertretung> Stellvertretungen { get; set; } = new List<TStellvertretung>();
         public bool SaldoInfoAnzeigen { get; set; }
@@ -476,8 +476,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.WebTerminal
             // page. Matches found here win over the preselection below.
             var lUmgebuchteAuftragsdaten = BcAuftragsbuchung.SucheAuftragsdaten(mDB, AuftragsNummer, ArbeitsschrittNummer, KostenstellenNummer);
 
-            Aufträge = mDB.SucheAufträge(auftragAnlegbar: true, 
-                                         orgEinheiten: mKontext.GD.AngemeldeterMitarbeiter.OrgEinheiten)
+            Aufträge = mDB.SucheAufträge(pAktiv: true, 
+                                         pZugelassenFürOrgeinheiten: mKontext.GD.AngemeldeterMitarbeiter.OrgEinheiten)
                                     .OrderBy(lAuftrag => lAuftrag.ListenBezeichnung).
                                      ToList();
             // Both checks run in the same pass, so a match from the rebooked numbers overrides a
@@ -495,8 +495,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.WebTerminal
                 }
             }
 
-            Arbeitsschritte = mDB.SucheArbeitsschritte(arbeitsschrittAnlegbar: true,
-                                                       orgEinheiten: mKontext.GD.AngemeldeterMitarbeiter.OrgEinheiten)
+            Arbeitsschritte = mDB.SucheArbeitsschritte(pAktiv: true,
+                                                       pZugelassenFürOrgeinheiten: mKontext.GD.AngemeldeterMitarbeiter.OrgEinheiten)
                                             .OrderBy(lArbeitsschritt => lArbeitsschritt.ListenBezeichnung)
                                             .ToList();
             foreach (TArbeitsschritt lArbeitsschritt in Arbeitsschritte)

@@ -1,6 +1,5 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcAuftragstamm;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BeZeiteintragsForm;
+using static Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcAuftragstamm;
 using MudBlazor;
 using System;
 using System.Collections.Generic;

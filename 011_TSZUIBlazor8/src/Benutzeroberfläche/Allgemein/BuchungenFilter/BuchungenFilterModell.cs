@@ -1,5 +1,5 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using TSZ.UI.Blazor8.Logik;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.BuchungenFilter;

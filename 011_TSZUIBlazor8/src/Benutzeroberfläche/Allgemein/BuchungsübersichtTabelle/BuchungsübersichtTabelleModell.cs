@@ -1,9 +1,9 @@
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.TagessummenDialog;
 using TSZ.UI.Blazor8.Logik;
-using Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
+using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcBuchungsübersicht;
+using static Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcBuchungsübersicht;
 using static Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcÜbersichten;
 using MudBlazor;
 using System.Linq.Expressions;

@@ -1,9 +1,8 @@
-using Cytanex.TimeSafeZeiterfassung.Common.KonvertierFunktionen;
+using static Cytanex.TimeSafeZeiterfassung.Common.KonvertierFunktionen;
 
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using TSZ.UI.Blazor8.Logik;
-using TSZ.UI.Blazor8.Logik.TerminalPackages;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.GeoDatenLokalisierung
 {

@@ -9,12 +9,6 @@ using MudBlazor;
 
 using System.Collections.Concurrent;
 
-using TSZ.UI.Blazor8.Benutzeroberfläche.BestätigungsDialog;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Global.Diagnose;
-using TSZ.UI.Blazor8.Logik.Authentifizierung;
-using TSZ.UI.Blazor8.Logik.Config;
-using TSZ.UI.Blazor8.Logik.TerminalPackages;
-using TSZ.UI.Blazor8.Logik.TerminalPackages.Local;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.GeoDatenLokalisierung
 {

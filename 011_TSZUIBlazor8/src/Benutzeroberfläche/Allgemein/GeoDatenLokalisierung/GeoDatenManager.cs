@@ -1,5 +1,5 @@
 using TSZ.UI.Blazor8.Logik;
-using Cytanex.TimeSafeZeiterfassung.Common.KonvertierFunktionen;
+using static Cytanex.TimeSafeZeiterfassung.Common.KonvertierFunktionen;
 using Microsoft.JSInterop;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.GeoDatenLokalisierung;
@@ -44,7 +44,7 @@ public class GeoDatenManager
     public async Task OnSuccessAsync(GeoPosition pGeoPosition)
     {
         // Accuracy is not carried over into the coordinates.
-        var lKoordinaten = new Koordinaten() { N = pGeoPosition.latitude, E = pGeoPosition.longitude };
+        var lKoordinaten = new Koordinaten() { N = (double)pGeoPosition.latitude, E = (double)pGeoPosition.longitude };
         if (GeoDatenGelesen == null)
             return;
         await GeoDatenGelesen.Invoke(lKoordinaten);

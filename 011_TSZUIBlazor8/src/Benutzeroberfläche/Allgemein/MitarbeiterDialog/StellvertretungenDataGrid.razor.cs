@@ -9,7 +9,6 @@ using System;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using TSZ.BusinessLogik.Helfer;
 
 using TSZ.UI.Blazor8.Logik;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;

@@ -16,7 +16,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Select
         public Datentyp Wert { get; set; } = default!;    
 
         [Parameter]
-        public EventCallback<Datentyp>? WertChanged { get; set; }
+        public EventCallback<Datentyp> WertChanged { get; set; }
 
         [Parameter]
         public ICollection<Datentyp>? AuswahlWerte { get; set; }
@@ -56,9 +56,9 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Select
 
         private void ValueChanged(Datentyp p)
         {
-            // WertChanged is nullable, so with no callback bound the change is dropped; the
+            // With no callback bound, InvokeAsync does nothing and the change is dropped; the
             // returned task is not awaited.
-            WertChanged?.InvokeAsync(p);
+            WertChanged.InvokeAsync(p);
         }
 
         /// <summary>

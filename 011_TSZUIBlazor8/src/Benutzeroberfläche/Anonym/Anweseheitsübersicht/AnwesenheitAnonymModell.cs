@@ -9,7 +9,7 @@ using TSZ.UI.Blazor8.Logik;
 using Timer = System.Timers.Timer;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
-using Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
+using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
 using Microsoft.AspNetCore.Components;
 
 namespace TSZ.UI.Blazor8.Benutzeroberfläche.Anonym.Anweseheitsübersicht

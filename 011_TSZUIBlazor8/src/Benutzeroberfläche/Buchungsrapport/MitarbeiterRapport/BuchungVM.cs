@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen.BuchungenDatagrid;
 using KF = Cytanex.TimeSafeZeiterfassung.Common.KonvertierFunktionen;

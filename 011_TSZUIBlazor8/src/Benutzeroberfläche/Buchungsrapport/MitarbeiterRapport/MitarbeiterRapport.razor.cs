@@ -6,7 +6,6 @@ using Microsoft.Extensions.Primitives;
 using Microsoft.JSInterop;
 using MudBlazor;
 using MudExtensions;
-using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Buttons;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.MenuIconButton;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Select;
 using TSZ.UI.Blazor8.Logik;

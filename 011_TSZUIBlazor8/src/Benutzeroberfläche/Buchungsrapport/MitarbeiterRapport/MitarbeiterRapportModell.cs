@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 using MudBlazor;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using TSZ.UI.Blazor8.Logik;
 
@@ -84,5 +84,6 @@ public class RapportTag
         NurLesen = 0,
         Provisorisch = 1,
         Vollzugriff = 2,
+        KeinZugriff = 3,
     }
 }
