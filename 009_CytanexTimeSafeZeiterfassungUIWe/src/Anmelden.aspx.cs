@@ -1,6 +1,6 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using System;
 using System.Web;
 using System.Web.UI;
@@ -69,7 +69,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                     TBenutzer lBenutzer = BcMitarbeiter.PrüfeAnmeldung(mTSZDB, mTextAnmeldename.Text, mTextPasswort.Text, false);
                     if (lBenutzer == null)
                     {
-                        if (mTSZDB.SucheMitarbeiter(pAktiv: true, pLogins: mTextAnmeldename.Text).Any())
+                        if (mTSZDB.SucheMitarbeiter(pAktiv: true, pLogin: mTextAnmeldename.Text).Any())
                         {
                             if (BcMitarbeiter.IstInaktiv(mTSZDB, mTextAnmeldename.Text))
                                 mLabelFehlermeldung.Text = string.Format(Texte.AuthentifizierungNichtMöglichMitarbeiterInaktivAusgetreten, mTextAnmeldename.Text);

@@ -11,7 +11,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen;
 using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
@@ -61,7 +61,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                         case RechtAnträgeBewilligenImWeb.Ja:
                             var lOEListe = BcOrgEinheiten.SucheOrgEinheitenAnträgeBewilligenImWeb
                             (TSZDBEx.SucheOrgEinheiten(this.mTSZDB), this.mRelevanteBenutzer);
-                            this.mMitarbeiterOEDropDown.SetzeDaten(lOEListe);
+                            this.mMitarbeiterOEDropDown.SetzeDaten(lOEListe, true, true);
                             break;
                     }
                 }
@@ -81,7 +81,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                 Guid lAntragID = new Guid(lBtn.CommandArgument);
 
                 // Antrag laden und Begründung übernehmen
-                TAntrag lAntrag = this.mTSZDB.SucheAnträge(ID: lAntragID).FirstOrDefault();
+                TAntrag lAntrag = this.mTSZDB.SucheAnträge(pID: lAntragID).FirstOrDefault();
                 var lRepeaterItem = lBtn.Parent as RepeaterItem;
                 var lBegründung = lRepeaterItem.FindControl("mBegründung") as TextBox;
                 lAntrag.Begründung = string.IsNullOrEmpty(lBegründung?.Text) ? null : lBegründung.Text.Trim();
@@ -136,10 +136,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                                             .ToList<TBenutzer>();
                     break;
                 case MitarbeiterOEDropDown.Eintrag.EintragTypWert.OE:
-                    lBenutzerListe = TSZDBEx.SucheMitarbeiter(this.mTSZDB, OrgEinheitID: lEintrag.ID);
+                    lBenutzerListe = TSZDBEx.SucheMitarbeiter(this.mTSZDB, pOrgEinheitID: lEintrag.ID);
                     break;
                 case MitarbeiterOEDropDown.Eintrag.EintragTypWert.MA:
-                    lBenutzerListe = TSZDBEx.SucheMitarbeiter(this.mTSZDB, MitarbeiterIDs: new List<Guid> { lEintrag.ID });
+                    lBenutzerListe = TSZDBEx.SucheMitarbeiter(this.mTSZDB, pMitarbeiterIDs: new List<Guid> { lEintrag.ID });
                     break;
                 default:
                     lBenutzerListe = new List<TBenutzer>();
@@ -160,7 +160,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
 
             // Liste Anträge
             var lBenutzerIDs = lBenutzerListe.Select(o => o.IDDB).ToList<Guid>();
-            var lAnträge = this.mTSZDB.SucheAnträge(Status: lAntragStatus, BenutzerIDs: lBenutzerIDs);
+            var lAnträge = this.mTSZDB.SucheAnträge(pAntragStatus: lAntragStatus, pAntragstellerIDs: lBenutzerIDs);
 
             // Anträge formatieren & sortieren
             lAnträge = lAnträge

@@ -356,7 +356,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                             : null;
 
                         BcAntrag.AntragErzeugen(mTSZDB, lDatumVon, lDatumBis, lMitarbeiter, lAntragsArt, lAntragsDauerOption, lVon, lBis, lDauer,
-                            lAntragsProzent, lKommentar, mMasterPage.MeineSession.GlobaleDaten, lStellvertreter, out Boolean lAntragIstGenehmigt);
+                            lAntragsProzent, lKommentar, mMasterPage.MeineSession.GlobaleDaten, lStellvertreter, out _);
                         Speichern();
 
                         Response.Redirect(typeof(WebTerminal).Name + ".aspx");

@@ -43,7 +43,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                     // Reloads the logged-in user from the database on every request with an active
                     // filter, so a deactivated employee becomes null here and ends up at the
                     // login.
-                    mMasterPage.MeineSession.AngemeldeterBenutzer = TSZDBEx.SucheMitarbeiter(mTSZDB, lID: mMasterPage.MeineSession.GlobaleDaten.AngemeldeterMitarbeiter.Id, lIstAktiv: true)
+                    mMasterPage.MeineSession.AngemeldeterBenutzer = TSZDBEx.SucheMitarbeiter(mTSZDB, pID: mMasterPage.MeineSession.GlobaleDaten.AngemeldeterMitarbeiter.Id, pAktiv: true)
                         .FirstOrDefault();
                 }
                 // The check runs before any login handling, so a pending database update blocks
@@ -171,7 +171,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
         protected bool AntragKannGestelltwerden()
         {
             // Prüfen ob es keine Antragsart gibt -> dann Abbruch
-            if (!TSZDBEx.SucheAntragsarten(mTSZDB, pAktiv: true).Any())
+            if (!TSZDBEx.SucheAntragsarten(mTSZDB, pAktive: true).Any())
                 return false;
 
             var lLogin = mMasterPage.MeineSession.AngemeldeterBenutzer;

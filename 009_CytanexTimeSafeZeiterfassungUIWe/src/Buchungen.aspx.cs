@@ -7,11 +7,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.IO;
 using Cytanex.TimeSafeZeiterfassung.Common;
-using Cytanex.TimeSafeZeiterfassung.Common.BaseFramework;
-using Cytanex.TimeSafeZeiterfassung.Common.BaseFramework.Exceptions;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Diagnosis;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen;
 

@@ -9,8 +9,7 @@ using static Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcBuchungsübersich
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
 using Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
-using Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen.BcWebBasis;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
 {

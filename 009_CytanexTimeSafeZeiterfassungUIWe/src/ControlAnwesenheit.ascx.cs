@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 using Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient

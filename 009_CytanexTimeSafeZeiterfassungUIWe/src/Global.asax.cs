@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Web.Http;
+using System.Web.Mvc;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
@@ -28,6 +29,8 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                 ServerPfad = Path.GetDirectoryName(ServerPfad);
             }
 
+            // The picture cache "Bilder" is not part of the checkout (an empty folder), so it is made here.
+            Directory.CreateDirectory(Path.Combine(ServerPfad, "Bilder"));
             // Runs in the background so startup does not wait for the deletion. An exception
             // thrown here is never observed by Application_Start.
             System.Threading.Tasks.Task.Run(() => { LöscheBildDaten(); });
@@ -39,6 +42,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
         private void RegistriereAPI()
         {
             GlobalConfiguration.Configure(RegistriereWebApiConfig);
+            SwaggerConfig.Register();
             System.Web.Mvc.GlobalFilters.Filters.Add(new System.Web.Mvc.HandleErrorAttribute());
             System.Web.Routing.RouteTable.Routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
 

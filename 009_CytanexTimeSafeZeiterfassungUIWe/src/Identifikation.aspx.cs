@@ -2,7 +2,7 @@ using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.IO;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient{
@@ -88,7 +88,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient{
 					string lDatei = mMasterPage.MeineSession.AngemeldeterBenutzer.Id.ToString() + ".jpg";
 					WebHilfsfunktionen.SpeichereBinärdaten(
 						System.IO.Path.Combine(lOrdner, lDatei), 
-						mMasterPage.MeineSession.AngemeldeterBenutzer.passbildBytes, 
+						mMasterPage.MeineSession.AngemeldeterBenutzer.TBenutzerPassbild.passbildBytes, 
 						mMasterPage.MeineSession.AngemeldeterBenutzer.LetzteModifikationDB);
 					mPassbild.ImageUrl = "~/Bilder/" + lDatei;
 				}

@@ -152,30 +152,30 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                         // Each right is the largest value across the user and the colleagues the
                         // user may stand in for, so a deputy sees an entry as soon as one of them
                         // holds that right.
-                        Berechtigung.RechtAnträgeBewilligenImWeb lWebAnträge = (Berechtigung.RechtAnträgeBewilligenImWeb)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion<Berechtigung>(lVertretbareMitarbeiter, lBE => (int)lBE.WebAnträge);
+                        Berechtigung.RechtAnträgeBewilligenImWeb lWebAnträge = (Berechtigung.RechtAnträgeBewilligenImWeb)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion(lVertretbareMitarbeiter, lBE => (int)lBE.WebAnträge);
                         mPanelAnträge.Visible = ((int)lWebAnträge) > 0;
 
-                        Berechtigung.RechtBuchungsübersicht lWebBuchungsübersicht = (Berechtigung.RechtBuchungsübersicht)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion<Berechtigung>(lVertretbareMitarbeiter, lBE => (int)lBE.WebBuchungsübersicht);
+                        Berechtigung.RechtBuchungsübersicht lWebBuchungsübersicht = (Berechtigung.RechtBuchungsübersicht)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion(lVertretbareMitarbeiter, lBE => (int)lBE.WebBuchungsübersicht);
                         mPanelBuchungsübersicht.Visible = ((int)lWebBuchungsübersicht) > 0;
 
-                        Berechtigung.RechtAnwesenheitsübersicht lWebAnwesenheitsübersicht = (Berechtigung.RechtAnwesenheitsübersicht)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion<Berechtigung>(lVertretbareMitarbeiter, lBE => (int)lBE.WebAnwesenheitsübersicht);
+                        Berechtigung.RechtAnwesenheitsübersicht lWebAnwesenheitsübersicht = (Berechtigung.RechtAnwesenheitsübersicht)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion(lVertretbareMitarbeiter, lBE => (int)lBE.WebAnwesenheitsübersicht);
                         mPanelAnwesenheitsübersicht.Visible = ((int)lWebAnwesenheitsübersicht) > 0;
 
-                        Berechtigung.RechtTagessummenImWeb lWebTagessummen = (Berechtigung.RechtTagessummenImWeb)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion<Berechtigung>(lVertretbareMitarbeiter, lBE => (int)lBE.WebTagessummen);
+                        Berechtigung.RechtTagessummenImWeb lWebTagessummen = (Berechtigung.RechtTagessummenImWeb)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion(lVertretbareMitarbeiter, lBE => (int)lBE.WebTagessummen);
                         mPanelTagessummen.Visible = ((int)lWebTagessummen) > 0;
 
-                        Berechtigung.RechtFremdeRapportierenImWeb lWebFremdeRapportieren = (Berechtigung.RechtFremdeRapportierenImWeb)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion<Berechtigung>(lVertretbareMitarbeiter, lBE => (int)lBE.WebFremdeRapportieren);
+                        Berechtigung.RechtFremdeRapportierenImWeb lWebFremdeRapportieren = (Berechtigung.RechtFremdeRapportierenImWeb)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion(lVertretbareMitarbeiter, lBE => (int)lBE.WebFremdeRapportieren);
                         // Own reports depend only on the signed-in user's right, while reports for
                         // others also count the rights taken over as deputy.
                         mPanelBuchungsrapport.Visible = ((int)lBerechtigung.WebEigeneRapportieren) > 0 || ((int)lWebFremdeRapportieren) > 0;
 
-                        Berechtigung.RechtFremdeBuchungenImWeb lWebFremdeBuchungenBearbeiten = (Berechtigung.RechtFremdeBuchungenImWeb)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion<Berechtigung>(lVertretbareMitarbeiter, lBE => (int)lBE.WebFremdeBuchungenBearbeiten);
+                        Berechtigung.RechtFremdeBuchungenImWeb lWebFremdeBuchungenBearbeiten = (Berechtigung.RechtFremdeBuchungenImWeb)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion(lVertretbareMitarbeiter, lBE => (int)lBE.WebFremdeBuchungenBearbeiten);
                         mPanelBuchungen.Visible = ((int)lWebFremdeBuchungenBearbeiten) > 0 || ((int)lBerechtigung.WebBuchungenBearbeiten) > 0;
 
                         mPanelZeiteinträge.Visible = ((int)lBerechtigung.WebZeiteinträge) > 0;
                         mPanelWebterminal.Visible = ((int)lBerechtigung.WebStempeln) > 0;
 
-                        Berechtigung.RechtPlanungsansichtWeb lWebPlanungsansicht = (Berechtigung.RechtPlanungsansichtWeb)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion<Berechtigung>(lVertretbareMitarbeiter, lBE => (int)lBE.WebPlanungsansicht);
+                        Berechtigung.RechtPlanungsansichtWeb lWebPlanungsansicht = (Berechtigung.RechtPlanungsansichtWeb)BcStellvertretungen.BestimmeGrösstesRechtAufFunktion(lVertretbareMitarbeiter, lBE => (int)lBE.WebPlanungsansicht);
                         // The planning view also needs the planning module in the licence,
                         // whatever the rights say.
                         mPanelPlanungsansicht.Visible = (this.MeineSession.Lizenz.ModulPlanung && ((int)lWebPlanungsansicht) > 0);

@@ -34,8 +34,8 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                 // Den angemeldeten Benutzer neu aus der Datenbank laden
                 if (MeineSession.AngemeldeterBenutzer != null)
                     MeineSession.AngemeldeterBenutzer = TSZDBEx.SucheMitarbeiter(
-                        pTSZDB: mTSZDB,
-                        pMitarbeiterNr: MeineSession.GlobaleDaten.AngemeldeterMitarbeiter.Id
+                        pDB: mTSZDB,
+                        pID: MeineSession.GlobaleDaten.AngemeldeterMitarbeiter.Id
                         ).FirstOrDefault();
 
                 // Es wird eine Exception ausgelöst, solange noch ein DB-Update durchgeführt werden muss
@@ -141,7 +141,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
 
                 #region Stempelknöpfe hinzufügen
                 // Stempelknöpfe hinzufügen
-                foreach (TStempelFunktion lFunktion in TSZDBEx.SucheStempelFunktionen(mTSZDB, pIstInStempeltasterAnzeigen: true, pIstAktiv: true))
+                foreach (TStempelFunktion lFunktion in TSZDBEx.SucheStempelFunktionen(mTSZDB, pSichtbar: true, pAktiv: true))
                 {
                     if (lFunktion.Verhalten == TStempelFunktion.EnVerhalten.KarteNichtKennen)
                         continue;
@@ -229,7 +229,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                     this.mPassbild.Visible = true;
                     string bildpfad = System.IO.Path.Combine(Request.PhysicalApplicationPath, "Bilder");
                     string bildname = MeineSession.AngemeldeterBenutzer.Id.ToString() + ".jpg";
-                    WebHilfsfunktionen.SpeichereBinärdaten(Path.Combine(bildpfad, bildname), MeineSession.AngemeldeterBenutzer.passbildBytes, MeineSession.AngemeldeterBenutzer.LetzteModifikationDB);
+                    WebHilfsfunktionen.SpeichereBinärdaten(Path.Combine(bildpfad, bildname), MeineSession.AngemeldeterBenutzer.TBenutzerPassbild.passbildBytes, MeineSession.AngemeldeterBenutzer.LetzteModifikationDB);
                     this.mPassbild.ImageUrl = "~/Bilder/" + bildname;
                 }
 
@@ -299,7 +299,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
 
             this.mDropDownAuftrag.Items.Add(new System.Web.UI.WebControls.ListItem(Texte.DropDownAuftrag, ""));
 
-            foreach (var lAuftrag in TSZDBEx.SucheAufträge(pTSZDB: mTSZDB, pIstAktiv: true)
+            foreach (var lAuftrag in TSZDBEx.SucheAufträge(pDB: mTSZDB, pAktiv: true)
                 .OrderBy(lAuftrag => lAuftrag.ListenBezeichnung))
             {
                 this.mDropDownAuftrag.Items.Add(new System.Web.UI.WebControls.ListItem(lAuftrag.ListenBezeichnung, lAuftrag.Id.ToString()));
@@ -315,7 +315,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
 
             this.mDropDownArbeitsschritt.Items.Add(new System.Web.UI.WebControls.ListItem(Texte.DropDownArbeitsschritt, ""));
 
-            foreach (var lArbeitsschritt in TSZDBEx.SucheArbeitsschritte(pTSZDB: mTSZDB, pIstAktiv: true)
+            foreach (var lArbeitsschritt in TSZDBEx.SucheArbeitsschritte(pDB: mTSZDB, pAktiv: true)
                 .OrderBy(lArbeitsschritt => lArbeitsschritt.ListenBezeichnung))
             {
                 this.mDropDownArbeitsschritt.Items.Add(new System.Web.UI.WebControls.ListItem(lArbeitsschritt.ListenBezeichnung, lArbeitsschritt.Id.ToString()));
@@ -330,7 +330,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
 
             this.mDropDownKostenstelle.Items.Add(new System.Web.UI.WebControls.ListItem(Texte.DropDownKostenstelle, ""));
 
-            foreach (var lKostenstelle in TSZDBEx.SucheKostenstellen(pTSZDB: mTSZDB, pIstBuchbar: true, pIstAktiv: true)
+            foreach (var lKostenstelle in TSZDBEx.SucheKostenstellen(pDB: mTSZDB, pAktiv: true)
                 .OrderBy(lKostenstelle => lKostenstelle.ListenBezeichnung))
             {
                 this.mDropDownKostenstelle.Items.Add(new System.Web.UI.WebControls.ListItem(lKostenstelle.ListenBezeichnung, lKostenstelle.Id.ToString()));

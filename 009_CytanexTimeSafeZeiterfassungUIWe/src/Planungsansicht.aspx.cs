@@ -323,7 +323,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
               }
 
               PlantagDaten lDaten = lMitarbeiterZeile.PlantagDaten[pTag.Value];
-              BildParameter lBildParameter = BcPlanung.BestimmeBildParameter(lDaten, true, pMitDetail, BcÜbersichten.BuchungsfarbeWert.WieBuchung, pMitsymbol: pMitDetail);
+              BildParameter lBildParameter = BcPlanung.BestimmeBildParameter(lDaten, true, pMitDetail, BcÜbersichten.BuchungsfarbeWert.WieBuchung, pMitDetail, true);
               BcWebÜbersichten.SetzeBildEinerZelle(pZelle, lBildParameter, Request);
 
               DateTime lLetzterPlanabschluss = lDaten.Mitarbeiter.PlanAbschluss ?? DateTime.MinValue;

@@ -1,12 +1,11 @@
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen;
-using Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen.VMRapportierung;
+using static Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen.VMRapportierung;
 using System;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using static Cytanex.TimeSafeZeiterfassung.Common.ZeitrapportHilfsklasse;
 using static Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen.Texte;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
@@ -136,7 +135,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
             this.mTSZDB = pDB;
 
             mComboBuchungsarten.Items.Clear();
-            var lBuchungsarten = this.mTSZDB.SucheBuchungsarten(istGültig: true, istAktiv: true);
+            var lBuchungsarten = this.mTSZDB.SucheBuchungsarten(pAktiv: true, pSichtbarImWeb: true);
 
             // The booking's current type is added even when inactive or invalid, so an existing
             // booking keeps its type in the list.

@@ -1,11 +1,10 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen.VMRapportierung;
+using static Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen.VMRapportierung;
 using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using static Cytanex.TimeSafeZeiterfassung.Common.ZeitrapportHilfsklasse;
 using static Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen.Texte;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient

@@ -1,7 +1,7 @@
-using Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
+using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen;
 using System;
@@ -66,18 +66,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
 				var lSelektierter = mMitarbeiterOEDropDown.SelektierterEintrag();
 				var lSelektiertesMitarbeiter = TSZDBEx.SucheMitarbeiter(mTSZDB,
 						pID: lSelektierter.ID,
-						pPersonalnummern: null,
-						pOrgEinheiten: null,
-						pLogins: null,
-						pAusweisID: null,
-						pSuchstring: null,
-						pAktiv: null,
-						pNachname: null,
-						pVorname: null,
-						pKostenstelle: null,
-						pErsatzLohnart: null,
-						pEintrittsdatum: null,
-						pZK17: null)
+						pAktiv: null)
 					.FirstOrDefault();
 
 
@@ -89,12 +78,12 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
 					var lWarnungArbeitszeitGeräteÜberfällig = BcGeräte.SindGeräteÜberfällig(mTSZDB, mMasterPage.MeineSession.GlobaleDaten);
 					BcTagessummen.TSStatus lStatus;
 					lTagessummen = BcTagessummen.SucheTagessummen(mTSZDB,
-						pMitarbeiterIDListe: new List<Guid> { lSelektiertesMitarbeiter.Id },
+						pMitarbeiterIDs: new List<Guid> { lSelektiertesMitarbeiter.Id },
 						pVon: mMasterPage.FilterVon,
 						pBis: mMasterPage.FilterBis,
 						pGlobaleDaten: mMasterPage.MeineSession.GlobaleDaten,
-						pWarnungArbeitszeitGeräteÜberfällig: lWarnungArbeitszeitGeräteÜberfällig,
-						pStatus: out lStatus);
+						pGeräteSindÜberfällig: lWarnungArbeitszeitGeräteÜberfällig,
+						lStatus: out lStatus);
 				}
 
 				if (mBerichtausgeben)

@@ -311,7 +311,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient {
             var lParameterAuftragsdaten = BcAuftragsbuchung.SucheAuftragsdaten(mTSZDB, mAuNr.Value, mASNr.Value, mKSNr.Value);
 
             mDropDownAuftrag.Items.Add(new System.Web.UI.WebControls.ListItem(Hilfsklassen.Texte.DropDownAuftrag, ""));
-            var lAufträge = mTSZDB.SucheAufträge(pMitGültigkeit: true).OrderBy(lAuftrag2 => lAuftrag2.ListenBezeichnung);
+            var lAufträge = mTSZDB.SucheAufträge(pAktiv: true).OrderBy(lAuftrag2 => lAuftrag2.ListenBezeichnung);
             foreach (TAuftrag lAuftrag2 in lAufträge) {
 
                 var lNewDropDownItem = new System.Web.UI.WebControls.ListItem(lAuftrag2.ListenBezeichnung, lAuftrag2.Id.ToString());
@@ -456,7 +456,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient {
                     string lDirectoryForPasspictures = System.IO.Path.Combine(Request.PhysicalApplicationPath, "Bilder");
                     var lFileName = mMasterPage.MeineSession.AngemeldeterBenutzer.Id.ToString() + ".jpg";
                     WebHilfsfunktionen.SpeichereBinärdaten(System.IO.Path.Combine(lDirectoryForPasspictures, lFileName),
-                            mMasterPage.MeineSession.AngemeldeterBenutzer.passbildBytes,
+                            mMasterPage.MeineSession.AngemeldeterBenutzer.TBenutzerPassbild.passbildBytes,
                             mMasterPage.MeineSession.AngemeldeterBenutzer.LetzteModifikationDB);
 
                     mPassbild.ImageUrl = "~/Bilder/" + lFileName;

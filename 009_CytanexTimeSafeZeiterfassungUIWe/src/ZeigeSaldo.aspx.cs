@@ -1,6 +1,6 @@
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using System;
 using System.Web.UI;
 using Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen;

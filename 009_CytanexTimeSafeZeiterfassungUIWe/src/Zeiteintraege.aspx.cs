@@ -114,7 +114,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                 {
                     // The second OrderBy replaces the first sort key rather than adding to it;
                     // LINQ ordering is stable, so entries keep newest-first within each name.
-                    lZeiteintraege = TSZDBEx.SucheZeiteinträge(mTSZDB, mitarbeiterId: lBenutzer.Id, lVon: mMasterPage.FilterVon, lBis: mMasterPage.FilterBis).
+                    lZeiteintraege = TSZDBEx.SucheZeiteinträge(mTSZDB, pMitarbeiterID: lBenutzer.Id, pNachDiesemZeitpunkt: mMasterPage.FilterVon, pVorDiesemZeitpunkt: mMasterPage.FilterBis).
                         OrderByDescending(o => o.Zeitpunkt).
                         OrderBy(o => o.TBenutzer._Name).ToList();
                 }

@@ -180,7 +180,8 @@ namespace TSZ.WebHost
         {
             var lText = new StringBuilder();
             lText.Append("HTTP/1.1 ").Append(pAntwort.Status).Append(' ').Append(pAntwort.StatusText ?? "").Append("\r\n");
-            foreach (var lKopf in pAntwort.Kopfzeilen)
+            // Mono's HttpResponse can hand the same header twice (e.g. Content-Type of a .svc page): send it once.
+            foreach (var lKopf in pAntwort.Kopfzeilen.Distinct(new KopfVergleich()))
             {
                 if (string.Equals(lKopf[0], "Content-Length", StringComparison.OrdinalIgnoreCase)) continue;
                 if (string.Equals(lKopf[0], "Transfer-Encoding", StringComparison.OrdinalIgnoreCase)) continue;
@@ -194,6 +195,12 @@ namespace TSZ.WebHost
             if (!pOhneInhalt) pStrom.Write(pAntwort.Inhalt, 0, pAntwort.Inhalt.Length);
             pStrom.Flush();
         }
+    }
+
+    internal sealed class KopfVergleich : IEqualityComparer<string[]>
+    {
+        public bool Equals(string[] a, string[] b) { return string.Equals(a[0], b[0], StringComparison.OrdinalIgnoreCase) && a[1] == b[1]; }
+        public int GetHashCode(string[] a) { return StringComparer.OrdinalIgnoreCase.GetHashCode(a[0]); }
     }
 
     [Serializable]

@@ -3,7 +3,7 @@
 // with non-ASCII letters ("mLabelÜberzeit", "mPanelAnträge"). The generated page class then declares its own field of
 // that name and the code-behind field stays null. This module, registered in the site's Web.config, copies those
 // controls into the code-behind fields once the page's controls are built (Page.Init), for the page, its master page
-// and its user controls. On IIS the fields are already set and nothing is copied.
+// and the user controls declared in them. On IIS the fields are already set and nothing is copied.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -27,10 +27,21 @@ namespace TSZ.WebHost
 
         public void Dispose() { }
 
-        private static void Binde(Control pControl)
+        /// <summary>
+        /// Follows only the template controls' own fields (and the master page), never a Controls collection: reading
+        /// Controls of a data control (Repeater) at Init would build its items before its view state is loaded.
+        /// </summary>
+        private static void Binde(TemplateControl pVorlage)
         {
-            if (pControl is TemplateControl lVorlage) BindeFelder(lVorlage);
-            foreach (Control lKind in pControl.Controls) Binde(lKind);
+            BindeFelder(pVorlage);
+            foreach (FieldInfo lFeld in pVorlage.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                if (typeof(UserControl).IsAssignableFrom(lFeld.FieldType) && !typeof(MasterPage).IsAssignableFrom(lFeld.FieldType)
+                    && lFeld.GetValue(pVorlage) is UserControl lKind)
+                    Binde(lKind);
+            }
+            MasterPage lMaster = pVorlage is Page lSeite ? lSeite.Master : (pVorlage as MasterPage)?.Master;
+            if (lMaster != null) Binde(lMaster);
         }
 
         private static void BindeFelder(TemplateControl pVorlage)

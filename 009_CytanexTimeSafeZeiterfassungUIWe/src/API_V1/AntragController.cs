@@ -6,7 +6,7 @@ using System.Web.Http;
 using System.Web.Http.Results;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Swashbuckle.Swagger.Annotations;
 

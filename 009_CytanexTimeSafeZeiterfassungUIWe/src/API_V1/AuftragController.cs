@@ -75,7 +75,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
             {
                 // Aktiv defaults to true in the parameter class, so a body without Aktiv returns
                 // only active orders; it has to be sent as null explicitly to drop that filter.
-                var lAufträge = lDB.SucheAufträge(pAktiv: pParameter.Aktiv, pAuftragsnummer: pParameter.Auftragsnummer).ToList(); ;
+                var lAufträge = lDB.SucheAufträge(pAktiv: pParameter.Aktiv, pNummer: pParameter.Auftragsnummer).ToList(); ;
                 var lResultat = new AuftragPostResultat();
                 foreach (var lAuftrag in lAufträge)
                 {
@@ -108,7 +108,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
 
                 // Only the first match is used; if several orders share a number, only that one is
                 // updated.
-                var lAuftrag = lDB.SucheAufträge( pAuftragsnummer: pParameter.Auftragsnummer).FirstOrDefault(); ;
+                var lAuftrag = lDB.SucheAufträge( pNummer: pParameter.Auftragsnummer).FirstOrDefault(); ;
                 pNeuerDatensatz = lAuftrag == null;
                 // No order under this number exists yet, so a new one is created inside the same
                 // context and filled from the parameters below.

@@ -1,5 +1,5 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Newtonsoft.Json;
 using System;
@@ -129,7 +129,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
                 lApptoolFilter = TAnzeigeFilter.UnverrechneteBuchungenInklusiveMarkierteZumLöschenNichtDelegieren;
             }
 
-            return pDB.SucheBuchungen(pParameter.Von, pParameter.Bis, null, lBenutzerIDListe, null, null, null, null, null, null, null, lAuftragsID, appToolFilter: lApptoolFilter, von_antragsID: pParameter.AntragsID);
+            return pDB.SucheBuchungen(pParameter.Von, pParameter.Bis, null, lBenutzerIDListe, null, null, null, null, null, null, null, lAuftragsID, pAnzeigeFilter: lApptoolFilter, pAntragsID: pParameter.AntragsID);
         }
 
         private static BuchungResultat ErzeugeBuchungPostResultat(List<TBuchung> pBuchungsListe)
@@ -161,14 +161,14 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
 
             using (TSZDB lDB = Global.DBStart())
             {
-                TBuchung lBuchung = SucheZuParameter(() => lDB.SucheBuchungen(von_id: pParameter.ID).FirstOrDefault(), pParameter.ID.ToString(), nameof(BuchungPutParameter.ID));
-                TBenutzer lBenutzer = SucheZuParameter(() => lDB.SucheMitarbeiter(personalnummer: pParameter.PersNr).FirstOrDefault(), pParameter.PersNr, nameof(BuchungPutParameter.PersNr));
-                TAuftrag lAuftrag = SucheZuParameter(() => lDB.SucheAufträge(auftragsnummer: pParameter.AuftragNr).FirstOrDefault(), pParameter.AuftragNr, nameof(BuchungPutParameter.AuftragNr));
-                TArbeitsschritt lArbeitsschritt = SucheZuParameter(() => lDB.SucheArbeitsschritte(von_nummer: pParameter.ArbeitsschrittNr).FirstOrDefault(), pParameter.ArbeitsschrittNr, nameof(BuchungPutParameter.ArbeitsschrittNr));
+                TBuchung lBuchung = SucheZuParameter(() => lDB.SucheBuchungen(pBuchungsId: pParameter.ID).FirstOrDefault(), pParameter.ID.ToString(), nameof(BuchungPutParameter.ID));
+                TBenutzer lBenutzer = SucheZuParameter(() => lDB.SucheMitarbeiter(pPersNr: pParameter.PersNr).FirstOrDefault(), pParameter.PersNr, nameof(BuchungPutParameter.PersNr));
+                TAuftrag lAuftrag = SucheZuParameter(() => lDB.SucheAufträge(pNummer: pParameter.AuftragNr).FirstOrDefault(), pParameter.AuftragNr, nameof(BuchungPutParameter.AuftragNr));
+                TArbeitsschritt lArbeitsschritt = SucheZuParameter(() => lDB.SucheArbeitsschritte(pNummer: pParameter.ArbeitsschrittNr).FirstOrDefault(), pParameter.ArbeitsschrittNr, nameof(BuchungPutParameter.ArbeitsschrittNr));
                 TBuchungsArt lBuchungsArt = SucheZuParameter(() => lDB.tBuchungsArt.Where(o => o.Name.Equals(pParameter.Buchungsart)).FirstOrDefault(), pParameter.Buchungsart, nameof(BuchungPutParameter.Buchungsart));
                 TFehlerArt lFehlerArt = SucheZuParameter(() => lDB.tFehlerArt.Where(o => o.Beschreibung.Equals(pParameter.Fehler)).FirstOrDefault(), pParameter.Fehler, nameof(BuchungPutParameter.Fehler));
-                TKostenstelle lKostenstelle = SucheZuParameter(() => lDB.SucheKostenstellen(von_nummer: pParameter.KostenstellNr, präsenzNeuAngelegt: true).FirstOrDefault(), pParameter.KostenstellNr, nameof(BuchungPutParameter.KostenstellNr));
-                TBenutzer lVisiertDurch = SucheZuParameter(() => lDB.SucheMitarbeiter(personalnummer: pParameter.VisiertDurchPersNr).FirstOrDefault(), pParameter.VisiertDurchPersNr, nameof(BuchungPutParameter.VisiertDurchPersNr));
+                TKostenstelle lKostenstelle = SucheZuParameter(() => lDB.SucheKostenstellen(pNummer: pParameter.KostenstellNr, pExakteSuche: true).FirstOrDefault(), pParameter.KostenstellNr, nameof(BuchungPutParameter.KostenstellNr));
+                TBenutzer lVisiertDurch = SucheZuParameter(() => lDB.SucheMitarbeiter(pPersNr: pParameter.VisiertDurchPersNr).FirstOrDefault(), pParameter.VisiertDurchPersNr, nameof(BuchungPutParameter.VisiertDurchPersNr));
 
                 if (lBuchung is null)
                 { 

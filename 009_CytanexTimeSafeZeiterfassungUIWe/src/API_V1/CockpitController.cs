@@ -37,7 +37,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
 
 			using (var zDB = Global.DBStart())
 			{
-				var zMitarbeiter = zDB.SucheMitarbeiter(pPersonalNr: pParameter.PersonalNr).FirstOrDefault();
+				var zMitarbeiter = zDB.SucheMitarbeiter(pPersNr: pParameter.PersonalNr).FirstOrDefault();
 
 				if (zMitarbeiter == null)
 					return null;

@@ -53,7 +53,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
 			List<Guid> zResult = new List<Guid>();
 			if (!string.IsNullOrEmpty(pPersonalNr))
 			{
-				var zMitarbeiter = pDB.SucheMitarbeiter(pPersonalNr: pPersonalNr).FirstOrDefault();
+				var zMitarbeiter = pDB.SucheMitarbeiter(pPersNr: pPersonalNr).FirstOrDefault();
 				if (zMitarbeiter == null)
 					throw new ParameterUngültigException("Kein Mitarbeiter mit PersonalNr: " + pPersonalNr + " gefunden!");
 				zResult.Add(zMitarbeiter.Id);

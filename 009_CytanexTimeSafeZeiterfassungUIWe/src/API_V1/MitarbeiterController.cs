@@ -114,7 +114,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
             // stays null.
             if (pMitBild)
             {
-                pResultat.Profilbild = pBenutzer.passbildBytes;
+                pResultat.Profilbild = pBenutzer.TBenutzerPassbild.passbildBytes;
             }
 
             // Always a new, non-null list, so it is empty when the employee has no further units.
@@ -213,7 +213,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
             if (pParameter.PasswortWurdeGesetzt) pBenutzer.WebPasswort = Logik.DomainLayer.BcMitarbeiter.VerschlüsslePasswort(pParameter.Passwort);
             if (pParameter.EMailPrivatWurdeGesetzt) pBenutzer.EMailPrivat = pParameter.EMailPrivat; 
             if (pParameter.NotizenWurdeGesetzt) pBenutzer.Notizen = pParameter.Notizen; 
-            if (pParameter.ProfilbildWurdeGesetzt) pBenutzer.passbildBytes = pParameter.Profilbild;
+            if (pParameter.ProfilbildWurdeGesetzt) pBenutzer.TBenutzerPassbild.passbildBytes = pParameter.Profilbild;
             // The lookup is passed as a lambda so it runs only when the field was sent. Linked
             // records are resolved by name or number, and the first match is used.
             if (pParameter.OrgEinheitWurdeGesetzt) pBenutzer.TOrgEinheit = SucheZuParameter(() => TSZDBEx.SucheOrgEinheiten(pDB, pParameter.OrgEinheit, null).FirstOrDefault(), pParameter.OrgEinheit, nameof(pParameter.OrgEinheit));

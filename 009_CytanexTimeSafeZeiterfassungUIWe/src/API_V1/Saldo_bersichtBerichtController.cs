@@ -93,7 +93,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
             var lIDs = new List<Guid>();
             foreach (String lPersonalNr in pMitarbeiterPersonalNrListe)
             {
-                var lMitarbeiter = pDB.SucheMitarbeiter(pPersonalNr: lPersonalNr);
+                var lMitarbeiter = pDB.SucheMitarbeiter(pPersNr: lPersonalNr);
                 // A single unknown personnel number rejects the whole request.
                 if (lMitarbeiter.Count <= 0)
                     throw new ParameterUngültigException("Kein Miterbeiter mit der Personal-Nr. " + lPersonalNr + " gefunden!");

@@ -81,7 +81,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
             // empty list counts as absent, not as "nobody".
             if (!pParameter.OrganisationsEinheit.HatInhalt() && !lEsIstMitarbeiterListeVorhanden)
             {
-                return TSZDBEx.SucheMitarbeiter(pDB, pLadeRecursive: true).Select(o => o.Id).ToList();
+                return TSZDBEx.SucheMitarbeiter(pDB).Select(o => o.Id).ToList();
             }
 
             var lMitarbeiterIDListe = new List<Guid>();
@@ -99,7 +99,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
                 // Only the first unit matching the name is used; its sub-units are included
                 // through the recursive search below.
                 if (lOrgEinheit == null) throw new ParameterUngültigException("Keine Organisationseinheit mit der Bezeichnung " + pParameter.OrganisationsEinheit + " gefunden!");
-                lMitarbeiterIDListe.AddRange(TSZDBEx.SucheMitarbeiter(pDB, null, null, lOrgEinheit.Id, pLadeRecursive: true).Select(o => o.Id).ToList());
+                lMitarbeiterIDListe.AddRange(TSZDBEx.SucheMitarbeiter(pDB, null, null, lOrgEinheit.Id).Select(o => o.Id).ToList());
             }
 
             // Both sources may name the same employee (a listed personnel number inside the unit),
@@ -114,7 +114,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
 
             foreach (var lMitarbeiterPersNr in pMitarbeiterPersonalNrListe)
             {
-                var lMitarbeiter = TSZDBEx.SucheMitarbeiter(pDB, pPersonalnr: lMitarbeiterPersNr);
+                var lMitarbeiter = TSZDBEx.SucheMitarbeiter(pDB, pPersNr: lMitarbeiterPersNr);
                 // One unknown personnel number fails the whole request instead of being skipped,
                 // so the caller learns which number is wrong.
                 if (lMitarbeiter.Count <= 0) throw new ParameterUngültigException("Kein Miterbeiter mit der Personal-Nr. " + lMitarbeiterPersNr + " gefunden!");

@@ -4,7 +4,7 @@ using System.Linq;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 
@@ -292,7 +292,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen
             {
                 foreach (VMRapportBuchung lVMRapportBuchung in new List<VMRapportBuchung>(lTag.VMRapportBuchungen))
                 {
-                    TBuchung lBuchung = TSZDBEx.SucheBuchungen(pDB, lBuchungGuid: lVMRapportBuchung.BuchungsID).FirstOrDefault();
+                    TBuchung lBuchung = TSZDBEx.SucheBuchungen(pDB, pBuchungsId: lVMRapportBuchung.BuchungsID).FirstOrDefault();
                     if (lBuchung != null)
                     {
                         ÜbernehmeDatenAusBuchung(lVMRapportBuchung, lBuchung);
@@ -316,7 +316,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen
             {
                 foreach (VMRapportBuchung lRapportBuchung in new List<VMRapportBuchung>(lTag.VMRapportBuchungen))
                 {
-                    TBuchung lBuchung = TSZDBEx.SucheBuchungen(pDB, lBuchungGuid: lRapportBuchung.BuchungsID).FirstOrDefault();
+                    TBuchung lBuchung = TSZDBEx.SucheBuchungen(pDB, pBuchungsId: lRapportBuchung.BuchungsID).FirstOrDefault();
                     //löschen?
                     if (lRapportBuchung.Eintraglöschen)
                     {

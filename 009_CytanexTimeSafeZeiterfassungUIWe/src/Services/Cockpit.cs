@@ -5,7 +5,7 @@ using System.ServiceModel;
 using System.ServiceModel.Activation;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.Services
@@ -283,7 +283,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.Services
 
         private static TBenutzer BestimmeMitarbeiter(string pPersonalNummer, TSZDB lTSZDB)
         {
-            return TSZDBEx.SucheMitarbeiter(lTSZDB, pPersonalNummer: pPersonalNummer).FirstOrDefault();
+            return TSZDBEx.SucheMitarbeiter(lTSZDB, pPersNr: pPersonalNummer).FirstOrDefault();
         }
 
         private void PrüfeSecurity(string pSecurityID, GlobaleDaten pGlobaleDaten)
