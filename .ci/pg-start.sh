@@ -1,16 +1,15 @@
 #!/bin/sh
 # Starts the local PostgreSQL 15 (the project's stand-in for SQL Server) on 127.0.0.1:5432 and
-# creates the project's role and database. Run as root; safe to run again.
-# Environment: PGPORT (5432), PGROLE/PGPASS (tsz/tsz), PGDB (TimeSafe), PGDATA (own data directory
+# creates the project's role. Run as root; safe to run again.
+# Environment: PGPORT (5432), PGROLE/PGPASS (tsz/tsz), PGDATA (own data directory
 # instead of the Debian cluster 15/main).
-#   role tsz / password tsz (CREATEDB, CREATEROLE), database TimeSafe (schema dbo is created by
-#   the schema script LeereDatenbankErstellen, i.e. by BcDBUpdates.ErzeugeNeueDB or the tests).
+#   role tsz / password tsz (CREATEDB, CREATEROLE); the databases are created by the project's own
+#   BcDBUpdates.ErzeugeNeueDB (the programs' database TimeSafe, see README; the tests make their own).
 set -e
 PGVER=15
 PGPORT=${PGPORT:-5432}
 PGROLE=${PGROLE:-tsz}
 PGPASS=${PGPASS:-tsz}
-PGDB=${PGDB:-TimeSafe}
 BIN=/usr/lib/postgresql/$PGVER/bin
 
 psql_su() { su postgres -s /bin/sh -c "psql -h $SOCK -p $PGPORT -v ON_ERROR_STOP=1 -qAt $*"; }
@@ -38,7 +37,4 @@ done
 if [ "$(psql_su -c "\"SELECT 1 FROM pg_roles WHERE rolname='$PGROLE'\"")" != "1" ]; then
   psql_su -c "\"CREATE ROLE $PGROLE LOGIN CREATEDB CREATEROLE PASSWORD '$PGPASS'\""
 fi
-if [ "$(psql_su -c "\"SELECT 1 FROM pg_database WHERE datname='$PGDB'\"")" != "1" ]; then
-  psql_su -c "'CREATE DATABASE \"$PGDB\" OWNER $PGROLE ENCODING '\''UTF8'\'' TEMPLATE template0 LOCALE_PROVIDER icu ICU_LOCALE '\''de-CH'\'''"
-fi
-echo "PostgreSQL $PGVER up on 127.0.0.1:$PGPORT (role $PGROLE, database $PGDB)"
+echo "PostgreSQL $PGVER up on 127.0.0.1:$PGPORT (role $PGROLE)"
