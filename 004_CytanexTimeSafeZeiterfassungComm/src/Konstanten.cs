@@ -87,13 +87,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             InBearbeitung = Modifiziert,
             ModifiziertGültig = Modifiziert,
             OK = Original,
-            Offen = AntragHängig,
+            Offen = FehlerPendent,
             Treffer = FehlerPendent,
             Ungeprüft = Provisorisch,
             Ungültig = FehlerPendent,
             UnvollständigeBuchung = FehlerPendent,
             VORAbgemeldet = Provisorisch,
-            Visiert = Original,
+            Visiert = Provisorisch,
             mitFehlerIstAktiv = FehlerPendent,
         }
 

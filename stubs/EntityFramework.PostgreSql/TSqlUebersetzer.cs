@@ -7,6 +7,8 @@
 //   date literals 'yyyyMMdd HH:mm:ss' (PostgreSQL reads them as they are), bit columns compared
 //   with or set to 0/1, and BcDBUpdates.ErzeugeNeueDB's admin steps (CREATE DATABASE; file sizes,
 //   AUTO_CLOSE, sp_change_users_login as no-ops; logins as roles, sp_grantdbaccess/CREATE USER as GRANT).
+// TSZDBEx.LetztesBackup's query on SQL Server's backup history (msdb.dbo.backupset) becomes a query
+// without rows: PostgreSQL keeps no backup history, so the caller sees "no backup known".
 // CREATE DATABASE of a database that already exists (pg-start.sh makes it, empty) is skipped.
 // A text starting with "-- PostgreSQL" is already PostgreSQL and passes unchanged.
 using System;
@@ -257,6 +259,7 @@ namespace EntityFramework.PostgreSql
     private static readonly Regex sErzeugeDb = new Regex(@"^CREATE\s+DATABASE\s+\[((?:[^\]]|\]\])+)\]\s*$", RegexOptions.IgnoreCase);
     private static readonly Regex sLogin = new Regex(@"CREATE\s+LOGIN\s+\[((?:[^\]]|\]\])+)\]\s+WITH\s+PASSWORD\s*=\s*N?'((?:[^']|'')*)'", RegexOptions.IgnoreCase);
     private static readonly Regex sBenutzer = new Regex(@"CREATE\s+USER\s+\[((?:[^\]]|\]\])+)\]", RegexOptions.IgnoreCase);
+    private static readonly Regex sBackupHistorie = new Regex(@"^SELECT\s+CONVERT\s*\(\s*SmallDateTime\s*,\s*MAX\s*\(\s*backup_finish_date\s*\)\s*\)\s+as\s+LastBackup\s+FROM\s+msdb\.dbo\.backupset\s", RegexOptions.IgnoreCase);
     private static readonly Regex sGrant = new Regex(@"^EXEC\s+sp_grantdbaccess\s+@loginame\s*=\s*N?'((?:[^']|'')*)'", RegexOptions.IgnoreCase);
 
     /// <summary>BcDBUpdates.ErzeugeNeueDB's SQL-Server administration statements.</summary>
@@ -269,6 +272,8 @@ namespace EntityFramework.PostgreSql
         || Regex.IsMatch(s, @"^IF\s*\(\s*\(\s*SELECT\s+size\s*\*\s*8\s+FROM\s+sys\.master_files", RegexOptions.IgnoreCase)
         || Regex.IsMatch(s, @"^exec\s+sp_change_users_login\b", RegexOptions.IgnoreCase))
         return Nichts;
+      if (sBackupHistorie.IsMatch(s))
+        return "SELECT CAST(NULL AS timestamp) AS \"LastBackup\" WHERE FALSE";
       if ((m = sLogin.Match(s)).Success)
       {
         string rolle = m.Groups[1].Value.Replace("]]", "]"), passwort = m.Groups[2].Value.Replace("''", "'");

@@ -98,7 +98,7 @@ namespace TSZ.Tests.Webclient
       Assert.Contains("\"PersNr\":\"W1\"", text);
     }
 
-    [Fact(Skip = "Waits for 004 Berechtigung.RechtWebterminal: Erlaubt = Vollzugriff, Restricted = KeinZugriff (see the 009 report)")]
+    [Fact]
     public void AnmeldungÖffnetWebterminalMitMitarbeiter()
     {
       using var client = mSite.NeuerClient();
@@ -122,7 +122,7 @@ namespace TSZ.Tests.Webclient
       Assert.Contains("Anmeldung nicht möglich", antwort.Content.ReadAsStringAsync().Result);
     }
 
-    [Fact(Skip = "Waits for 004 Berechtigung.RechtWebterminal: Erlaubt = Vollzugriff, Restricted = KeinZugriff (see the 009 report)")]
+    [Fact]
     public void StempelnAufDemWebterminalSchreibtZeiteintrag()
     {
       using var client = mSite.NeuerClient();
