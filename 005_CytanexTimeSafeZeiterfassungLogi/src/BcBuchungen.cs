@@ -374,11 +374,14 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
           break;
         case BuchungsStatus.Visiert:
           pBuchung.SetzeVisierung(pGlobaleDaten);
-          // After a booking is marked as visa'd, the recursive call acknowledges it as well. This
-          // relies on SetzeVisierung moving the status off Visiert, because otherwise the
-          // recursion would not end.
+          // After a booking is marked as visa'd, the recursive call acknowledges it as well;
+          // SetzeVisierung has moved the status off Visiert (visa pending).
           BcBuchungen.QuittiereBuchung(pBuchung, pGlobaleDaten);
           break;
+        case BuchungsStatus.Original:
+        case BuchungsStatus.Modifiziert:
+        case BuchungsStatus.AntragHängig:
+        case BuchungsStatus.AntragHängigModifiziert:
         case BuchungsStatus.Ok:
         case BuchungsStatus.Quittiert:
         case BuchungsStatus.Gelöscht:
