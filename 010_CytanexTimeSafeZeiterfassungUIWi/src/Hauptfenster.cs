@@ -17,6 +17,7 @@ using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Identifikation;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool;
 using Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Panels;
+using PanelBasis = Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Panels.PanelBasis;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal
 {
@@ -387,7 +388,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal
 				}
 				else
 				{
-					Mitarbeiter = Db.SucheMitarbeiter(pRFIDKartennummer: pParameter.RFID).FirstOrDefault();
+					Mitarbeiter = Db.SucheMitarbeiter(pRFID: pParameter.RFID).FirstOrDefault();
 				}
 
 				if (Mitarbeiter == null)

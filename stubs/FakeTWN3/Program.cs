@@ -4,6 +4,8 @@
 // reader does: the number as hex text ending in a carriage return (511 -> "00000001FF\r"), which
 // IdentifikationTWN3 turns back into "511". What the program writes to the port is read and dropped.
 //   dotnet FakeTWN3.dll [/dev/ttyS_TWN3]     then type card numbers, one a line.
+// The program that reads the port runs with LD_PRELOAD=<this folder's output>/libptyserial.so, which
+// lets Mono open a pty as a serial port (see ptyserial.c).
 using System;
 using System.IO;
 using System.Runtime.InteropServices;

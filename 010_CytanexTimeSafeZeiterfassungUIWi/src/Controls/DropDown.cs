@@ -71,7 +71,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Controls {
             // These settings run after base.OnEndInit, so they override whatever the designer set
             // for autocomplete, filter mode and style. The ItemNotInList handler is attached on
             // each EndInit.
-            this.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+            this.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.SuggestAppend;
             this.AutoSuggestFilterMode = AutoSuggestFilterMode.Contains;
             this.DropDownStyle = DropDownStyle.DropDown;
             this.ItemNotInList += new UltraComboEditor.ItemNotInListEventHandler(DropDown_ItemNotInList);

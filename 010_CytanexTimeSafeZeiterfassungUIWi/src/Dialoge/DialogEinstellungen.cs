@@ -5,7 +5,7 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool;
 using Infragistics.Win;
@@ -62,7 +62,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Dialoge {
             mTextDBVerbindung.Text = string.Format("{0}.{1}", lConnectionInfo.ServerName, lConnectionInfo.DatenbankName);
 
             // *** Dateiname ***
-            mTextConfigFile.Text = Programm.GlobaleDaten.Einstellungen.Dateiname;
+            mTextConfigFile.Text = Programm.GlobaleDaten.Einstellungen.KonfigurationsDatei;
 
             // Workaround: Wenn man die Konfigdatei im Hauptverzeichnis (Programm-Ordner) hat, hat man normalerweise in 
             // das Verzeichnis keine Schreibrechte. In diesem Fall wird die Datei unter
@@ -165,7 +165,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Dialoge {
                 } catch (Exception) {
                     throw new FacException(
                             FacException.ExDetail.CONFIGFILE_SAVE,
-                            Programm.GlobaleDaten.Einstellungen.Dateiname,
+                            Programm.GlobaleDaten.Einstellungen.KonfigurationsDatei,
                             null);
                 }
             }

@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinEditors;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Controls;
@@ -351,7 +350,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Panels
             var lHeute = Programm.GlobaleDaten.Uhr.AktuelleZeit.Date;
 
             // Zeiteinträge auslesen
-            var lEinträge = TSZDBEx.SucheZeiteinträge(mTSZDB, pMitarbeiter: Programm.GlobaleDaten.AngemeldeterMitarbeiter.IDDB, pZeitraumBis: lHeute, pZeitraumVon: lHeute);
+            var lEinträge = TSZDBEx.SucheZeiteinträge(mTSZDB, pMitarbeiterID: Programm.GlobaleDaten.AngemeldeterMitarbeiter.IDDB, pVorDiesemZeitpunkt: lHeute, pNachDiesemZeitpunkt: lHeute);
 
             mZeiteinträge.Clear();
             // Newest entries come first, matching the descending sort indicator on Zeitpunkt in
@@ -390,7 +389,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Panels
         private void InitialisiereComboboxen()
         {
             // Aufträge auslesen und zuordnen
-            var lAufträge = TSZDBEx.SucheAufträge(mTSZDB, pSpalteCBBisVonAktiv: true, pOrgEinheiten: Programm.GlobaleDaten.AngemeldeterMitarbeiter.OrgEinheiten);
+            var lAufträge = TSZDBEx.SucheAufträge(mTSZDB, pAktiv: true, pZugelassenFürOrgeinheiten: Programm.GlobaleDaten.AngemeldeterMitarbeiter.OrgEinheiten);
             mComboAufträge.ValueList.ValueListItems.Clear();
             mComboAufträge.ValueList.SortStyle = ValueListSortStyle.Ascending;
             // Items carry the entity as DataValue, so the barcode lookup and _SelektiererEintrag
@@ -398,13 +397,13 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Panels
             mComboAufträge.ValueList.ValueListItems.AddRange(lAufträge.Select(x => new ValueListItem(x, x.ListenBezeichnung)).ToArray());
 
             // Kostenstellen auslesen
-            var lKostenstellen = TSZDBEx.SucheKostenstellen(mTSZDB, pSpalteCBBisVonAktiv: true, pZeigeErsatzKostenstelle: true);
+            var lKostenstellen = TSZDBEx.SucheKostenstellen(mTSZDB, pAktiv: true);
             mComboKostenstellen.ValueList.ValueListItems.Clear();
             mComboKostenstellen.ValueList.SortStyle = ValueListSortStyle.Ascending;
             mComboKostenstellen.ValueList.ValueListItems.AddRange(lKostenstellen.Select(x => new ValueListItem(x, x.ListenBezeichnung)).ToArray());
 
             // Arbeitsschritte auslesen und zuordnen
-            var lArbeitsschritte = TSZDBEx.SucheArbeitsschritte(mTSZDB, pSpalteCBBisVonAktiv: true, pOrgEinheiten: Programm.GlobaleDaten.AngemeldeterMitarbeiter.OrgEinheiten);
+            var lArbeitsschritte = TSZDBEx.SucheArbeitsschritte(mTSZDB, pAktiv: true, pZugelassenFürOrgeinheiten: Programm.GlobaleDaten.AngemeldeterMitarbeiter.OrgEinheiten);
             mComboArbeitsschritte.ValueList.ValueListItems.Clear();
             mComboArbeitsschritte.ValueList.SortStyle = ValueListSortStyle.Ascending;
             mComboArbeitsschritte.ValueList.ValueListItems.AddRange(lArbeitsschritte.Select(x => new ValueListItem(x, x.ListenBezeichnung)).ToArray());
@@ -504,7 +503,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Panels
         private void AktualisiereVerfügbareStempelfunktionen()
         {
             // Stempelfunktionen einlesen
-            var lStempelfunktionen = TSZDBEx.SucheStempelFunktionen(mTSZDB, pWindowsTerminal: true, pAktiv: true);
+            var lStempelfunktionen = TSZDBEx.SucheStempelFunktionen(mTSZDB, pSichtbar: true, pAktiv: true);
 
             // Stempelfunktionen anpassen anhand Güligkeit eingestellter Geräte
             lStempelfunktionen = BcGeräte.FiltereStempelfunktionenNachGerät(BcGeräte.WindowsTerminal(mTSZDB, Programm.GlobaleDaten.Einstellungen.PCTerminalName), lStempelfunktionen);

@@ -6,7 +6,6 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Panels
     using System.Drawing;
     using System.Windows.Forms;
     using Infragistics.Win.Misc;
-    using Cytanex.TimeSafeZeiterfassung.Common.Forms;
 
     /// <summary>
     /// Base for terminal panels. It owns the shared status label and the timeout and logout events.
