@@ -33,7 +33,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
         /// <param name="pToolbarManager">Toolbar, welche verwendet wird.</param>
         /// <param name="pToolKey">Key des gewünselten Tools.</param>
         /// <param name="pAktivieren">Soll das Tool aktiev sein oder nicht</param>
-        public static void SetzeToolEnabled(UltraToolbarsManager pToolbarManager, string pToolKey, bool pAktivieren)
+        public static void SetzeToolEnabled(this UltraToolbarsManager pToolbarManager, string pToolKey, bool pAktivieren)
         {
             var vTool = SucheTool(pToolbarManager, pToolKey);
             vTool.SharedProps.Enabled = pAktivieren;
@@ -45,7 +45,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
         /// <param name="pToolbarManager">Toolbar, welche verwendet wird.</param>
         /// <param name="pToolKey">Key des gewünselten Tools.</param>
         /// <param name="pVisible">Soll das Tool sichtbar sein oder nicht</param>
-        public static void SetzeToolVisible(UltraToolbarsManager pToolbarManager, string pToolKey, bool pVisible)
+        public static void SetzeToolVisible(this UltraToolbarsManager pToolbarManager, string pToolKey, bool pVisible)
         {
             var vTool = SucheTool(pToolbarManager, pToolKey);
             vTool.SharedProps.Visible = pVisible;
@@ -163,7 +163,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
         /// <typeparam name="Klasse">Die gewünschte Klasse welche aus dem Row abgefragt werden soll. Bspw. <see cref="T:Cytanex.TimeSafeZeiterfassung.Common.Daten.User"/>.</typeparam>
         /// <param name="pZeile">Die zu verarbeitende Zeile.</param>
         /// <returns>Die gewünschte Klasse oder Null</returns>
-        public static Klasse DatenObjektAusZeile<Klasse>(UltraGridRow pZeile)
+        public static Klasse DatenObjektAusZeile<Klasse>(this UltraGridRow pZeile)
             where Klasse : class
         {
             if (pZeile == null)
@@ -240,7 +240,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
         /// Setzt die Appearance vom gewünschten Objekte auf den inaktiv-Status.
         /// </summary>
         /// <param name="pAppearance">Zu verarbeitende Appearance.</param> 
-        internal static void SetzeAppearanceInaktiv(Infragistics.Win.Appearance pAppearance)
+        internal static void SetzeAppearanceInaktiv(this Infragistics.Win.Appearance pAppearance)
         {
             //Hintergrund grau anzeigen.
             pAppearance.BackColor = Color.LightGray;
@@ -451,7 +451,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             /// </summary>
             /// <param name="pVorschau">Falls true, dann wird zuerst die Printer-Preview angezeigt.</param>
             /// <param name="pAufEineSeiteDrucken">Gibt an, ob Grid auf einer Seite (in der Grösse wie bestimmt) oder auf Gesamtdokument gedruckt werden soll.</param>
-            public void Drucke(bool pVorschau, bool pAufEineSeiteDrucken = true)
+            public void Drucke(bool pVorschau = true, bool pAufEineSeiteDrucken = true)
             {
                 // The handlers are kept in variables so that the very same delegates can be
                 // detached in finally.

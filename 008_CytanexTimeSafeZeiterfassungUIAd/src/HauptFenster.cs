@@ -1,10 +1,7 @@
 using Cytanex.TimeSafeZeiterfassung.Common;
-using Cytanex.TimeSafeZeiterfassung.Common.BusApps;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Daten.DC;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 using Cytanex.TimeSafeZeiterfassung.Common.Interfaces;
-using Cytanex.TimeSafeZeiterfassung.Common.WSInterface.Webservices;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 using Cytanex.TimeSafeZeiterfassung.Logik.Plugins;
@@ -542,7 +539,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 
 			try
 			{
-				lPlugins = BcPlugins.SuchePlugins();
+				lPlugins = BcPlugins.SuchePlugins().ToArray();
 
 				foreach (var lPlugin in lPlugins)
 				{

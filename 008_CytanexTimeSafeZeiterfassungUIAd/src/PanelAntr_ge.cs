@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
@@ -14,6 +13,7 @@ using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels;
 using Cytanex4.Common.Logging;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool

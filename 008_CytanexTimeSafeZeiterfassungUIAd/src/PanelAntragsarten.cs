@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Controls;
@@ -12,6 +13,7 @@ using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using Resources = Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties.Resources;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool

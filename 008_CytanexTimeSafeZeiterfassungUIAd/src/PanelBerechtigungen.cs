@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
-using Cytanex.TimeSafeZeiterfassung.Skin;
 using Infragistics.Win.UltraWinGrid;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
-using Cytanex.TimeSafeZeiterfassung.Common.Suche;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool

@@ -15,6 +15,8 @@ using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using Resources = Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties.Resources;
 using Infragistics.Win.UltraWinToolbars;
 using Cytanex4.Common.Logging;
 

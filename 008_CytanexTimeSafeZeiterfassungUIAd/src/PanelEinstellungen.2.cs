@@ -11,12 +11,11 @@ using System.Windows.Forms;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
-using Cytanex.TimeSafeZeiterfassung.Common.Formatierung;
-using Cytanex.TimeSafeZeiterfassung.Common.Journal;
+using static Cytanex.TimeSafeZeiterfassung.Common.Formatierung;
+using static Cytanex.TimeSafeZeiterfassung.Common.SystemEinstellungen;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
-using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.ExchangeService;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -100,7 +99,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                // Any failure while writing the local file is reported as missing write permission,
                // with the file name; the original exception is not kept.
                throw new FacException(FacException.ExDetail.KeineSchreibberechtigung,
-                  Programm.GlobaleDaten.Einstellungen.Dateiname);
+                  Programm.GlobaleDaten.Einstellungen.KonfigurationsDatei);
             }
          }
       }
@@ -202,7 +201,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
          // Backups are offered only for a server database; with a SQLite backend the button is
          // hidden.
          mButtonBackup.Visible = lVerbindung.Backend != SQLServerConnString.BackendTyp.SQLite;
-         mTextConfigFile.Text = Programm.GlobaleDaten.Einstellungen.Dateiname;
+         mTextConfigFile.Text = Programm.GlobaleDaten.Einstellungen.KonfigurationsDatei;
          // The sync panel is shown only while the local sync is set to start; once it is switched
          // off, it cannot be switched on again from this page.
          mPanelLokalerAbgleich.Visible = Programm.GlobaleDaten.Einstellungen.AbgleichStarten; // Local Delta kann jederzeit gestoppt werden, daher dann kein Servicedialog mehr.
@@ -693,7 +692,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                var lEMail = mTextTestMailEmpfänger.Text;
                // The first staff member with this address receives the test; without a match, an
                // error is shown and nothing is sent.
-               var lEmpfänger = lDB.SucheMitarbeiter(EMail: lEMail).FirstOrDefault();
+               var lEmpfänger = lDB.SucheMitarbeiter(pEMail: lEMail).FirstOrDefault();
                if (lEmpfänger is null)
                {
                   var lText = String.Format(Properties.Resources.MeldungTestMailViaAbgleichdienstKeinMitarbeiter, lEMail);

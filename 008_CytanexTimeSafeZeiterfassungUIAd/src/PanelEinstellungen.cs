@@ -1,12 +1,10 @@
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
-using Cytanex.TimeSafeZeiterfassung.Common.Structs;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ExchangeAbgleich;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties;
-using Cytanex.TimeSafeZeiterfassung.UI.Controls;
 using System.Collections.Generic;
 using System.Data;
 using System;
@@ -23,10 +21,6 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 
     public partial class PanelEinstellungen : PanelBasis
     {
-        // Zustand der Systemeinstellungen beim Laden des Panels.
-        // Dient zur Prüfung, ob eine Änderung vorliegt
-        private string mEinstellungenSer;
-
         public PanelEinstellungen()
         {
             InitializeComponent();
@@ -39,8 +33,6 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
         }
 
         #region Einstellungen
-
-        private bool mLokaleEinstellungenSpeicherbar = true;
 
         /// <summary>
         /// Setzt den Platzhaltertext für den Termin und den Text des Terminbetreffs
@@ -76,7 +68,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 
 
             List<TBuchungsArt> lBuchungsArten =
-                TSZDB.SucheBuchungsarten(aIstAktiv: true);
+                TSZDB.SucheBuchungsarten(pAktiv: true);
 
             // The booking type configured for automatic error bookings is added even if it is
             // inactive, so the drop-down can still show the stored value instead of losing it.
@@ -153,7 +145,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                 this.mDropDownExchangeSicherheit.Items.Add(SystemEinstellungen.ExchangeZugriffArtWerte.APIZugriff, Resources.ExchangeZugriffArtWerte_ViaAPIZugriff);
                 this.mDropDownExchangeSicherheit.Items.Add(SystemEinstellungen.ExchangeZugriffArtWerte.LoginPasswort, Resources.ExchangeZugriffArtWerte_ViaLoginUndPasswort);
 
-                this.mBindeAbsenzBuchungsarten.DataSource = this.TSZDB.SucheBuchungsarten(aIstAktiv: true).OrderBy(o => o.Name);
+                this.mBindeAbsenzBuchungsarten.DataSource = this.TSZDB.SucheBuchungsarten(pAktiv: true).OrderBy(o => o.Name).ToList();
 
                 // Grid Absenzbuchungsarten definieren
                 this.mGridExchangeAbgleichAbsenzBuchungsarten._AktiviereZeilenfilter();

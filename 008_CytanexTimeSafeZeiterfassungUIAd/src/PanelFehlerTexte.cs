@@ -8,7 +8,6 @@ using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
-using Cytanex.TimeSafeZeiterfassung.Common.Hilfsfunktionen;
 using Cytanex4.Common.Logging;
 
 // ReSharper disable AccessToModifiedClosure

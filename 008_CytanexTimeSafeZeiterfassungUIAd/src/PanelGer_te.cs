@@ -6,10 +6,10 @@ using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels;
 using Cytanex4.Common.Logging;
-using Cytanex4.Common.ExceptionLogging;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Controls;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
@@ -110,7 +110,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                         break;
                 }
 
-                var lGeräte = TSZDB.SucheGeräte(pIstAktiv: lIstAktiv);
+                var lGeräte = TSZDB.SucheGeräte(pAusgeblendet: !lIstAktiv);
                 
                 // Icons are set on the loaded objects before binding, so the grid draws the status
                 // column from the start.

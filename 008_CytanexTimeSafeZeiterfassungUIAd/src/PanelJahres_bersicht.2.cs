@@ -81,7 +81,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool {
         /// Later Find and navigation calls can then be answered without separate queries per row.
         /// </summary>
         protected override void MachEinenPreloadDerDaten() {
-            TSZDB.SucheMitarbeiter(nurAktive:false, benutzerIDs:mFilterMitarbeiter.SelektierterMitarbeiterIDs);
+            TSZDB.SucheMitarbeiter(pAktiv:null, pMitarbeiterIDs:mFilterMitarbeiter.SelektierterMitarbeiterIDs);
             TSZDB.tBuchungsArt.ToList();
             TSZDB.tOrgEinheit.ToList();
             TSZDB.tFehlerArt.ToList();
@@ -92,7 +92,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool {
             TSZDB.tFeiertag.ToList();
             TSZDB.tTagesprogramm.ToList();
             TSZDB.tPlantagStamm.ToList();
-            TSZDB.SucheAnträge(mitarbeiterIDs:mFilterMitarbeiter.SelektierterMitarbeiterIDs);
+            TSZDB.SucheAnträge(pAntragstellerIDs:mFilterMitarbeiter.SelektierterMitarbeiterIDs);
         }
 
         protected override void DatenAktualisieren() {
@@ -156,7 +156,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool {
                     mGrid.DisplayLayout.Bands[0].Header.Caption = string.Format(Properties.Resources.JahresübersichtFür, lMitarbeiter?._Name, lJahr);
                 }
                 else if(this.mFilterMitarbeiter.SelektierteOrgEinheitID != null && this.mFilterMitarbeiter.SelektierteOrgEinheitID != Guid.Empty) {
-                    var lOrgEinheit = TSZDB.SucheOrgEinheiten(iD:this.mFilterMitarbeiter.SelektierteOrgEinheitID).FirstOrDefault();
+                    var lOrgEinheit = TSZDB.SucheOrgEinheiten(pID:this.mFilterMitarbeiter.SelektierteOrgEinheitID).FirstOrDefault();
                     if(lOrgEinheit == null) {
                         mGrid.DisplayLayout.Bands[0].Header.Caption = string.Format(Properties.Resources.JahresübersichtJahr, lJahr);
                     }
@@ -302,7 +302,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool {
             if(disposing && (components != null)) {
                 // Each component is disposed separately and any exceptions are ignored, so one
                 // failing component does not stop the others or the base dispose.
-                foreach(var lComponent in this.components.Components) {
+                foreach(System.ComponentModel.IComponent lComponent in this.components.Components) {
                     try {
                         lComponent.Dispose();
                     }

@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using GrapeCity.ActiveReports;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Extension;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
-using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Extension;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 {

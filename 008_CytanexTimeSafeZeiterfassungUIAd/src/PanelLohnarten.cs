@@ -1,4 +1,5 @@
 using Infragistics.Win.UltraWinGrid;
+using Resources = Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties.Resources;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;

@@ -4,20 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common.Objekte;
-using Cytanex.TimeSafeZeiterfassung.Logik.Plugins.Datenexport;
-using Cytanex.TimeSafeZeiterfassung.Logik.Plugins.Datenexport.DTO;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
 
-using Cytanex.Common;
-using Cytanex.Common.UI;
 
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Cytanex.TimeSafeZeiterfassung.Common;
-using Cytanex.TimeSafeZeiterfassung.Logik.CompactDB;
-using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge.Importwizard;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 {

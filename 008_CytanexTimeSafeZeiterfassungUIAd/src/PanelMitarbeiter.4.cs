@@ -1,34 +1,17 @@
 using System;
 using System.Windows.Forms;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Base;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Einstellungen;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Mitarbeiter;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Verwaltung;
 using Cytanex.TimeSafeZeiterfassung.Logik.Plugins;
-using Cytanex.TimeSafeZeiterfassung.UI.Common.Controls;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
-using Cytanex.TimeSafeZeiterfassung.UI.Common.Util;
-using Cytanex.TimeSafeZeiterfassung.UI.Common.Theme;
-using Cytanex.TimeSafeZeiterfassung.UI.Common.Controls.GridSprache;
-using TmConfigLibrary;
 using Cytanex4.Common.Logging;
-using Cytanex4.Common.WinForms.Controls;
-using Cytanex.TimeSafeZeiterfassung.UI.Common.Controls.Eingabemaske;
-using Cytanex.TimeSafeZeiterfassung.UI.Common.Controls.Eingabemaske.Mapping;
 
 
 
-using Cytanex.TimeSafeZeiterfassung.UI.Common.Controls.Eingabemaske.Util;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Zeitkonten;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Meldungen;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Schichtplanung;
 using System.Windows;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool

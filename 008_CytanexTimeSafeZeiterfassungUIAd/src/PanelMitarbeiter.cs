@@ -6,12 +6,12 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinToolbars;
 using static Cytanex.TimeSafeZeiterfassung.Common.Berechtigung;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
-using Cytanex.TimeSafeZeiterfassung.UI.Common.Infragistics;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
@@ -351,11 +351,11 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             // is loaded.
             if( lFilterOrgEinheitID == Guid.Empty )
             {
-                return TSZDBEx.SucheMitarbeiter( this.TSZDB, aktiv: BestimmeFilterAktive(), ladeBedingung: lBedingung );
+                return TSZDBEx.SucheMitarbeiter( this.TSZDB, pAktiv: BestimmeFilterAktive(), pIncludes: lBedingung );
             }
             else
             {
-                return TSZDBEx.SucheMitarbeiter( this.TSZDB, orgEinheitID: lFilterOrgEinheitID, aktiv: BestimmeFilterAktive(), ladeBedingung: lBedingung );
+                return TSZDBEx.SucheMitarbeiter( this.TSZDB, pOrgEinheitID: lFilterOrgEinheitID, pAktiv: BestimmeFilterAktive(), pIncludes: lBedingung );
             }
         }
 

@@ -8,9 +8,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
-using Cytanex.TimeSafeZeiterfassung.Common.PostProcessing;
-using Cytanex.TimeSafeZeiterfassung.Common.Resourcen;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.Plugins;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
@@ -20,6 +18,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
+using Resources = Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties.Resources;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinToolbars;
 
@@ -135,7 +134,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
         List<PlantagDaten> BestimmePlantagdaten(TSZDB pTSZDB, TBenutzer pMitarbeiter, DateTime pVon, DateTime pBis)
         {
             // Selektieren aller Buchungen des Mitarbeiters (einmaliger Durchgang und Bestimmen der Zeiträume)
-            var lBuchungen = TSZDBEx.SucheBuchungen(pTSZDB, pVon, pBis, pMitarbeiter.Id, fAnzeigeFilter: TAnzeigeFilter.keiner);
+            var lBuchungen = TSZDBEx.SucheBuchungen(pTSZDB, pVon, pBis, pMitarbeiter.Id, pAnzeigeFilter: TAnzeigeFilter.keiner);
 
             // Selektieren plan_tag im Datumsbereich
             var lPlantage = TSZDBEx.SuchePlantage(pTSZDB, pVon, pBis, pMitarbeiter.Id);
@@ -295,7 +294,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 
                 using (var lTSZDB = Programm.GlobaleDaten.NeueTSZDBZumÄndern)
                 {
-                    var mitarbeiterListe = TSZDBEx.SucheMitarbeiter(lTSZDB, pNurAktive: true, pProjektBBenutzerIDs: mFilterMitarbeiter1.SelektierterMitarbeiterIDs);
+                    var mitarbeiterListe = TSZDBEx.SucheMitarbeiter(lTSZDB, pAktiv: true, pMitarbeiterIDs: mFilterMitarbeiter1.SelektierterMitarbeiterIDs);
 
                     // ToList materialises the query first, so sending does not run while the query
                     // is still being enumerated.

@@ -9,6 +9,7 @@ using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties;
 using Cytanex4.Common.Logging;
 using Infragistics.Win.UltraWinGrid;
+using Resources = Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties.Resources;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 {

@@ -109,7 +109,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
         private void MachEinenPreloadDerDaten(TSZDB pDB)
         {
             var lIDs = mFilterMitarbeiter.SelektierterMitarbeiterIDs;
-            pDB.SucheMitarbeiter(nurSichtbareMitarbeiter: true, MitarbeiterIDs: lIDs);
+            pDB.SucheMitarbeiter(pInAnwÜbersichtausblenden: false, pMitarbeiterIDs: lIDs);
             pDB.tBuchungsArt.ToList();
             pDB.tOrgEinheit.ToList();
             pDB.tFehlerArt.ToList();
@@ -123,7 +123,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 
             // Preload braucht es für alle verwendeten lazy laoding Propertys
             lIDs = mFilterMitarbeiter.SelektierterMitarbeiterIDs;
-            pDB.SucheMitarbeiter(nurSichtbareMitarbeiter: true, MitarbeiterIDs: lIDs);
+            pDB.SucheMitarbeiter(pInAnwÜbersichtausblenden: false, pMitarbeiterIDs: lIDs);
         }
 
         protected override void SetzeZugriff(List<TBenutzer> pBenutzer)
@@ -164,14 +164,14 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                 // when the status reports a change.
                 if (lStatus.DatenWurdenGeändert)
                 {
-                    lDB.Speichere(nurCustomizings: true);
+                    lDB.Speichere(pDetect: true);
                 }
 
                 // Closing needs both a right of at least 50 for the relevant employees and a
                 // status that allows a close in the shown range.
                 bool lAbschlussIstErlaubt = !(Logik.DomainLayer.BcStellvertretungen.BestimmeGrösstesRechtAufFunktion(
-                    mitarbeiter: Logik.DomainLayer.BcStellvertretungen.LiefereFürRechteRelevanteMitarbeiter(lDB, Programm.GlobaleDaten, Programm.GlobaleDaten.AngemeldeterMitarbeiter),
-                    auswahlFunktion: lBerechtigung => (int)lBerechtigung.Zeitkontrolle)
+                    pMitarbeiter: Logik.DomainLayer.BcStellvertretungen.LiefereFürRechteRelevanteMitarbeiter(lDB, Programm.GlobaleDaten, Programm.GlobaleDaten.AngemeldeterMitarbeiter),
+                    pLiefereRechtAlsInt: lBerechtigung => (int)lBerechtigung.Zeitkontrolle)
                         < 50) && lStatus.AbschlussIstMöglich;
 
                 mToolbarManager.SetzeToolEnabled("Abschluss", lAbschlussIstErlaubt);
@@ -358,7 +358,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                     new FormHilfsfunktionen.GridDrucker(mGridTagessummen.LiefereGridZumDrucken()).ExportiereInExcel();
                     break;
                 case "Druckvorschau":
-                    new FormHilfsfunktionen.GridDrucker(mGridTagessummen.LiefereGridZumDrucken()).Drucke(vorschau: true);
+                    new FormHilfsfunktionen.GridDrucker(mGridTagessummen.LiefereGridZumDrucken()).Drucke(pVorschau: true);
                     break;
                 case "Abschluss":
                     ErstelleAbschluss();
@@ -412,7 +412,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                 using (var lDB = Programm.GlobaleDaten.NeueTSZDBZumÄndern)
                 {
                     var lIDs = mFilterMitarbeiter.SelektierterMitarbeiterIDs;
-                    foreach (var lMitarbeiter in TSZDBEx.SucheMitarbeiter(lDB, nurSichtbareMitarbeiter: true, MitarbeiterIDs: lIDs).ToList())
+                    foreach (var lMitarbeiter in TSZDBEx.SucheMitarbeiter(lDB, pInAnwÜbersichtausblenden: false, pMitarbeiterIDs: lIDs).ToList())
                     {
                         // Totals are taken in the grid's current sort order, so each report
                         // follows what is on screen.
@@ -423,7 +423,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                         // Employees with no totals in the grid get no report and no mail.
                         if (lTagessummen.Any())
                         {
-                            var lBericht = Logik.DomainLayer.FacBerichte.LiefereTagessummenBericht(lTagessummen, mFilterDatumsbereich.Von, mFilterDatumsbereich.Bis, mitAuftragszeit: false, Programm.GlobaleDaten);
+                            var lBericht = Logik.DomainLayer.FacBerichte.LiefereTagessummenBericht(lTagessummen, mFilterDatumsbereich.Von, mFilterDatumsbereich.Bis, pMitAuftragszeit: false, Programm.GlobaleDaten);
                             var lPDFByte = ErzeugePDFAusBericht(lBericht);
 
                             const string FILENAME_PDF = "Tagessummen.pdf";
@@ -432,14 +432,14 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                         }
                     }
                     // Saved once after all mails, as customizings only.
-                    lDB.Speichere(nurCustomizings: true);
+                    lDB.Speichere(pDetect: true);
                 }
 
                 // info 
                 var lException = Properties.Resources.PanelTagessummenTSVersandMeldung;
                 var lCaption = Properties.Resources.PanelTagessummenTSVersandTitel;
                 // This message is shown after the loop whether or not any mail was sent.
-                Dialoge.Meldungen.ZeigeMeldungAn(ParentForm, lException, lCaption, btn: MessageBoxButtons.OK, icon: MessageBoxIcon.Information);
+                Dialoge.Meldungen.ZeigeMeldungAn(ParentForm, lException, lCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             finally
             {
@@ -519,13 +519,13 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                 // cancel.
                 if (lDialogResult != DialogResult.OK) return;
 
-                var lOrgEinheiten = TSZDBEx.SucheOrgEinheiten(db: TSZDB, LetzterDatenstand: null, ÜbergeordneteOrgEinheitID: null);
+                var lOrgEinheiten = TSZDBEx.SucheOrgEinheiten(TSZDB);
 
                 Logik.DomainLayer.BcTagessummen.AbschlussResultat lResultat;
                 var lBenutzerRelevantFürZeitkontrolle = Logik.DomainLayer.BcStellvertretungen.LiefereFürRechteRelevanteMitarbeiter(TSZDB, Programm.GlobaleDaten, Programm.GlobaleDaten.AngemeldeterMitarbeiter);
                 // Limits the close to org units the user may control, taking substitutions into
                 // account.
-                var lOrgEinheitifürZment = Logik.DomainLayer.BcOrgEinheiten.SucheOrgEinheitenZeitkontrolle(lOrgEinheiten, lBenutzerRelevantFürZeitkontrolle, prüfeStellvertretungen: true);
+                var lOrgEinheitifürZment = Logik.DomainLayer.BcOrgEinheiten.SucheOrgEinheitenZeitkontrolle(lOrgEinheiten, lBenutzerRelevantFürZeitkontrolle, pNurVollzugriff: true);
                 Logik.DomainLayer.BcTagessummen.ErzeugeAbschluss(TSZDB, lException, lBis!.Value, mFilterMitarbeiter.SelektierterMitarbeiterIDs, Programm.GlobaleDaten, out lResultat, lOrgEinheitifürZment);
 
                 var lCaption = Properties.Resources.KeinAbschlussErzeugtTitel;
@@ -544,7 +544,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                     lMeldung += string.Format(Properties.Resources.AbschlussErzeugtMeldungIgnorierte, lResultat.AbschlüsseIgnoriert);
                 }
 
-                Dialoge.Meldungen.ZeigeMeldungAn(ParentForm, lMeldung, lCaption, btn: MessageBoxButtons.OK, icon: MessageBoxIcon.Information);
+                Dialoge.Meldungen.ZeigeMeldungAn(ParentForm, lMeldung, lCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 DatenAktualisieren();
             }
@@ -563,7 +563,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                     mGridTagessummen.LiefereGridZumDrucken().LiefereDatensätzeGemässSortierungImGrid<TTagessumme>(), mFilterDatumsbereich.Von, mFilterDatumsbereich.Bis,
                     Programm.GlobaleDaten);
 
-                var lDlg = BerichtVorschau.Neu(lBericht, layout: "TSZ_Bericht_SaldoÜbersicht");
+                var lDlg = BerichtVorschau.Neu(lBericht, pKBArtikel: "TSZ_Bericht_SaldoÜbersicht");
                 lDlg.ShowDialog(ParentForm);
             }
             finally
@@ -596,7 +596,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             // Without an active total, the employee selected in the filter is used. The date then
             // stays null.
             Guid? lBenutzerID = mGridTagessummen.AktiverEintrag?.TBenutzer.Id ?? mFilterMitarbeiter.SelektierterMitarbeiterId;
-            TBuchung lBuchung = mGridBuchungen.ErzeugeNeueBuchung(pDatum: lDatum, pOrgEinheitID: mFilterMitarbeiter.SelektierteOrgEinheitID, pBenutzerID: lBenutzerID);
+            TBuchung lBuchung = mGridBuchungen.ErzeugeNeueBuchung(pDatum: lDatum, pOrgeinheitID: mFilterMitarbeiter.SelektierteOrgEinheitID, pMitarbeiterID: lBenutzerID);
 
             if (lBuchung != null)
             {

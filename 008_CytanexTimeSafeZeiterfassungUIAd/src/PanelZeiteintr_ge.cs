@@ -35,7 +35,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             // Access is set from the same set of employees the filter is later filled with, so the
             // report menu follows the rights of the logged-in user each time the panel is
             // activated.
-            var lMitarbeiter = TSZDB.LiefereFürRechteRelevanteMitarbeiter(Programm.GlobaleDaten, Programm.GlobaleDaten.AngemeldeterMitarbeiter);
+            var lMitarbeiter = BcStellvertretungen.LiefereFürRechteRelevanteMitarbeiter(TSZDB, Programm.GlobaleDaten, Programm.GlobaleDaten.AngemeldeterMitarbeiter);
             SetzeZugriff(lMitarbeiter);
             // The saved layout is loaded before the first data load, so the rows arrive in the
             // user's stored column arrangement.
@@ -60,7 +60,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                 // The wait cursor is always reset in finally, even when loading throws.
                 Cursor = Cursors.WaitCursor;
                 var lMitarbeiter = Programm.GlobaleDaten.AngemeldeterMitarbeiter;
-                var lRelevanteMitarbeiter = TSZDB.LiefereFürRechteRelevanteMitarbeiter(Programm.GlobaleDaten, lMitarbeiter);
+                var lRelevanteMitarbeiter = BcStellvertretungen.LiefereFürRechteRelevanteMitarbeiter(TSZDB, Programm.GlobaleDaten, lMitarbeiter);
                 mFilterMitarbeiter.AktualisiereDatenZeitkontrolle(lRelevanteMitarbeiter);
                 mFilterDatumsbereich.DatenAktualisieren();
                 // The grid is cleared before the order master data visibility is changed, so
@@ -88,10 +88,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                 // the search together with the date range.
                 var lMitarbeiterId = mFilterMitarbeiter.SelektierterMitarbeiterId;
                 var lMitarbeiterIds = mFilterMitarbeiter.SelektierterMitarbeiterIDs;
-                var lZeiteinträge = lTSZDB.SucheZeiteinträge(mitarbeiterId: lMitarbeiterId,
-                                                             mitarbeiterIds: lMitarbeiterIds,
-                                                             von: mFilterDatumsbereich.Von,
-                                                             bis: mFilterDatumsbereich.Bis);
+                var lZeiteinträge = lTSZDB.SucheZeiteinträge(pMitarbeiterID: lMitarbeiterId,
+                                                             pMitarbeiterIDs: lMitarbeiterIds,
+                                                             pNachDiesemZeitpunkt: mFilterDatumsbereich.Von,
+                                                             pVorDiesemZeitpunkt: mFilterDatumsbereich.Bis);
                 mGridZeiteinträge.SetzeZeiteinträge(lZeiteinträge);
             }
             finally
@@ -104,7 +104,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
         {
             // Only users whose highest Zeitkontrolle right among the given users reaches 100 see
             // the report menu; a value of 99 hides it, 100 or more shows it.
-            bool lBerichteErlaubt = pBenutzer.BestimmeGrösstesRechtAufFunktion(lBerechtigung => (int)lBerechtigung.Zeitkontrolle) >= 100;
+            bool lBerichteErlaubt = BcStellvertretungen.BestimmeGrösstesRechtAufFunktion(pBenutzer, lBerechtigung => (int)lBerechtigung.Zeitkontrolle) >= 100;
             mToolbarManager.SetzeToolVisible("Berichte", lBerichteErlaubt);
         }
 
@@ -147,8 +147,8 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             TSZDB.tGerät.ToList();
             TSZDB.tKostenstelle.ToList();
             TSZDB.tOrgEinheit.ToList();
-            var lSucheMitarbeiter = TSZDB.SucheMitarbeiter(istAktiv: true,
-                                                          benutzerIds: mFilterMitarbeiter.SelektierterMitarbeiterIDs);
+            var lSucheMitarbeiter = TSZDB.SucheMitarbeiter(pAktiv: true,
+                                                          pMitarbeiterIDs: mFilterMitarbeiter.SelektierterMitarbeiterIDs);
         }
 
         #region "Toolbar"

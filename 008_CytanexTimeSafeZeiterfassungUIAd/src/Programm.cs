@@ -37,6 +37,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 		public static void Starte(string[] pArgumente)
 		{
 			System.Globalization.CultureInfo tKulturInformation;
+			// The database is reached through the PostgreSQL replacement of the EF provider; it is
+			// registered before the first database access (also in service mode).
+			EntityFramework.PostgreSql.PostgreSqlKonfiguration.Registriere();
 			mLogger.Log(Level.Info, MethodBase.GetCurrentMethod().Name + " - " + Properties.Resources.ProgrammStartet);
 
 			// Arguments are trimmed and compared case-insensitively. Unknown ones are ignored, and

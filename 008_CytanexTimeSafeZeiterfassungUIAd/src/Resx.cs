@@ -1,4 +1,4 @@
-using Cytanex.TimeSafeZeiterfassung.Common.Zeitschema;
+using static Cytanex.TimeSafeZeiterfassung.Common.Zeitschema;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
@@ -25,7 +25,12 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 			return String(pWert.GetType().Name + "." + pWert.ToString());
 		}
 
-		private static string String(string pKey)
+		/// <summary>
+		/// Text für den Eintrag "Alle" einer Auswahlliste.
+		/// </summary>
+		public static string Alle => Resources.Alle;
+
+		public static string String(string pKey)
 		{
 			pKey = pKey.Replace(".", "_");
 			pKey = pKey.Replace(" ", "_");

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using System.DirectoryServices.AccountManagement;
-using Cytanex.TimeSafeZeiterfassung.Common.Definitionen;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 {

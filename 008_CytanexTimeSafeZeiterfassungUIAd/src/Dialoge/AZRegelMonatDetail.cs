@@ -18,6 +18,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;
+    using Resources = Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties.Resources;
     using Infragistics.Win.UltraWinToolbars;
 
     using ValueListItem = Infragistics.Win.ValueListItem;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Util;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 

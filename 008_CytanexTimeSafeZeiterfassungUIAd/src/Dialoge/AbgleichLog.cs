@@ -9,7 +9,6 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 	using System.Drawing;
 	using System.Security.Cryptography;
 	using System.Windows.Forms;
-	using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 
 	public class AbgleichLog : System.Windows.Forms.Form
 	{
@@ -87,7 +86,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
             this.mPanelButtons = new System.Windows.Forms.Panel();
             this.mButtonSchliessen = new Infragistics.Win.Misc.UltraButton();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.mPanelAbgleichLog = new Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge.PanelAbgleichLog();
+            this.mPanelAbgleichLog = new Cytanex.TimeSafeZeiterfassung.UI.AdminTool.PanelAbgleichLog();
             this.mPanelButtons.SuspendLayout();
             this.panel1.SuspendLayout();
             this.SuspendLayout();

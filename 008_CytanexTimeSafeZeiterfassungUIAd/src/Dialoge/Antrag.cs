@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Controls;
@@ -88,7 +88,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
             {
                 Dialog.mTSZDB = pDB;
 
-                List<TBenutzer> lBenutzerListe = TSZDBEx.SucheMitarbeiter(mPriorisierteDB: pDB, pBeschäftigt: true);
+                List<TBenutzer> lBenutzerListe = TSZDBEx.SucheMitarbeiter(pDB, pAktiv: true);
 
                 lBenutzerListe = lBenutzerListe.OrderBy(lBenutzer => lBenutzer._Sortierung).ToList();
 
@@ -101,14 +101,14 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
                 var liste = BcStellvertretungen.LiefereFürRechteRelevanteMitarbeiter(pDB, Programm.GlobaleDaten, Eingeloggter);
                 // Only units relevant to the logged-in user's rights are offered for the employee.
                 // The deputy's unit list below is unfiltered.
-                List<TOrgEinheit> lOrgEinheitenListe = BcOrgEinheiten.SucheOrgEinheitenZeitkontrolle(TSZDBEx.SucheOrgEinheiten(pDB), liste);
+                List<TOrgEinheit> lOrgEinheitenListe = BcOrgEinheiten.SucheOrgEinheitenZeitkontrolle(TSZDBEx.SucheOrgEinheiten(pDB), liste, false);
 
                 Dialog.mBindungOrgEinheiten.DataSource = lOrgEinheitenListe;
 
                 List<TOrgEinheit> lOrgEinheiten = pDB.tOrgEinheit.ToList();
                 Dialog.mBindungOrgEinheitenStellvertreter.DataSource = lOrgEinheiten;
 
-                IOrderedEnumerable<TAntragsArt> lAntragsArten = TSZDBEx.SucheAntragsarten(pDB, pErfassungsGrundlageField: true).OrderBy(o => o.Name);
+                IOrderedEnumerable<TAntragsArt> lAntragsArten = TSZDBEx.SucheAntragsarten(pDB, pAktive: true).OrderBy(o => o.Name);
                 Dialog.mBindungAntragsarten.DataSource = lAntragsArten;
 
                 if (pBenutzerID == null)
@@ -304,7 +304,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
             TBenutzer lBenutzerStellvertration = mDropDownStellvertretung.Value as TBenutzer;
             TAntrag lNeuerAntrag;
             // For VonBisZeit the option has no percent, so 0 is passed as the percentage.
-            BcAntrag.AntragErzeugen(mTSZDB, lVonDatum, lBisUndMitDatum, lMitarbeiter, lAntragsArt, lDauerAuswahl, lVon, lBis, lDauer, lDauerAnWert.GetValueOrDefault(), this.mTextKommentar.Text, Programm.GlobaleDaten, lBenutzerStellvertration, out lNeuerAntrag);
+            lNeuerAntrag = BcAntrag.AntragErzeugen(mTSZDB, lVonDatum, lBisUndMitDatum, lMitarbeiter, lAntragsArt, lDauerAuswahl, lVon, lBis, lDauer, lDauerAnWert.GetValueOrDefault(), this.mTextKommentar.Text, Programm.GlobaleDaten, lBenutzerStellvertration, out _);
 
             return true;
         }

@@ -108,7 +108,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 			// every unit ends up checked.
 			lTreeNode.Checked = true;
 
-			BcBerechtigung lBerechtigung = Programm.GlobaleDaten.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung;
+			var lBerechtigung = Programm.GlobaleDaten.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung;
 			TOrgEinheit lMeineOrgEinheit = Programm.GlobaleDaten.AngemeldeterMitarbeiter.TOrgEinheit;
 			
 			//Egal welche Filialen den Mitarbeitendenauftrag haben, werden die Mitarbeiter angezeigt, die man wegen der Rechte sehen darf

@@ -1,6 +1,4 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Definitionen;
-using Cytanex.TimeSafeZeiterfassung.Logik.Common;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

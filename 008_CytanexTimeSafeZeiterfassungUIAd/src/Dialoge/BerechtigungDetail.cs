@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinTabControl;
 
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Common;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Controls;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
 

@@ -9,7 +9,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge {
     using Infragistics.Win.UltraWinEditors;
     using Cytanex.TimeSafeZeiterfassung.Common;
     using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-    using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+    using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
     using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
     using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Controls;
 

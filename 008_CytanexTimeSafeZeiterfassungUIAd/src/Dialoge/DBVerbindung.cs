@@ -176,7 +176,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 				// Cleared before connecting, so a failed login leaves the list empty.
 				mComboDatenbank.Items.Clear();
 				
-				using (var vConnection = new SqlConnection(vSqlCon.ConnectionString))
+				using (var vConnection = System.Data.Entity.Database.DefaultConnectionFactory.CreateConnection(vSqlCon.ConnectionString))
 				{
 					vConnection.Open();
 					var vSchemaTabelle = vConnection.GetSchema("Databases");

@@ -1,4 +1,4 @@
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 {

@@ -5,13 +5,14 @@ using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using Resources = Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties.Resources;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using System.Linq;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.Plugins;
 using System.Text;
@@ -165,8 +166,8 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge {
 		internal static DialogResult ZeigeMehrfachBuchung(Form pBesitzer, Cytanex.TimeSafeZeiterfassung.Common.Daten.TSZDB pDB, List<Guid> pBenutzerIDs, DateTime pVon, DateTime pBis) {
 			using (MehrfachBuchung lDialog = new MehrfachBuchung()) {
 				lDialog.mDB = pDB;
-                lDialog.mBindungBenutzer.DataSource = TSZDBEx.SucheMitarbeiter(pDB, Aktiv: true).OrderBy(o => o._Name);
-                lDialog.mBindungBuchungsarten.DataSource = TSZDBEx.SucheBuchungsarten(pDB, Aktiv: true).OrderBy(o => o._Name);
+                lDialog.mBindungBenutzer.DataSource = TSZDBEx.SucheMitarbeiter(pDB, pAktiv: true).OrderBy(o => o._Name).ToList();
+                lDialog.mBindungBuchungsarten.DataSource = TSZDBEx.SucheBuchungsarten(pDB, pAktiv: true).OrderBy(o => o._Name).ToList();
 
                 var lAngemeldeterMitarbeiter = Programm.GlobaleDaten.AngemeldeterMitarbeiter;
                 List<TBenutzer> lMitarbeiterDieDenAngemeldetenMitarbeiterVertreten = BcStellvertretungen.LiefereFürRechteRelevanteMitarbeiter(pDB, Programm.GlobaleDaten, lAngemeldeterMitarbeiter);

@@ -48,7 +48,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 		/// <param name="pKnöpfe">Knöpfe des Dialogs</param>
 		/// <param name="pIcon">Symbol des Dialogs</param>
         /// <param name="pFusszeile">Fusszeile</param>
-		public static DialogResult ZeigeMeldungAn(Form pBesitzer, string pInformation, string pTitel, MessageBoxButtons pKnöpfe, MessageBoxIcon pIcon, string pFusszeile = null)
+		public static DialogResult ZeigeMeldungAn(Form pBesitzer, string pInformation, string pTitel = "", MessageBoxButtons pKnöpfe = MessageBoxButtons.OK, MessageBoxIcon pIcon = MessageBoxIcon.None, string pFusszeile = null)
 		{
             using (var vUltraMsg = new UltraMessageBoxManager())
             using (var vUltraMsgInfo = new UltraMessageBoxInfo())

@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinToolbars;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Identifikation;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels;
@@ -187,15 +187,15 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
             mCheckExchangeKalenderAbgleichen.Enabled = Programm.GlobaleDaten.SystemEinstellungen.ExchangeAbgleichAktiviert;
 
             var lOrgEinheiten = TSZDBEx.SucheOrgEinheiten(DB, null, new Guid?());
-            mBindungOrgEinheiten.DataSource = lOrgEinheiten.OrderBy(o => o.Name);
+            mBindungOrgEinheiten.DataSource = lOrgEinheiten.OrderBy(o => o.Name).ToList();
 
             var lKostenstellen = TSZDBEx.SucheKostenstellen(DB, new Guid?(), null, true, true, null);
             lKostenstellen.Ergänze(Mitarbeiter.TKostenstelle);
-            mBindungKostenstellen.DataSource = lKostenstellen.OrderBy(o => o.Bezeichnung);
+            mBindungKostenstellen.DataSource = lKostenstellen.OrderBy(o => o.Bezeichnung).ToList();
 
             //Berechtigungen:
             var lBerechtigungen = TSZDBEx.SucheBerechtigungen(DB, null);
-            mBindungBerechtigungen.DataSource = lBerechtigungen.OrderBy(o => o.Name);         
+            mBindungBerechtigungen.DataSource = lBerechtigungen.OrderBy(o => o.Name).ToList();         
 
             // The lookup lists are filled before the employee is bound, so the combos bound to
             // Instanz already have entries to match when the employee's values arrive.

@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 
 using Cytanex.TimeSafeZeiterfassung.Common;
-using Cytanex.TimeSafeZeiterfassung.Common.SystemEinstellungen;
+using static Cytanex.TimeSafeZeiterfassung.Common.SystemEinstellungen;
 
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Extensions;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Common;

@@ -1,6 +1,5 @@
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Datenzugriff;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Funktionen;
 using Infragistics.Win;
 using System.Linq;

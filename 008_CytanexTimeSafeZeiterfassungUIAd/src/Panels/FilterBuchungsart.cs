@@ -4,15 +4,13 @@ using System.Linq;
 using System.Windows.Forms;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Controls;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Cytanex;
-using BerechtigungsId = Cytanex.TimeSafeZeiterfassung.Common.Konstanten.BerechtigungsId;
-using Resx = Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties.Resources;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 {

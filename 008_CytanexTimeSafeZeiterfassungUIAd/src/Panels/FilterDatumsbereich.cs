@@ -11,7 +11,6 @@ using Cytanex;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Controls;
 
 using DateTime = System.DateTime;
-using BerechtigungsId = Cytanex.TimeSafeZeiterfassung.Common.Konstanten.BerechtigungsId;
 using Resx = Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties.Resources;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels

@@ -9,7 +9,6 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 
 	using Dialoge;
 
-	using Cytanex.UI.Windows;
 	using Common.Daten;
 
 	using Logik.DomainLayer;

@@ -1,6 +1,6 @@
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 {
-    using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcÜbersichten;
+    using static Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcÜbersichten;
     using System;
     using System.ComponentModel;
     using System.Runtime.CompilerServices;

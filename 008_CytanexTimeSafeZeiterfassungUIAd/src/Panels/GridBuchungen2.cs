@@ -9,13 +9,9 @@ using System.IO;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Cytanex.Common.Drucken;
-using Cytanex.TimeSafeZeiterfassung.Common.Filter;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcBuchungenDetails;
+using Resources = Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties.Resources;
 using Cytanex.TimeSafeZeiterfassung.Logik.Plugins;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
-using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Extensions;
-using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.HilfsObjekte;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties;
 using static Cytanex.TimeSafeZeiterfassung.Common.Daten.TSZDBEx;
 using static Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff.BcTSZDB;
@@ -246,7 +242,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 			}
 		}
 
-		public void DarstellungAktualisieren(bool pErstenEintragSelektieren)
+		public void DarstellungAktualisieren(bool pErstenEintragSelektieren = false)
 		{
 			mGridBuchungen.ZeilenFormatieren();
 
@@ -511,7 +507,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 					BcBuchungen.Lösche(vDB, vBuchung, Programm.GlobaleDaten, true);
 				}
 				// Saved once after the loop, so all deletions are written together.
-				vDB.Speichere(Programm.GlobaleDaten, true);
+				Speichere(vDB, Programm.GlobaleDaten, true);
 			}
 
 			// Permanently deleted rows no longer exist and cannot be reloaded. They are removed
@@ -529,7 +525,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 					var vBuchung = vDB.tBuchung.Find(vTBuchung.Id);
 					BcBuchungen.Lösche(vDB, vBuchung, Programm.GlobaleDaten, false);
 				}
-				vDB.Speichere(Programm.GlobaleDaten, true);
+				Speichere(vDB, Programm.GlobaleDaten, true);
 			}
 		}
 
@@ -549,7 +545,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 					var vBuchung = vDB.tBuchung.Find(vTBuchung.Id);
 					BcBuchungen.QuittiereBuchung(vBuchung, Programm.GlobaleDaten);
 				}
-				vDB.Speichere(Programm.GlobaleDaten, true);
+				Speichere(vDB, Programm.GlobaleDaten, true);
 			}
 
 			AktualisiereDatensätze(SelektierteBuchungen);
@@ -598,7 +594,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 				if(vDB.IstDasObjektGeändert(vBuchung))
 				{
 					BcBuchungen.QuittiereBuchung(vBuchung, Programm.GlobaleDaten);
-					vDB.Speichere(Programm.GlobaleDaten, true);
+					Speichere(vDB, Programm.GlobaleDaten, true);
 
 					mDB.Aktualisiere(vTBuchung);
 
@@ -621,7 +617,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 				// other result leaves the change context unsaved when it is disposed.
 				if(vDialogErgebnis == DialogResult.OK || vDialogErgebnis == DialogResult.Retry)
 				{
-					vDB.Speichere(Programm.GlobaleDaten, true);
+					Speichere(vDB, Programm.GlobaleDaten, true);
 					mDB.Aktualisiere(pBuchung);
 				}
 				else
@@ -709,7 +705,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 			DialogResult vDialogErgebnis = BuchungsDetail.ZeigeBuchung(this.ParentForm, pDB, pNeueBuchung);
 			if(vDialogErgebnis == DialogResult.OK || vDialogErgebnis == DialogResult.Retry)
 			{
-				pDB.Speichere(Programm.GlobaleDaten, true);
+				Speichere(pDB, Programm.GlobaleDaten, true);
 				// The save went through the short-lived change context. The booking is fetched
 				// again from mDB so the grid holds an instance of its own long-lived context and
 				// not one from the disposed context.
@@ -748,10 +744,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 			switch(vErgebnis)
 			{
 				case DialogResult.OK:
-					pDB.Speichere(Programm.GlobaleDaten, true);
+					Speichere(pDB, Programm.GlobaleDaten, true);
 					return true;
 				case DialogResult.Retry:
-					pDB.Speichere(Programm.GlobaleDaten, true);
+					Speichere(pDB, Programm.GlobaleDaten, true);
 					var vBuchung = mDB.tBuchung.Find(pBuchung.Id);
 					mBuchungen.Add(vBuchung);
 					SetzeBuchungen(mDB, mBuchungen);

@@ -6,11 +6,12 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using Resources = Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties.Resources;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
-using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcBuchungsübersicht;
+using static Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcBuchungsübersicht;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties;
 using Infragistics.Win.UltraWinDataSource;
 using Appearance = Infragistics.Win.Appearance;
@@ -317,7 +318,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
                 return;
             }
 
-            pZelle.ToolTipText = BcÜbersichten.BestimmeÜbersichtsTooltip(eintrag.Buchungen, eintrag.TFeiertag?.Name, eintrag.TTagesprogramm.Name, eintrag.Plantag?.PlantagStamm.Bezeichnung, anzeigeRichtigesAzModell: true, anzeigeRichtigeNormalarbeitszeitAnteil: true,  anzeigenRelevantenControllingAnteil: true);
+            pZelle.ToolTipText = BcÜbersichten.BestimmeÜbersichtsTooltip(eintrag.Buchungen, eintrag.TFeiertag?.Name, eintrag.TTagesprogramm.Name, eintrag.Plantag?.PlantagStamm.Bezeichnung, pTooltipFürBuchungen: true, pTooltipFürModell: true,  pTooltipFürFeiertage: true);
 
             BildParameter bildParameter = BcÜbersichten.BestimmeBildParameter(eintrag.Buchungen, eintrag.TFeiertag?.Name, eintrag.TTagesprogramm,  mFilterWerte.AZModellAnzeigen, mFilterWerte.Buchungsfarbe, mFilterWerte.BuchungsstatusAnzeigen, mFilterWerte.FeiertageAnzeigen);
             SetzeBildInDerZelle(pZelle, bildParameter);

@@ -52,7 +52,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
             this.mDatenQuelleLeer = new Infragistics.Win.UltraWinDataSource.UltraDataSource(this.components);
             this.mKontextMenuDienstpläne = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.mGrid = new Cytanex.TimeSafeZeiterfassung.UI.AdminTool.UltraGridEx();
+            this.mGrid = new Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels.UltraGridEx();
             ((System.ComponentModel.ISupportInitialize)(this.mDatenQuelle)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.mDatenQuelleLeer)).BeginInit();
             this.mKontextMenuDienstpläne.SuspendLayout();

@@ -1054,4 +1054,15 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
             }
         }
     }
+    /// <summary>
+    /// The plan grid is bound to an UltraDataSource, so the list object of each of its rows is an
+    /// UltraDataRow.
+    /// </summary>
+    internal static class PlanungsZeilenErweiterung
+    {
+        internal static void SetCellValue(this object pListObject, string pSpalte, object pWert)
+        {
+            ((Infragistics.Win.UltraWinDataSource.UltraDataRow)pListObject).SetCellValue(pSpalte, pWert);
+        }
+    }
 }

@@ -1,4 +1,3 @@
-using Cytanex.TimeSafeZeiterfassung.UI.Common;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 {

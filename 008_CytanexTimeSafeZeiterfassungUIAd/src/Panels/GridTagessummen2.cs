@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.UI.Common;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
@@ -86,7 +85,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 			mGridTagessummen.DisplayLayout.Bands[0].Columns["_IstZeit"].SortComparer = new UltraGridEx.ZeitSortierer();
 		}
 
-		public void DarstellungAktualisieren(bool pErstenEintragSelektieren)
+		public void DarstellungAktualisieren(bool pErstenEintragSelektieren = false)
 		{
 			if (pErstenEintragSelektieren)
 			{

@@ -1,4 +1,3 @@
-using Cytanex.TimeSafeZeiterfassung.CommonWindows;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 {

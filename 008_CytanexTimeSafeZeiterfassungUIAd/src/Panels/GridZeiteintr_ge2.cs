@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.CommonWindows;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using Resources = Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties.Resources;
 using Infragistics.Win.UltraWinToolbars;
 
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
@@ -157,7 +158,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
             // nur fortfahren, wenn Nummer eindeutig
             if (BcArbeitsschritt.ExistiertArbeitsschrittNummer(TSZDB, Arbeitsschritt.Nummer))
             {
-                Meldungen.ZeigeMeldungAn(ParentForm, string.Format(Properties.Resources.ArbeitsschrittNummerDoppelt, Arbeitsschritt.Nummer), Properties.Resources.Arbeitsschritt, icon: MessageBoxIcon.Warning);
+                Meldungen.ZeigeMeldungAn(ParentForm, string.Format(Properties.Resources.ArbeitsschrittNummerDoppelt, Arbeitsschritt.Nummer), Properties.Resources.Arbeitsschritt, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 BcArbeitsschritt.Lösche(TSZDB, Arbeitsschritt);
                 return;
             }
@@ -229,7 +230,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
             }
             else
             {
-                Meldungen.ZeigeMeldungAn(ParentForm, Properties.Resources.ArbeitsschrittPflichtfelder, Properties.Resources.Arbeitsschritt, icon: MessageBoxIcon.Warning);
+                Meldungen.ZeigeMeldungAn(ParentForm, Properties.Resources.ArbeitsschrittPflichtfelder, Properties.Resources.Arbeitsschritt, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 mGridArbeitsschritte.ActiveRow = e.Row;
             }
         }
@@ -258,7 +259,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
                 string Nummer = (string) e.NewValue;
                 if (string.IsNullOrWhiteSpace(Nummer))
                 {
-                    Meldungen.ZeigeMeldungAn(ParentForm, string.Format(Resources.ArbeitsschrittNummerUngültig, Nummer), Resources.Arbeitsschritt, icon: MessageBoxIcon.Warning);
+                    Meldungen.ZeigeMeldungAn(ParentForm, string.Format(Resources.ArbeitsschrittNummerUngültig, Nummer), Resources.Arbeitsschritt, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     e.Cancel = true;
                     return;
                 }
@@ -267,7 +268,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
                 // values.
                 if (BcArbeitsschritt.ExistiertArbeitsschrittNummer(TSZDB, Nummer))
                 {
-                    Meldungen.ZeigeMeldungAn(ParentForm, string.Format(Resources.ArbeitsschrittNummerDoppelt, Nummer), Resources.Arbeitsschritt, icon: MessageBoxIcon.Warning);
+                    Meldungen.ZeigeMeldungAn(ParentForm, string.Format(Resources.ArbeitsschrittNummerDoppelt, Nummer), Resources.Arbeitsschritt, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     e.Cancel = true;
                     return;
                 }
@@ -278,7 +279,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
                 string Bezeichnung = (string) e.NewValue;
                 if (string.IsNullOrWhiteSpace(Bezeichnung))
                 {
-                    Meldungen.ZeigeMeldungAn(ParentForm, Resources.ArbeitschrittBezeichnungUngültig, Resources.Arbeitsschritt, icon: MessageBoxIcon.Warning);
+                    Meldungen.ZeigeMeldungAn(ParentForm, Resources.ArbeitschrittBezeichnungUngültig, Resources.Arbeitsschritt, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     e.Cancel = true;
                 }
             }

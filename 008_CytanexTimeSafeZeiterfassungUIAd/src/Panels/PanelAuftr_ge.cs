@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using Resources = Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Properties.Resources;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels

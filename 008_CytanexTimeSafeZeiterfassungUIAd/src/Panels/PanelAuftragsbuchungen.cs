@@ -1,7 +1,6 @@
-using Cytanex.Common;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
+using static Cytanex.TimeSafeZeiterfassung.Common.Konstanten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
@@ -90,13 +89,12 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
             try
             {
                 var lRessourcen = TSZDB.SucheBuchungen(
-                    pVon: mFilterDatumsbereich.Von,
-                    pBis: mFilterDatumsbereich.Bis,
+                    pNachDiesemZeitpunkt: mFilterDatumsbereich.Von,
+                    pVorDiesemZeitpunkt: mFilterDatumsbereich.Bis,
                     pMitarbeiterIDs: mFilterMitarbeiter1.SelektierterMitarbeiterIDs,
-                    pBetrachteNurErstenLeerenBuchungsindex: false,
                     pAuftragID: mFilterAuftragsdaten.SelektierterAuftragID,
                     pKostenstelleID: mFilterAuftragsdaten.SelektierteKostenstelleID,
-                    pArbeitsschritID: mFilterAuftragsdaten.SelektierterArbeitsschrittID,
+                    pArbeitsschrittID: mFilterAuftragsdaten.SelektierterArbeitsschrittID,
                     pNurAuftragsbuchungen: mFilterAuftragsdaten.NurAuftragsbuchungen);
 
                 mGridBuchungen.SetzeBuchungen(TSZDB, lRessourcen);
@@ -219,8 +217,8 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
             // A new booking takes the date of the first selected row; with no selection the date
             // stays null and the grid decides it.
             var lBuchungsTag = mGridBuchungen.SelektierteBuchungen.FirstOrDefault()?.Datum;
-            mGridBuchungen.ErzeugeNeueBuchung(pBuchungstag: lBuchungsTag, pTätigkeitID: null, pMitarbeiterID: mFilterMitarbeiter1.SelektierterMitarbeiterId,
-                pBereichID: null, pAuftragID: mFilterAuftragsdaten.SelektierterAuftragID, pArbeitsschritID: mFilterAuftragsdaten.SelektierterArbeitsschrittID,
+            mGridBuchungen.ErzeugeNeueBuchung(pDatum: lBuchungsTag, pMitarbeiterID: mFilterMitarbeiter1.SelektierterMitarbeiterId,
+                pAuftragID: mFilterAuftragsdaten.SelektierterAuftragID, pArbSchrittID: mFilterAuftragsdaten.SelektierterArbeitsschrittID,
                 pKostenstelleID: mFilterAuftragsdaten.SelektierteKostenstelleID);
         }
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Xml;
 using Infragistics.Win.UltraWinToolbars;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
-using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm;
+using static Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm;
 using GrapeCity.ActiveReports.Design;
 using IComponent = System.ComponentModel.IComponent;
 using IDesignerHost = System.ComponentModel.Design.IDesignerHost;

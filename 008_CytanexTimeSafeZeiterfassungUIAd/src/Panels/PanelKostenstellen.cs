@@ -244,11 +244,11 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels {
       // cost centres. Any other index throws.
       switch(selektierteAnzeige) {
         case 0:
-          kostenstellen = TSZDBEx.SucheKostenstellen(TSZDB, aktiv: true);
+          kostenstellen = TSZDBEx.SucheKostenstellen(TSZDB, pAktiv: true);
           break;
 
         case 1:
-          kostenstellen = TSZDBEx.SucheKostenstellen(TSZDB, aktiv: false);
+          kostenstellen = TSZDBEx.SucheKostenstellen(TSZDB, pAktiv: false);
           break;
 
         case 2:

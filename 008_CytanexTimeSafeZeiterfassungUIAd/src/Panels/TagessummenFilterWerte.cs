@@ -1,6 +1,6 @@
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 {
-    using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcÜbersichten;
+    using static Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.BcÜbersichten;
 
     /// <summary>
     /// Display switches for daily totals; all fields default to false.

@@ -1,5 +1,4 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Datenzugriff;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Funktionen;
 using System;
 using System.Collections;
@@ -7,14 +6,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels.Nachfuehrung;
 using GUIDUtils = Infragistics.Win.Utilities;
 using Infragistics.Shared;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool;
 using Cytanex.TimeSafeZeiterfassung.Common;
-using Cytanex.TimeSafeZeiterfassung.Common.Daten.Enumerationen;
 using Infragistics.Win.SupportDialogs.FilterUIProvider;
-using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Nachführungen;
 using Infragistics.Win.SupportDialogs;
 
 namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels

@@ -1,9 +1,6 @@
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
-using Cytanex.TimeSafeZeiterfassung.Common.Daten.Enumerationen;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Funktionen;
-using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Nachführungen;
-using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels.Nachfuehrung;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.SupportDialogs;
