@@ -7,6 +7,9 @@
 -- * the master data an employee and a booking point at: root org unit, permission set, holiday
 --   calendar, day/week/month working-time rules, wage type, booking type and the two stamp functions
 --   of the terminals (arrive/leave), and the error types the rules set on bookings.
+-- * a second permission set "Vollzugriff" with the full rights BcMitarbeiter.ErzeugeSuperUser gives
+--   (its text is that Berechtigung as TBerechtigung stores it), so the first employee can be given
+--   the rights the admin tool needs.
 -- * the booking type of the bookings the rules create for errors (settings BuchungsArtIDAutoFehler).
 -- Serialised settings texts are XML (SerialisierFunktionen); an empty root element means defaults.
 
@@ -18,6 +21,59 @@ VALUES ('00000000-0000-0000-0000-000000000001', 'Firma', NULL, '(System)');
 
 INSERT INTO "dbo"."tBerechtigung" ("ID", "Name", "Zugriffsrechte", "LetzteÄnderung")
 VALUES ('00000000-0000-0000-0000-000000000001', 'Standard', '<Berechtigung />', '(System)');
+
+INSERT INTO "dbo"."tBerechtigung" ("ID", "Name", "Zugriffsrechte", "LetzteÄnderung")
+VALUES ('00000000-0000-0000-0000-000000000002', 'Vollzugriff', '<?xml version="1.0" encoding="utf-16"?>
+<Berechtigung xmlns:xsi="http://www.w3.org/2001/XMLSchema-instance" xmlns:xsd="http://www.w3.org/2001/XMLSchema">
+  <Auftragszeiten>KeinZugriff</Auftragszeiten>
+  <Zeitkontrolle>Vollzugriff</Zeitkontrolle>
+  <Einsatzplanung>KeinZugriff</Einsatzplanung>
+  <Personal>Vollzugriff</Personal>
+  <Arbeitsmodell>Vollzugriff</Arbeitsmodell>
+  <System>Vollzugriff</System>
+  <Plugins>Vollzugriff</Plugins>
+  <WebStempeln>Vollzugriff</WebStempeln>
+  <WebKSTAnzeigen>true</WebKSTAnzeigen>
+  <WebZeiteinträge>Vollzugriff</WebZeiteinträge>
+  <WebBuchungenBearbeiten>Vollzugriff</WebBuchungenBearbeiten>
+  <WebFremdeBuchungenBearbeiten>NurLesen</WebFremdeBuchungenBearbeiten>
+  <WebRapportieren>KeinZugriff</WebRapportieren>
+  <WebEigeneRapportieren>Vollzugriff</WebEigeneRapportieren>
+  <WebFremdeRapportieren>Vollzugriff</WebFremdeRapportieren>
+  <WebTagessummen>Vollzugriff</WebTagessummen>
+  <WebJahresübersicht>Vollzugriff</WebJahresübersicht>
+  <WebAnträge>Vollzugriff</WebAnträge>
+  <WebAnträgeStellen>AntragStellenFürAlle</WebAnträgeStellen>
+  <WebAnwesenheitsübersicht>NurLesenGemässListe</WebAnwesenheitsübersicht>
+  <WebBuchungsübersicht>NurLesenGemässListe</WebBuchungsübersicht>
+  <WebPlanungsansicht>NurLesenGemässListe</WebPlanungsansicht>
+  <WebÜbersichtenOrgeinheiten>Ignorieren</WebÜbersichtenOrgeinheiten>
+  <DetailsAnwesenheitAnzeigen>true</DetailsAnwesenheitAnzeigen>
+  <DetailsAnwesenheit>
+    <DetailsAnwesenheitsübersichtWert>Arbeitszeit</DetailsAnwesenheitsübersichtWert>
+    <DetailsAnwesenheitsübersichtWert>Buchungsfarbe</DetailsAnwesenheitsübersichtWert>
+  </DetailsAnwesenheit>
+  <DetailsBuchungsübersichtAnzeigen>true</DetailsBuchungsübersichtAnzeigen>
+  <DetailsBuchungsübersicht>
+    <DetailsBuchungsübersichtWert>Buchung</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>DifferenzGueltigkeitsAuswertung</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>Tagessumme</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>Abschluss</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>Tagessumme</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>Detailtexte</DetailsBuchungsübersichtWert>
+  </DetailsBuchungsübersicht>
+  <DetailsPlanungsansichtWebAnzeigen>true</DetailsPlanungsansichtWebAnzeigen>
+  <DetailsPlanungsübersicht>
+    <DetailsPlanungsübersichtWert>Saldo</DetailsPlanungsübersichtWert>
+    <DetailsPlanungsübersichtWert>Buchung</DetailsPlanungsübersichtWert>
+  </DetailsPlanungsübersicht>
+  <MailVersandAktiviert>false</MailVersandAktiviert>
+  <MailVersandAktiviertAdminTool>false</MailVersandAktiviertAdminTool>
+  <MailVersandAktiviertWebclient>false</MailVersandAktiviertWebclient>
+  <VollzugriffOrgeinheiten />
+  <OrgeinheitenWeb />
+  <OrgeinheitenWebUebersichten />
+</Berechtigung>', '(System)');
 
 INSERT INTO "dbo"."tFeiertagsKalender" ("ID", "Name", "LetzteÄnderung")
 VALUES ('00000000-0000-0000-0000-000000000001', 'Standard', '(System)');
