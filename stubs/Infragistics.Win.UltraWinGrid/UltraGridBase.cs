@@ -31,6 +31,7 @@ namespace Infragistics.Win.UltraWinGrid
         private int mUpdateTiefe;
         private bool mInInit;
         private bool mBindungAusstehend;
+        private bool mResetAusstehend;
         private UltraGridRow mLetzteAktiveZeile;
 
         protected UltraGridBase()
@@ -132,7 +133,7 @@ namespace Infragistics.Win.UltraWinGrid
         // ================================================================== public surface
 
         public UltraGridLayout DisplayLayout { get { return mLayout; } }
-        public RowsCollection Rows { get { return mRows; } }
+        public RowsCollection Rows { get { NachReset(); return mRows; } }
         public Selected Selected { get { return mSelected; } }
         public bool UseAppStyling { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
@@ -301,7 +302,11 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (var r in mRows.ToList())
                 if (r.ListObject == null || !lVorher.Contains(r.ListObject)) OnInitializeRow(new InitializeRowEventArgs(r, false));
             ZeigeAn();
+            // A list may be filled silently after its reset: it is read again once later (next row access, idle or handle creation).
+            if (e.ListChangedType == ListChangedType.Reset && sender != null) { mResetAusstehend = true; if (IsHandleCreated) BeginInvoke((Action)NachReset); }
         }
+        private void NachReset() { if (mResetAusstehend && mBindingList != null) { mResetAusstehend = false; BeiListChanged(null, new ListChangedEventArgs(ListChangedType.Reset, -1)); } }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); NachReset(); }
 
         // ================================================================== display
 
