@@ -159,7 +159,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                     // The UPDATE runs on its own connection outside the context with a 300 s
                     // timeout. Only bookings without a closing are tagged, so running it again
                     // leaves earlier assignments untouched.
-                    BcTSZDB.FühreSQLAus(lDBÄnderung.Database.Connection.ConnectionString, lSQL, 300);
+                    BcTSZDB.FühreSQLAus(lDBÄnderung.Database.Connection.ConnectionString, lSQL, 300).Dispose();
                 }
             }
         }

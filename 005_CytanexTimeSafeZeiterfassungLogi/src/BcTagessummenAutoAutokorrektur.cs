@@ -20,7 +20,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 			var strSQL2 = $"DELETE tBuchung {sBuchungenLöschenSQL};";
 			var strSQL3 = "COMMIT TRANSACTION;";
 			var strGesamt = strSQL + strSQL1 + strSQL2 + strSQL3;
-			Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff.BcTSZDB.FühreSQLAus(pDBConnectionString, strGesamt, 90);
+			Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff.BcTSZDB.FühreSQLAus(pDBConnectionString, strGesamt, 90).Dispose();
 		}
 	}
 }

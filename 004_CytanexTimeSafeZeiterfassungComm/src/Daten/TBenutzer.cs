@@ -983,7 +983,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
             {
                 // Each read deserialises a fresh object, so changes to the returned list are lost
                 // unless it is assigned back.
-                return Common.Daten.SerialisierFunktionen.ErzeugeAusText<MailVersandListe>(mMailVersand);
+                return Common.Daten.SerialisierFunktionen.ErzeugeAusText<MailVersandListe>(mMailVersand) ?? new MailVersandListe();
             }
             set
             {

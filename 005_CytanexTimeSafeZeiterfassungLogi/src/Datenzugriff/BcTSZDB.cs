@@ -141,15 +141,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff
         /// <returns></returns>
         public static IDataReader FühreSQLAus(string pConnectionString, string pSQLStatement, int pTimeOutInSekunden = 90)
         {
-            // The connection is never closed here, so the caller has to dispose the returned
-            // reader. A reader opened with the default CommandBehavior leaves the connection open
-            // even then.
+            // The connection is closed when the caller disposes the returned reader.
             var Connection = System.Data.Entity.Database.DefaultConnectionFactory.CreateConnection(pConnectionString);
             var Comand = Connection.CreateCommand();
             Comand.CommandText = pSQLStatement;
             Comand.CommandTimeout = pTimeOutInSekunden;
             Connection.Open();
-            return Comand.ExecuteReader();
+            return Comand.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         /// <summary>
@@ -162,7 +160,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff
             {
                 // Any SQL failure is turned into an EF_DB FacException that carries the original
                 // message.
-                FühreSQLAus(pConnectionString, Resources.Datenbank_ErzeugeSystemeinstellungDBVersion);
+                FühreSQLAus(pConnectionString, Resources.Datenbank_ErzeugeSystemeinstellungDBVersion).Dispose();
             }
             catch (Exception ex)
             {

@@ -139,7 +139,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten {
       var lDatenbank = pDB.Database.Connection.Database;
       string lSQL = $" backup database [{lDatenbank?.Replace("]", "]]")}] TO disk='{lDatenbank?.Replace("'", "''")}.bak' with init";
 
-      pDB.FühreSQLAus(lSQL);
+      pDB.FühreSQLAus(lSQL).Dispose();
 
     }
 
@@ -176,7 +176,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten {
     /// <param name="pGrenze">Zeitgrenze.</param>
     public static void LöscheAbgleichLog(this TSZDB pDB, DateTime pGrenze) {
       string lSQL = string.Format(" delete from tAbgleichEreignis where zeitpunkt < '{0}' ", pGrenze.ToString("yyyyMMdd HH:mm:ss"));
-      pDB.FühreSQLAus(lSQL);
+      pDB.FühreSQLAus(lSQL).Dispose();
     }
 
     /// <summary>
