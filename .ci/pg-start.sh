@@ -4,7 +4,7 @@
 # Environment: PGPORT (5432), PGROLE/PGPASS (tsz/tsz), PGDATA (own data directory
 # instead of the Debian cluster 15/main).
 #   role tsz / password tsz (CREATEDB, CREATEROLE); the databases are created by the project's own
-#   BcDBUpdates.ErzeugeNeueDB (the programs' database TimeSafe, see README; the tests make their own).
+#   BcDBUpdates.ErzeugeNeueDB (the programs' database TSZ, see README; the tests make their own).
 set -e
 PGVER=15
 PGPORT=${PGPORT:-5432}
