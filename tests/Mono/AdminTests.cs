@@ -1,7 +1,11 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
+using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
+using Cytanex.TimeSafeZeiterfassung.UI.AdminTool;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace TSZ.Tests.Mono
@@ -34,6 +38,29 @@ namespace TSZ.Tests.Mono
       using (var db = D.G.NeueTSZDB)
         Assert.Equal(DialogResult.OK, AnmeldeDialog.Anzeigen(null, db, out lMitarbeiter));
       Assert.Equal(D.Ben, lMitarbeiter.Id);
+    }
+
+    [Fact]
+    public void Mitarbeiterpanel_zeigt_die_Mitarbeiter_im_Grid()
+    {
+      // as HauptFenster: global data with a super user, panel docked into the form, then Aktivieren
+      var lProgramm = typeof(HauptFenster).Assembly.GetType("Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm");
+      lProgramm.GetProperty("GlobaleDaten", BindingFlags.Static | BindingFlags.Public).SetValue(null, D.G);
+      D.G.AngemeldeterMitarbeiter = BcMitarbeiter.ErzeugeSuperUser("test");
+      using (var lForm = new Form())
+      {
+        var lPanel = new PanelMitarbeiter { Dock = DockStyle.Fill };
+        lForm.Controls.Add(lPanel);
+        lForm.Show();
+        lPanel.Aktivieren();
+        Application.DoEvents();
+        var lGrid = (UltraGrid)typeof(PanelMitarbeiter).GetField("mGridMitarbeiter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lPanel);
+        Assert.Equal(new[] { D.Anna, D.Ben }, lGrid.Rows.Select(r => ((TBenutzer)r.ListObject).Id).OrderBy(n => n == D.Ben));
+        var lSpalte = lGrid.DisplayLayout.Bands[0].Columns["Nachname"];
+        Assert.False(lSpalte.Hidden);
+        Assert.Equal("Nachname", lSpalte.Header.Caption);
+        lPanel.DeAktivieren();
+      }
     }
   }
 }
