@@ -11,10 +11,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
     public static class OrgEinheitenListe
     {
         /// <summary>
-        /// The list from its stored text; no text gives an empty list (bound to no org unit).
+        /// The list from its stored text; no text gives an empty list (bound to no org unit), a
+        /// single ID stored as its text (GUID_Alle of a new entry) a list of that ID.
         /// </summary>
         public static List<object> ErzeugeListe(string pText)
         {
+            if (Guid.TryParse(pText, out Guid lId))
+                return new List<object> { lId };
             return SerialisierFunktionen.ErzeugeAusText<List<object>>(pText) ?? new List<object>();
         }
 

@@ -28,7 +28,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
       {
          // The entity is added to the context at once, so a later save stores it even if the
          // caller drops it.
-         TArbeitsschritt lArbeitsschritt = pDB.tArbeitsschritt.Add(new TArbeitsschritt());
+         // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+         TArbeitsschritt lArbeitsschritt = pDB.tArbeitsschritt.Add(pDB.tArbeitsschritt.Create());
 
          lArbeitsschritt.Id = Guid.NewGuid();
          lArbeitsschritt.Nummer = NeuerEintrag;

@@ -28,7 +28,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
       {
          // The entity is added to the context at once, so a later save stores it even if the
          // caller drops it.
-         TAuftrag lAuftrag = pDB.tAuftrag.Add(new TAuftrag());
+         // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+         TAuftrag lAuftrag = pDB.tAuftrag.Add(pDB.tAuftrag.Create());
 
          lAuftrag.Id = Guid.NewGuid();
          lAuftrag.Auftragsnummer = NeuerEintrag;

@@ -31,7 +31,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         /// <returns>Die neue Kostenstelle</returns>
         public static TKostenstelle ErzeugeNeueKostenstelle(TSZDB pDB)
         {
-            TKostenstelle lKostenstelle = pDB.tKostenstelle.Add(new TKostenstelle());
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            TKostenstelle lKostenstelle = pDB.tKostenstelle.Add(pDB.tKostenstelle.Create());
             lKostenstelle.Id = Guid.NewGuid();
             // The placeholder "<Neu>" is used as both the number and the name until the user
             // enters real values.

@@ -65,5 +65,12 @@ namespace TSZ.Tests.Common
             Assert.Equal(new object[] { lId, Konstanten.GUID_Alle }, OrgEinheitenListe.ErzeugeListe(lText));
             Assert.Empty(OrgEinheitenListe.ErzeugeListe(null));
         }
+
+        [Fact]
+        public void OrgEinheitenListe_liest_die_einzelne_ID_eines_neuen_Eintrags()
+        {
+            // as BcAuftrag.ErzeugeNeuenAuftrag stores it: all org units
+            Assert.Equal(new object[] { Konstanten.GUID_Alle }, OrgEinheitenListe.ErzeugeListe(Konstanten.GUID_Alle.ToString()));
+        }
     }
 }
