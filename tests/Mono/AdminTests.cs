@@ -3,8 +3,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
+using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
+using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -59,6 +61,32 @@ namespace TSZ.Tests.Mono
         var lSpalte = lGrid.DisplayLayout.Bands[0].Columns["Nachname"];
         Assert.False(lSpalte.Hidden);
         Assert.Equal("Nachname", lSpalte.Header.Caption);
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
+    public void Kostenstellenpanel_fuegt_eine_neue_Kostenstelle_zu_den_geladenen()
+    {
+      // a stored cost centre is loaded (as the context's proxy type); "Neu" adds the new one to the same bound list
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        BcKostenstelle.ErzeugeNeueKostenstelle(db).Nummer = "K1";
+        BcTSZDB.Speichere(db, D.G);
+      }
+      var lProgramm = typeof(HauptFenster).Assembly.GetType("Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm");
+      lProgramm.GetProperty("GlobaleDaten", BindingFlags.Static | BindingFlags.Public).SetValue(null, D.G);
+      D.G.AngemeldeterMitarbeiter = BcMitarbeiter.ErzeugeSuperUser("test");
+      using (var lForm = new Form())
+      {
+        var lPanel = new PanelKostenstellen { Dock = DockStyle.Fill };
+        lForm.Controls.Add(lPanel);
+        lForm.Show();
+        lPanel.Aktivieren();
+        Application.DoEvents();
+        typeof(PanelKostenstellen).GetMethod("KostenstelleHinzufügen", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPanel, null);
+        var lGrid = (UltraGrid)typeof(PanelKostenstellen).GetField("mGridKostenstellen", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lPanel);
+        Assert.Equal(new[] { "<Neu>", "K1" }, lGrid.Rows.Select(r => ((TKostenstelle)r.ListObject).Nummer).OrderBy(n => n));
         lPanel.DeAktivieren();
       }
     }
