@@ -58,6 +58,8 @@ namespace Infragistics.Win.UltraWinEditors
             mCombo.DropDownClosed += (s, e) => OnAfterCloseUp(EventArgs.Empty);
             mCombo.Validating += BeiValidating;
             Height = mCombo.PreferredHeight;
+            // Mono's Binding does not turn an enum value into the Nullable<int> property it is bound to (GeräteDetail threw on opening).
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add) ((Binding)e.Element).Parse += (b, a) => { var t = System.Nullable.GetUnderlyingType(a.DesiredType); if (t != null && a.Value is Enum) a.Value = Convert.ChangeType(a.Value, t); }; };
         }
 
         // ---- items and sources ----
@@ -138,7 +140,7 @@ namespace Infragistics.Win.UltraWinEditors
                 if (IstMehrfach) return CheckedItems.Select(i => i.DataValue).ToList();
                 var i2 = SelectedItem;
                 if (i2 != null) return i2.DataValue;
-                if (mCombo.DropDownStyle != ComboBoxStyle.DropDownList && !string.IsNullOrEmpty(mCombo.Text) && !LimitToList) return mWert ?? mCombo.Text;
+                if (mCombo.DropDownStyle != ComboBoxStyle.DropDownList && !string.IsNullOrEmpty(mCombo.Text) && mCombo.Text != NullText && !LimitToList) return mWert ?? mCombo.Text;
                 return mWert;
             }
             set

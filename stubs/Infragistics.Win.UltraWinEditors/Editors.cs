@@ -50,6 +50,8 @@ namespace Infragistics.Win.UltraWinEditors
     /// <summary>Text editor; built on a WinForms TextBox.</summary>
     public partial class UltraTextEditor : TextEditorControlBase
     {
+        // Mono's Binding writes its NullValue text into the source instead of null (GeräteDetail threw on opening).
+        public UltraTextEditor() { DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add) ((Binding)e.Element).Parse += (b, a) => { if (a.Value != null && Equals(a.Value, ((Binding)b).NullValue)) a.Value = null; }; }; }
     }
 
     /// <summary>Check box; built on the WinForms CheckBox.</summary>
