@@ -45,6 +45,8 @@ namespace Infragistics.Win.UltraWinEditors
         public void AppendText(string text) { mTextBox.AppendText(text); }
         public void Clear() { mTextBox.Clear(); }
         public void ScrollToCaret() { mTextBox.ScrollToCaret(); }
+        // Mono keeps a multi-line text box one line high when it was laid out before the handles existed.
+        protected override void OnCreateControl() { base.OnCreateControl(); if (Multiline) PerformLayout(); }
     }
 
     /// <summary>Text editor; built on a WinForms TextBox.</summary>
