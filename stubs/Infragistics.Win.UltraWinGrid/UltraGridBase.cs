@@ -344,7 +344,8 @@ namespace Infragistics.Win.UltraWinGrid
                 mView.Rows.Clear();
                 mView.Columns.Clear();
                 var lBand = Band0;
-                mSpalten = lBand.Columns.Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList();
+                // A column of a list property is a child band's (chaptered), not a column of cells.
+                mSpalten = lBand.Columns.Where(c => !c.Hidden && !(lBand.Eigenschaften?.Find(c.Key, true) is PropertyDescriptor p && IstListe(p.PropertyType))).OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList();
                 foreach (var c in mSpalten)
                 {
                     DataGridViewColumn dc;
