@@ -45,11 +45,15 @@ namespace Infragistics.Win.UltraWinEditors
         public void AppendText(string text) { mTextBox.AppendText(text); }
         public void Clear() { mTextBox.Clear(); }
         public void ScrollToCaret() { mTextBox.ScrollToCaret(); }
+        // Mono keeps a multi-line text box one line high when it was laid out before the handles existed.
+        protected override void OnCreateControl() { base.OnCreateControl(); if (Multiline) PerformLayout(); }
     }
 
     /// <summary>Text editor; built on a WinForms TextBox.</summary>
     public partial class UltraTextEditor : TextEditorControlBase
     {
+        // Mono's Binding writes its NullValue text into the source instead of null (GeräteDetail threw on opening).
+        public UltraTextEditor() { DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add) ((Binding)e.Element).Parse += (b, a) => { if (a.Value != null && Equals(a.Value, ((Binding)b).NullValue)) a.Value = null; }; }; }
     }
 
     /// <summary>Check box; built on the WinForms CheckBox.</summary>
