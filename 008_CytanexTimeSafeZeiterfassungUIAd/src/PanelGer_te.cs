@@ -110,7 +110,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                         break;
                 }
 
-                var lGeräte = TSZDB.SucheGeräte(pAusgeblendet: !lIstAktiv);
+                var lGeräte = TSZDB.SucheGeräte(pAusgeblendet: lIstAktiv);
                 
                 // Icons are set on the loaded objects before binding, so the grid draws the status
                 // column from the start.
