@@ -86,6 +86,12 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 			// system settings override whatever the stored layout holds.
 			mGridBuchungsArten._LayoutLaden();
 
+			//Orgeinheitenauswahlliste erstellen
+			mDropDonOrgeinheiten.ValueList = OrgEinheitenValueListe.ErzeugeOEValueListe(TSZDB);
+			// A fresh org-unit list is loaded from the database on each activation.
+			mGridBuchungsArten.DisplayLayout.Bands[0].Columns["Orgeinheiten"].EditorComponent = mDropDonOrgeinheiten;
+			mGridBuchungsArten.DisplayLayout.Bands[0].Columns["Orgeinheiten"].NullText = Resources.Keine;
+
 			base.Aktivieren();
 
 			// DeAktivieren removes this subscription again; keep the two in step.
@@ -108,12 +114,6 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 			mGridBuchungsArten.DisplayLayout.Bands[0].Columns["ZK6Faktor"].Header.Caption = Programm.GlobaleDaten.SystemEinstellungen.ZK6Bezeichnung + " (" + Programm.GlobaleDaten.SystemEinstellungen.ZK6Kürzel + ")";
 			mGridBuchungsArten.DisplayLayout.Bands[0].Columns["ZK7Faktor"].Hidden = !Programm.GlobaleDaten.SystemEinstellungen.ZK7Sichtbar;
 			mGridBuchungsArten.DisplayLayout.Bands[0].Columns["ZK7Faktor"].Header.Caption = Programm.GlobaleDaten.SystemEinstellungen.ZK7Bezeichnung + " (" + Programm.GlobaleDaten.SystemEinstellungen.ZK7Kürzel + ")";
-
-			//Orgeinheitenauswahlliste erstellen
-			mDropDonOrgeinheiten.ValueList = OrgEinheitenValueListe.ErzeugeOEValueListe(TSZDB);
-			// A fresh org-unit list is loaded from the database on each activation.
-			mGridBuchungsArten.DisplayLayout.Bands[0].Columns["Orgeinheiten"].EditorComponent = mDropDonOrgeinheiten;
-			mGridBuchungsArten.DisplayLayout.Bands[0].Columns["Orgeinheiten"].NullText = Resources.Keine;
 		}
 
 		/// <inheritdoc />
