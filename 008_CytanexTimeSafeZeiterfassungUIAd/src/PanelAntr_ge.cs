@@ -362,7 +362,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             }
 
             // BeginUpdate and EndUpdate stop repainting while the symbol cell is set. A status
-            // outside the four known values throws NotSupportedException.
+            // outside the known values throws NotSupportedException.
             mGridAnträge.BeginUpdate();
 
             TAntrag vAntrag = FormHilfsfunktionen.DatenObjektAusZeile<TAntrag>(pZeile);
@@ -372,6 +372,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                     pZeile.Cells["ColSymbol"].Value = Properties.Resources.caution_32;
                     break;
                 case TAntrag.AntragsStatus.Offen:
+                case TAntrag.AntragsStatus.OffenModifiziert:
                     pZeile.Cells["ColSymbol"].Value = Properties.Resources.caution_edit_32;
                     break;
                 case TAntrag.AntragsStatus.Bewilligt:
