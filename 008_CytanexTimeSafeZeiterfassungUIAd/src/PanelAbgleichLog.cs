@@ -2,6 +2,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool {
     using System;
     using System.ComponentModel;
     using System.Data;
+    using System.Linq;
     using System.Drawing;
     using System.Reflection;
     using System.Windows.Forms;
@@ -53,7 +54,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool {
             if (this.DesignMode == true) { return; }
             this.mBindAbgleichEreignisse.DataSource = new List<TAbgleichEreignis>();
             ValueList cob = new ValueList();
-            foreach (TAbgleichEreignis.AbgleichEreignisArtWert ereignisart in Enum.GetValues(typeof(TAbgleichEreignis.AbgleichEreignisArtWert))) {
+            foreach (TAbgleichEreignis.AbgleichEreignisArtWert ereignisart in Enum.GetValues(typeof(TAbgleichEreignis.AbgleichEreignisArtWert)).Cast<TAbgleichEreignis.AbgleichEreignisArtWert>().Distinct()) {
                 ComboEreignisArt eintrag = new ComboEreignisArt(ereignisart);
                 ValueListItem item = cob.ValueListItems.Add(eintrag.Art, eintrag.Text);
                 item.Appearance.Image = ereignisart.Icon();
