@@ -80,6 +80,8 @@ namespace Infragistics.Win.Misc
             base.Controls.Add(ClientArea);
         }
         public PanelClientArea ClientArea { get; private set; }
+        // A panel sized while its layout was suspended (ResumeLayout(false)) fits its client area once it exists.
+        protected override void OnCreateControl() { base.OnCreateControl(); PerformLayout(); }
         /// <summary>Scrolling happens in the client area, which holds the controls.</summary>
         public override bool AutoScroll { get { return ClientArea.AutoScroll; } set { ClientArea.AutoScroll = value; } }
         private UIElementBorderStyle mRahmen;
