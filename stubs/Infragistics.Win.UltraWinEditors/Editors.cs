@@ -29,8 +29,6 @@ namespace Infragistics.Win.UltraWinEditors
         public override bool ReadOnly { get { return mTextBox.ReadOnly; } set { mTextBox.ReadOnly = value; } }
         public int MaxLength { get { return mTextBox.MaxLength; } set { mTextBox.MaxLength = value <= 0 ? 32767 : value; } }
         public bool Multiline { get { return mTextBox.Multiline; } set { mTextBox.Multiline = value; } }
-        // A multi-line box created with a size set beforehand is laid out again once it exists.
-        protected override void OnCreateControl() { base.OnCreateControl(); if (Multiline) PerformLayout(); }
         public bool AcceptsReturn { get { return mTextBox.AcceptsReturn; } set { mTextBox.AcceptsReturn = value; } }
         public bool AcceptsTab { get { return mTextBox.AcceptsTab; } set { mTextBox.AcceptsTab = value; } }
         public bool WordWrap { get { return mTextBox.WordWrap; } set { mTextBox.WordWrap = value; } }
