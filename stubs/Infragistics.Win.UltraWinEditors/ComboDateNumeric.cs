@@ -353,7 +353,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
             mPicker.Format = DateTimePickerFormat.Custom;
             if (mIstLeer) { mPicker.CustomFormat = " "; return; }
-            mPicker.CustomFormat = FormatAusMaske(mMaske);
+            mPicker.CustomFormat = string.IsNullOrEmpty(mMaske) && !string.IsNullOrEmpty(FormatString) ? FormatString : FormatAusMaske(mMaske);
             mPicker.ShowUpDown = !string.IsNullOrEmpty(mMaske) && !mMaske.Contains("d") && !mMaske.Contains("y");
         }
         /// <summary>Turns an input mask (dd.mm.yyyy hh:mm) into a date format.</summary>
