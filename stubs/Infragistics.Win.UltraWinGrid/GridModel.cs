@@ -435,7 +435,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
         internal void SetzeSortierung(SortIndicator s) { mSortIndicator = s; }
-        public void PerformAutoResize() { Band?.Layout?.mGrid?.PasseSpaltenAn(); }
+        public void PerformAutoResize() { Band?.Layout?.mGrid?.PasseSpaltenAn(this); }
         public void PerformAutoResize(PerformAutoSizeType t) { PerformAutoResize(); }
         public void ResetCellAppearance() { CellAppearance = new Appearance(); }
         private void Geändert() { Band?.Layout?.mGrid?.LayoutGeändert(); }

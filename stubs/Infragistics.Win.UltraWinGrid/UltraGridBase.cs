@@ -19,6 +19,8 @@ namespace Infragistics.Win.UltraWinGrid
     {
         protected readonly DataGridView mView;
         private readonly Label mCaption;
+        /// <summary>Shown for an empty image cell (Mono draws its error image for null).</summary>
+        private static readonly Image sKeinBild = new Bitmap(1, 1);
         private UltraGridLayout mLayout;
         private readonly RowsCollection mRows;
         private readonly Selected mSelected;
@@ -473,7 +475,7 @@ namespace Infragistics.Win.UltraWinGrid
             var dc = mView.Columns[e.ColumnIndex];
             var v = z.Value;
             if (dc is DataGridViewCheckBoxColumn) e.Value = v == null || v is DBNull ? (object)(((DataGridViewCheckBoxColumn)dc).ThreeState ? CheckState.Indeterminate : CheckState.Unchecked) : Convert.ToBoolean(v);
-            else if (dc is DataGridViewImageColumn) e.Value = v as Image;
+            else if (dc is DataGridViewImageColumn) e.Value = v as Image ?? sKeinBild;
             else e.Value = z.Text;
         }
         private void BeiCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
@@ -894,10 +896,11 @@ namespace Infragistics.Win.UltraWinGrid
             var cc = mView.CurrentCell;
             return cc != null && mView.IsCurrentCellInEditMode && ZelleBei(cc.RowIndex, cc.ColumnIndex) == z;
         }
-        internal void PasseSpaltenAn()
+        internal void PasseSpaltenAn(UltraGridColumn pNur = null)
         {
+            // AutoResizeColumn, as Mono's GetPreferredWidth gives 5 pixels
             foreach (DataGridViewColumn dc in mView.Columns)
-                if (dc.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill) dc.Width = dc.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true);
+                if (dc.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill && (pNur == null || dc.Tag == pNur)) mView.AutoResizeColumn(dc.Index, DataGridViewAutoSizeColumnMode.AllCells);
         }
 
         /// <summary>Carries out a keyboard-style grid action.</summary>
