@@ -41,6 +41,45 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Anmeldedialog_weist_ein_falsches_Passwort_ab()
+    {
+      // OK is clicked after the tick (Mono ticks no timer while its handler runs; so it goes on ticking in the
+      // message's modal loop): the timer closes the refusal message owned by the dialog, then cancels the dialog
+      Form lMeldung = null;
+      bool lGeklickt = false;
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lFormen = Application.OpenForms.OfType<Form>().ToList();
+        var lDialog = lFormen.OfType<AnmeldeDialog>().FirstOrDefault();
+        if (lDialog == null) return;
+        var lOffen = lFormen.FirstOrDefault(f => f.Owner == lDialog);
+        if (lOffen != null)
+          (lMeldung = lOffen).Close();
+        else if (lMeldung != null)
+        {
+          lTimer.Stop();
+          lDialog.Controls.OfType<Button>().Single(b => b.Text == "Abbrechen").PerformClick();
+        }
+        else if (!lGeklickt)
+        {
+          lGeklickt = true;
+          var lTexte = lDialog.Controls.OfType<TextBox>().ToList();
+          lTexte[0].Text = "ben";
+          lTexte[1].Text = "falsch";
+          lDialog.BeginInvoke((MethodInvoker)lDialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick);
+        }
+      };
+      lTimer.Start();
+      TBenutzer lMitarbeiter;
+      using (lTimer)
+      using (var db = D.G.NeueTSZDB)
+        Assert.Equal(DialogResult.Cancel, AnmeldeDialog.Anzeigen(null, db, out lMitarbeiter));
+      Assert.NotNull(lMeldung);
+      Assert.Null(lMitarbeiter);
+    }
+
+    [Fact]
     public void Mitarbeiterpanel_zeigt_die_Mitarbeiter_im_Grid()
     {
       // as HauptFenster: global data with a super user, panel docked into the form, then Aktivieren
