@@ -29,6 +29,8 @@ namespace Infragistics.Win.UltraWinEditors
         public override bool ReadOnly { get { return mTextBox.ReadOnly; } set { mTextBox.ReadOnly = value; } }
         public int MaxLength { get { return mTextBox.MaxLength; } set { mTextBox.MaxLength = value <= 0 ? 32767 : value; } }
         public bool Multiline { get { return mTextBox.Multiline; } set { mTextBox.Multiline = value; } }
+        // a multiline text box docked before it became multiline keeps the single-line height: give it the editor's
+        protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); if ((mInner as TextBox)?.Multiline == true) mInner.Height = ClientSize.Height; }
         public bool AcceptsReturn { get { return mTextBox.AcceptsReturn; } set { mTextBox.AcceptsReturn = value; } }
         public bool AcceptsTab { get { return mTextBox.AcceptsTab; } set { mTextBox.AcceptsTab = value; } }
         public bool WordWrap { get { return mTextBox.WordWrap; } set { mTextBox.WordWrap = value; } }
