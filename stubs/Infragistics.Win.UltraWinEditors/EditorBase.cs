@@ -88,6 +88,16 @@ namespace Infragistics.Win.UltraWinEditors
             mInner.MouseLeave += (s, e) => OnMouseLeave(e);
             mInner.TextChanged += (s, e) => OnTextChanged(e);
             Size = new Size(100, 21);
+            // Mono's Binding puts neither an empty value (DBNull) nor another number type into a Nullable<T> property.
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add) ((Binding)e.Element).Parse += NullableWert; };
+        }
+
+        private static void NullableWert(object sender, ConvertEventArgs e)
+        {
+            var t = Nullable.GetUnderlyingType(e.DesiredType);
+            if (t == null) return;
+            if (e.Value == null || e.Value is DBNull) e.Value = null;
+            else if (t == typeof(decimal) && (e.Value is double || e.Value is int)) e.Value = Convert.ToDecimal(e.Value);
         }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (mInner.CanFocus) mInner.Focus(); }
