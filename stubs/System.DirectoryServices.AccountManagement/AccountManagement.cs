@@ -48,6 +48,11 @@ namespace System.DirectoryServices.AccountManagement
     public class UserPrincipal : Principal
     {
         public UserPrincipal(PrincipalContext context) { Context = context; }
+        public string GivenName { get; set; }
+        public string Surname { get; set; }
+        public string EmailAddress { get; set; }
+        public string VoiceTelephoneNumber { get; set; }
+        public bool? Enabled { get; set; }
 
         /// <summary>The local account the process runs under.</summary>
         public static UserPrincipal Current
@@ -72,5 +77,13 @@ namespace System.DirectoryServices.AccountManagement
 
         public static UserPrincipal FindByIdentity(PrincipalContext context, string identityValue)
             => FindByIdentity(context, IdentityType.SamAccountName, identityValue);
+    }
+
+    /// <summary>Searches like the query filter; a search needs a domain context, so none is reached here.</summary>
+    public class PrincipalSearcher : IDisposable
+    {
+        public Principal QueryFilter { get; set; }
+        public System.Collections.Generic.IEnumerable<Principal> FindAll() { return new Principal[0]; }
+        public void Dispose() { }
     }
 }
