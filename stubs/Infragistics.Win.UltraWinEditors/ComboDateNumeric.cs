@@ -116,11 +116,14 @@ namespace Infragistics.Win.UltraWinEditors
             mBaut = true;
             try
             {
+                // A typed free text (no item chosen) stays when the list is rebuilt.
+                var lFreierText = mWert == null && mCombo.SelectedIndex < 0 ? mCombo.Text : "";
                 mCombo.BeginUpdate();
                 mCombo.Items.Clear();
                 foreach (var i in mValueList.SortierteEinträge()) mCombo.Items.Add(i);
                 mCombo.EndUpdate();
                 ZeigeWert();
+                if (lFreierText.Length > 0 && mCombo.DropDownStyle != ComboBoxStyle.DropDownList) mCombo.Text = lFreierText;
             }
             finally { mBaut = false; }
         }
