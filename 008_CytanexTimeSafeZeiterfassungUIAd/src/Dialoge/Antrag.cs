@@ -109,7 +109,8 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
                 Dialog.mBindungOrgEinheitenStellvertreter.DataSource = lOrgEinheiten;
 
                 IOrderedEnumerable<TAntragsArt> lAntragsArten = TSZDBEx.SucheAntragsarten(pDB, pAktive: true).OrderBy(o => o.Name);
-                Dialog.mBindungAntragsarten.DataSource = lAntragsArten;
+                // Handed over as a list: a binding source cannot reset the sorted query (Mono).
+                Dialog.mBindungAntragsarten.DataSource = lAntragsArten.ToList();
 
                 if (pBenutzerID == null)
                 {
