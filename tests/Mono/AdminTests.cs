@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
+using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool;
 using Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge;
 using Infragistics.Win.UltraWinGrid;
@@ -61,6 +62,39 @@ namespace TSZ.Tests.Mono
         Assert.Equal("Nachname", lSpalte.Header.Caption);
         lPanel.DeAktivieren();
       }
+    }
+
+    [Fact]
+    public void Antragsdialog_bietet_die_Antragsarten_an()
+    {
+      // a request type as PanelAntragsarten creates one; the dialog opened for the signed-in employee as PanelAnträge does
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var lArt = BcAntrag.NeueAntragsArt(db);
+        lArt.Name = "Ferien";
+        lArt.Buchungsart = db.tBuchungsArt.First();
+        lArt.GanzerTagErlaubt = true;
+        BcTSZDB.Speichere(db, D.G);
+      }
+      var lProgramm = typeof(HauptFenster).Assembly.GetType("Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm");
+      lProgramm.GetProperty("GlobaleDaten", BindingFlags.Static | BindingFlags.Public).SetValue(null, D.G);
+      using (var db = D.G.NeueTSZDB)
+        D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
+      object lArten = null;
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDialog = Application.OpenForms.OfType<Antrag>().FirstOrDefault();
+        if (lDialog == null) return;
+        lTimer.Stop();
+        lArten = ((BindingSource)typeof(Antrag).GetField("mBindungAntragsarten", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lDialog)).List;
+        lDialog.Close();
+      };
+      lTimer.Start();
+      using (lTimer)
+      using (var db = D.G.NeueTSZDBZumÄndern)
+        typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
+      Assert.Equal(new[] { "Ferien" }, ((System.Collections.IList)lArten).Cast<TAntragsArt>().Select(a => a.Name));
     }
   }
 }
