@@ -177,7 +177,8 @@ namespace Infragistics.Win.UltraWinEditors
         {
             private readonly UltraOptionSet mSet;
             public OptionSetItemsCollection(UltraOptionSet s) { mSet = s; }
-            protected override void OnItemAdded(ValueListItem item) { base.OnItemAdded(item); mSet.Baue(); }
+            // An item added as checked (designer: CheckState = Checked) is the checked option.
+            protected override void OnItemAdded(ValueListItem item) { base.OnItemAdded(item); if (item.CheckState == CheckState.Checked) mSet.mCheckedIndex = mSet.Items.IndexOf(item); mSet.Baue(); }
             protected override void OnItemRemoved(ValueListItem item) { base.OnItemRemoved(item); mSet.Baue(); }
         }
     }
