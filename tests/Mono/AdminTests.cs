@@ -78,6 +78,8 @@ namespace TSZ.Tests.Mono
       }
       var lProgramm = typeof(HauptFenster).Assembly.GetType("Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm");
       lProgramm.GetProperty("GlobaleDaten", BindingFlags.Static | BindingFlags.Public).SetValue(null, D.G);
+      // signed in as Ben (the other tests, the service's ones too, keep the previous employee)
+      var lVorher = D.G.AngemeldeterMitarbeiter;
       using (var db = D.G.NeueTSZDB)
         D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
       object lArten = null;
@@ -94,6 +96,7 @@ namespace TSZ.Tests.Mono
       using (lTimer)
       using (var db = D.G.NeueTSZDBZumÄndern)
         typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
+      D.G.AngemeldeterMitarbeiter = lVorher;
       Assert.Equal(new[] { "Ferien" }, ((System.Collections.IList)lArten).Cast<TAntragsArt>().Select(a => a.Name));
     }
   }
