@@ -33,8 +33,6 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
             Trenner,
             // Values other parts use that have no same-meaning value above.
             Buchungsart = 8,
-            BuchungsartMitIst = 9,
-            BuchungsartMitSaldo = 10,
             BuchungsartMitSaldoUndSummen = 11,
             BuchungsartMitSollUndSummen = 12,
             BuchungsartMitSummen = 13,
@@ -46,7 +44,9 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
             ZK2 = 19,
             // Names other parts use for a value above (aliases, the same stored value).
             ArbeitsZeit = IstZeit,
-            BuchungsartMitSoll = BuchungsartSumme,
+            BuchungsartMitIst = IstZeit,
+            BuchungsartMitSaldo = Differenz,
+            BuchungsartMitSoll = Sollzeit,
             Ferienzeitsaldo = SaldoUrlaub,
             Gleitzeitsaldo = SaldoGZ,
             Istzeit = IstZeit,
