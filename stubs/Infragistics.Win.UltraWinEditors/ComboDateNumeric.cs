@@ -45,7 +45,9 @@ namespace Infragistics.Win.UltraWinEditors
         private bool mBaut;
         private object mWert;
 
-        public UltraComboEditor() : this(new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false }) { }
+        // The inner ComboBox (filled through Items) has its own BindingContext: reading its parents' one when it is created made Mono
+        // keep that context in every parent without telling their children, so a panel added to a shown form never bound its controls.
+        public UltraComboEditor() : this(new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false, BindingContext = new BindingContext() }) { }
         private UltraComboEditor(ComboBox pCombo) : base(pCombo)
         {
             mCombo = pCombo;
