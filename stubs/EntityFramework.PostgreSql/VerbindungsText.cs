@@ -80,6 +80,9 @@ namespace EntityFramework.PostgreSql
         ziel.Pooling = Wahr(pool);
       // Unqualified table names (SQL Server's default schema dbo) resolve in the schema dbo.
       ziel.SearchPath = "dbo,public";
+      // No enlisting in an ambient System.Transactions transaction (Npgsql 4 enlists by default): the
+      // programs use none, and one left on a thread by the host would hold the site's writes uncommitted.
+      ziel.Enlist = false;
       // GETDATE()/LOCALTIMESTAMP give the same local time as the programs' DateTime.Now.
       string zone = TimeZoneInfo.Local.Id;
       if (zone != null && (zone.Contains("/") || zone == "UTC"))

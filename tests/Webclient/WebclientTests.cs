@@ -171,7 +171,7 @@ namespace TSZ.Tests.Webclient
       Assert.Contains("<LiefereVersionResult>", antwort.Content.ReadAsStringAsync().Result);
     }
 
-    [Fact(Skip = "Flaky when run after the other site tests: the approval is sometimes not saved (cause not found yet; passes alone)")]
+    [Fact]
     public void AntragWirdAufAntraegeBewilligt()
     {
       using var client = mSite.NeuerClient();
