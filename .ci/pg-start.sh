@@ -3,7 +3,7 @@
 # creates the project's role. Run as root; safe to run again.
 # Environment: PGPORT (5432), PGROLE/PGPASS (tsz/tsz), PGDATA (own data directory
 # instead of the Debian cluster 15/main).
-#   role tsz / password tsz (CREATEDB, CREATEROLE); the databases are created by the project's own
+#   role tsz / password tsz (superuser of this local server); the databases are created by the project's own
 #   BcDBUpdates.ErzeugeNeueDB (the programs' database TSZ, see README; the tests make their own).
 set -e
 PGVER=15
@@ -37,4 +37,6 @@ done
 if [ "$(psql_su -c "\"SELECT 1 FROM pg_roles WHERE rolname='$PGROLE'\"")" != "1" ]; then
   psql_su -c "\"CREATE ROLE $PGROLE LOGIN CREATEDB CREATEROLE PASSWORD '$PGPASS'\""
 fi
+# superuser on this local server: DROP DATABASE ... WITH (FORCE) of the tests may have to end an autovacuum worker
+psql_su -c "\"ALTER ROLE $PGROLE SUPERUSER\""
 echo "PostgreSQL $PGVER up on 127.0.0.1:$PGPORT (role $PGROLE)"
