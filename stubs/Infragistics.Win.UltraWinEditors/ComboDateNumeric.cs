@@ -61,7 +61,7 @@ namespace Infragistics.Win.UltraWinEditors
             mCombo.Validating += BeiValidating;
             Height = mCombo.PreferredHeight;
             // Mono's Binding does not turn an enum value into the Nullable<int> property it is bound to (GeräteDetail threw on opening).
-            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add) ((Binding)e.Element).Parse += (b, a) => { var t = System.Nullable.GetUnderlyingType(a.DesiredType); if (t != null && a.Value is Enum) a.Value = Convert.ChangeType(a.Value, t); }; };
+            BeimParsen((b, a) => { var t = System.Nullable.GetUnderlyingType(a.DesiredType); if (t != null && a.Value is Enum) a.Value = Convert.ChangeType(a.Value, t); });
         }
 
         // ---- items and sources ----

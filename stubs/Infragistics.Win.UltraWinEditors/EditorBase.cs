@@ -89,7 +89,13 @@ namespace Infragistics.Win.UltraWinEditors
             mInner.TextChanged += (s, e) => OnTextChanged(e);
             Size = new Size(100, 21);
             // Mono's Binding puts neither an empty value (DBNull) nor another number type into a Nullable<T> property.
-            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add) ((Binding)e.Element).Parse += NullableWert; };
+            BeimParsen(NullableWert);
+        }
+
+        /// <summary>Adds pHandler to the Parse event of each binding added to this editor (for what Mono's Binding does not convert).</summary>
+        protected void BeimParsen(ConvertEventHandler pHandler)
+        {
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add) ((Binding)e.Element).Parse += pHandler; };
         }
 
         private static void NullableWert(object sender, ConvertEventArgs e)

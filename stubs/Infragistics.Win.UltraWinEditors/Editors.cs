@@ -29,8 +29,10 @@ namespace Infragistics.Win.UltraWinEditors
         public override bool ReadOnly { get { return mTextBox.ReadOnly; } set { mTextBox.ReadOnly = value; } }
         public int MaxLength { get { return mTextBox.MaxLength; } set { mTextBox.MaxLength = value <= 0 ? 32767 : value; } }
         public bool Multiline { get { return mTextBox.Multiline; } set { mTextBox.Multiline = value; } }
-        // a multiline text box docked before it became multiline keeps the single-line height: give it the editor's
+        // Mono keeps a multi-line text box one line high when it became multi-line after it was docked, or was laid out
+        // before the handles existed: each layout gives it the editor's height, and one more layout follows creation.
         protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); if ((mInner as TextBox)?.Multiline == true) mInner.Height = ClientSize.Height; }
+        protected override void OnCreateControl() { base.OnCreateControl(); if (Multiline) PerformLayout(); }
         public bool AcceptsReturn { get { return mTextBox.AcceptsReturn; } set { mTextBox.AcceptsReturn = value; } }
         public bool AcceptsTab { get { return mTextBox.AcceptsTab; } set { mTextBox.AcceptsTab = value; } }
         public bool WordWrap { get { return mTextBox.WordWrap; } set { mTextBox.WordWrap = value; } }
@@ -47,15 +49,13 @@ namespace Infragistics.Win.UltraWinEditors
         public void AppendText(string text) { mTextBox.AppendText(text); }
         public void Clear() { mTextBox.Clear(); }
         public void ScrollToCaret() { mTextBox.ScrollToCaret(); }
-        // Mono keeps a multi-line text box one line high when it was laid out before the handles existed.
-        protected override void OnCreateControl() { base.OnCreateControl(); if (Multiline) PerformLayout(); }
     }
 
     /// <summary>Text editor; built on a WinForms TextBox.</summary>
     public partial class UltraTextEditor : TextEditorControlBase
     {
         // Mono's Binding writes its NullValue text into the source instead of null (GeräteDetail threw on opening).
-        public UltraTextEditor() { DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add) ((Binding)e.Element).Parse += (b, a) => { if (a.Value != null && Equals(a.Value, ((Binding)b).NullValue)) a.Value = null; }; }; }
+        public UltraTextEditor() { BeimParsen((b, a) => { if (a.Value != null && Equals(a.Value, ((Binding)b).NullValue)) a.Value = null; }); }
     }
 
     /// <summary>Check box; built on the WinForms CheckBox.</summary>
