@@ -27,7 +27,7 @@ namespace TSZ.Tests.Blazor
     {
       using (var master = PostgreSqlDatenbank.Öffne("Data Source=127.0.0.1;Initial Catalog=master;User ID=tsz;Password=tsz"))
         PostgreSqlDatenbank.Führe(master, "-- PostgreSQL\nDROP DATABASE IF EXISTS \"" + Datenbank + "\" WITH (FORCE)");
-      BcDBUpdates.ErzeugeNeueDB(new SQLServerConnString(Verbindung));
+      PostgreSqlDatenbank.ErzeugeNeueDB(new SQLServerConnString(Verbindung));
       File.WriteAllText(Path.Combine(AppContext.BaseDirectory, "TimeSafeZeiterfassung.config"),
         "<?xml version=\"1.0\" encoding=\"utf-8\"?><ApplikationsEinstellungen>" +
         "<TimeSafeConnectionString>" + Verbindung + "</TimeSafeConnectionString>" +

@@ -24,7 +24,7 @@ namespace TSZ.Tests.Db
     public NeueLogikDatenbank()
     {
       var lConn = new SQLServerConnString("Data Source=127.0.0.1;Initial Catalog=TSZTest_" + Guid.NewGuid().ToString("N").Substring(0, 12) + ";User ID=tsz;Password=tsz");
-      BcDBUpdates.ErzeugeNeueDB(lConn);
+      PostgreSqlDatenbank.ErzeugeNeueDB(lConn);
       ConnectionString = lConn.ConnectionString;
       using (var lDB = BcTSZDB.PrüfeDBVerbindung(ConnectionString))
         GlobaleDaten = BcSystemeinstellungen.ErzeugeGlobaleDaten(lDB, new ApplikationsEinstellungen { TimeSafeConnection = ConnectionString }, AppContext.BaseDirectory);

@@ -24,7 +24,28 @@ namespace TSZ.Tests.Db
       PostgreSqlKonfiguration.Registriere();
       using (var master = Öffne("Data Source=127.0.0.1;Initial Catalog=master;User ID=tsz;Password=tsz"))
         Führe(master, "-- PostgreSQL\nDROP DATABASE IF EXISTS \"" + Name + "\" WITH (FORCE)");
-      BcDBUpdates.ErzeugeNeueDB(new SQLServerConnString(ConnectionString));
+      ErzeugeNeueDB(new SQLServerConnString(ConnectionString));
+    }
+
+    /// <summary>
+    /// BcDBUpdates.ErzeugeNeueDB, one at a time on the server (a PostgreSQL lock, so also across the test assemblies
+    /// that run at once): on a server that has never seen the login TimeSafeZeiterfassung, two creations at once both
+    /// find it missing and the second CREATE LOGIN fails.
+    /// </summary>
+    public static void ErzeugeNeueDB(SQLServerConnString pConnectionString)
+    {
+      using (var master = Öffne("Data Source=127.0.0.1;Initial Catalog=master;User ID=tsz;Password=tsz"))
+      {
+        Führe(master, "-- PostgreSQL\nSELECT pg_advisory_lock(19)");
+        try
+        {
+          BcDBUpdates.ErzeugeNeueDB(pConnectionString);
+        }
+        finally
+        {
+          Führe(master, "-- PostgreSQL\nSELECT pg_advisory_unlock(19)");
+        }
+      }
     }
 
     public static DbConnection Öffne(string pConnectionString)

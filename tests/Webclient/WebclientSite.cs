@@ -73,7 +73,7 @@ namespace TSZ.Tests.Webclient
       EntityFramework.PostgreSql.PostgreSqlKonfiguration.Registriere();
       using (var master = PostgreSqlDatenbank.Öffne("Data Source=127.0.0.1;Initial Catalog=master;User ID=tsz;Password=tsz"))
         PostgreSqlDatenbank.Führe(master, "-- PostgreSQL\nDROP DATABASE IF EXISTS \"" + Datenbank + "\" WITH (FORCE)");
-      BcDBUpdates.ErzeugeNeueDB(new SQLServerConnString(Verbindung));
+      PostgreSqlDatenbank.ErzeugeNeueDB(new SQLServerConnString(Verbindung));
     }
 
     private static void Kopiere(string pVon, string pNach)
