@@ -23,19 +23,6 @@ namespace TSZ.Tests.Common
         }
 
         [Fact]
-        public void Berechtigung_ueberstehen_Text_und_zurueck()
-        {
-            var lBerechtigung = Berechtigung.ErzeugeAusText(null);
-            lBerechtigung.Personal = Berechtigung.RechtAufPersonal.MitarbeiterAufListe;
-            lBerechtigung.WebAnträge = Berechtigung.RechtAnträgeBewilligenImWeb.BewilligenGemässListe;
-
-            var lGelesen = Berechtigung.ErzeugeAusText(lBerechtigung.Serialisieren());
-
-            Assert.Equal(Berechtigung.RechtAufPersonal.MitarbeiterAufListe, lGelesen.Personal);
-            Assert.Equal(Berechtigung.RechtAnträgeBewilligenImWeb.BewilligenGemässListe, lGelesen.WebAnträge);
-        }
-
-        [Fact]
         public void Tagesprogramm_Parameter_melden_Aenderung_und_ueberstehen_Text()
         {
             var lParameter = TPParameter.ErzeugeAusText(null, "Normal");

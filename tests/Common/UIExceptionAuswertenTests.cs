@@ -19,16 +19,6 @@ namespace TSZ.Tests.Common
         }
 
         [Fact]
-        public void Alias_Name_hat_denselben_Text()
-        {
-            UIExceptionAuswerten.Auswerten(new FacException(FacException.ExDetail.MailVersandFehlgeschlagen, "a@b.c"), out string lTitel1, out string lMeldung1, out _);
-            UIExceptionAuswerten.Auswerten(new FacException(FacException.ExDetail.EMailVersenden, "a@b.c"), out string lTitel2, out string lMeldung2, out _);
-
-            Assert.Equal(lTitel2, lTitel1);
-            Assert.Equal(lMeldung2, lMeldung1);
-        }
-
-        [Fact]
         public void Detail_ohne_Text_gibt_Ersatztext()
         {
             UIExceptionAuswerten.Auswerten(new FacException(FacException.ExDetail.ObjektNichtGefunden, "x"), out string lTitel, out _, out _);

@@ -1,7 +1,6 @@
 using System;
 using System.Data.Common;
 using System.Data.Entity;
-using System.IO;
 using System.Runtime.CompilerServices;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
@@ -70,15 +69,6 @@ namespace TSZ.Tests.Db
         cmd.CommandText = pSql;
         return cmd.ExecuteNonQuery();
       }
-    }
-
-    public static string Skript(string pName)
-    {
-      var dir = new DirectoryInfo(AppContext.BaseDirectory);
-      while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "005_CytanexTimeSafeZeiterfassungLogi")))
-        dir = dir.Parent;
-      Assert.NotNull(dir);
-      return File.ReadAllText(Path.Combine(dir.FullName, "005_CytanexTimeSafeZeiterfassungLogi", "src", "Properties", "Sql", pName + ".sql"));
     }
   }
 

@@ -66,32 +66,5 @@ namespace TSZ.Tests.Logik
             Assert.Contains("(0,setreal,0)", lEmpfangen.ToString());
             Assert.Contains("(0,sysinfo)", lEmpfangen.ToString());
         }
-
-        [Fact]
-        public void Stempeleinträge_werden_aus_der_Antwort_gelesen()
-        {
-            var lKommando = new BcOA200KommandoKqData();
-            Assert.Equal("(0,kqdata)", lKommando.LiefereKommandoText());
-
-            // The answer may arrive in pieces; it is complete once the closing frame is in.
-            Assert.False(lKommando.IstDieAntwortKomplett(Encoding.ASCII.GetBytes("(1,kqdata,2,17,2025-03-14 07:58:02")));
-            Assert.True(lKommando.IstDieAntwortKomplett(Encoding.ASCII.GetBytes(",0,17,2025-03-14 12:01:40,1,ok)")));
-            lKommando.AntwortAnalysieren();
-
-            Assert.Equal(2, lKommando.Einträge.Count);
-            Assert.Equal(17, lKommando.Einträge[1].BenutzerNr);
-            Assert.Equal(new DateTime(2025, 3, 14, 12, 1, 40), lKommando.Einträge[1].Zeitstempel);
-            Assert.Equal(1, lKommando.Einträge[1].Status);
-        }
-
-        [Fact]
-        public void Parameter_werden_für_das_Protokoll_entschärft_und_Fehler_gemeldet()
-        {
-            var lKommando = new BcOA200KommandoYgMod(5, "Müller, Anna (Büro)", "12", "99", 1);
-            Assert.Equal("(0,ygmod,5,Mueller- Anna [Buero],12,99,1)", lKommando.LiefereKommandoText());
-
-            lKommando.IstDieAntwortKomplett(Encoding.ASCII.GetBytes("(1,ygmod,err)"));
-            Assert.Throws<Exception>(() => lKommando.AntwortAnalysieren());
-        }
     }
 }

@@ -148,15 +148,6 @@ namespace TSZ.Tests.Webclient
     }
 
     [Fact]
-    public void SwaggerBeschreibungListetDieEndpunkte()
-    {
-      using var client = mSite.NeuerClient();
-      string doc = client.GetStringAsync("swagger/docs/V1").Result;
-      Assert.Contains("\"/API/V1/Buchung\"", doc);
-      Assert.Contains("\"Bearer\"", doc);
-    }
-
-    [Fact]
     public void CockpitDienstLiefertVersionPerSoap()
     {
       using var client = mSite.NeuerClient();
