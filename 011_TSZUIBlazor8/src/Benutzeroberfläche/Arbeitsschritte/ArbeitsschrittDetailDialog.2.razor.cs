@@ -17,7 +17,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Arbeitsschritte;
 /// Renders the edit dialog by hand with a RenderTreeBuilder. Field values, validation and saving
 /// all live in DetailModell; this component only binds to it and closes the dialog.
 /// </summary>
-public class ArbeitsschrittDetailDialog : ComponentBase
+public partial class ArbeitsschrittDetailDialog : ComponentBase
 {
     [CascadingParameter]
     private IMudDialogInstance? MudDialog { get; set; }

@@ -11,9 +11,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Arbeitsschritte
 {
     public partial class ArbeitsschrittDetailDialog
     {
-        [CascadingParameter] MudDialogInstance? MudDialog { get; set; }
-
-        [Parameter] public ArbeitsschrittDetailDialogModell? DetailModell { get; set; }
+        [Inject] private TSZKontext Kontext { get; set; }
 
 
         /// <summary>
