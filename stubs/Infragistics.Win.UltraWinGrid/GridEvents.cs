@@ -114,21 +114,6 @@ namespace Infragistics.Win.UltraWinGrid
     }
     public delegate void BeforeSortChangeEventHandler(object sender, BeforeSortChangeEventArgs e);
 
-    public class BandEventArgs : EventArgs
-    {
-        public BandEventArgs(UltraGridBand band) { Band = band; }
-        public UltraGridBand Band { get; private set; }
-    }
-    public delegate void BandEventHandler(object sender, BandEventArgs e);
-
-    public class BeforeRowsDeletedEventArgs : CancelEventArgs
-    {
-        public BeforeRowsDeletedEventArgs(UltraGridRow[] rows, bool displayPromptMsg) { Rows = rows; DisplayPromptMsg = displayPromptMsg; }
-        public UltraGridRow[] Rows { get; private set; }
-        public bool DisplayPromptMsg { get; set; }
-    }
-    public delegate void BeforeRowsDeletedEventHandler(object sender, BeforeRowsDeletedEventArgs e);
-
     public enum ErrorType { Generic, Data, MultiCellOperation, Printing, Export }
 
     public class DataErrorInfo

@@ -636,10 +636,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
         internal bool LöscheZeilen(UltraGridRow[] pZeilen, bool pFragen)
         {
-            var a = new BeforeRowsDeletedEventArgs(pZeilen, pFragen);
-            BeforeRowsDeleted?.Invoke(this, a);
-            if (a.Cancel) return false;
-            if (a.DisplayPromptMsg && MessageBox.Show(FindForm(), "Delete " + pZeilen.Length + " row(s)?", "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return false;
+            if (pFragen && MessageBox.Show(FindForm(), "Delete " + pZeilen.Length + " row(s)?", "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return false;
             var lListe = DatenQuellenHilfe.Liste(mDataSource, mDataMember);
             foreach (var r in pZeilen)
             {
@@ -742,7 +739,6 @@ namespace Infragistics.Win.UltraWinGrid
                 x.SetzeSortierung(x == c ? (lNeu.Liste.Contains(c) ? lRichtung : SortIndicator.None) : (x.SortIndicator == SortIndicator.None ? SortIndicator.Ascending : x.SortIndicator));
             }
             SortierungGeändert();
-            AfterSortChange?.Invoke(this, new BandEventArgs(lBand));
         }
         internal void SortierungGeändert()
         {
@@ -1004,8 +1000,6 @@ namespace Infragistics.Win.UltraWinGrid
         public event RowEventHandler BeforeRowActivate;
         public event BeforeExitEditModeEventHandler BeforeExitEditMode;
         public event BeforeSortChangeEventHandler BeforeSortChange;
-        public event BandEventHandler AfterSortChange;
-        public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
         public event EventHandler AfterRowsDeleted;
         public event CancelEventHandler BeforeEnterEditMode;
         public event EventHandler AfterEnterEditMode;

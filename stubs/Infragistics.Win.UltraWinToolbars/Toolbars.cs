@@ -36,13 +36,6 @@ namespace Infragistics.Win.UltraWinToolbars
     }
     public delegate void BeforeToolbarListDropdownEventHandler(object sender, BeforeToolbarListDropdownEventArgs e);
 
-    public class BeforeToolDropdownEventArgs : CancelEventArgs
-    {
-        public BeforeToolDropdownEventArgs(ToolBase tool) { Tool = tool; }
-        public ToolBase Tool { get; private set; }
-    }
-    public delegate void BeforeToolDropdownEventHandler(object sender, BeforeToolDropdownEventArgs e);
-
     /// <summary>Large and small appearance of a tool.</summary>
     public partial class AppearancesHolder
     {
@@ -162,7 +155,6 @@ namespace Infragistics.Win.UltraWinToolbars
             mOffen = lMenü;
             lMenü.Show(screenLocation);
         }
-        public void ClosePopup() { mOffen?.Close(); }
     }
     public partial class PopupMenuSettings
     {
@@ -313,6 +305,5 @@ namespace Infragistics.Win.UltraWinToolbars
             mManager.Geändert();
         }
         public void AddRange(UltraToolbar[] toolbars) { foreach (var t in toolbars) Add(t); }
-        public UltraToolbar AddToolbar(string key) { var t = new UltraToolbar(key); Add(t); return t; }
     }
 }

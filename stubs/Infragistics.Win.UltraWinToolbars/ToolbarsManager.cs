@@ -126,7 +126,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public event ToolClickEventHandler ToolClick;
         public event ToolEventHandler ToolValueChanged;
         public event BeforeToolbarListDropdownEventHandler BeforeToolbarListDropdown;
-        public event BeforeToolDropdownEventHandler BeforeToolDropdown;
         public event ToolEventHandler AfterToolCloseup;
         protected virtual void OnToolClick(ToolClickEventArgs e) { ToolClick?.Invoke(this, e); }
 
@@ -213,7 +212,6 @@ namespace Infragistics.Win.UltraWinToolbars
                     var ke = ErzeugeEintrag(k, true, false, pLeiste);
                     if (ke != null) d.DropDownItems.Add(ke);
                 }
-                d.DropDownOpening += (s, a) => BeforeToolDropdown?.Invoke(this, new BeforeToolDropdownEventArgs(t));
                 d.DropDownClosed += (s, a) => AfterToolCloseup?.Invoke(this, new ToolEventArgs(t));
                 e = d;
             }
@@ -342,7 +340,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 var e = ErzeugeEintrag(k, true, false, null);
                 if (e != null) lMenü.Items.Add(e);
             }
-            lMenü.Opening += (s, a) => { var b = new BeforeToolDropdownEventArgs(pTool); BeforeToolDropdown?.Invoke(this, b); a.Cancel = b.Cancel; };
             lMenü.Closed += (s, a) => AfterToolCloseup?.Invoke(this, new ToolEventArgs(pTool));
             return lMenü;
         }

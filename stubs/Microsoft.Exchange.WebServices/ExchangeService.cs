@@ -7,18 +7,18 @@ using System.Linq;
 
 namespace Microsoft.Exchange.WebServices.Data
 {
-    public enum WellKnownFolderName { Calendar, Inbox, Contacts, Tasks }
-    public enum ConnectingIdType { PrincipalName, SID, SmtpAddress }
-    public enum LegacyFreeBusyStatus { Free, Tentative, Busy, OOF, WorkingElsewhere, NoData }
-    public enum BodyType { HTML, Text, Html = HTML }
-    public enum Sensitivity { Normal, Personal, Private, Confidential }
-    public enum SendInvitationsMode { SendToNone, SendOnlyToAll, SendToAllAndSaveCopy }
-    public enum SendCancellationsMode { SendToNone, SendOnlyToAll, SendToAllAndSaveCopy }
-    public enum SendInvitationsOrCancellationsMode { SendToNone, SendOnlyToAll, SendOnlyToChanged, SendToAllAndSaveCopy, SendToChangedAndSaveCopy }
-    public enum ConflictResolutionMode { NeverOverwrite, AutoResolve, AlwaysOverwrite }
-    public enum DeleteMode { HardDelete, SoftDelete, MoveToDeletedItems }
-    public enum AffectedTaskOccurrence { AllOccurrences, SpecifiedOccurrenceOnly }
-    public enum ServiceError { NoError, ErrorItemNotFound, ErrorNonExistentMailbox, ErrorAccessDenied, ErrorInvalidIdMalformed }
+    public enum WellKnownFolderName { Calendar }
+    public enum ConnectingIdType { SmtpAddress }
+    public enum LegacyFreeBusyStatus { Free, Busy, OOF }
+    public enum BodyType { HTML, Text }
+    public enum Sensitivity { Normal }
+    public enum SendInvitationsMode { SendToNone }
+    public enum SendCancellationsMode { SendToNone }
+    public enum SendInvitationsOrCancellationsMode { SendToNone }
+    public enum ConflictResolutionMode { AlwaysOverwrite }
+    public enum DeleteMode { HardDelete }
+    public enum AffectedTaskOccurrence { AllOccurrences }
+    public enum ServiceError { NoError, ErrorItemNotFound, ErrorNonExistentMailbox }
 
     public abstract class ExchangeCredentials { }
 
@@ -184,7 +184,6 @@ namespace Microsoft.Exchange.WebServices.Data
 
     public class ExchangeService
     {
-        public ExchangeService() : this(ExchangeVersion.Exchange2013_SP1) { }
         public ExchangeService(ExchangeVersion pVersion) { RequestedServerVersion = pVersion; }
         public ExchangeVersion RequestedServerVersion { get; }
         public bool KeepAlive { get; set; }
