@@ -43,7 +43,34 @@ namespace TSZ.WebHost
         public AntwortDaten Ergebnis()
         {
             mAntwort.Inhalt = mInhalt.ToArray();
+            // Mono sends a body that is flushed before its end in chunks ("Transfer-Encoding: chunked" for an HTTP/1.1
+            // request); the host answers with Content-Length (Programm.SchreibeAntwort), so the chunks are joined here.
+            if (mAntwort.Kopfzeilen.Any(k => string.Equals(k[0], "Transfer-Encoding", StringComparison.OrdinalIgnoreCase) && k[1].Contains("chunked")))
+                mAntwort.Inhalt = OhneChunks(mAntwort.Inhalt);
             return mAntwort;
+        }
+
+        /// <summary>
+        /// Joins a chunked body ("size in hex CRLF data CRLF" ... "0 CRLF CRLF"). Mono writes one CRLF more before the
+        /// last chunk when the final flush has no data: empty size lines are skipped.
+        /// </summary>
+        private static byte[] OhneChunks(byte[] pDaten)
+        {
+            var lErgebnis = new MemoryStream();
+            int i = 0;
+            while (i < pDaten.Length)
+            {
+                int lZeilenende = Array.IndexOf(pDaten, (byte)'\n', i);
+                if (lZeilenende < 0) break;
+                string lGrösse = Encoding.ASCII.GetString(pDaten, i, lZeilenende - i).Split(';')[0].Trim();
+                i = lZeilenende + 1;
+                if (lGrösse.Length == 0) continue;
+                int lLänge = Convert.ToInt32(lGrösse, 16);
+                if (lLänge == 0) break;
+                lErgebnis.Write(pDaten, i, lLänge);
+                i += lLänge + 2;
+            }
+            return lErgebnis.ToArray();
         }
 
         private string Kopf(string pName)

@@ -236,7 +236,11 @@ namespace TSZ.WebHost
         public AntwortDaten Verarbeite(AnfrageDaten pAnfrage)
         {
             var lWorker = new Arbeitsanfrage(pAnfrage);
-            System.Web.HttpRuntime.ProcessRequest(lWorker);
+            // A new thread of the site's domain for each request: on the calling thread (it came in from the host's
+            // AppDomain) and on reused pool threads Mono does not always raise a caught ThreadAbortException again at
+            // the end of the catch block, so Response.End (Redirect, Server.Transfer) inside the site's try/catch would
+            // not end the request.
+            new Thread(() => System.Web.HttpRuntime.ProcessRequest(lWorker)).Start();
             lWorker.WarteAufEnde();
             return lWorker.Ergebnis();
         }
