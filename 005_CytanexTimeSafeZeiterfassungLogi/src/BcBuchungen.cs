@@ -325,7 +325,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             tbuchung.TBuchungsArt = pBuchungsArt;
             tbuchung.Datum = lDatum;
             tbuchung.Antrag = pAntrag;
-            tbuchung.VisierungsStatus = pVisierungsStatus;
+            // Visiert also records who approved, which only SetzeVisierung does (the setter refuses it).
+            if (pVisierungsStatus == TBuchung.VisierungsStatusWert.Visiert)
+              tbuchung.SetzeVisierung(pGlobaleDaten);
+            else
+              tbuchung.VisierungsStatus = pVisierungsStatus;
             tbuchung.Erstellt = pGlobaleDaten.Uhr.AktuelleZeit;
             tbuchung.Geloescht = false;
             tbuchung.FehlerKommentar = pKommentar;

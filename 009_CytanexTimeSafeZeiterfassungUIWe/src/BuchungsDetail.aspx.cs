@@ -345,7 +345,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                         this.mBuchung.SetzeVisierungZurück();
                         break;
                     case Berechtigung.RechtEigeneBuchungenImWeb.BuchenNachGebuchterZeit:
-                        this.mBuchung.VisierungsStatus = TBuchung.VisierungsStatusWert.VisiertAlles;
+                        this.mBuchung.SetzeVisierung(this.mMasterPage.MeineSession.GlobaleDaten);
                         break;
                     default:
                         FehlerKeineBerechtigung();

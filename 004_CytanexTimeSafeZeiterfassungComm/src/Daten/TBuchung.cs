@@ -29,10 +29,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
             AutomatischVisiert = 0,
             VisierungAusstehend = 10,
             Visiert = 20,
-            // Values other parts use that have no same-meaning value above.
-            Abgelehnt = 21,
-            Unbekannt = 22,
             // Names other parts use for a value above (aliases, the same stored value).
+            // A rejected approval is pending again; a request's bookings need no approval of their own (the request's
+            // decision approves them, see VisiertDurch).
+            Abgelehnt = VisierungAusstehend,
+            Unbekannt = AutomatischVisiert,
             Automatisch = AutomatischVisiert,
             NichtVisiert = VisierungAusstehend,
             None = AutomatischVisiert,
