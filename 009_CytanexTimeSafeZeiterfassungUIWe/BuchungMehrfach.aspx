@@ -23,8 +23,8 @@
             <asp:CheckBox ID="mCheckSa" runat="server" Text="Sa" />
             <asp:CheckBox ID="mCheckSo" runat="server" Text="So" /></div>
         <div class="Zeile"><asp:CheckBox ID="mChekNurSollzeitTage" runat="server" Text="Nur an Tagen mit Sollzeit" Checked="true" /></div>
-        <div class="Zeile"><asp:RadioButton ID="mRadioSollarbeitszeit" runat="server" GroupName="Dauer" Text="Sollarbeitszeit" Checked="true" />
-            <asp:RadioButton ID="mRadioFixeDauer" runat="server" GroupName="Dauer" Text="Fixe Dauer" />
+        <div class="Zeile"><asp:RadioButton ID="mRadioSollarbeitszeit" runat="server" GroupName="Dauer" Text="Sollarbeitszeit" Checked="true" AutoPostBack="true" />
+            <asp:RadioButton ID="mRadioFixeDauer" runat="server" GroupName="Dauer" Text="Fixe Dauer" AutoPostBack="true" />
             <asp:TextBox ID="mTextDauer" runat="server" CssClass="Zeit" /></div>
         <div class="Zeile"><asp:Label ID="mLabelKommentar" runat="server" Text="Kommentar" CssClass="Beschriftung" />
             <asp:TextBox ID="mTextKommentar" runat="server" TextMode="MultiLine" Rows="3" /></div>
