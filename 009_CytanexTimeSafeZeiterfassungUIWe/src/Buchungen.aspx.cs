@@ -84,10 +84,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                     mMitarbeiterOEDropDown.SetzeDaten(OrgEinheiten, true, false, false);
                 }
 
-                // The user's own name is added to the dropdown only when their own right is above
+                // The user's own name is added to the dropdown only when their own right is at least
                 // EigeneBuchungen, and it is removed otherwise. This check runs on every request,
                 // so a change in the right takes effect on the next postback.
-                if (lBerechtigungAngemeldeterBenutzer.WebBuchungenBearbeiten >
+                if (lBerechtigungAngemeldeterBenutzer.WebBuchungenBearbeiten >=
                     Berechtigung.RechtEigeneBuchungenImWeb.EigeneBuchungen)
                 {
                     mMitarbeiterOEDropDown.FügeMitarbeiterHinzu(lAngemeldeterBenutzer);
