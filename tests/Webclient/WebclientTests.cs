@@ -64,6 +64,63 @@ namespace TSZ.Tests.Webclient
       return pClient.PostAsync("Anmelden.aspx", new FormUrlEncodedContent(formular)).Result;
     }
 
+    private const string Arbeitszeit = "00000000-0000-0000-0000-000000000001";
+
+    /// <summary>Sets the rights of the test employee's permission set.</summary>
+    private void Rechte(string pZugriffsrechte)
+    {
+      mSite.Sql("UPDATE \"dbo\".\"tBerechtigung\" SET \"Zugriffsrechte\" = '" + pZugriffsrechte + "' WHERE \"ID\" = " +
+        "(SELECT \"BerechtigungID\" FROM \"dbo\".\"tBenutzer\" WHERE \"PersonalNummer\" = 'W1')");
+    }
+
+    /// <summary>
+    /// Posts the page's form as a browser does: its fields (hidden, text, checked boxes, selected options, text areas),
+    /// the given ones changed (null: left out), and the control that is clicked (a submit button, or the target of a
+    /// __doPostBack the page renders for it).
+    /// </summary>
+    private HttpResponseMessage Absenden(HttpClient pClient, string pSeite, string pAuslöser, params (string Id, string Wert)[] pFelder)
+    {
+      string Attribut(string pTag, string pName)
+      {
+        var m = Regex.Match(pTag, "\\s" + pName + "=\"([^\"]*)\"");
+        return m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value) : null;
+      }
+      string Name(string pId) => Regex.Match(pSeite, "name=\"([^\"]*\\$" + pId + ")\"").Groups[1].Value;
+
+      var formular = new Dictionary<string, string>();
+      foreach (Match m in Regex.Matches(pSeite, "<input [^>]*>"))
+      {
+        string typ = Attribut(m.Value, "type"), name = Attribut(m.Value, "name");
+        if (name == null || Attribut(m.Value, "disabled") != null || typ == "submit" || typ == "image") continue;
+        if ((typ != "checkbox" && typ != "radio") || Attribut(m.Value, "checked") != null)
+          formular[name] = Attribut(m.Value, "value") ?? (typ == "checkbox" ? "on" : "");
+      }
+      foreach (Match m in Regex.Matches(pSeite, "<select [^>]*>.*?</select>", RegexOptions.Singleline))
+      {
+        var optionen = Regex.Matches(m.Value, "<option [^>]*>").Select(o => o.Value).ToList();
+        string gewählt = optionen.FirstOrDefault(o => Attribut(o, "selected") != null) ?? optionen.FirstOrDefault();
+        if (gewählt != null) formular[Attribut(m.Value, "name")] = Attribut(gewählt, "value");
+      }
+      foreach (Match m in Regex.Matches(pSeite, "<textarea [^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+        formular[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value).TrimStart('\r', '\n');
+      foreach (var (id, wert) in pFelder)
+      {
+        if (wert == null) formular.Remove(Name(id));
+        else formular[Name(id)] = wert;
+      }
+
+      string knopf = Name(pAuslöser);
+      if (Regex.IsMatch(pSeite, "type=\"submit\" name=\"" + Regex.Escape(knopf) + "\""))
+        formular[knopf] = Attribut(Regex.Match(pSeite, "<input [^>]*name=\"" + Regex.Escape(knopf) + "\"[^>]*>").Value, "value");
+      else
+      {
+        formular["__EVENTTARGET"] = Regex.Match(pSeite, "__doPostBack\\(\\\\?(?:&#39;|')([^&'\\\\]*\\$" + pAuslöser + ")").Groups[1].Value;
+        Assert.NotEqual("", formular["__EVENTTARGET"]);
+      }
+      string ziel = Attribut(Regex.Match(pSeite, "<form [^>]*>").Value, "action").TrimStart('.', '/');
+      return pClient.PostAsync(ziel, new FormUrlEncodedContent(formular)).Result;
+    }
+
     [Fact]
     public void TestEndpunktLiefertVersionOhneSchlüssel()
     {
@@ -188,7 +245,9 @@ namespace TSZ.Tests.Webclient
       Assert.Equal(HttpStatusCode.Found, Anmelden(client, "wanda", "geheim1").StatusCode);
       string seite = client.GetStringAsync("Antraege.aspx").Result;
       Assert.Contains("Ferien Web", seite);
-      string Name(string pId) => Regex.Match(seite, "name=\"([^\"]*" + pId + ")\"").Groups[1].Value;
+      // The buttons and the reason field of this request's row (other tests' requests may be listed too).
+      string zeile = Regex.Match(seite, "<tr>(?:(?!</tr>).)*Ferien Web.*?</tr>", RegexOptions.Singleline).Value;
+      string Name(string pId) => Regex.Match(zeile, "name=\"([^\"]*" + pId + ")\"").Groups[1].Value;
       string knopf = Name("mImageBewilligen");
       var formular = new Dictionary<string, string>
       {
@@ -201,6 +260,132 @@ namespace TSZ.Tests.Webclient
       Assert.Equal(HttpStatusCode.OK, client.PostAsync("Antraege.aspx", new FormUrlEncodedContent(formular)).Result.StatusCode);
       Assert.Equal(1, Convert.ToInt32(mSite.Sql("SELECT \"status\" FROM \"dbo\".\"tAntrag\" WHERE \"id\" = 'b0000000-0000-0000-0000-000000000001'")));
       Assert.Equal("gute Erholung", mSite.Sql("SELECT \"begründung\" FROM \"dbo\".\"tAntrag\" WHERE \"id\" = 'b0000000-0000-0000-0000-000000000001'"));
+    }
+
+    [Fact]
+    public void NeueUndGeänderteBuchungWerdenGespeichert()
+    {
+      using var client = mSite.NeuerClient();
+      Mitarbeiter(client);
+      Rechte("<Berechtigung><WebBuchungenBearbeiten>Vollzugriff</WebBuchungenBearbeiten></Berechtigung>");
+      Assert.Equal(HttpStatusCode.Found, Anmelden(client, "wanda", "geheim1").StatusCode);
+
+      string detail = Absenden(client, client.GetStringAsync("Buchungen.aspx").Result, "mNeueBuchung").Content.ReadAsStringAsync().Result;
+      var neu = Absenden(client, detail, "mButtonSpeichern", ("mComboBuchungsarten", Arbeitszeit),
+        ("mTextDatum", DateTime.Today.ToString("dd.MM.yyyy")), ("mTextVon", "07:00"), ("mTextBis", "07:45"), ("mTextKommentar", "Web neu"));
+      Assert.Equal(HttpStatusCode.Found, neu.StatusCode);
+      Assert.Contains("Web neu", client.GetStringAsync("Buchungen.aspx").Result);
+
+      // Editing it (the list's "Bearbeiten" link).
+      object id = mSite.Sql("SELECT \"ID\" FROM \"dbo\".\"tBuchung\" WHERE \"FehlerKommentar\" = 'Web neu'");
+      detail = client.GetStringAsync("BuchungsDetail.aspx?BuchungsID=" + id).Result;
+      Assert.Equal(HttpStatusCode.Found, Absenden(client, detail, "mButtonSpeichern", ("mTextBis", "07:50"), ("mTextKommentar", "Web geändert")).StatusCode);
+      Assert.Contains("Web geändert", WebUtility.HtmlDecode(client.GetStringAsync("Buchungen.aspx").Result));
+      Assert.Equal(470, Convert.ToInt32(mSite.Sql("SELECT \"Geht\" FROM \"dbo\".\"tBuchung\" WHERE \"ID\" = '" + id + "'")));
+    }
+
+    [Fact]
+    public void MehrfachbuchungWirdGespeichert()
+    {
+      using var client = mSite.NeuerClient();
+      Mitarbeiter(client);
+      Rechte("<Berechtigung><WebBuchungenBearbeiten>Vollzugriff</WebBuchungenBearbeiten></Berechtigung>");
+      Assert.Equal(HttpStatusCode.Found, Anmelden(client, "wanda", "geheim1").StatusCode);
+
+      string seite = Absenden(client, client.GetStringAsync("Buchungen.aspx").Result, "mMehrfachBuchung").Content.ReadAsStringAsync().Result;
+      // Choosing the fixed duration posts back and enables its field.
+      seite = Absenden(client, seite, "mRadioFixeDauer", ("Dauer", "mRadioFixeDauer")).Content.ReadAsStringAsync().Result;
+      var antwort = Absenden(client, seite, "mButtonSpeichern", ("mComboBuchungsarten", Arbeitszeit),
+        ("mTextVon", DateTime.Today.AddDays(1).ToString("dd.MM.yyyy")), ("mTextBis", DateTime.Today.AddDays(3).ToString("dd.MM.yyyy")),
+        ("mCheckSa", "on"), ("mCheckSo", "on"), ("mChekNurSollzeitTage", null), ("mTextDauer", "07:30"), ("mTextKommentar", "Web mehrfach"));
+      Assert.Equal(HttpStatusCode.Found, antwort.StatusCode);
+      Assert.Equal(3, Convert.ToInt32(mSite.Sql("SELECT COUNT(*) FROM \"dbo\".\"tBuchung\" WHERE \"FehlerKommentar\" = 'Web mehrfach' AND \"Dauer\" = 450")));
+      Assert.Contains("Web mehrfach", client.GetStringAsync("Buchungen.aspx").Result);
+    }
+
+    [Fact]
+    public void AntragWirdAufAntragsseiteUndPerPutErstellt()
+    {
+      using var client = mSite.NeuerClient();
+      Mitarbeiter(client);
+      Rechte("<Berechtigung />");
+      mSite.Sql("INSERT INTO \"dbo\".\"tAntragsArt\" (\"id\", \"buchungsartID\", \"name\", \"aktiv\", \"vonbisdauererlaubt\", \"HalberTagErlaubt\", " +
+        "\"GanzerTagErlaubt\", \"IndividuelleProzentzahlErlaubt\", \"NurAnTagenMitSollzeit\", \"StellvertreterZulassen\") " +
+        "VALUES ('a0000000-0000-0000-0000-000000000002', '" + Arbeitszeit + "', 'Weiterbildung', 1, 1, FALSE, TRUE, FALSE, FALSE, FALSE)");
+      Assert.Equal(HttpStatusCode.Found, Anmelden(client, "wanda", "geheim1").StatusCode);
+
+      string tag = DateTime.Today.AddDays(7).ToString("dd.MM.yyyy");
+      string seite = Absenden(client, client.GetStringAsync("Antrag.aspx").Result, "mComboAntragsarten",
+        ("mComboAntragsarten", "a0000000-0000-0000-0000-000000000002")).Content.ReadAsStringAsync().Result;
+      var antwort = Absenden(client, seite, "mButtonSpeichern", ("mTextDatumVon", tag), ("mTextDatumBis", tag),
+        ("ArtDerDauer", "mRadioDauer"), ("mTextVon", "08:00"), ("mTextBis", "12:00"), ("mTextKommentar", "Kurs Web"));
+      Assert.Equal(HttpStatusCode.Found, antwort.StatusCode);
+
+      var put = Rest(client, HttpMethod.Put, "API/V1/Antrag", new { PersonalNr = "W1", Von = DateTime.Today.AddDays(8), Bis = DateTime.Today.AddDays(8),
+        Antragsart = "Weiterbildung", UhrzeitVon = "08:00", UhrzeitBis = "11:00", Beschreibung = "Kurs API" });
+      Assert.True(put.StatusCode == HttpStatusCode.OK, put.Content.ReadAsStringAsync().Result);
+
+      // Each request is stored with its open booking.
+      foreach (string beschreibung in new[] { "Kurs Web", "Kurs API" })
+        Assert.Equal(1, Convert.ToInt32(mSite.Sql("SELECT COUNT(*) FROM \"dbo\".\"tBuchung\" b JOIN \"dbo\".\"tAntrag\" a ON b.\"AntragsID\" = a.\"id\" " +
+          "WHERE a.\"beschreibung\" = '" + beschreibung + "' AND a.\"status\" = 0")));
+    }
+
+    [Fact]
+    public void PasswortseiteZeigtDieFehlermeldungen()
+    {
+      using var client = mSite.NeuerClient();
+      Mitarbeiter(client);
+      Assert.Equal(HttpStatusCode.Found, Anmelden(client, "wanda", "geheim1").StatusCode);
+      foreach (var (aktuell, neu, bestätigung, meldung) in new[] {
+        ("falsch", "neu1", "neu1", "Das aktuelle Passwort ist falsch."),
+        ("geheim1", "neu1", "neu2", "Die Bestätigung stimmt nicht mit dem neuen Passwort überein."),
+        ("geheim1", "", "", "Das neue Passwort darf nicht leer sein.") })
+      {
+        var antwort = Absenden(client, client.GetStringAsync("Passwort.aspx").Result, "mButtonSpeichern",
+          ("mTextAktuellesPasswort", aktuell), ("mTextPasswort1", neu), ("mTextPasswort2", bestätigung));
+        string text = WebUtility.HtmlDecode(antwort.Content.ReadAsStringAsync().Result);
+        Assert.Matches("id=\"[^\"]*mLabelFehlermeldung\"[^>]*>" + Regex.Escape(meldung) + "<", text);
+      }
+    }
+
+    [Fact]
+    public void MitarbeiterMitRechtAufEigeneBuchungenSiehtSie()
+    {
+      using var client = mSite.NeuerClient();
+      Mitarbeiter(client);
+      Rechte("<Berechtigung><WebBuchungenBearbeiten>NurLesen</WebBuchungenBearbeiten></Berechtigung>");
+      Assert.Equal(HttpStatusCode.Created, Rest(client, HttpMethod.Put, "API/V1/Buchung",
+        new { PersNr = "W1", Datum = DateTime.Today, Start = 1200, Stop = 1230, Buchungsart = "Arbeitszeit", Kommentar = "Eigene lesen" }).StatusCode);
+      Assert.Equal(HttpStatusCode.Found, Anmelden(client, "wanda", "geheim1").StatusCode);
+      Assert.Contains("Eigene lesen", client.GetStringAsync("Buchungen.aspx").Result);
+    }
+
+    [Fact]
+    public void HostSendetOhneChunkMarkenUndBeendetAnfragen()
+    {
+      using var client = mSite.NeuerClient();
+      Mitarbeiter(client);
+      Rechte("<Berechtigung><WebBuchungenBearbeiten>Vollzugriff</WebBuchungenBearbeiten></Berechtigung>");
+      object id = mSite.Sql("SELECT \"ID\" FROM \"dbo\".\"tBenutzer\" WHERE \"PersonalNummer\" = 'W1'");
+      Assert.StartsWith("Stand per gestern", client.GetStringAsync("ZeigeSaldo.aspx?ID=" + id).Result);
+
+      Assert.Equal(HttpStatusCode.Created, Rest(client, HttpMethod.Put, "API/V1/Buchung",
+        new { PersNr = "W1", Datum = DateTime.Today, Start = 1260, Stop = 1290, Buchungsart = "Arbeitszeit" }).StatusCode);
+      Assert.Equal(HttpStatusCode.Found, Anmelden(client, "wanda", "geheim1").StatusCode);
+      string liste = client.GetStringAsync("Buchungen.aspx").Result;
+      string pdf = Encoding.Latin1.GetString(Absenden(client, liste, "mButtonAuswertung").Content.ReadAsByteArrayAsync().Result);
+      Assert.StartsWith("%PDF-", pdf);
+      Assert.EndsWith("%%EOF", pdf.TrimEnd());
+
+      // Server.Transfer ends the request: "Neue Buchung" answers with the detail form alone. The fault depended on the
+      // thread that ran the request, so it is asked several times.
+      for (int i = 0; i < 5; i++)
+      {
+        string detail = Absenden(client, liste, "mNeueBuchung").Content.ReadAsStringAsync().Result;
+        Assert.Contains("mButtonSpeichern", detail);
+        Assert.DoesNotContain("mNeueBuchung", detail);
+      }
     }
   }
 }
