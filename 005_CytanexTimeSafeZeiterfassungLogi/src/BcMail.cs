@@ -64,8 +64,9 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                         if (String.IsNullOrEmpty(pGlobaleDaten.SystemEinstellungen.MailLoginName))
                         {
                             // With no login name configured, the mail is sent with the service
-                            // account's Windows credentials.
-                            lMailClient.UseDefaultCredentials = true;
+                            // account's Windows credentials. Mono has none and refuses them
+                            // ("Default credentials are not supported"): there it goes without login.
+                            lMailClient.UseDefaultCredentials = Type.GetType("Mono.Runtime") == null;
                         }
                         else
                         {
