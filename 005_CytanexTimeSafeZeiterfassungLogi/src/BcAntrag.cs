@@ -566,9 +566,17 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
         private static string ErsetzeEinenPlatzhalter(string pString, SystemEinstellungen.MailVorlage.PlatzhalteWerteAnträge pPlatzhalter, string pInhalt)
         {
-            // Placeholders are written in braces with the enum name, e.g. {Datum_Von}. The
-            // comparison is exact and case-sensitive.
-            return pString.Replace("{" + pPlatzhalter.ToString() + "}", pInhalt);
+            // Placeholders are written in braces with a name of the enum value, e.g. {DatumVon} or
+            // its alias {Datum_Von}; every name of the value is replaced. The comparison is exact and
+            // case-sensitive.
+            foreach (string lName in Enum.GetNames(typeof(SystemEinstellungen.MailVorlage.PlatzhalteWerteAnträge)))
+            {
+                if (Enum.Parse(typeof(SystemEinstellungen.MailVorlage.PlatzhalteWerteAnträge), lName).Equals(pPlatzhalter))
+                {
+                    pString = pString.Replace("{" + lName + "}", pInhalt);
+                }
+            }
+            return pString;
         }
 
         private static string _NameMitEmail(TBenutzer pBenutzer)

@@ -148,11 +148,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         {
             string lText = pVorlage;
             
-            // Each enum value is treated as a placeholder in braces, e.g. {MitarbeiterName}. A new
-            // enum value without a case here throws NotImplementedException.
-            foreach (SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen lWert in Enum.GetValues(typeof(SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen)))
+            // Each name of the enum values is treated as a placeholder in braces, e.g. {Mitarbeiter}
+            // or its alias {MitarbeiterName}. A new enum value without a case here throws
+            // NotImplementedException.
+            foreach (string lName in Enum.GetNames(typeof(SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen)))
             {
-                string lPlatzhalterText = $"{{{lWert.ToString()}}}";
+                SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen lWert = (SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen)Enum.Parse(typeof(SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen), lName);
+                string lPlatzhalterText = $"{{{lName}}}";
 
                 switch (lWert)
                 {
