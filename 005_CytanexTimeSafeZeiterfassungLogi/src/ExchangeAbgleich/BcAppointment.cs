@@ -323,11 +323,12 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ExchangeAbgleich
         #region Statische Methoden
         /// <summary>
         /// Replaces every {Placeholder} in the template with booking data. Missing employee data
-        /// inserts an empty string, while a missing booking type throws.
+        /// inserts an empty string, while a missing booking type throws. A template never set
+        /// counts as empty.
         /// </summary>
         internal static string BestimmeInhaltAusTemplate(string pTemplate, TBuchung pBuchung)
         {
-            string lResult = pTemplate;
+            string lResult = pTemplate ?? string.Empty;
             foreach (Platzhalter lPlacehold in Enum.GetValues(typeof(Platzhalter)))
             {
                 string lPlatzhalterStr = "{" + lPlacehold.ToString() + "}";

@@ -115,6 +115,12 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ExchangeAbgleich
 
         internal static void PrüfeAPIZugriffZertifikat(GlobaleDaten pGlobaleDaten, IAbgleichLog pAbgleichLog)
         {
+            // Only API access uses the certificate (BestimmeCredentials); login and password need none.
+            if (pGlobaleDaten.SystemEinstellungen.ExchangeZugriffViaAPIPermission == false)
+            {
+                return;
+            }
+
             // A certificate is only created once; an existing one is kept.
             if (pGlobaleDaten.SystemEinstellungen.ExchangeAPIPermissionZertifikatVorhanden)
             {
