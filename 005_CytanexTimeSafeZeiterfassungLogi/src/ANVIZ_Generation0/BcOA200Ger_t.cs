@@ -346,10 +346,15 @@ internal class BcOA200Gerät : IGerät
             }
             else if (pBestehendeZeiteinträge.Find(pZeiteintrag => pZeiteintrag.Zeitpunkt.Equals(lEintrag.Zeitstempel) && pZeiteintrag.TBenutzer.Id.Equals(lBenutzer.Id) && pZeiteintrag.Funktion.FunktionsNummer.Equals(lEintrag.Status) && pZeiteintrag.TGeraet.Id.Equals(GeräteID)) == null)
             {
+                // A status with no matching stamp function is logged and skipped like an unknown
+                // user, so the records after it are still taken.
+                if (!lStempelFunktionen.ContainsKey(lEintrag.Status))
+                {
+                    mLogger.Log(Cytanex4.Common.Logging.Level.InformationImportant, MethodBase.GetCurrentMethod().Name + " - Unbekannte Stempelfunktion Nr. '{1}' auf Gerät '{0}' entdeckt!", this.Identifikation, lEintrag.Status.ToString());
+                    continue;
+                }
                 TZeiteintrag lNeuerEintrag = BcZeiteinträge.NeuerZeitEintrag(pDB);
                 lNeuerEintrag.TBenutzer = lBenutzer;
-                // Throws KeyNotFoundException if the device reports a status with no matching
-                // stamp function.
                 lNeuerEintrag.Funktion = lStempelFunktionen[lEintrag.Status];
                 lNeuerEintrag.TGeraet = lGerät;
                 // lGerät comes from FirstOrDefault. If no device row exists for GeräteID, this
