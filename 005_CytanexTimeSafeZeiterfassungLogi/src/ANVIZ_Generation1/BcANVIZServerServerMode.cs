@@ -186,6 +186,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ANVIZ_Generation1
                                     continue;
                             }
 
+                            // The database id comes first: the connection errors below are
+                            // throttled per device id.
+                            lGerät.GeräteID = lG.Id;
+
                             // A plain TCP connect runs first, so unreachable devices are logged
                             // with the throttled connection error and the full data read is never
                             // tried.
@@ -206,10 +210,6 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ANVIZ_Generation1
                                 mLogger.Log(Level.Debug, " Gerätedaten können nicht gelesen werden!! Handles: " + handleCount.ToString());
                                 continue;
                             }
-
-                            // The database id is assigned only after a successful read, so only
-                            // devices that are read and accepted get an id before the event fires.
-                            lGerät.GeräteID = lG.Id;
 
                             //bei neu angelegten Geräten ist kein Eintrag in der DB vorhanden, wird nachgetragen
                             if (String.IsNullOrWhiteSpace(lG.Identifikation) == true)
