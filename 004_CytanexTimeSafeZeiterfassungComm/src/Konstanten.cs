@@ -194,9 +194,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
         {
             BadgeNr = 0,
             UID = 1,
-            DREI_BYTE = 2,
-            SECHS_BYTE = 3,
-            // Names other parts use for a value above (aliases, the same stored value).
+            // Names other parts use for a value above (aliases, the same stored value): the badge
+            // number is the short 3-byte number, the card UID the long 6-byte one.
+            DREI_BYTE = BadgeNr,
+            SECHS_BYTE = UID,
             UI = UID,
         }
 
