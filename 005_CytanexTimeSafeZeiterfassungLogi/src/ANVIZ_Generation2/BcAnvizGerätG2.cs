@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -35,6 +36,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ANVIZ_Generation2
         private int mWiegandModus;
         private int? mFPPraezision;
         private string mWillkommensText = "";
+        private string mAdminPasswort = "";
         private DateTime mLetzterUhrenAbgleich;
 
         public BcAnvizGerätG2(IPAddress pTCPAdresse, int pTCPPort, string pGeräteTyp, bool pVerbindungStehenLassen)
@@ -66,6 +68,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ANVIZ_Generation2
             Serienummer = lLogin.MachineId.ToString();
             FirmwareVersion = Encoding.ASCII.GetString(lLogin.Version ?? new byte[0]).TrimEnd('\0', ' ');
             VerbindungAufgebautAm = DateTime.Now;
+
+            // The admin password comes from the basic configuration, as G1 reads it from the device info.
+            tcbsdk.CChex_GetBasicConfigInfo(mHandle, mDeviceIndex.Value);
+            mAdminPasswort = WarteAufAntwort<tcbsdk.CCHEX_RET_GET_BASIC_CFG_STRU>(tcbsdk.MsgType.CCHEX_RET_GET_BASIC_CFG_TYPE, 4000).password.ToString();
         }
 
         public virtual void StarteKommunikation() => Verbinde();
@@ -146,7 +152,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ANVIZ_Generation2
         public string Standardbeschreibung => "";
         public Guid GeräteID { get; set; }
         public DateTime VerbindungAufgebautAm { get; set; }
-        public string AdminPasswort => "";
+        public string AdminPasswort => mAdminPasswort;
         public string FirmwareVersion { get; private set; }
         public string Serienummer { get; private set; }
         public string TCPAdresse => mTCPAdresse.ToString();
@@ -195,6 +201,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ANVIZ_Generation2
 
         public void GeräteDatenLesen() => Verbinde();
 
+        /// <summary>As G1: the settings go to the terminal when each one is set.</summary>
         public void SpeichereGerätedaten()
         {
         }
@@ -237,9 +244,18 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ANVIZ_Generation2
             return lEintrag;
         }
 
-        /// <summary>New records are marked as read when downloaded; nothing is left to delete.</summary>
+        /// <summary>
+        /// The records read are marked as no longer new (as G1 clears the records read), so the next
+        /// download of the new records leaves them out.
+        /// </summary>
         public void ZeiteinträgeLöschen(int pAnzahl)
         {
+            Verbinde();
+            var lLöschen = new tcbsdk.CCHEX_DEL_RECORD_INFO_STRU { del_type = 2, del_count = (uint)pAnzahl };
+            tcbsdk.CChex_DeleteRecordInfo(mHandle, mDeviceIndex.Value, ref lLöschen);
+            var lAntwort = WarteAufAntwort<tcbsdk.CCHEX_RET_DEL_RECORD_STRU>(tcbsdk.MsgType.CCHEX_RET_DEL_RECORD_OR_FLAG_INFO_TYPE, 4000);
+            if (lAntwort.Result < 0)
+                throw new ApplicationException(string.Format("Zeiteinträge auf Gerät {0}:{1} konnten nicht gelöscht werden", TCPAdresse, TCPPort));
         }
 
         public void UhrAbgleichen(DateTime pAktuelleZeit)
@@ -318,17 +334,115 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ANVIZ_Generation2
             return lErgebnis;
         }
 
-        /// <summary>The G2 terminals show no balances, stamp functions or time schemes.</summary>
+        /// <summary>
+        /// As G1: the old messages are deleted, then a public "no data" message from tomorrow on and
+        /// one message per person for today with the balance display template.
+        /// </summary>
         public virtual void SpeichereBenutzerSaldoAufGerät(TSZDB pDB, IAbgleichLog pAbgleichLog, GlobaleDaten pGlobaleDaten, List<MitarbeiterSaldoInformation> pSaldoInformationen)
         {
+            Verbinde();
+            for (int lIndex = 0; lIndex < 200; lIndex++)
+            {
+                tcbsdk.CChex_MsgDelByIdx(mHandle, mDeviceIndex.Value, (byte)lIndex);
+                if (WarteAufAntwort<tcbsdk.CCHEX_RET_COMMON_STRU>(tcbsdk.MsgType.CCHEX_RET_MSGDELBYIDX_INFO_TYPE, 4000).Result != 0)
+                    break;
+            }
+
+            string lVorlage = pGlobaleDaten.SystemEinstellungen.SaldoAnzeigeVorlage.Text;
+            if (string.IsNullOrEmpty(lVorlage))
+                return;
+
+            pAbgleichLog.SaldoUpdate(pGlobaleDaten.NeueTSZDBZumÄndern, this, pGlobaleDaten.Uhr.AktuelleZeit);
+
+            DateTime lMorgen = pGlobaleDaten.Uhr.AktuelleZeit.Date.AddDays(1);
+            if (!SpeichereMeldung(0, lMorgen, lMorgen.AddYears(1), "Keine Daten verfuegbar"))
+            {
+                pAbgleichLog.AllgemeinerGeräteFehler(pGlobaleDaten.NeueTSZDBZumÄndern, this,
+                    new Exception("Öffentliche Meldung konnte nicht gespeichert werden."), pGlobaleDaten.Uhr.AktuelleZeit);
+                return;
+            }
+
+            var lFortlaufenderIndex = 0;
+            foreach (var lSaldoInformation in pSaldoInformationen)
+            {
+                lFortlaufenderIndex++;
+                string lZeile = BcGeräte.ErsetzeTextmarken(lSaldoInformation, lSaldoInformation.Fehlerfrei ? string.Empty : " !!", lVorlage);
+                if (!SpeichereMeldung(lSaldoInformation.GeraeteBenutzerNr, pGlobaleDaten.Uhr.AktuelleZeit.Date, pGlobaleDaten.Uhr.AktuelleZeit.Date, lZeile))
+                {
+                    pAbgleichLog.AllgemeinerGeräteFehler(pGlobaleDaten.NeueTSZDBZumÄndern, this,
+                        new Exception("Saldoanzeige konnte nicht gespeichert werden. Zuviele Benutzer für Saldo Anzeige? Anzahl=" + lFortlaufenderIndex.ToString()), pGlobaleDaten.Uhr.AktuelleZeit);
+                    break;
+                }
+            }
         }
 
+        /// <summary>
+        /// One short message (person 0 = public): user number, start and end day (year counted from
+        /// 2000) and 48 characters of text, two bytes each.
+        /// </summary>
+        private bool SpeichereMeldung(int pBenutzerNr, DateTime pVon, DateTime pBis, string pText)
+        {
+            var lDaten = new List<byte>(WandleIDInBytesUm(pBenutzerNr));
+            lDaten.AddRange(new[] { (byte)(pVon.Year - 2000), (byte)pVon.Month, (byte)pVon.Day, (byte)(pBis.Year - 2000), (byte)pBis.Month, (byte)pBis.Day });
+            lDaten.AddRange(Encoding.BigEndianUnicode.GetBytes(pText.PadRight(48).Substring(0, 48)));
+            tcbsdk.CChex_MsgAddNew(mHandle, mDeviceIndex.Value, lDaten.ToArray(), lDaten.Count);
+            return WarteAufAntwort<tcbsdk.CCHEX_RET_COMMON_STRU>(tcbsdk.MsgType.CCHEX_RET_MSGADDNEW_UNICODE_INFO_TYPE, 4000).Result == 0;
+        }
+
+        /// <summary>
+        /// As G1: the names of the stamp functions as the attendance states of the terminal, ten
+        /// characters each ("---" for a number without function); the count is the highest number
+        /// in use plus one. The G2 terminals hold eight states.
+        /// </summary>
         public virtual void SpeichereStempelfunktionen(List<TStempelFunktion> pStempelfunktionen)
         {
+            Verbinde();
+            string lText = "";
+            int lAnzahl = 0;
+            for (int lIndex = 0; lIndex < 8; lIndex++)
+            {
+                var lFunktion = pStempelfunktionen.FirstOrDefault(x => x.FunktionsNummer == lIndex);
+                string lName = "---";
+                if (lFunktion != null)
+                {
+                    lName = lFunktion.BezeichnungDB;
+                    lAnzahl = lIndex + 1;
+                }
+                lText += (lName + "          ").Substring(0, 10);
+            }
+            var lZustände = new tcbsdk.CCHEX_SET_USER_ATTENDANCE_STATUS_STRU { fp_len = 80, atten_status_number = (byte)lAnzahl, data_info = new byte[160], padding = new byte[3] };
+            Encoding.ASCII.GetBytes(lText).CopyTo(lZustände.data_info, 0);
+            tcbsdk.CChex_SetUserAttendanceStatusInfo(mHandle, mDeviceIndex.Value, ref lZustände);
+            WarteAufAntwort<tcbsdk.CCHEX_RET_COMMON_STRU>(tcbsdk.MsgType.CCHEX_RET_SET_USER_ATTENDANCE_STATUS_TYPE, 4000);
         }
 
+        /// <summary>
+        /// As G1: the 16 entries of the time scheme as the terminal's status switches (slot 1 to 16),
+        /// each with its from-to times per weekday (Sunday first, as the terminal counts the week)
+        /// and the stamp function number.
+        /// </summary>
         public virtual void SpeichereZeitschema(Zeitschema pZeitschema)
         {
+            Verbinde();
+            var lFunktionen = pZeitschema.Funktionen;
+            if (lFunktionen.Count <= 0)
+                return;
+
+            for (int lTag = 0; lTag < 16; lTag++)
+            {
+                var lF = lFunktionen[lTag];
+                int?[] lZeiten = { lF.mSonntagVon, lF.mSonntagBis, lF.mMontagVon, lF.mMontagBis, lF.mDienstagVon, lF.mDienstagBis, lF.mMittwochVon, lF.mMittwochBis,
+                                   lF.mDonnerstagVon, lF.mDonnerstagBis, lF.mFreitagVon, lF.mFreitagBis, lF.mSamstagVon, lF.mSamstagBis };
+                var lWechsel = new tcbsdk.CCHEX_SET_STATUS_SWITCH_STRU { group_id = (byte)(lTag + 1), day_week = new byte[28], status_id = (byte)lF.StempelfunktionNummer, padding = new byte[2] };
+                for (int i = 0; i < lZeiten.Length; i++)
+                {
+                    // minutes as hour and minute
+                    lWechsel.day_week[2 * i] = (byte)(lZeiten[i].GetValueOrDefault() / 60);
+                    lWechsel.day_week[2 * i + 1] = (byte)(lZeiten[i].GetValueOrDefault() % 60);
+                }
+                tcbsdk.CChex_SetStatusSwitch(mHandle, mDeviceIndex.Value, ref lWechsel);
+                WarteAufAntwort<tcbsdk.CCHEX_RET_COMMON_STRU>(tcbsdk.MsgType.CCHEX_RET_SET_STATUS_SWITCH_TYPE, 4000);
+            }
         }
 
         public void SetzeLetztenAbgleich(TGerät pGerät, DateTime pAktuellerGeräteAbgleich)
@@ -355,9 +469,15 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ANVIZ_Generation2
                 CCHEX_RET_DEL_PERSON_INFO_TYPE = 12,
                 CCHEX_RET_UPLOAD_FINGERPRINT_TYPE = 13,
                 CCHEX_RET_GET_RECORD_INFO_STATUS_TYPE = 14,
-                CCHEX_RET_TM_ALL_RECORD_INFO_TYPE = 15,
-                CCHEX_RET_TM_NEW_RECORD_INFO_TYPE = 16,
+                CCHEX_RET_MSGADDNEW_UNICODE_INFO_TYPE = 15,
+                CCHEX_RET_MSGDELBYIDX_INFO_TYPE = 16,
                 CCHEX_RET_UPLOAD_FACE_PICTURE_MODULE_TYPE = 17,
+                CCHEX_RET_GET_BASIC_CFG_TYPE = 29,
+                CCHEX_RET_DEL_RECORD_OR_FLAG_INFO_TYPE = 33,
+                CCHEX_RET_SET_USER_ATTENDANCE_STATUS_TYPE = 56,
+                CCHEX_RET_SET_STATUS_SWITCH_TYPE = 80,
+                CCHEX_RET_TM_ALL_RECORD_INFO_TYPE = 150,
+                CCHEX_RET_TM_NEW_RECORD_INFO_TYPE = 151,
             }
 
             [StructLayout(LayoutKind.Sequential, Pack = 1)]
@@ -438,6 +558,61 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ANVIZ_Generation2
             }
 
             [StructLayout(LayoutKind.Sequential, Pack = 1)]
+            public struct CCHEX_RET_GET_BASIC_CFG_STRU
+            {
+                public uint MachineId;
+                public int Result;
+                [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
+                public byte[] software_version;
+                public uint password;
+                public byte delay_for_sleep;
+                public byte volume;
+                public byte language;
+                public byte date_format;
+                public byte time_format;
+                public byte machine_status;
+                public byte modify_language;
+                public byte cmd_version;
+            }
+
+            [StructLayout(LayoutKind.Sequential, Pack = 1)]
+            public struct CCHEX_DEL_RECORD_INFO_STRU
+            {
+                public byte del_type;
+                public uint del_count;
+            }
+
+            [StructLayout(LayoutKind.Sequential, Pack = 1)]
+            public struct CCHEX_RET_DEL_RECORD_STRU
+            {
+                public uint MachineId;
+                public int Result;
+                public uint deleted_count;
+            }
+
+            [StructLayout(LayoutKind.Sequential, Pack = 1)]
+            public struct CCHEX_SET_USER_ATTENDANCE_STATUS_STRU
+            {
+                public uint fp_len;
+                public byte atten_status_number;
+                [MarshalAs(UnmanagedType.ByValArray, SizeConst = 160)]
+                public byte[] data_info;
+                [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)]
+                public byte[] padding;
+            }
+
+            [StructLayout(LayoutKind.Sequential, Pack = 1)]
+            public struct CCHEX_SET_STATUS_SWITCH_STRU
+            {
+                public byte group_id;
+                [MarshalAs(UnmanagedType.ByValArray, SizeConst = 28)]
+                public byte[] day_week;
+                public byte status_id;
+                [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+                public byte[] padding;
+            }
+
+            [StructLayout(LayoutKind.Sequential, Pack = 1)]
             public struct CCHEX_UPLOAD_FACE_PICTURE_MODULE
             {
                 public uint MachineId;
@@ -461,6 +636,12 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ANVIZ_Generation2
             [DllImport(cDll)] public static extern int CChex_ModifyPersonInfo(IntPtr pHandle, int pGerät, ref CCHEX_EMPLOYEE_INFO_STRU pPerson, byte pAnzahl);
             [DllImport(cDll)] public static extern int CChex_DeletePersonInfo(IntPtr pHandle, int pGerät, ref CCHEX_DEL_PERSON_INFO_STRU pPerson);
             [DllImport(cDll)] public static extern int CChex_UploadFingerprint(IntPtr pHandle, int pGerät, ref CCHEX_DEL_PERSON_INFO_STRU pPerson, byte[] pDaten, int pLänge);
+            [DllImport(cDll)] public static extern int CChex_GetBasicConfigInfo(IntPtr pHandle, int pGerät);
+            [DllImport(cDll)] public static extern int CChex_DeleteRecordInfo(IntPtr pHandle, int pGerät, ref CCHEX_DEL_RECORD_INFO_STRU pLöschen);
+            [DllImport(cDll)] public static extern int CChex_MsgDelByIdx(IntPtr pHandle, int pGerät, byte pIndex);
+            [DllImport(cDll)] public static extern int CChex_MsgAddNew(IntPtr pHandle, int pGerät, byte[] pDaten, int pLänge);
+            [DllImport(cDll)] public static extern int CChex_SetUserAttendanceStatusInfo(IntPtr pHandle, int pGerät, ref CCHEX_SET_USER_ATTENDANCE_STATUS_STRU pZustände);
+            [DllImport(cDll)] public static extern int CChex_SetStatusSwitch(IntPtr pHandle, int pGerät, ref CCHEX_SET_STATUS_SWITCH_STRU pWechsel);
             [DllImport(cDll)] public static extern int CChex_UploadFacePictureModule(IntPtr pHandle, int pGerät, ref CCHEX_DEL_PERSON_INFO_STRU pPerson, byte[] pBild, int pLänge);
         }
     }
