@@ -5,7 +5,7 @@
 #   tests/Mono/run.sh [xunit.console options, e.g. -class TSZ.Tests.Mono.ServiceTests]
 cd "$(dirname "$0")/../.." || exit 1
 dotnet build tests/Mono/Mono.Tests.csproj -v q -nologo >/dev/null || { echo "build of tests/Mono failed" >&2; exit 1; }
-for f in FakeOA200 SmtpSink; do dotnet build stubs/$f/$f.csproj -v q -nologo >/dev/null || exit 1; done
+for f in FakeOA200 SmtpSink FakeKABA; do dotnet build stubs/$f/$f.csproj -v q -nologo >/dev/null || exit 1; done
 RUNNER=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 XML=$(mktemp)
 # Mono 6.8 now and then dies by a signal while it starts; such a run (no result) is run once more.
