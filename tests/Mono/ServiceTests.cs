@@ -4,10 +4,13 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Datenzugriff;
+using Microsoft.Exchange.WebServices.Data;
 using Xunit;
 
 namespace TSZ.Tests.Mono
@@ -86,9 +89,8 @@ namespace TSZ.Tests.Mono
           g.SystemEinstellungen.MailVersandAktiv = true;
           g.SystemEinstellungen.MailServer = "127.0.0.1";
           g.SystemEinstellungen.MailServerPort = 2526;
-          // with a login (the sink takes any): Mono's SmtpClient refuses UseDefaultCredentials = true
-          g.SystemEinstellungen.MailLoginName = "tsz";
-          g.SystemEinstellungen.MailLoginPasswort = "tsz";
+          // without a login, as the sink is set up
+          g.SystemEinstellungen.MailLoginName = null;
           BcSystemeinstellungen.SpeichereSystemeinstellungen(g);
           using (var db = g.NeueTSZDBZumÄndern)
           {
@@ -111,6 +113,255 @@ namespace TSZ.Tests.Mono
           g.SystemEinstellungen.MailVersandAktiv = false;
           BcSystemeinstellungen.SpeichereSystemeinstellungen(g);
         }
+      }
+    }
+
+    /// <summary>Subject and text of a mail as the SMTP sink stores it: Q-encoded words and base64 parts decoded.</summary>
+    private static string Klartext(string pDatei)
+    {
+      string lMail = File.ReadAllText(pDatei);
+      string lText = Regex.Replace(lMail, @"=\?utf-8\?Q\?(.*?)\?=", m =>
+      {
+        var lBytes = new List<byte>();
+        string q = m.Groups[1].Value;
+        for (int i = 0; i < q.Length; i++)
+          if (q[i] == '=') { lBytes.Add(Convert.ToByte(q.Substring(i + 1, 2), 16)); i += 2; }
+          else lBytes.Add((byte)(q[i] == '_' ? ' ' : q[i]));
+        return Encoding.UTF8.GetString(lBytes.ToArray());
+      }, RegexOptions.IgnoreCase);
+      foreach (Match m in Regex.Matches(lMail, @"(?im)^content-transfer-encoding: base64\r?\n(?:\S[^\r\n]*\r?\n)*\r?\n([A-Za-z0-9+/=\r\n]+)"))
+        lText += "\n" + Encoding.UTF8.GetString(Convert.FromBase64String(Regex.Replace(m.Groups[1].Value, @"\s", "")));
+      return lText;
+    }
+
+    [Fact]
+    public void Antrags_und_Tagessummenmail_kommen_mit_gefüllten_Platzhaltern_an()
+    {
+      string lOrdner = Path.Combine(Path.GetTempPath(), "tsz-mono-mails-" + Guid.NewGuid().ToString("N"));
+      var lVon = new DateTime(2025, 3, 1);
+      using (var lSink = MonoDatenbank.StarteFake("SmtpSink", "--lausche 127.0.0.1:2527 --ordner " + lOrdner))
+      {
+        var g = BcSystemeinstellungen.ErzeugeGlobaleDaten(AssemblyInfo.AnwendungsVerzeichnis);
+        string lEntscheider, lAntragsteller;
+        try
+        {
+          g.SystemEinstellungen.MailVersandAktiv = true;
+          g.SystemEinstellungen.MailServer = "127.0.0.1";
+          g.SystemEinstellungen.MailServerPort = 2527;
+          g.SystemEinstellungen.MailLoginName = null;
+          BcSystemeinstellungen.SpeichereSystemeinstellungen(g);
+          using (var db = g.NeueTSZDBZumÄndern)
+          {
+            var lBen = db.tBenutzer.Find(D.Ben);
+            lBen.EMailAdresse = "ben@example.test";
+            lAntragsteller = lBen._Name;
+            lEntscheider = db.tBenutzer.Find(D.Anna)._Name;
+            var lBuchungsart = BcBuchungsarten.NeueBuchungsArt(db);
+            lBuchungsart.Name = "Ferien";
+            BcTSZDB.Speichere(db, g);
+            var lArt = BcAntrag.NeueAntragsArt(db);
+            lArt.Name = "Ferien";
+            lArt.buchungsartID = lBuchungsart.Id;
+            BcTSZDB.Speichere(db, g);
+            // Ben's request (as the request pages store it), approved by Anna as they approve it
+            var lAntrag = db.tAntrag.Add(new TAntrag());
+            lAntrag.ID = Guid.NewGuid();
+            lAntrag.MitarbeiterID = D.Ben;
+            lAntrag.ArtID = lArt.ID;
+            lAntrag.Beschreibung = "Herbstferien";
+            lAntrag.Von = lAntrag.Bis = lVon;
+            lAntrag.Status = TAntrag.AntragsStatus.Pendent;
+            lAntrag.Antragsdatum = DateTime.Now;
+            BcTSZDB.Speichere(db, g);
+            BcAntrag.AntragBewilligen(db, lAntrag, D.Anna);
+            // Anna sends Ben his day totals (the admin's day total mail)
+            g.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Anna);
+            BcMailVersand.VersendeTagessummenAn(db, D.Ben, lVon, lVon.AddDays(30), "Tagessummen.pdf", Encoding.ASCII.GetBytes("%PDF-1.4"), g);
+            BcTSZDB.Speichere(db, g);
+          }
+          FacService.Starte(false);
+          Func<List<string>> lMails = () => Directory.Exists(lOrdner) ? Directory.GetFiles(lOrdner).Select(Klartext).ToList() : new List<string>();
+          Assert.True(MonoDatenbank.Warte(() => lMails().Count(m => m.Contains("bewilligt") || m.Contains("Tagessummenbericht")) == 2, 60), string.Join("\n--\n", lMails()));
+          string lBewilligt = lMails().Single(m => m.Contains("bewilligt"));
+          string lTagessummen = lMails().Single(m => m.Contains("Tagessummenbericht"));
+          Assert.DoesNotContain("{", lBewilligt);
+          Assert.Contains("Antrag 'Ferien' wurde bewilligt", lBewilligt);
+          Assert.Contains("Bewilligt durch: " + lEntscheider, lBewilligt);
+          Assert.DoesNotContain("{", lTagessummen);
+          Assert.Contains(lAntragsteller + " für die Periode " + lVon.ToString("d") + " - " + lVon.AddDays(30).ToString("d"), lTagessummen);
+          Assert.Contains("wenden Sie sich an " + lEntscheider, lTagessummen);
+        }
+        finally
+        {
+          FacService.Stoppe();
+          lSink.Kill();
+          g.SystemEinstellungen.MailVersandAktiv = false;
+          BcSystemeinstellungen.SpeichereSystemeinstellungen(g);
+        }
+      }
+    }
+
+    [Fact]
+    public void Exchange_Abgleich_mit_Login_und_Passwort_schreibt_die_Termine_in_den_Kalender()
+    {
+      string lConfig = Path.Combine(AssemblyInfo.AnwendungsVerzeichnis, "TimeSafeZeiterfassung.config");
+      string lVorher = File.ReadAllText(lConfig);
+      var g = BcSystemeinstellungen.ErzeugeGlobaleDaten(AssemblyInfo.AnwendungsVerzeichnis);
+      var lTag = DateTime.Today.AddDays(1);
+      try
+      {
+        using (var db = g.NeueTSZDBZumÄndern)
+        {
+          var lBen = db.tBenutzer.Find(D.Ben);
+          lBen.EMailAdresse = "ben@example.test";
+          var lFerien = BcBuchungsarten.NeueBuchungsArt(db);
+          lFerien.Name = "Ferien";
+          var lBuchung = BcBuchungen.ErzeugeNeueBuchung(db, lTag);
+          lBuchung.TBenutzer = lBen;
+          lBuchung.TBuchungsArt = lFerien;
+          lBuchung.Datum = lTag;
+          lBuchung.Dauer = 480;
+          BcTSZDB.Speichere(db, g);
+          // as set on the admin's Exchange page: access by login and password, a shared calendar without template
+          g.SystemEinstellungen.ExchangeAbgleichAktiviert = true;
+          g.SystemEinstellungen.ExchangeZugriffArt = SystemEinstellungen.ExchangeZugriffArtWerte.ViaLoginUndPasswort;
+          g.SystemEinstellungen.ExchangeLoginName = "dienst@example.test";
+          g.SystemEinstellungen.ExchangeLoginPasswort = "geheim";
+          g.SystemEinstellungen.Exchange_AllgemeinerKalender = "team@example.test";
+          g.SystemEinstellungen.ExchangeAbgleichAbsenzBuchungsarten.Add(lFerien.Id);
+          BcSystemeinstellungen.SpeichereSystemeinstellungen(g);
+        }
+        // the service's own settings switch the sync on
+        File.WriteAllText(lConfig, lVorher.Replace("<ExchangeAbgleichAktiviert>false<", "<ExchangeAbgleichAktiviert>true<"));
+        FacService.Starte(false);
+        var lServer = new ExchangeService { Url = new Uri(g.SystemEinstellungen.ExchangeServiceUrl) };
+        Assert.True(MonoDatenbank.Warte(() => new[] { "ben@example.test", "team@example.test" }
+          .All(k => InMemoryExchangeServer.Termine(lServer, k).Any(t => t.Start.Date == lTag)), 60));
+      }
+      finally
+      {
+        FacService.Stoppe();
+        File.WriteAllText(lConfig, lVorher);
+        g.SystemEinstellungen.ExchangeAbgleichAktiviert = false;
+        BcSystemeinstellungen.SpeichereSystemeinstellungen(g);
+      }
+    }
+
+    [Fact]
+    public void Stempel_mit_unbekannter_Funktion_hält_die_folgenden_nicht_auf()
+    {
+      int lNr;
+      using (var db = D.G.NeueTSZDB)
+        lNr = db.tBenutzer.Find(D.Ben).GeraeteBenutzerNr;
+      var lAusgabe = new List<string>();
+      using (var lGerät = MonoDatenbank.StarteFake("FakeOA200", "--verbinde 127.0.0.1:5010 --serie 200078"))
+      {
+        lGerät.OutputDataReceived += (s, e) => { lock (lAusgabe) if (e.Data != null) lAusgabe.Add(e.Data); };
+        lGerät.BeginOutputReadLine();
+        FacService.Starte(false);
+        try
+        {
+          Assert.True(MonoDatenbank.Warte(() => { lock (lAusgabe) return lAusgabe.Any(z => z.Contains("(0,ygmod," + lNr + ",")); }, 60), string.Join("\n", lAusgabe));
+          lGerät.StandardInput.WriteLine(lNr + " 7");   // no stamp function has number 7
+          lGerät.StandardInput.WriteLine(lNr + " 1");
+          lGerät.StandardInput.Flush();
+          Assert.True(MonoDatenbank.Warte(() =>
+          {
+            using (var db = D.G.NeueTSZDB)
+              return db.SucheZeiteinträge(pMitarbeiterID: D.Ben).Any(z => z.TGeraet != null && z.TGeraet.Identifikation == "200078" && z.Funktion.FunktionsNummer == 1);
+          }, 60), string.Join("\n", lAusgabe));
+        }
+        finally
+        {
+          FacService.Stoppe();
+          lGerät.Kill();
+        }
+      }
+    }
+
+    [Fact]
+    public void Zwei_unerreichbare_Geräte_werden_beide_protokolliert()
+    {
+      var lGeräte = new List<Guid>();
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        foreach (int lPort in new[] { 5301, 5302 })
+        {
+          // as the admin creates a device: nothing listens on these ports
+          var lG = BcGeräte.NeuesClientModeGerät(db);
+          lG.GeraeteTyp = "G1: TS-100 / TS-200";
+          lG.TCPAdresse = "127.0.0.1";
+          lG.TCPPort = lPort;
+          lGeräte.Add(lG.Id);
+        }
+        BcTSZDB.Speichere(db, D.G);
+      }
+      FacService.Starte(false);
+      try
+      {
+        Assert.True(MonoDatenbank.Warte(() =>
+        {
+          using (var db = D.G.NeueTSZDB)
+          {
+            var lMeldungen = db.tAbgleichEreignis.Select(e => e.Information).ToList();
+            return new[] { 5301, 5302 }.All(p => lMeldungen.Any(m => m != null && m.Contains("Verbindung zu 127.0.0.1:" + p + " fehlgeschlagen")));
+          }
+        }, 60));
+      }
+      finally
+      {
+        FacService.Stoppe();
+        AusblendenGeräte(lGeräte);
+      }
+    }
+
+    [Fact]
+    public void KABA_Gerät_aus_dem_Admin_übernimmt_die_Buchungen()
+    {
+      string lOrdner = Path.Combine(Path.GetTempPath(), "tsz-mono-kaba-" + Guid.NewGuid().ToString("N"));
+      Guid lID;
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        db.tBenutzer.Find(D.Ben).GeraeteKartenNr = "4711";
+        // as the admin's device dialog stores a KABA device: its card number type list offers Badge-Nr. and UID
+        var lG = BcGeräte.NeuesClientModeGerät(db);
+        lG.GeraeteTyp = "KABA B-Comm Server";
+        lG.KABABCommBookingFileName = Path.Combine(lOrdner, "booking.txt");
+        lG.KABABCommStammsatzFileName = Path.Combine(lOrdner, "master.txt");
+        lG.KABAKartenNummerTyp = (int)Konstanten.KABAKartenNummerTyp.BadgeNr;
+        lID = lG.Id;
+        BcTSZDB.Speichere(db, D.G);
+      }
+      using (var lServer = MonoDatenbank.StarteFake("FakeKABA", "--buchungen " + Path.Combine(lOrdner, "booking.txt")))
+      {
+        lServer.StandardInput.WriteLine("4711 1");   // Ben's card, stamp function 1
+        lServer.StandardInput.Flush();
+        FacService.Starte(false);
+        try
+        {
+          Assert.True(MonoDatenbank.Warte(() =>
+          {
+            using (var db = D.G.NeueTSZDB)
+              return db.SucheZeiteinträge(pMitarbeiterID: D.Ben).Any(z => z.TGeraet != null && z.TGeraet.Id == lID);
+          }, 60));
+        }
+        finally
+        {
+          FacService.Stoppe();
+          lServer.Kill();
+          AusblendenGeräte(new List<Guid> { lID });
+        }
+      }
+    }
+
+    /// <summary>Devices of a test are hidden afterwards, so the service leaves them alone in the other tests.</summary>
+    private void AusblendenGeräte(List<Guid> pGeräte)
+    {
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        foreach (Guid lID in pGeräte)
+          db.tGerät.Find(lID).Ausblenden = true;
+        BcTSZDB.Speichere(db, D.G);
       }
     }
 
