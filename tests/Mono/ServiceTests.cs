@@ -275,6 +275,7 @@ namespace TSZ.Tests.Mono
         {
           FacService.Stoppe();
           lGerät.Kill();
+          RäumeGeräteAuf(g => g.Identifikation == "200078");
         }
       }
     }
@@ -311,7 +312,7 @@ namespace TSZ.Tests.Mono
       finally
       {
         FacService.Stoppe();
-        AusblendenGeräte(lGeräte);
+        RäumeGeräteAuf(g => lGeräte.Contains(g.Id));
       }
     }
 
@@ -349,18 +350,24 @@ namespace TSZ.Tests.Mono
         {
           FacService.Stoppe();
           lServer.Kill();
-          AusblendenGeräte(new List<Guid> { lID });
+          RäumeGeräteAuf(g => g.Id == lID);
         }
       }
     }
 
-    /// <summary>Devices of a test are hidden afterwards, so the service leaves them alone in the other tests.</summary>
-    private void AusblendenGeräte(List<Guid> pGeräte)
+    /// <summary>
+    /// Devices of a test are hidden afterwards and their time entries removed, so the service leaves them alone
+    /// and the other tests see only their own entries.
+    /// </summary>
+    private void RäumeGeräteAuf(Func<TGerät, bool> pGeräte)
     {
       using (var db = D.G.NeueTSZDBZumÄndern)
       {
-        foreach (Guid lID in pGeräte)
-          db.tGerät.Find(lID).Ausblenden = true;
+        foreach (TGerät lG in db.tGerät.ToList().Where(pGeräte))
+        {
+          lG.Ausblenden = true;
+          db.tZeiteintrag.RemoveRange(db.tZeiteintrag.Where(z => z.TGeraet.Id == lG.Id));
+        }
         BcTSZDB.Speichere(db, D.G);
       }
     }
