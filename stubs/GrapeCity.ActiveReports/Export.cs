@@ -16,7 +16,6 @@ namespace GrapeCity.ActiveReports.Export.Pdf.Section
     public class PdfExportOptions
     {
         public string Application { get; set; }
-        public string Author { get; set; }
         public string Title { get; set; }
     }
 
