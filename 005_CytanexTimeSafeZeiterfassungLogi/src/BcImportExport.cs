@@ -132,10 +132,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 						// unsaved changes and the import stops; rows saved earlier stay in the
 						// database. Only rows without an ID count as new; an existing employee
 						// switched to active is covered by the active count read from the session.
-						if (BcMitarbeiter.AnzahlAktiveMitarbeiter(tszDB) + lAnzahlNeueMitarbeiter > pLizenz.AnzahlUser)
+						int lAnzahl = BcMitarbeiter.AnzahlAktiveMitarbeiter(tszDB) + lAnzahlNeueMitarbeiter;
+						if (lAnzahl > pLizenz.AnzahlUser)
 						{
 							tszDB.VerwerfeÄnderungen();
-							throw new FacException(FacException.ExDetail.IMPORT_TO_MANY_USERS);
+							throw new FacException(FacException.ExDetail.IMPORT_TO_MANY_USERS, null, null, pLizenz.AnzahlUser, lAnzahl);
 						}
 						// Each row is saved on its own, so a failing row leaves all earlier rows
 						// committed and the remaining rows unread.

@@ -133,8 +133,9 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
                 // More active staff than the licence allows blocks the change, and the stored key
                 // stays untouched.
-                if (BcMitarbeiter.AnzahlAktiveMitarbeiter(pGlobaleDaten.NeueTSZDB) > prufenLizenzKey.AnzahlUser)
-                    throw new FacException(FacException.ExDetail.ZuVieleBenutzer);
+                int anzahlAktive = BcMitarbeiter.AnzahlAktiveMitarbeiter(pGlobaleDaten.NeueTSZDB);
+                if (anzahlAktive > prufenLizenzKey.AnzahlUser)
+                    throw new FacException(FacException.ExDetail.ZuVieleBenutzer, null, null, prufenLizenzKey.AnzahlUser, anzahlAktive);
 
                 // The new key is only stored after every check has passed.
                 pGlobaleDaten.SystemEinstellungen.LizenzKey = pNeuerKey;

@@ -276,8 +276,9 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
         private static void ZusätzlicherMitarbeiterMöglich(TSZDB pDB, ILizenzInformation pLizenz)
         {
-            if (BcMitarbeiter.AnzahlAktiveMitarbeiter(pDB) >= pLizenz.AnzahlUser)
-                throw new FacException(FacException.ExDetail.DatLicenceArbeitsMaenner, (string)null, (Exception)null);
+            int anzahl = BcMitarbeiter.AnzahlAktiveMitarbeiter(pDB);
+            if (anzahl >= pLizenz.AnzahlUser)
+                throw new FacException(FacException.ExDetail.DatLicenceArbeitsMaenner, (string)null, (Exception)null, pLizenz.AnzahlUser, anzahl);
         }
 
         public static void LöscheFingerabdrücke(TBenutzer pBenutzer)

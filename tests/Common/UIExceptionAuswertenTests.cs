@@ -29,6 +29,14 @@ namespace TSZ.Tests.Common
         }
 
         [Fact]
+        public void Message_ist_der_Text_des_Details_mit_seinen_Werten()
+        {
+            var lEx = new FacException(FacException.ExDetail.ProgrammAufrufFehlgeschlagen, "tsz.exe", null);
+
+            Assert.Equal("Die Datei oder das Programm kann nicht gestartet werden: tsz.exe", lEx.Message);
+        }
+
+        [Fact]
         public void Detail_ohne_Text_gibt_Ersatztext()
         {
             UIExceptionAuswerten.Auswerten(new FacException(FacException.ExDetail.ObjektNichtGefunden, "x"), out string lTitel, out _, out _);

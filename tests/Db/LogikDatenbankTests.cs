@@ -141,12 +141,33 @@ namespace TSZ.Tests.Db
         BcBuchungsarten.NeueBuchungsArt(db);   // no name
         var ex = Assert.Throws<FacException>(() => BcTSZDB.Speichere(db, G));
         Assert.Equal(FacException.ExDetail.DatenSpeichern, ex.Detail);
-        Assert.Contains("Name", ex.Message);
+        Assert.Contains("Name", ex.Meldung);
         Assert.False(db.ÄnderungenSindVorhanden);   // discarded
       }
       var neuer = SystemEinstellungen.ErzeugeAusText(null);
       neuer.DBVersion = "99.0.0";
       Assert.Equal(FacException.ExDetail.DBIstNeuer, Assert.Throws<FacException>(() => BcDBUpdates.IstDBUpdateNotwendig(neuer)).Detail);
+    }
+  }
+
+  /// <summary>Without a licence key two employees can be active: a third is refused with the numbers in German.</summary>
+  public class DemoGrenzeTests : LogikDatenbankBasis
+  {
+    public DemoGrenzeTests(NeueLogikDatenbank pDB) : base(pDB) { }
+
+    [Fact]
+    public void DritterMitarbeiterWirdMitDenZahlenAbgelehnt()
+    {
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        NeuerMitarbeiter(db, "Eins");
+        NeuerMitarbeiter(db, "Zwei");
+        BcTSZDB.Speichere(db, G);
+        var ex = Assert.Throws<FacException>(() => BcMitarbeiter.NeuerMitarbeiter(db, G));
+        Assert.Equal("Es dürfen momentan nicht mehr Mitarbeiter erfasst werden. Definierter Maximalwert: 2. Vorhandene Anzahl Mitarbeiter: 2. Löschen Sie nicht mehr verwendete Mitarbeiter, um dieses Limit einzuhalten.", ex.Message);
+        UIExceptionAuswerten.Auswerten(ex, out string lTitel, out string lMeldung, out _);
+        Assert.Equal(("Zu viele Mitarbeiter", ex.Message), (lTitel, lMeldung));
+      }
     }
   }
 

@@ -253,8 +253,9 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Exceptions {
             {
                 string lMeldung;
                 // Only an explicitly empty message reaches the fallback. A null message makes
-                // Message return the framework's default text.
-                if (String.IsNullOrEmpty(this.Message))
+                // Message return the framework's default text. The message given is read, not
+                // a text a subclass makes of it (FacException.Message).
+                if (String.IsNullOrEmpty(base.Message))
                 {
                     if (this.InnerException is ExceptionBasis)
                     {
@@ -274,7 +275,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Exceptions {
                 }
                 else
                 {
-                    lMeldung = this.Message;
+                    lMeldung = base.Message;
                 }
                 return lMeldung;
             }

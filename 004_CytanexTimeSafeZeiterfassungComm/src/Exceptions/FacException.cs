@@ -12,6 +12,23 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Exceptions
 		public FacException(ExDetail pDetail, string pMeldung, Exception pException) : base(pDetail, pMeldung, pException) { }
 		public FacException(ExDetail pDetail, string pMeldung) : base(pDetail, pMeldung) { }
 		public FacException(ExDetail pDetail) : base(pDetail) { }
+		/// <summary>With the values its text shows in place of {0}, {1}, … (instead of the message and the DetailKey).</summary>
+		public FacException(ExDetail pDetail, string pMeldung, Exception pException, params object[] pWerte) : base(pDetail, pMeldung, pException) { Werte = pWerte; }
+
+		internal object[] Werte { get; }
+
+		/// <summary>
+		/// The text of the detail from UIExceptionTexte with its values, as the user reads it; a
+		/// detail without a text of its own gives the message it was made with.
+		/// </summary>
+		public override string Message
+		{
+			get
+			{
+				string lText = UIExceptionTexte.ResourceManager.GetString(Detail.ToString() + "Meldung");
+				return string.IsNullOrEmpty(lText) ? base.Message : UIExceptionAuswerten.MitWerten(lText, this);
+			}
+		}
 
 		/// <summary>
 		/// StartdatumUngültig and PasswortÄndern have no matching entries in UIExceptionTexte, so
@@ -68,7 +85,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Exceptions
       PasswortÄndern,
       DemoDownloadDateiVerboten,
       DemoDownloadEingeschränkt,
-      // Further details the parts use (without texts of their own in UIExceptionTexte).
+      // Further details the parts use (without texts of their own in UIExceptionTexte, except
+      // DateiProgrammNichtStartbar).
       BuchungenBereitsAbgeschlossen,
       KeineSchreibberechtigung,
       DatenbankDatenInkonsistent,

@@ -38,9 +38,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Exceptions
                 pTitel = lResourceManager.GetString("FehlermeldungNichtÜbersetztTitel");
                 pMeldung = lResourceManager.GetString("FehlermeldungNichtÜbersetztMeldung");
             }
-            // Resource texts may use {0} for the message, {1} for DetailKey and {2} for the stack
-            // trace.
-            pMeldung = string.Format(pMeldung, pFacException.Meldung, pFacException.DetailKey, pFacException.StackTrace);
+            pMeldung = MitWerten(pMeldung, pFacException);
             pTechnischeDetails = pTitel + Environment.NewLine + pMeldung;
             #endregion
 
@@ -76,6 +74,15 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Exceptions
                 }
             }
             #endregion
+        }
+
+        /// <summary>
+        /// The resource text with the exception's values: those it was given, else {0} its message,
+        /// {1} its DetailKey and {2} its stack trace.
+        /// </summary>
+        internal static string MitWerten(string pText, FacException pFacException)
+        {
+            return string.Format(pText, pFacException.Werte ?? new object[] { pFacException.Meldung, pFacException.DetailKey, pFacException.StackTrace });
         }
     }
 }

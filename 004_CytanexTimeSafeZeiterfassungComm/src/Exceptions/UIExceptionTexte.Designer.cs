@@ -903,7 +903,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Exceptions {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Es dürfen momentan nicht mehr Mitarbeiter erfasst werden. Definierter Maximalwert: {0} . Vorhandene Anzahl User: {1}. Löschen Sie zu verwendende Mitarbeiter, um dieses Limit zu umgehen..
+        ///   Looks up a localized string similar to Es dürfen momentan nicht mehr Mitarbeiter erfasst werden. Definierter Maximalwert: {0}. Vorhandene Anzahl Mitarbeiter: {1}. Löschen Sie nicht mehr verwendete Mitarbeiter, um dieses Limit einzuhalten..
         /// </summary>
         internal static string ZuVieleMitarbeiterFürLizenzMeldung {
             get {
@@ -912,7 +912,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Exceptions {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Zu vielen Mitarbeiter.
+        ///   Looks up a localized string similar to Zu viele Mitarbeiter.
         /// </summary>
         internal static string ZuVieleMitarbeiterFürLizenzTitel {
             get {
