@@ -102,7 +102,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 
             // Fingerprintleser
             Infragistics.Win.ValueList lValueList = new Infragistics.Win.ValueList();                       // Liste erstellen
-            foreach (LeserTyp lT in Enum.GetValues(typeof(LeserTyp)))                                       // Enum "LeserTyp" durchlaufen
+            foreach (LeserTyp lT in Enum.GetValues(typeof(LeserTyp)).Cast<LeserTyp>().Distinct())                                       // Enum "LeserTyp" durchlaufen
             {
                 lValueList.ValueListItems.Add(lT, Resx.String(lT));                                         // Typen in eine ValueliSte laden
             }

@@ -143,88 +143,88 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 				// This single ValueList instance is shared by mDropDownStammdaten, mDropDownSystem
 				// and mDropDownPlugins, so all three offer the same Recht values.
 				var dropDownAdminToolVollzugriff = new ValueList();
-				foreach (Berechtigung.Recht wert in Enum.GetValues(typeof(Berechtigung.Recht)))
+				foreach (Berechtigung.Recht wert in Enum.GetValues(typeof(Berechtigung.Recht)).Cast<Berechtigung.Recht>().Distinct())
 					dropDownAdminToolVollzugriff.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownZeitkontrolle = new ValueList();
-				foreach (Berechtigung.RechtZeitkontrolle wert in Enum.GetValues(typeof(Berechtigung.RechtZeitkontrolle)))
+				foreach (Berechtigung.RechtZeitkontrolle wert in Enum.GetValues(typeof(Berechtigung.RechtZeitkontrolle)).Cast<Berechtigung.RechtZeitkontrolle>().Distinct())
 					dropDownZeitkontrolle.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownPlanung = new ValueList();
-				foreach (Berechtigung.RechtEinsatzplanung wert in Enum.GetValues(typeof(Berechtigung.RechtEinsatzplanung)))
+				foreach (Berechtigung.RechtEinsatzplanung wert in Enum.GetValues(typeof(Berechtigung.RechtEinsatzplanung)).Cast<Berechtigung.RechtEinsatzplanung>().Distinct())
 					dropDownPlanung.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownEigeneBuchungenImWeb = new ValueList();
 				// The skipped value is only left out of the choice list. The bound property's enum
 				// type can still hold it.
-				foreach (Berechtigung.RechtEigeneBuchungenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtEigeneBuchungenImWeb)))
+				foreach (Berechtigung.RechtEigeneBuchungenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtEigeneBuchungenImWeb)).Cast<Berechtigung.RechtEigeneBuchungenImWeb>().Distinct())
 					if( wert != Berechtigung.RechtEigeneBuchungenImWeb.Anzeigen_SKANV_BearbeitenEigeneDieDerAnwesenheitEntsprechen )
 						dropDownEigeneBuchungenImWeb.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownFremdeBuchungenImWeb = new ValueList();
-				foreach (Berechtigung.RechtFremdeBuchungenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtFremdeBuchungenImWeb)))
+				foreach (Berechtigung.RechtFremdeBuchungenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtFremdeBuchungenImWeb)).Cast<Berechtigung.RechtFremdeBuchungenImWeb>().Distinct())
 					dropDownFremdeBuchungenImWeb.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownEigeneRapportierenImWeb = new ValueList();
-				foreach (Berechtigung.RechtEigeneRapportierenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtEigeneRapportierenImWeb)))
+				foreach (Berechtigung.RechtEigeneRapportierenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtEigeneRapportierenImWeb)).Cast<Berechtigung.RechtEigeneRapportierenImWeb>().Distinct())
 					if( wert != Berechtigung.RechtEigeneRapportierenImWeb.Anzeigen_SKANV_Dialog_Kriterien
                         && wert != Berechtigung.RechtEigeneRapportierenImWeb.Verwenden_SKANV_Dialog_Kriterien )
 						dropDownEigeneRapportierenImWeb.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownFremdeRapportierenImWeb = new ValueList();
-				foreach (Berechtigung.RechtFremdeRapportierenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtFremdeRapportierenImWeb)))
+				foreach (Berechtigung.RechtFremdeRapportierenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtFremdeRapportierenImWeb)).Cast<Berechtigung.RechtFremdeRapportierenImWeb>().Distinct())
 					dropDownFremdeRapportierenImWeb.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownTagessummenImWeb = new ValueList();
-				foreach (Berechtigung.RechtTagessummenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtTagessummenImWeb)))
+				foreach (Berechtigung.RechtTagessummenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtTagessummenImWeb)).Cast<Berechtigung.RechtTagessummenImWeb>().Distinct())
 					dropDownTagessummenImWeb.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownJahresübersicht = new ValueList();
-				foreach (Berechtigung.RechtJahresübersichtImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtJahresübersichtImWeb)))
+				foreach (Berechtigung.RechtJahresübersichtImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtJahresübersichtImWeb)).Cast<Berechtigung.RechtJahresübersichtImWeb>().Distinct())
 					dropDownJahresübersicht.ValueListItems.Add(wert, Resx.String(wert));
 
 				// Despite its name, this list holds RechtAnträgeBewilligenImWeb values and is
 				// assigned to mDropDownAnträgeBewilligen. The list for the presence overview is
 				// dropDownAnwesenheit.
 				var dropDownAnwesenheitsübersicht = new ValueList();
-				foreach (Berechtigung.RechtAnträgeBewilligenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtAnträgeBewilligenImWeb)))
+				foreach (Berechtigung.RechtAnträgeBewilligenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtAnträgeBewilligenImWeb)).Cast<Berechtigung.RechtAnträgeBewilligenImWeb>().Distinct())
 					if( wert != Berechtigung.RechtAnträgeBewilligenImWeb.Anzeigen_Dialog_Anträge_Bewilligen )
 						dropDownAnwesenheitsübersicht.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownAnträgeStellen = new ValueList();
-				foreach (Berechtigung.RechtAnträgeStellenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtAnträgeStellenImWeb)))
+				foreach (Berechtigung.RechtAnträgeStellenImWeb wert in Enum.GetValues(typeof(Berechtigung.RechtAnträgeStellenImWeb)).Cast<Berechtigung.RechtAnträgeStellenImWeb>().Distinct())
 					dropDownAnträgeStellen.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownAnwesenheit = new ValueList();
-				foreach (Berechtigung.RechtAnwesenheitsübersicht wert in Enum.GetValues(typeof(Berechtigung.RechtAnwesenheitsübersicht)))
+				foreach (Berechtigung.RechtAnwesenheitsübersicht wert in Enum.GetValues(typeof(Berechtigung.RechtAnwesenheitsübersicht)).Cast<Berechtigung.RechtAnwesenheitsübersicht>().Distinct())
 					dropDownAnwesenheit.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownBuchungen = new ValueList();
-				foreach (Berechtigung.RechtBuchungsübersicht wert in Enum.GetValues(typeof(Berechtigung.RechtBuchungsübersicht)))
+				foreach (Berechtigung.RechtBuchungsübersicht wert in Enum.GetValues(typeof(Berechtigung.RechtBuchungsübersicht)).Cast<Berechtigung.RechtBuchungsübersicht>().Distinct())
 					dropDownBuchungen.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownPlanungsansicht = new ValueList();
-				foreach (Berechtigung.RechtPlanungsansichtWeb wert in Enum.GetValues(typeof(Berechtigung.RechtPlanungsansichtWeb)))
+				foreach (Berechtigung.RechtPlanungsansichtWeb wert in Enum.GetValues(typeof(Berechtigung.RechtPlanungsansichtWeb)).Cast<Berechtigung.RechtPlanungsansichtWeb>().Distinct())
 					dropDownPlanungsansicht.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownRechtPersonal = new ValueList();
-				foreach (Berechtigung.RechtAufPersonal wert in Enum.GetValues(typeof(Berechtigung.RechtAufPersonal)))
+				foreach (Berechtigung.RechtAufPersonal wert in Enum.GetValues(typeof(Berechtigung.RechtAufPersonal)).Cast<Berechtigung.RechtAufPersonal>().Distinct())
 					dropDownRechtPersonal.ValueListItems.Add(wert, Resx.String(wert));
 
 				// Feeds mDropDownAuftragsdaten, which is bound to Auftragszeiten.
 				var dropDownRechtAktivität = new ValueList();
-				foreach (Berechtigung.RechtAufAuftragszeiten wert in Enum.GetValues(typeof(Berechtigung.RechtAufAuftragszeiten)))
+				foreach (Berechtigung.RechtAufAuftragszeiten wert in Enum.GetValues(typeof(Berechtigung.RechtAufAuftragszeiten)).Cast<Berechtigung.RechtAufAuftragszeiten>().Distinct())
 					dropDownRechtAktivität.ValueListItems.Add(wert, Resx.String(wert));
 
 				// Feeds mDropDownStempelnImWeb. Its bound value WebStempeln also decides whether
 				// the KST checkbox is shown.
 				var dropDownRechtStempeln = new ValueList();
-				foreach (Berechtigung.RechtWebterminal wert in Enum.GetValues(typeof(Berechtigung.RechtWebterminal)))
+				foreach (Berechtigung.RechtWebterminal wert in Enum.GetValues(typeof(Berechtigung.RechtWebterminal)).Cast<Berechtigung.RechtWebterminal>().Distinct())
 					if( wert != Berechtigung.RechtWebterminal.Anzeigen_SKANV_DialogStempeln )
 						dropDownRechtStempeln.ValueListItems.Add(wert, Resx.String(wert));
 
 				var dropDownWebZeiteintraege = new ValueList();
-				foreach (Berechtigung.RechtWebZeiteinträge wert in Enum.GetValues(typeof(Berechtigung.RechtWebZeiteinträge)))
+				foreach (Berechtigung.RechtWebZeiteinträge wert in Enum.GetValues(typeof(Berechtigung.RechtWebZeiteinträge)).Cast<Berechtigung.RechtWebZeiteinträge>().Distinct())
 					dropDownWebZeiteintraege.ValueListItems.Add(wert, Resx.String(wert));
 
 				// Bindungen herstellen
@@ -321,7 +321,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 		{
 			string ÜbersetzeOption(object pOption) => Resx.String(pOption);
 
-			var valueListWerte = Enum.GetValues(typeof(Berechtigung.DetailsPlanungsübersichtWert)).Cast<object>();
+			var valueListWerte = Enum.GetValues(typeof(Berechtigung.DetailsPlanungsübersichtWert)).Cast<object>().Distinct();
 			this.mDropDownPlanungssübersichtDetailsWeb._SetzeAuswahlWerte(valueListWerte.ToList(), ÜbersetzeOption);
 
 			mDropDownPlanungssübersichtDetailsWeb.DataBindings.Add("_MarkierteEinträge", this.mBerechtigung, "DetailsPlanungsübersicht_Bind", true, DataSourceUpdateMode.OnPropertyChanged);
@@ -332,7 +332,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 			string ÜbersetzeOption(object pOption) => Resx.String(pOption);
 
 			// Materialised as a list because an entry is removed before the options are set.
-			var valueListWerte = Enum.GetValues(typeof(Berechtigung.DetailsBuchungsübersichtWert)).Cast<object>().ToList();
+			var valueListWerte = Enum.GetValues(typeof(Berechtigung.DetailsBuchungsübersichtWert)).Cast<object>().Distinct().ToList();
 
 			// DetailsBuchungsübersichtWert.AnzeigenSkanv soll es nicht geben, da der
 			// Datensatz immer angelegt wird und der Wert vollständig vom Recht ImWebZeitenEigene abhängig ist.
@@ -440,7 +440,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 		{
 			string ÜbersetzeOption(object pOption) => Resx.String(pOption);
 
-			var valueListWerte = Enum.GetValues(typeof(Berechtigung.DetailsAnwesenheitsübersichtWert)).Cast<object>();
+			var valueListWerte = Enum.GetValues(typeof(Berechtigung.DetailsAnwesenheitsübersichtWert)).Cast<object>().Distinct();
 			this.mDropDownAnwesenheitDetailsWeb._SetzeAuswahlWerte(valueListWerte.ToList(), ÜbersetzeOption);
 
 			mDropDownAnwesenheitDetailsWeb.DataBindings.Add("_MarkierteEinträge", this.mBerechtigung, "DetailsAnwesenheit_Bind", true, DataSourceUpdateMode.OnPropertyChanged);

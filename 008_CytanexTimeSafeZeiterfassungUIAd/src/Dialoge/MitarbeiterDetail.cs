@@ -211,7 +211,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
             FülleCOMPortsAb();
 
             var lFPLeser = new Infragistics.Win.ValueList();
-            foreach (var lLeserTyp in Enum.GetValues(typeof(LeserTyp)))
+            foreach (var lLeserTyp in Enum.GetValues(typeof(LeserTyp)).Cast<LeserTyp>().Distinct())
             {
                 lFPLeser.ValueListItems.Add(lLeserTyp,Resx.String((LeserTyp)lLeserTyp));
             }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO.Ports;
+using System.Linq;
 using System.Windows.Forms;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Exceptions;
@@ -81,8 +82,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Dialoge {
             // *** Leser ***
             // Leser suchen
             ValueList lValueList = new ValueList();
-            // Every LeserTyp value is offered, with its display text taken from the resources.
-            foreach (LeserTyp leserTyp in Enum.GetValues(typeof(LeserTyp))) {
+            // Every LeserTyp value is offered once (alias names share a value), with its display text
+            // taken from the resources.
+            foreach (LeserTyp leserTyp in Enum.GetValues(typeof(LeserTyp)).Cast<LeserTyp>().Distinct()) {
                 lValueList.ValueListItems.Add(leserTyp, UI.AdminTool.Resx.String(leserTyp));
             }
             mDropDownFingerprintLeser.ValueList = lValueList;
