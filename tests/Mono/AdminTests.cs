@@ -165,5 +165,29 @@ namespace TSZ.Tests.Mono
       D.G.AngemeldeterMitarbeiter = lVorher;
       Assert.Equal(new[] { "Ferien" }, ((System.Collections.IList)lArten).Cast<TAntragsArt>().Select(a => a.Name));
     }
+
+    [Fact]
+    public void Berechtigungsdialog_listet_jedes_Recht_einmal()
+    {
+      // the full-access set opened as PanelBerechtigungen does; its system drop-down offers each right once, by its text
+      var lProgramm = typeof(HauptFenster).Assembly.GetType("Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm");
+      lProgramm.GetProperty("GlobaleDaten", BindingFlags.Static | BindingFlags.Public).SetValue(null, D.G);
+      string[] lTexte = null;
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDialog = Application.OpenForms.OfType<BerechtigungDetail>().FirstOrDefault();
+        if (lDialog == null) return;
+        lTimer.Stop();
+        var lSystem = (Infragistics.Win.UltraWinEditors.UltraComboEditor)typeof(BerechtigungDetail).GetField("mDropDownSystem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lDialog);
+        lTexte = lSystem.ValueList.ValueListItems.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
+        lDialog.Close();
+      };
+      lTimer.Start();
+      using (lTimer)
+      using (var db = D.G.NeueTSZDBZumÄndern)
+        typeof(BerechtigungDetail).GetMethod("_Anzeigen", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, db.tBerechtigung.Single(b => b.Name == "Vollzugriff") });
+      Assert.Equal(new[] { "Kein Zugriff", "Vollzugriff" }, lTexte);
+    }
   }
 }
