@@ -171,6 +171,48 @@ namespace TSZ.Tests.Db
     }
   }
 
+  /// <summary>The day-total report of an employee, as the programs print it (German culture).</summary>
+  public class TagessummenBerichtTests : LogikDatenbankBasis
+  {
+    public TagessummenBerichtTests(NeueLogikDatenbank pDB) : base(pDB) { }
+
+    [Fact]
+    public void BerichtZeigtNamePersonalnummerDatumUndSeitenzahl()
+    {
+      var tag = new DateTime(2025, 3, 4);
+      Guid id;
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        var m = NeuerMitarbeiter(db, "Muster");
+        m.Vorname = "Anna";
+        m.PersonalNummer = "4711";
+        m.Startdatum = tag;
+        NeueBuchung(db, m, tag, 480, 780, Arbeitszeit);
+        id = m.Id;
+        BcTSZDB.Speichere(db, G);
+      }
+      var lKultur = System.Globalization.CultureInfo.CurrentCulture;
+      System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-CH");
+      try
+      {
+        using (var db = G.NeueTSZDB)
+        {
+          var lBericht = FacBerichte.LiefereTagessummenBericht(BcTagessummen.SucheTagessummen(db, new List<Guid> { id }, tag, tag, G, false, out _), tag, tag, false, G);
+          var lRtf = new System.IO.MemoryStream();
+          FacBerichte.RTFExporter().Export(lBericht, lRtf);
+          string lText = System.Text.Encoding.ASCII.GetString(lRtf.ToArray());
+          Assert.Contains("Tagessummen\\tab Muster Anna\\tab Pers.-Nr.\\tab 4711", lText);
+          Assert.Contains("04.03.25\\tab A 08:00-13:00\\tab Di", lText);
+          Assert.Contains("Seite 1 von 1", lText);
+        }
+      }
+      finally
+      {
+        System.Globalization.CultureInfo.CurrentCulture = lKultur;
+      }
+    }
+  }
+
   /// <summary>Bookings formed from clock entries, day totals from the working-time model.</summary>
   public class BuchungenUndTagessummenTests : LogikDatenbankBasis
   {
