@@ -9,11 +9,13 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 	{
 		public KulturAdapter(string pSprache)
 		{
-			// Without a language the culture of the system stays; a bare language takes its
-			// specific culture, so dates and numbers can be formatted.
-			KulturInformation = string.IsNullOrEmpty(pSprache)
-				? CultureInfo.CurrentCulture
-				: CultureInfo.CreateSpecificCulture(pSprache);
+			// Without a language (Mono saves a language left at its default as an empty value) the
+			// setting's default language is taken, not the machine's culture (invariant under a C
+			// locale, which showed "iv" in the language box); a bare language takes its specific
+			// culture, so dates and numbers can be formatted.
+			if (string.IsNullOrWhiteSpace(pSprache))
+				pSprache = (string)Properties.Settings.Default.Properties["Sprache"].DefaultValue;
+			KulturInformation = CultureInfo.CreateSpecificCulture(pSprache.Trim());
 		}
 
 		/// <summary>
