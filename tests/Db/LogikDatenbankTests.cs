@@ -141,12 +141,75 @@ namespace TSZ.Tests.Db
         BcBuchungsarten.NeueBuchungsArt(db);   // no name
         var ex = Assert.Throws<FacException>(() => BcTSZDB.Speichere(db, G));
         Assert.Equal(FacException.ExDetail.DatenSpeichern, ex.Detail);
-        Assert.Contains("Name", ex.Message);
+        Assert.Contains("Name", ex.Meldung);
         Assert.False(db.ÄnderungenSindVorhanden);   // discarded
       }
       var neuer = SystemEinstellungen.ErzeugeAusText(null);
       neuer.DBVersion = "99.0.0";
       Assert.Equal(FacException.ExDetail.DBIstNeuer, Assert.Throws<FacException>(() => BcDBUpdates.IstDBUpdateNotwendig(neuer)).Detail);
+    }
+  }
+
+  /// <summary>Without a licence key two employees can be active: a third is refused with the numbers in German.</summary>
+  public class DemoGrenzeTests : LogikDatenbankBasis
+  {
+    public DemoGrenzeTests(NeueLogikDatenbank pDB) : base(pDB) { }
+
+    [Fact]
+    public void DritterMitarbeiterWirdMitDenZahlenAbgelehnt()
+    {
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        NeuerMitarbeiter(db, "Eins");
+        NeuerMitarbeiter(db, "Zwei");
+        BcTSZDB.Speichere(db, G);
+        var ex = Assert.Throws<FacException>(() => BcMitarbeiter.NeuerMitarbeiter(db, G));
+        Assert.Equal("Es dürfen momentan nicht mehr Mitarbeiter erfasst werden. Definierter Maximalwert: 2. Vorhandene Anzahl Mitarbeiter: 2. Löschen Sie nicht mehr verwendete Mitarbeiter, um dieses Limit einzuhalten.", ex.Message);
+        UIExceptionAuswerten.Auswerten(ex, out string lTitel, out string lMeldung, out _);
+        Assert.Equal(("Zu viele Mitarbeiter", ex.Message), (lTitel, lMeldung));
+      }
+    }
+  }
+
+  /// <summary>The day-total report of an employee, as the programs print it (German culture).</summary>
+  public class TagessummenBerichtTests : LogikDatenbankBasis
+  {
+    public TagessummenBerichtTests(NeueLogikDatenbank pDB) : base(pDB) { }
+
+    [Fact]
+    public void BerichtZeigtNamePersonalnummerDatumUndSeitenzahl()
+    {
+      var tag = new DateTime(2025, 3, 4);
+      Guid id;
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        var m = NeuerMitarbeiter(db, "Muster");
+        m.Vorname = "Anna";
+        m.PersonalNummer = "4711";
+        m.Startdatum = tag;
+        NeueBuchung(db, m, tag, 480, 780, Arbeitszeit);
+        id = m.Id;
+        BcTSZDB.Speichere(db, G);
+      }
+      var lKultur = System.Globalization.CultureInfo.CurrentCulture;
+      System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-CH");
+      try
+      {
+        using (var db = G.NeueTSZDB)
+        {
+          var lBericht = FacBerichte.LiefereTagessummenBericht(BcTagessummen.SucheTagessummen(db, new List<Guid> { id }, tag, tag, G, false, out _), tag, tag, false, G);
+          var lRtf = new System.IO.MemoryStream();
+          FacBerichte.RTFExporter().Export(lBericht, lRtf);
+          string lText = System.Text.Encoding.ASCII.GetString(lRtf.ToArray());
+          Assert.Contains("Tagessummen\\tab Muster Anna\\tab Pers.-Nr.\\tab 4711", lText);
+          Assert.Contains("04.03.25\\tab A 08:00-13:00\\tab Di", lText);
+          Assert.Contains("Seite 1 von 1", lText);
+        }
+      }
+      finally
+      {
+        System.Globalization.CultureInfo.CurrentCulture = lKultur;
+      }
     }
   }
 
