@@ -114,6 +114,11 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 		private bool mMeldungGruppeArbeitsModellWurdeangezeigt = false;
 
 		/// <summary>
+		/// Set when Application.Exit or Restart asked the window to close (see HauptFenster_FormClosing).
+		/// </summary>
+		private bool mBeendenAngefordert = false;
+
+		/// <summary>
 		/// enthält die Subformulare, die im Frame des Hauptformulars angezeigt werden
 		/// </summary>
 		private Dictionary<string, PanelBasis> mDetailControls = new Dictionary<string, PanelBasis>();
@@ -283,6 +288,12 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 
 		private void HauptFenster_Shown(object sender, EventArgs e)
 		{
+			// Mono raises Shown also when FMain_Load has ended the program.
+			if (mBeendenAngefordert)
+			{
+				return;
+			}
+
 			InitialeNavigation();
 
 			this.mTimerUhrzeit.Start();
@@ -1275,6 +1286,22 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 		/// </summary>
 		private void HauptFenster_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			// Application.Exit and Restart (also from FMain_Load): Mono raises this event while holding its list of
+			// open forms, which the finalizer of an undisposed form (a message box) needs too, so the wait for
+			// finalizers in TSZDB.Dispose below would never end. The window closes itself once Exit has returned.
+			if (e.CloseReason == CloseReason.ApplicationExitCall)
+			{
+				e.Cancel = true;
+				if (!mBeendenAngefordert)
+				{
+					mBeendenAngefordert = true;
+					this.BeginInvoke((MethodInvoker)this.Close);
+				}
+				return;
+			}
+			// As for Application.Exit, an input that does not validate does not keep the window open.
+			e.Cancel = e.Cancel && !mBeendenAngefordert;
+
 			// Fehlermeldung hier nicht anzeigen
 			try
 			{
