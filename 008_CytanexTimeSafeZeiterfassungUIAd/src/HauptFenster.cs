@@ -788,7 +788,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 							lConnString.VertrauteVerbindung = false;
 							lConnString.LoginDatenSpeichern = true;
 							lConnString.SQLLogin = "TimeSafeZeiterfassung";
-							lConnString.SQLPasswort = "<DB_PASSWORT>";
+							lConnString.SQLPasswort = "<PASSWORD>"; // the password BcDBUpdates.ErzeugeNeueDB gives the login
 							pEinstellungen.TimeSafeConnection = lConnString.ConnectionString;
 							pEinstellungen.Speichern();
 

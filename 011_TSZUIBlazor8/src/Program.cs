@@ -73,14 +73,6 @@ namespace TSZ.UI.Blazor8
 
             ApplikationsEinstellungen = ApplikationsEinstellungen.Lesen();
 
-            // Local start only: "--DatenbankErzeugen" creates the configured database when it does not
-            // exist yet. The flag is taken out of the arguments the host sees.
-            if (args.Contains("--DatenbankErzeugen", StringComparer.OrdinalIgnoreCase))
-            {
-                args = args.Where(a => !string.Equals(a, "--DatenbankErzeugen", StringComparison.OrdinalIgnoreCase)).ToArray();
-                TSZDBFunktionen.ErzeugeDatenbankFallsFehlend();
-            }
-
             // Database updates run before the structure test and before settings are read, so both
             // see the updated schema.
             PrüfeDBUpdates();

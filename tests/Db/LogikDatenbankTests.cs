@@ -90,6 +90,15 @@ namespace TSZ.Tests.Db
     }
 
     [Fact]
+    public void NeueDBNimmtDieAnmeldungDerProgrammeAn()
+    {
+      // the connection the admin saves after creating a database (HauptFenster.NeueOderBestehendeDBAuswählen)
+      var lConn = new SQLServerConnString(G.Einstellungen.TimeSafeConnection) { VertrauteVerbindung = false, SQLLogin = "TimeSafeZeiterfassung", SQLPasswort = "<PASSWORD>" };
+      using (var db = BcTSZDB.PrüfeDBVerbindung(lConn.ConnectionString))
+        Assert.Equal("TimeSafeZeiterfassung", db.Database.SqlQuery<string>("-- PostgreSQL\nSELECT CAST(current_user AS text)").Single());
+    }
+
+    [Fact]
     public void MitarbeiterBuchungsartUndBuchungenAnlegenUndSuchen()
     {
       Guid id, art;

@@ -37,32 +37,6 @@ namespace TSZ.UI.Blazor8.Logik
         }
 
         /// <summary>
-        /// Für den Start auf einem Entwicklungsrechner (Programmargument --DatenbankErzeugen): gibt es die
-        /// Datenbank der Applikationseinstellungen noch nicht, wird sie so angelegt, wie es das Admintool
-        /// tut (BcDBUpdates.ErzeugeNeueDB: Schema und Minimaldaten). Eine vorhandene Datenbank bleibt
-        /// unberührt.
-        /// </summary>
-        public static void ErzeugeDatenbankFallsFehlend()
-        {
-            EntityFramework.PostgreSql.PostgreSqlKonfiguration.Registriere();
-            try
-            {
-                using (TSZDB lDB = NeueDB())
-                {
-                    lDB.Database.Connection.Open();
-                    return;
-                }
-            }
-            catch (Exception)
-            {
-                // Nicht erreichbar: als fehlend behandelt; ist der Server selbst nicht erreichbar,
-                // meldet ErzeugeNeueDB das.
-            }
-
-            BcDBUpdates.ErzeugeNeueDB(new SQLServerConnString(Verbindung));
-        }
-
-        /// <summary>
         /// Prüft beim Start, dass die Datenbank erreichbar ist und zum Modell passt: liest je eine Zeile
         /// der Systemeinstellungen und der Mitarbeiter. Ein Fehler bricht den Start ab.
         /// </summary>
