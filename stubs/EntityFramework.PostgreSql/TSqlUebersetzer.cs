@@ -7,13 +7,18 @@
 //   date literals 'yyyyMMdd HH:mm:ss' (PostgreSQL reads them as they are), bit columns compared
 //   with or set to 0/1, and BcDBUpdates.ErzeugeNeueDB's admin steps (CREATE DATABASE; file sizes,
 //   AUTO_CLOSE, sp_change_users_login as no-ops; logins as roles, sp_grantdbaccess/CREATE USER as GRANT).
-// TSZDBEx.LetztesBackup's query on SQL Server's backup history (msdb.dbo.backupset) becomes a query
-// without rows: PostgreSQL keeps no backup history, so the caller sees "no backup known".
+// TSZDBEx.BackupDB's BACKUP DATABASE [name] TO DISK='file' WITH INIT runs pg_dump of that database into the
+// file (custom format, read by pg_restore; a relative name lies in the program's folder, as SQL Server puts it
+// in its backup folder) and notes the backup in the history msdb.backupset, a schema of the connection's
+// database that the dump leaves out. TSZDBEx.LetztesBackup's query on SQL Server's backup history
+// (msdb.dbo.backupset) reads that table (no rows while no backup was made).
 // CREATE DATABASE of a database that already exists (pg-start.sh makes it, empty) is skipped.
 // A text starting with "-- PostgreSQL" is already PostgreSQL and passes unchanged.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -98,6 +103,10 @@ namespace EntityFramework.PostgreSql
       Match m = sErzeugeDb.Match(pSql.Trim());
       if (m.Success && DatenbankExistiert(pVerbindung?.Innen, m.Groups[1].Value.Replace("]]", "]")))
         return Nichts;   // the project's database may already be there (pg-start.sh makes it empty)
+      if ((m = sBackup.Match(pSql.Trim())).Success && pVerbindung != null)
+        return Sichere(pVerbindung, m.Groups[1].Value.Replace("]]", "]"), m.Groups[2].Value.Replace("''", "'"));
+      if (sBackupHistorie.IsMatch(pSql.Trim()) && !HistorieExistiert(pVerbindung?.Innen))
+        return "SELECT CAST(NULL AS timestamp) AS \"LastBackup\" WHERE FALSE";
       string admin = Verwaltung(pSql.Trim());
       if (admin != null)
         return admin;
@@ -260,6 +269,7 @@ namespace EntityFramework.PostgreSql
     private static readonly Regex sLogin = new Regex(@"CREATE\s+LOGIN\s+\[((?:[^\]]|\]\])+)\]\s+WITH\s+PASSWORD\s*=\s*N?'((?:[^']|'')*)'", RegexOptions.IgnoreCase);
     private static readonly Regex sBenutzer = new Regex(@"CREATE\s+USER\s+\[((?:[^\]]|\]\])+)\]", RegexOptions.IgnoreCase);
     private static readonly Regex sBackupHistorie = new Regex(@"^SELECT\s+CONVERT\s*\(\s*SmallDateTime\s*,\s*MAX\s*\(\s*backup_finish_date\s*\)\s*\)\s+as\s+LastBackup\s+FROM\s+msdb\.dbo\.backupset\s", RegexOptions.IgnoreCase);
+    private static readonly Regex sBackup = new Regex(@"^backup\s+database\s+\[((?:[^\]]|\]\])+)\]\s+TO\s+disk\s*=\s*'((?:[^']|'')*)'\s+with\s+init$", RegexOptions.IgnoreCase);
     private static readonly Regex sGrant = new Regex(@"^EXEC\s+sp_grantdbaccess\s+@loginame\s*=\s*N?'((?:[^']|'')*)'", RegexOptions.IgnoreCase);
 
     /// <summary>BcDBUpdates.ErzeugeNeueDB's SQL-Server administration statements.</summary>
@@ -272,8 +282,8 @@ namespace EntityFramework.PostgreSql
         || Regex.IsMatch(s, @"^IF\s*\(\s*\(\s*SELECT\s+size\s*\*\s*8\s+FROM\s+sys\.master_files", RegexOptions.IgnoreCase)
         || Regex.IsMatch(s, @"^exec\s+sp_change_users_login\b", RegexOptions.IgnoreCase))
         return Nichts;
-      if (sBackupHistorie.IsMatch(s))
-        return "SELECT CAST(NULL AS timestamp) AS \"LastBackup\" WHERE FALSE";
+      if ((m = sBackupHistorie.Match(s)).Success)   // CONVERT(SmallDateTime, …) rounds to the minute
+        return "SELECT date_trunc('minute', MAX(backup_finish_date) + INTERVAL '30 seconds') AS \"LastBackup\" FROM msdb.backupset " + s.Substring(m.Length);
       if ((m = sLogin.Match(s)).Success)
       {
         string rolle = m.Groups[1].Value.Replace("]]", "]"), passwort = m.Groups[2].Value.Replace("''", "'");
@@ -301,6 +311,45 @@ namespace EntityFramework.PostgreSql
         cmd.Parameters.AddWithValue("n", name);
         return Convert.ToInt64(cmd.ExecuteScalar(), CultureInfo.InvariantCulture) > 0;
       }
+    }
+
+    private static bool HistorieExistiert(NpgsqlConnection v)
+    {
+      if (v == null || v.State != System.Data.ConnectionState.Open)
+        return false;
+      using (var cmd = v.CreateCommand())
+      {
+        cmd.CommandText = "SELECT to_regclass('msdb.backupset') IS NOT NULL";
+        return (bool)cmd.ExecuteScalar();
+      }
+    }
+
+    /// <summary>BACKUP DATABASE: pg_dump of the database into the file, then a row in the backup history.</summary>
+    private static string Sichere(PostgreSqlVerbindung v, string pDatenbank, string pDatei)
+    {
+      var ziel = new NpgsqlConnectionStringBuilder(VerbindungsText.ZuNpgsql(v.ConnectionString));
+      string datei = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, pDatei));
+      string Arg(string a) => "\"" + a.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
+      var info = new ProcessStartInfo("pg_dump", "--format=custom --exclude-schema=msdb --file=" + Arg(datei) + " --host=" + Arg(ziel.Host) +
+        " --port=" + ziel.Port + " --username=" + Arg(ziel.Username ?? "") + " --dbname=" + Arg(pDatenbank))
+      { UseShellExecute = false, RedirectStandardError = true };
+      info.EnvironmentVariables["PGPASSWORD"] = ziel.Password ?? "";
+      using (var p = Process.Start(info))
+      {
+        string fehler = p.StandardError.ReadToEnd();
+        p.WaitForExit();
+        if (p.ExitCode != 0)
+          throw new NpgsqlException("BACKUP DATABASE [" + pDatenbank + "]: " + fehler.Trim());
+      }
+      using (var cmd = v.Innen.CreateCommand())
+      {
+        cmd.CommandText = "CREATE SCHEMA IF NOT EXISTS msdb; CREATE TABLE IF NOT EXISTS msdb.backupset (database_name text, type char(1), backup_finish_date timestamp, physical_device_name text); " +
+          "INSERT INTO msdb.backupset VALUES (@n, 'D', LOCALTIMESTAMP, @d)";
+        cmd.Parameters.AddWithValue("n", pDatenbank);
+        cmd.Parameters.AddWithValue("d", datei);
+        cmd.ExecuteNonQuery();
+      }
+      return Nichts;
     }
 
     private static string Literal(string s) => "'" + s.Replace("'", "''") + "'";

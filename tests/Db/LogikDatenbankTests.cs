@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using Cytanex.TimeSafeZeiterfassung.Common;
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
@@ -96,6 +98,25 @@ namespace TSZ.Tests.Db
       var lConn = new SQLServerConnString(G.Einstellungen.TimeSafeConnection) { VertrauteVerbindung = false, SQLLogin = "TimeSafeZeiterfassung", SQLPasswort = "<PASSWORD>" };
       using (var db = BcTSZDB.PrüfeDBVerbindung(lConn.ConnectionString))
         Assert.Equal("TimeSafeZeiterfassung", db.Database.SqlQuery<string>("-- PostgreSQL\nSELECT CAST(current_user AS text)").Single());
+    }
+
+    [Fact]
+    public void SicherungSchreibtEineDateiUndWirdAlsLetztesBackupGemeldet()
+    {
+      // as the admin after its backup question (HauptFenster.PrüfeDBSicherung) and at the next start
+      using (var db = G.NeueTSZDB)
+      {
+        DateTime lVorher = DateTime.Now.AddMinutes(-1);
+        db.BackupDB();
+        string lDatei = Path.Combine(AppContext.BaseDirectory, db.Database.Connection.Database + ".bak");
+        var lRestore = Process.Start(new ProcessStartInfo("pg_restore", "--list \"" + lDatei + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+        string lInhalt = lRestore.StandardOutput.ReadToEnd();
+        lRestore.WaitForExit();
+        File.Delete(lDatei);
+        Assert.Equal(0, lRestore.ExitCode);
+        Assert.Contains("TABLE DATA dbo tBenutzer", lInhalt);
+        Assert.InRange(db.LetztesBackup().Value, lVorher, DateTime.Now.AddMinutes(1));
+      }
     }
 
     [Fact]

@@ -572,6 +572,8 @@ BEGIN
     GRANT SELECT, INSERT, UPDATE, DELETE ON ALL TABLES IN SCHEMA "dbo" TO "TimeSafeZeiterfassung";
     GRANT USAGE, SELECT ON ALL SEQUENCES IN SCHEMA "dbo" TO "TimeSafeZeiterfassung";
     GRANT EXECUTE ON ALL FUNCTIONS IN SCHEMA "dbo" TO "TimeSafeZeiterfassung";
+    -- TSZDBEx.BackupDB: the provider stand-in keeps the backup history in a schema of the database.
+    EXECUTE format('GRANT CREATE ON DATABASE %I TO "TimeSafeZeiterfassung"', current_database());
   END IF;
 END
 $$;
