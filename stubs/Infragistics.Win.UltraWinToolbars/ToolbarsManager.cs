@@ -47,6 +47,8 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (lVertikal) s.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
                 Controls.Add(s);
                 lGrösse += lVertikal ? s.PreferredSize.Width : s.PreferredSize.Height;
+                // a wrapping toolbar grows once it is laid out
+                if (!lVertikal) s.SizeChanged += (o, a) => Height = Controls.OfType<ToolStrip>().Sum(x => x.Height);
             }
             if (lVertikal) Width = lGrösse; else Height = lGrösse;
             ResumeLayout();
@@ -166,6 +168,8 @@ namespace Infragistics.Win.UltraWinToolbars
                         if (e.Button == MouseButtons.Right) BeforeToolbarListDropdown?.Invoke(this, new BeforeToolbarListDropdownEventArgs(true, ShowQuickCustomizeButton));
                     };
                     lLeiste.CanOverflow = true;
+                    // The main menu bar keeps all its tools visible: they wrap onto further lines.
+                    if (tb.IsMainMenuBar) lLeiste.LayoutStyle = ToolStripLayoutStyle.Flow;
                     bool lGross = Gross(tb);
                     if (lGross) lLeiste.ImageScalingSize = new Size(32, 32);
                     foreach (var t in tb.Tools)
@@ -290,10 +294,13 @@ namespace Infragistics.Win.UltraWinToolbars
             {
                 switch (lStil)
                 {
-                    case ToolDisplayStyle.ImageOnlyOnToolbars: e.DisplayStyle = lBild != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text; break;
+                    // The images are blank placeholders that look alike (the real ones are missing): a tool shows its
+                    // caption, as the library shows a tool without an image.
+                    case ToolDisplayStyle.ImageOnlyOnToolbars: e.DisplayStyle = ToolStripItemDisplayStyle.Text; break;
                     case ToolDisplayStyle.TextOnlyAlways:
                     case ToolDisplayStyle.TextOnlyInMenus: e.DisplayStyle = ToolStripItemDisplayStyle.Text; break;
-                    default: e.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText; break;
+                    // on the main menu bar (a top-level menu) the library shows the text only
+                    default: e.DisplayStyle = pLeiste != null && pLeiste.IsMainMenuBar ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText; break;
                 }
                 var lPlatz = pLeiste != null && pLeiste.Settings.CaptionPlacement != TextPlacement.Default ? pLeiste.Settings.CaptionPlacement : ToolbarSettings.CaptionPlacement;
                 if (lStil == ToolDisplayStyle.ImageAndTextOnRight || lPlatz == TextPlacement.Right || lPlatz == TextPlacement.RightOfImage) e.TextImageRelation = TextImageRelation.ImageBeforeText;

@@ -82,6 +82,27 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Hauptfenster_endet_wenn_die_Anmeldung_abgebrochen_wird()
+    {
+      // started as ProgrammStart does; the licence messages are closed, the login is cancelled, so FMain_Load
+      // calls Application.Exit
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        foreach (var f in Application.OpenForms.OfType<Form>().ToList())
+          if (f is AnmeldeDialog)
+            f.Controls.OfType<Button>().Single(b => b.Text == "Abbrechen").PerformClick();
+          else if (f.Modal)
+            f.Close();
+      };
+      var lFenster = new HauptFenster();
+      lTimer.Start();
+      using (lTimer)
+        Application.Run(lFenster);
+      Assert.True(lFenster.IsDisposed);
+    }
+
+    [Fact]
     public void Mitarbeiterpanel_zeigt_die_Mitarbeiter_im_Grid()
     {
       // as HauptFenster: global data with a super user, panel docked into the form, then Aktivieren
@@ -100,6 +121,31 @@ namespace TSZ.Tests.Mono
         var lSpalte = lGrid.DisplayLayout.Bands[0].Columns["Nachname"];
         Assert.False(lSpalte.Hidden);
         Assert.Equal("Nachname", lSpalte.Header.Caption);
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
+    public void Mitarbeiterpanel_zeigt_jedes_Werkzeug_mit_seinem_Text()
+    {
+      // the panel's toolbar (its images are blank placeholders) in a window narrower than the toolbar
+      var lProgramm = typeof(HauptFenster).Assembly.GetType("Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm");
+      lProgramm.GetProperty("GlobaleDaten", BindingFlags.Static | BindingFlags.Public).SetValue(null, D.G);
+      D.G.AngemeldeterMitarbeiter = BcMitarbeiter.ErzeugeSuperUser("test");
+      using (var lForm = new Form { Width = 600 })
+      {
+        var lPanel = new PanelMitarbeiter { Dock = DockStyle.Fill };
+        lForm.Controls.Add(lPanel);
+        lForm.Show();
+        lPanel.Aktivieren();
+        Application.DoEvents();
+        var lManager = (Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(PanelMitarbeiter).GetField("mToolbarManagerMitarbeiter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lPanel);
+        var lWerkzeuge = lManager.DockWithinContainer.Controls.OfType<Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea>().SelectMany(a => a.Controls.OfType<ToolStrip>())
+          .SelectMany(l => l.Items.OfType<ToolStripButton>()).Where(w => w.Visible).ToList();
+        Assert.Contains(lWerkzeuge, w => w.Text == "Excel Export");
+        Assert.All(lWerkzeuge, w => Assert.Equal(ToolStripItemDisplayStyle.Text, w.DisplayStyle));
+        Assert.All(lWerkzeuge, w => Assert.Equal(ToolStripItemPlacement.Main, w.Placement));
+        Assert.Equal(lWerkzeuge.Count, lWerkzeuge.Select(w => w.Text).Distinct().Count());
         lPanel.DeAktivieren();
       }
     }
