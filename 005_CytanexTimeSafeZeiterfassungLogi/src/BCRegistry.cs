@@ -34,17 +34,16 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
 		private static void RunEintragLöschen()
 		{
-			// OpenSubKey returns null when the key is absent, and this call then throws instead of
-			// doing nothing.
+			// OpenSubKey returns null when the key is absent; then there is nothing to delete.
 			RegistryKey lClient = Registry.CurrentUser.OpenSubKey(mRunRegPfad, true);
 			// The false argument means a missing value is not an error.
-			lClient.DeleteValue(mRunRegKey, false);
+			lClient?.DeleteValue(mRunRegKey, false);
 		}
 
 		private static void ShellEintragLöschen()
 		{
 			RegistryKey lClient = Registry.CurrentUser.OpenSubKey(mShellRegPfad, true);
-			lClient.DeleteValue(mShellRegKey, false);
+			lClient?.DeleteValue(mShellRegKey, false);
 		}
 		#endregion EintragsMethoden
 
