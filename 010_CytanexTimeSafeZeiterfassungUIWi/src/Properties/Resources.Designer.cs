@@ -98,7 +98,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Datenbankversion ungültig (erwartet wird {0}, vorhanden ist {1})..
+        ///   Looks up a localized string similar to Datenbankversion ungültig (vorhanden ist {0}, erwartet wird {1})..
         /// </summary>
         internal static string DBVersionUngültig {
             get {
@@ -216,7 +216,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Restliche offene Urlaubstage.
+        ///   Looks up a localized string similar to Restliche offene Urlaubstage: {0}.
         /// </summary>
         internal static string ResturlaubOffen {
             get {
@@ -225,7 +225,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Seit.
+        ///   Looks up a localized string similar to {0} seit {1}.
         /// </summary>
         internal static string Seit {
             get {
@@ -394,7 +394,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Stempelfunktion erfasst - Danke.
+        ///   Looks up a localized string similar to Stempelfunktion &apos;{0}&apos; um {1} erfasst - Danke.
         /// </summary>
         internal static string StempelFunktionErfasst {
             get {
