@@ -314,9 +314,12 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal
 
 		private void mTimeoutTimer_Tick(object sender, EventArgs e)
 		{
-			// Reads the name before Abmelden clears the employee, so someone must be logged in.
-			Abmelden(string.Format("'{0}' wurde automatisch abgemeldet", Programm.GlobaleDaten.AngemeldeterMitarbeiter._Name));
+			// Reads the name before Abmelden clears the employee, so someone must be logged in. The
+			// message is set on the start panel once it is shown, as after a failed identification.
+			var Status = string.Format("'{0}' wurde automatisch abgemeldet", Programm.GlobaleDaten.AngemeldeterMitarbeiter._Name);
+			Abmelden();
 			AktivierePanel(PanelKeys.PanelStart);
+			mAktivesPanel.SetzeStatus(Status);
 		}
 
 		#region RFID / Fingerabdruckleser
