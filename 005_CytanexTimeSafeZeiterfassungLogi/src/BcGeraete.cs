@@ -138,9 +138,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         /// <returns>Terminal-Datensatz mit dem niedrigsten Wert für das Serverportfeld von diesem Netzwerkknoten.</returns>
         private static TGerät LiefereGerät(TSZDB pDB, String pTyp, String pClientName)
         {
-            // A search hit is reused. A new record is created only when the search returns no
-            // record for this type and client name.
-            TGerät lGerät = TSZDBEx.SucheGeräte(pDB, null, null, pTyp, pClientName).FirstOrDefault();
+            // A search hit is reused, also one added to this context but not saved yet. A new
+            // record is created only when neither holds a record for this type and client name.
+            TGerät lGerät = TSZDBEx.SucheGeräte(pDB, null, null, pTyp, pClientName).FirstOrDefault()
+                ?? pDB.tGerät.Local.FirstOrDefault(o => o.GeraeteTyp == pTyp && o.IdentifikationDB == pClientName);
             if (lGerät == null)
             {
                 // The new record is only added to the context here. The caller is responsible for
