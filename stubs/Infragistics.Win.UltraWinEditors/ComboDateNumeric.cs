@@ -59,6 +59,9 @@ namespace Infragistics.Win.UltraWinEditors
             mCombo.DropDown += BeiDropDown;
             mCombo.DropDownClosed += (s, e) => OnAfterCloseUp(EventArgs.Empty);
             mCombo.Validating += BeiValidating;
+            // Return commits, it types nothing: Mono's ComboBox passes its key press on to its text box, which drops the selection
+            // (so a selection made in a KeyDown handler for Return was lost).
+            mCombo.KeyPress += (s, e) => { if (e.KeyChar == '\r') e.Handled = true; };
             Height = mCombo.PreferredHeight;
             // Mono's Binding does not turn an enum value into the Nullable<int> property it is bound to (GeräteDetail threw on opening).
             BeimParsen((b, a) => { var t = System.Nullable.GetUnderlyingType(a.DesiredType); if (t != null && a.Value is Enum) a.Value = Convert.ChangeType(a.Value, t); });
@@ -220,7 +223,8 @@ namespace Infragistics.Win.UltraWinEditors
             get { return mCombo.SelectedIndex; }
             set { mCombo.SelectedIndex = value < mCombo.Items.Count ? value : -1; if (value < 0) { mWert = null; } }
         }
-        public override string Text { get { return mCombo.Text; } set { mCombo.Text = value; } }
+        // A text other than the chosen item's ends the choice (Mono's ComboBox keeps the item chosen behind another text).
+        public override string Text { get { return mCombo.Text; } set { if (SelectedItem != null && SelectedItem.DisplayText != value) SelectedIndex = -1; mCombo.Text = value; } }
         public void SelectAll() { mCombo.SelectAll(); }
         public int SelectionStart { get { return mCombo.SelectionStart; } set { mCombo.SelectionStart = value; } }
         public int SelectionLength { get { return mCombo.SelectionLength; } set { mCombo.SelectionLength = value; } }
