@@ -14,11 +14,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
         public enum FingerpintVersion { Unbekannt, V2006Raw, V2007,
             // Values other parts use that have no same-meaning value above.
             SPB21H2 = 3,
-            TSZ_Alternativ = 4,
             V2004 = 5,
             // Names other parts use for a value above (aliases, the same stored value).
             TSZ_V1 = V2006Raw,
             V2006 = V2006Raw,
+            TSZ_Alternativ = V2007,
         }
 
         private byte[] mFingerabdruck;
