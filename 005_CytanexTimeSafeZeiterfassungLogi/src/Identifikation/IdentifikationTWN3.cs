@@ -77,8 +77,9 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Identifikation
 
         private string LeseID()
         {
-            // Returns only what has already been received, without waiting.
-            string lEinleseString = mSeriellerPort.ReadExisting();
+            // Returns only what has already been received, without waiting (Mono's ReadExisting waits for
+            // data when nothing is buffered, which held up the fingerprint reader polled after this one).
+            string lEinleseString = mSeriellerPort.BytesToRead > 0 ? mSeriellerPort.ReadExisting() : string.Empty;
             mPuffer += lEinleseString;
 
             if (mPuffer.Contains(mEndeZeichen))
