@@ -301,9 +301,9 @@ namespace TSZ.Tests.Mono
           f.StarteIdentifikationsserverNeu();
           // the finger is laid on again until the reader has taken it (a read while the reader opens is dropped)
           Func<string, Func<bool>, bool> lLegeAuf = (pBild, pBis) => WarteAuf(() => { if (!File.Exists(lSensor)) File.WriteAllText(lSensor, pBild); return pBis(); }, 15);
-          Assert.True(lLegeAuf(lBild1, () => f.Controls.Find("mButtonAbmelden", true).Any()));
+          Assert.True(lLegeAuf(lBild1, () => f.Controls.Find("mButtonAbmelden", true).Any()), "not logged in");
           Assert.Equal("Ben", Finde<Control>(f, "mLabelBereich").Text);
-          Assert.True(lLegeAuf(lBild2, () => f.Controls.Find("mButtonAnmelden", true).Any()));
+          Assert.True(lLegeAuf(lBild2, () => f.Controls.Find("mButtonAnmelden", true).Any()), "not refused");
           Assert.Equal("Identifikation fehlgeschlagen", Finde<Control>(f, "mLabelStatus").Text);
           f.Close();
         }
