@@ -1,22 +1,30 @@
+using Cytanex.TimeSafeZeiterfassung.Common.Daten;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Routing;
 using Microsoft.AspNetCore.Components.Web;
+using Microsoft.AspNetCore.Components.Web.HtmlRendering;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging.Abstractions;
 using MudBlazor;
 using TSZ.UI.Blazor8.Benutzeroberfläche;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Fortschritt;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Antragsarten;
+using TSZ.UI.Blazor8.Benutzeroberfläche.AZRegelTag;
+using TSZ.UI.Blazor8.Benutzeroberfläche.Aufträge;
+using TSZ.UI.Blazor8.Benutzeroberfläche.Berechtigungen;
+using TSZ.UI.Blazor8.Benutzeroberfläche.Dienstpläne;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Feiertagskalender;
+using TSZ.UI.Blazor8.Benutzeroberfläche.Stempelfunktionen;
+using TSZ.UI.Blazor8.Benutzeroberfläche.Terminals;
 using TSZ.UI.Blazor8.Logik;
 using Xunit;
 
 namespace TSZ.Tests.Blazor
 {
     /// <summary>
-    /// The master-data pages' "Neu": the page model opens its dialog through the session's dialog
-    /// service, rendered by MudBlazor's dialog provider (HtmlRenderer); the dialog saves and the row
-    /// appears in the page's list.
+    /// The master-data dialogs as their pages open them: the page model's "Neu" shows the dialog
+    /// through the session's dialog service, rendered by the layout's MudBlazor providers
+    /// (HtmlRenderer); the dialog saves and the row appears in the page's list.
     /// </summary>
     [Collection("Blazor")]
     public class StammdatenDialogeTests
@@ -25,24 +33,63 @@ namespace TSZ.Tests.Blazor
 
         public StammdatenDialogeTests(BlazorSite pSite) => mSite = pSite;
 
-        /// <summary>
-        /// Renders the popover and dialog providers of the layout in a session (its address set as a
-        /// circuit sets it), runs pÖffnen (the page's "Neu") and returns the dialog shown.
-        /// </summary>
-        private static async Task<TDialog> ÖffneDialog<TDialog>(AsyncServiceScope pScope, HtmlRenderer pRenderer, IDialogService pDialoge, Action pÖffnen)
+        /// <summary>The layout's popover and dialog providers of a session, in which the pages show their dialogs.</summary>
+        private sealed class Dialogfläche : IAsyncDisposable
         {
-            ((IHostEnvironmentNavigationManager)pScope.ServiceProvider.GetRequiredService<NavigationManager>()).Initialize("http://localhost/", "http://localhost/");
-            var lGezeigt = new TaskCompletionSource<IDialogReference>();
-            pDialoge.DialogInstanceAddedAsync += r => { lGezeigt.TrySetResult(r); return Task.CompletedTask; };
-            return await pRenderer.Dispatcher.InvokeAsync(async () =>
+            private HtmlRenderer mRenderer;
+            private HtmlRootComponent mProvider;
+            private IDialogService mDialoge;
+
+            /// <summary>Sets the session's address as a circuit does and renders the providers.</summary>
+            public static async Task<Dialogfläche> Rendere(AsyncServiceScope pScope)
             {
-                await pRenderer.RenderComponentAsync<MudPopoverProvider>();
-                var lProvider = await pRenderer.RenderComponentAsync<MudDialogProvider>();
-                pÖffnen();
-                var lReferenz = await lGezeigt.Task.WaitAsync(TimeSpan.FromSeconds(10));
-                await lProvider.QuiescenceTask;
-                return Assert.IsType<TDialog>(lReferenz.Dialog);
-            });
+                ((IHostEnvironmentNavigationManager)pScope.ServiceProvider.GetRequiredService<NavigationManager>()).Initialize("http://localhost/", "http://localhost/");
+                var lFläche = new Dialogfläche { mRenderer = new HtmlRenderer(pScope.ServiceProvider, NullLoggerFactory.Instance), mDialoge = pScope.ServiceProvider.GetRequiredService<IDialogService>() };
+                await lFläche.Ausführen(async () =>
+                {
+                    await lFläche.mRenderer.RenderComponentAsync<MudPopoverProvider>();
+                    lFläche.mProvider = await lFläche.mRenderer.RenderComponentAsync<MudDialogProvider>();
+                });
+                return lFläche;
+            }
+
+            /// <summary>Runs pÖffnen (e.g. the page's "Neu") and returns the dialog it showed, rendered.</summary>
+            public async Task<IDialogReference> Zeige(Action pÖffnen)
+            {
+                var lGezeigt = new TaskCompletionSource<IDialogReference>();
+                Func<IDialogReference, Task> lHinzugefügt = r => { lGezeigt.TrySetResult(r); return Task.CompletedTask; };
+                mDialoge.DialogInstanceAddedAsync += lHinzugefügt;
+                try
+                {
+                    await Ausführen(async () =>
+                    {
+                        pÖffnen();
+                        await lGezeigt.Task.WaitAsync(TimeSpan.FromSeconds(10));
+                        await mProvider.QuiescenceTask;
+                    });
+                }
+                finally
+                {
+                    mDialoge.DialogInstanceAddedAsync -= lHinzugefügt;
+                }
+                return await lGezeigt.Task;
+            }
+
+            public Task Ausführen(Func<Task> pAktion) => mRenderer.Dispatcher.InvokeAsync(pAktion);
+
+            public Task Ausführen(Action pAktion) => mRenderer.Dispatcher.InvokeAsync(pAktion);
+
+            public Task<string> Html() => mRenderer.Dispatcher.InvokeAsync(() => System.Net.WebUtility.HtmlDecode(mProvider.ToHtmlString()));
+
+            public ValueTask DisposeAsync() => mRenderer.DisposeAsync();
+        }
+
+        /// <summary>Waits for the page's next refresh (its Geändert), which follows a saved dialog.</summary>
+        private static Task Aktualisiert(Action<Action> pAnmelden)
+        {
+            var lAktualisiert = new TaskCompletionSource();
+            pAnmelden(() => lAktualisiert.TrySetResult());
+            return lAktualisiert.Task.WaitAsync(TimeSpan.FromSeconds(10));
         }
 
         [Fact]
@@ -50,20 +97,18 @@ namespace TSZ.Tests.Blazor
         {
             await using var lScope = mSite.Services.CreateAsyncScope();
             var lKontext = mSite.Sitzung(lScope);
-            var lDialoge = lScope.ServiceProvider.GetRequiredService<IDialogService>();
-            await using var lRenderer = new HtmlRenderer(lScope.ServiceProvider, NullLoggerFactory.Instance);
-            var lSeite = new AntragsartenSeiteModell(lKontext, lKontext.Strings, lDialoge, new FortschrittService(new Browser()));
+            var lSeite = new AntragsartenSeiteModell(lKontext, lKontext.Strings, lScope.ServiceProvider.GetRequiredService<IDialogService>(), new FortschrittService(new Browser()));
 
-            var lDialog = await ÖffneDialog<AntragsArtDialog>(lScope, lRenderer, lDialoge, () => lSeite.AntragsartenDetailDialogAnzeigen(null));
-            var lAktualisiert = new TaskCompletionSource();
-            lSeite.Geändert += () => lAktualisiert.TrySetResult();
-            await lRenderer.Dispatcher.InvokeAsync(() =>
+            await using var lFläche = await Dialogfläche.Rendere(lScope);
+            var lDialog = Assert.IsType<AntragsArtDialog>((await lFläche.Zeige(() => lSeite.AntragsartenDetailDialogAnzeigen(null))).Dialog);
+            var lGespeichert = Aktualisiert(a => lSeite.Geändert += a);
+            await lFläche.Ausführen(() =>
             {
                 lDialog.AEBModell.Antragsart.Name = "Ferien Test";
                 lDialog.AEBModell.Antragsart.Buchungsart = lDialog.AEBModell.Buchungsarten.First();
                 lDialog.SpeichernUndSchliessen();
             });
-            await lAktualisiert.Task.WaitAsync(TimeSpan.FromSeconds(10));
+            await lGespeichert;
 
             Assert.Contains(lSeite.Antragsarten, a => a.Name == "Ferien Test");
         }
@@ -73,21 +118,46 @@ namespace TSZ.Tests.Blazor
         {
             await using var lScope = mSite.Services.CreateAsyncScope();
             var lKontext = mSite.Sitzung(lScope);
-            var lDialoge = lScope.ServiceProvider.GetRequiredService<IDialogService>();
-            await using var lRenderer = new HtmlRenderer(lScope.ServiceProvider, NullLoggerFactory.Instance);
-            var lSeite = new FeiertagskalenderSeiteModell(lKontext, lKontext.Strings, lDialoge, new FortschrittService(new Browser()));
+            var lSeite = new FeiertagskalenderSeiteModell(lKontext, lKontext.Strings, lScope.ServiceProvider.GetRequiredService<IDialogService>(), new FortschrittService(new Browser()));
 
-            var lDialog = await ÖffneDialog<FeiertagskalenderDetailDialog>(lScope, lRenderer, lDialoge, () => lSeite.FeiertagskalenderDetailDialogAnzeigen());
-            var lAktualisiert = new TaskCompletionSource();
-            lSeite.Geändert += () => lAktualisiert.TrySetResult();
-            await lRenderer.Dispatcher.InvokeAsync(() =>
+            await using var lFläche = await Dialogfläche.Rendere(lScope);
+            var lDialog = Assert.IsType<FeiertagskalenderDetailDialog>((await lFläche.Zeige(() => lSeite.FeiertagskalenderDetailDialogAnzeigen())).Dialog);
+            var lGespeichert = Aktualisiert(a => lSeite.Geändert += a);
+            await lFläche.Ausführen(() =>
             {
                 lDialog.Modell.Feiertagskalender.Name = "Kalender Test";
                 lDialog.SpeichernUndSchliessen();
             });
-            await lAktualisiert.Task.WaitAsync(TimeSpan.FromSeconds(10));
+            await lGespeichert;
 
             Assert.Contains(lSeite.Feiertagskalender, k => k.Name == "Kalender Test");
+        }
+
+        /// <summary>
+        /// A new permission set starts with the defaults of BcBerechtigungen (detail values of other
+        /// parts); the dialog shows them, offers the details the booking overview asks for and saves.
+        /// </summary>
+        [Fact]
+        public async Task NeueBerechtigungWirdGespeichertUndGelistet()
+        {
+            await using var lScope = mSite.Services.CreateAsyncScope();
+            var lKontext = mSite.Sitzung(lScope);
+            var lSeite = new BerechtigungenSeiteModell(lKontext, lKontext.Strings, lScope.ServiceProvider.GetRequiredService<IDialogService>(), new FortschrittService(new Browser()));
+
+            await using var lFläche = await Dialogfläche.Rendere(lScope);
+            var lReferenz = await lFläche.Zeige(() => lSeite.BerechtigungsDetailDialogAnzeigen(null));
+            var lModell = Assert.IsType<BerechtigungsDetailDialog>(lReferenz.Dialog).DetailModell;
+            Assert.Contains(Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.DetailsBuchungsübersichtWert.Feiertag, lModell.DetailsBuchungsübersichtImWeb);
+            var lGespeichert = Aktualisiert(a => lSeite.Geändert += a);
+            await lFläche.Ausführen(() =>
+            {
+                lModell.Berechtigung.Name = "Teamleitung Test";
+                Assert.True(lModell.Speichere());
+                lReferenz.Close(DialogResult.Ok(true));
+            });
+            await lGespeichert;
+
+            Assert.Contains(lSeite.Berechtigungen, b => b.Name == "Teamleitung Test");
         }
     }
 }
