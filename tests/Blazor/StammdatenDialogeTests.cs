@@ -159,5 +159,34 @@ namespace TSZ.Tests.Blazor
 
             Assert.Contains(lSeite.Berechtigungen, b => b.Name == "Teamleitung Test");
         }
+
+        /// <summary>
+        /// A new stamp function starts with, and the dialog offers, behaviours the booking rules
+        /// (BcBuchungen) handle; each offered one can be chosen.
+        /// </summary>
+        [Fact]
+        public async Task NeueStempelfunktionWirdGespeichertUndGelistet()
+        {
+            await using var lScope = mSite.Services.CreateAsyncScope();
+            var lKontext = mSite.Sitzung(lScope);
+            var lSeite = new StempelfunktionenSeiteModell(lKontext, lKontext.Strings, lScope.ServiceProvider.GetRequiredService<IDialogService>(), new FortschrittService(new Browser()));
+
+            await using var lFläche = await Dialogfläche.Rendere(lScope);
+            var lReferenz = await lFläche.Zeige(() => lSeite.StempelfunktionenDetailDialogAnzeigen(null));
+            var lModell = Assert.IsType<StempelfunktionDetailDialog>(lReferenz.Dialog).DetailModell;
+            Assert.Contains(lModell.Stempelfunktion.Verhalten, lModell.Verhalten);
+            foreach (var lVerhalten in lModell.Verhalten)
+                lModell.Stempelfunktion.Verhalten = lVerhalten;
+            var lGespeichert = Aktualisiert(a => lSeite.Geändert += a);
+            await lFläche.Ausführen(() =>
+            {
+                lModell.Stempelfunktion.BezeichnungDB = "Pause Test";
+                Assert.True(lModell.Speichere());
+                lReferenz.Close(DialogResult.Ok(true));
+            });
+            await lGespeichert;
+
+            Assert.Contains(lSeite.Stempelfunktionen, s => s.BezeichnungDB == "Pause Test");
+        }
     }
 }

@@ -127,7 +127,6 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
             AutoBuchung = 3,
             Ignorieren = 4,
             // Values other parts use that have no same-meaning value above.
-            AbwesendNeutral = 5,
             AnwesendNeutral = 6,
             Ist = 7,
             KarteNichtKennen = 8,
@@ -136,6 +135,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
             VonAnwesend = 11,
             VonNeutral = 12,
             // Names other parts use for a value above (aliases, the same stored value).
+            AbwesendNeutral = Ignorieren,
             AnzeigenUndIgnorieren = Ignorieren,
             Auto = AutoBuchung,
             Beginn = BeginnBuchung,

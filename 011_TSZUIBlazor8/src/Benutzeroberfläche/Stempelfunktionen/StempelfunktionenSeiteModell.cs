@@ -156,7 +156,11 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Stempelfunktionen
 
         public List<TBuchungsArt> Buchungsarten { get; }
 
-        public List<TStempelFunktion.EnVerhalten> Verhalten => Enum.GetValues<TStempelFunktion.EnVerhalten>().Distinct().ToList();
+        /// <summary>
+        /// Die Verhalten, welche die Buchungsregeln (BcBuchungen) kennen, wie im Admin-Tool (PanelStempelFunktionen).
+        /// </summary>
+        public List<TStempelFunktion.EnVerhalten> Verhalten { get; } = new() { TStempelFunktion.EnVerhalten.AutoBuchung, TStempelFunktion.EnVerhalten.Beginn,
+            TStempelFunktion.EnVerhalten.Ende, TStempelFunktion.EnVerhalten.Nicht, TStempelFunktion.EnVerhalten.AnzeigenUndIgnorieren };
 
         public TBuchungsArt Buchungsart
         {
