@@ -188,5 +188,27 @@ namespace TSZ.Tests.Blazor
 
             Assert.Contains(lSeite.Stempelfunktionen, s => s.BezeichnungDB == "Pause Test");
         }
+
+        /// <summary>Saving a new terminal without a device type is refused with the dialog's message.</summary>
+        [Fact]
+        public async Task TerminalOhneGerätetypWirdAbgelehnt()
+        {
+            await using var lScope = mSite.Services.CreateAsyncScope();
+            var lKontext = mSite.Sitzung(lScope);
+            var lSeite = new TerminalsSeiteModell(lKontext, lKontext.Strings, lScope.ServiceProvider.GetRequiredService<IDialogService>(), new FortschrittService(new Browser()));
+
+            await using var lFläche = await Dialogfläche.Rendere(lScope);
+            var lReferenz = await lFläche.Zeige(() => lSeite.BearbeiteGerät(null));
+            var lDialog = Assert.IsType<TerminalDetailDialog>(lReferenz.Dialog);
+            await lFläche.Ausführen(() =>
+            {
+                lDialog.DetailModell.Gerät.Beschreibung = "Eingang Test";
+                lDialog.SpeichernUndSchliessen();
+                lDialog.DetailModell.Geändert?.Invoke();
+            });
+
+            Assert.False(lReferenz.Result.IsCompleted);
+            Assert.Contains("Bitte Gerätetyp auswählen", await lFläche.Html());
+        }
     }
 }

@@ -282,8 +282,10 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             // field fails first.
             if (IstTSX00CPanelSichtbar)
                 TSX00CModell.ValidierungsfehlerAnzeigen = true;
-            // Type and identification are not checked here; only the description, the booking
+            // Identification is not checked here; the type, the description, the booking
             // functions and the TSX00C panel are.
+            if (!IstGerätetypeGültig)
+                return false;
             if (!IstBeschreibungGültig)
                 return false;
             if (!IstStempelfunktonGültig)
