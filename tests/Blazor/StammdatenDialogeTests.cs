@@ -210,5 +210,41 @@ namespace TSZ.Tests.Blazor
             Assert.False(lReferenz.Result.IsCompleted);
             Assert.Contains("Bitte Gerätetyp auswählen", await lFläche.Html());
         }
+
+        /// <summary>
+        /// Time fields typed key by key ("0", "08", "08:", ...) store what was typed; the partial
+        /// "08:" is no time yet. The order's time target is a plain field (no input mask, whose caret
+        /// races the browser's keys on the server).
+        /// </summary>
+        [Fact]
+        public async Task ZeitfelderSpeichernWasTastePerTasteGetipptWurde()
+        {
+            await using var lScope = mSite.Services.CreateAsyncScope();
+            var lKontext = mSite.Sitzung(lScope);
+            var lDialoge = lScope.ServiceProvider.GetRequiredService<IDialogService>();
+            async Task Tippe(MudTextField<string> pFeld, string pText)
+            {
+                for (int i = 1; i <= pText.Length; i++)
+                    await pFeld.SetText(pText.Substring(0, i));
+            }
+
+            await using var lFläche = await Dialogfläche.Rendere(lScope);
+            var lDienstplan = new DienstplanDetailDialogModell(lKontext, lKontext.Strings, null);
+            await lFläche.Zeige(() => _ = Dialoge.ÖffneDialog<DienstplanDetailDialog, DienstplanDetailDialogModell>(lDialoge, x => x.DetailModell, lDienstplan));
+            await lFläche.Ausführen(() => Tippe(lDienstplan.TextPlanSollzeit, "08:30"));
+            Assert.Equal(510, lDienstplan.Dienstplan.PlanSollzeit);
+
+            var lRegel = new AZRegelTagDetailDialogModell(lKontext, lKontext.Strings, lDialoge);
+            await lFläche.Zeige(() => _ = Dialoge.ÖffneDialog<AZRegelTagDetailDialog, AZRegelTagDetailDialogModell>(lDialoge, x => x.Modell, lRegel));
+            await lFläche.Ausführen(() => Tippe(lRegel.TextSollzeit, "07:45"));
+            Assert.Equal(465, lRegel.RegelParameter.IntSollzeit);
+
+            var lAuftrag = new AuftragDetailDialogModell(lKontext, lKontext.Strings, null);
+            await lFläche.Zeige(() => _ = Dialoge.ÖffneDialog<AuftragDetailDialog, AuftragDetailDialogModell>(lDialoge, x => x.DetailModell, lAuftrag));
+            Assert.DoesNotContain("id=\"mask", await lFläche.Html());
+            lAuftrag.Zeitvorgabe = "05:00";
+            lAuftrag.SetzeZeitvorgabe();
+            Assert.Equal(300, lAuftrag.Auftrag.Zeitvorgabe);
+        }
     }
 }

@@ -466,6 +466,25 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             return buchungsarten.OrderBy(ba => ba._Name).ToList();
         }
 
+        /// <summary>
+        /// The field's target time: taken over at each key; a partial input ("08:") is no time yet
+        /// and leaves the stored one as it is.
+        /// </summary>
+        public string Sollzeit
+        {
+            get => RegelParameter.Sollzeit;
+            set
+            {
+                try
+                {
+                    RegelParameter.Sollzeit = value;
+                }
+                catch (FormatException)
+                {
+                }
+            }
+        }
+
         public void TextSollzeitFokusVerloren()
         {
             // Rewrites the field from the parameter's Sollzeit on blur, so the field shows the

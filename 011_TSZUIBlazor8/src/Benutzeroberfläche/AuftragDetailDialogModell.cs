@@ -33,10 +33,13 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
     /// <summary>
     /// Round-trips the text through the order's formatting property so the field shows the value as
-    /// the order stores it after parsing.
+    /// the order stores it after parsing; a text that is no time leaves the stored value.
     /// </summary>
     public void SetzeZeitvorgabe() {
-      Auftrag.ZeitvorgabeFormatiert = mZeitvorgabe;
+      try {
+        Auftrag.ZeitvorgabeFormatiert = mZeitvorgabe;
+      } catch (FormatException) {
+      }
       mZeitvorgabe = Auftrag.ZeitvorgabeFormatiert;
     }
     public bool IstAuftragBestehend => mAuftragBestehend;

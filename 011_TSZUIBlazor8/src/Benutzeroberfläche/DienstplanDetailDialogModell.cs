@@ -123,6 +123,21 @@ public class DienstplanDetailDialogModell
         this.mFarbwertWirdEditiert = pWirdEditiert;
     }
 
+    /// <summary>
+    /// Takes the typed target time over at each key; a partial input ("08:") is no time yet and
+    /// leaves the stored one as it is.
+    /// </summary>
+    public void SetzePlanSollzeit(string pText)
+    {
+        try
+        {
+            this.Dienstplan._PlanSollzeit = pText;
+        }
+        catch (FormatException)
+        {
+        }
+    }
+
     public void TextPlanSollzeitFokusVerloren()
     {
         // Resets the field to the entity's formatted target time, replacing whatever the user

@@ -29,12 +29,6 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Aufträge
 
         private MudTextField<string>? mZeitvorgageTextfeld;
 
-        /// <summary>
-        /// Accepts an optional sign, digits, an optional colon and at most two digits after it.
-        /// Partial input like "-", "12:" or "+7:3" can be typed, and complete values look like
-        /// "1:30" or "-0:45". The mask does not check that minutes stay below 60.
-        /// </summary>
-        private IMask mTimeMask = new RegexMask("^[+-]{0,1}\\d*[:]{0,1}\\d{0,2}$");
         private string mZeitvorgabe = string.Empty;
 
         /// <summary>
@@ -147,13 +141,13 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Aufträge
             builder.CloseComponent();
 
             // Not Immediate: the time target is committed and normalised on blur instead of per
-            // keystroke.
+            // keystroke. No input mask: on the server the mask's caret races the browser's key
+            // events, so typed digits landed at the start ("05:00" became "50:00").
             builder.OpenComponent<MudTextField<string>>(50);
             builder.AddComponentParameter(51, "Label", Strings["Zeitvorgabe"]);
             builder.AddComponentParameter(52, "Variant", Variant.Outlined);
             builder.AddComponentParameter(53, "ShrinkLabel", true);
             builder.AddComponentParameter(54, "Margin", Margin.Dense);
-            builder.AddComponentParameter(55, "Mask", mTimeMask);
             builder.AddComponentParameter(56, "OnBlur", EventCallback.Factory.Create<FocusEventArgs>(this, ZeitvorgabeFokusVerloren));
             builder.AddComponentParameter(57, "Adornment", Adornment.End);
             builder.AddComponentParameter(58, "AdornmentText", Strings["hh:mm"]);

@@ -189,7 +189,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Dienstpläne
                 inhalt.AddComponentParameter(103, "AdornmentText", Strings["hh:mm"]);
                 inhalt.AddComponentParameter(104, "Margin", Margin.Dense);
                 inhalt.AddComponentParameter(105, "Text", DetailModell!.Dienstplan._PlanSollzeit);
-                inhalt.AddComponentParameter(106, "TextChanged", EventCallback.Factory.Create<string>(this, wert => DetailModell!.Dienstplan._PlanSollzeit = wert));
+                inhalt.AddComponentParameter(106, "TextChanged", EventCallback.Factory.Create<string>(this, wert => DetailModell!.SetzePlanSollzeit(wert)));
                 // The field component is handed to the model so the model's blur handler can work
                 // on the field itself, not only on the bound string.
                 inhalt.AddComponentReferenceCapture(107, referenz => DetailModell!.TextPlanSollzeit = (MudTextField<string>)referenz);
