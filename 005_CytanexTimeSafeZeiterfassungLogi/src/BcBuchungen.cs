@@ -299,6 +299,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                   continue;
                 lDauer = pDauer;
                 break;
+              case DauerOptionenWert.Prozentual:
               case DauerOptionenWert.Differenz:
                 // The amount is the percentage share of the target time minus the actual time
                 // already booked that day. Example: 80 % of 480 is 384, and with 300 already
