@@ -42,5 +42,40 @@ namespace TSZ.Tests.Blazor
       Assert.Equal("Personalnummer;Name;Lohnart;Kostenstelle;Stunden;AnteilProz;Von;Bis", lZeilen[0]);
       Assert.StartsWith("2;Lohn;1;;" + 2m.ToString("0.00") + ";", lZeilen[1]);
     }
+
+    /// <summary>
+    /// An employee with the minimal data's set "Vollzugriff" (a new installation) can pick the
+    /// employees and export their hours.
+    /// </summary>
+    [Fact]
+    public async Task VollzugriffDerMinimaldatenExportiertDieStunden()
+    {
+      var lApi = mSite.Api();
+      (await lApi.PutAsJsonAsync("API/V1/Mitarbeiter", new { PersonalNr = "1", Berechtigung = "Vollzugriff" })).EnsureSuccessStatusCode();
+      try
+      {
+        (await lApi.PutAsJsonAsync("API/V1/Buchung", new { PersNr = "1", Datum = DateTime.Today, Start = 300, Stop = 420, Buchungsart = "Arbeitszeit" })).EnsureSuccessStatusCode();
+
+        using var lScope = mSite.Services.CreateScope();
+        var lKontext = lScope.ServiceProvider.GetRequiredService<TSZKontext>();
+        using (var lDB = TSZDBFunktionen.NeueDB())
+          lKontext.SetzeBenutzer(lDB.SucheMitarbeiter(pPersNr: "1").Single(), lDB);
+
+        var lBrowser = new Browser();
+        var lModell = new LohnexportSeiteModell(lKontext, lKontext.Strings, lScope.ServiceProvider.GetRequiredService<IDialogService>(),
+          new FortschrittService(lBrowser), new TSZScripts(lBrowser));
+        lModell.MitarbeiterFilterModell.SelektierteMitarbeiter = lModell.MitarbeiterFilterModell.MitarbeiterListe.Where(m => m.PersonalNummerDB == "1").ToList();
+        lModell.Exportiere();
+        var lDownload = await lBrowser.Download.Task.WaitAsync(TimeSpan.FromSeconds(30));
+
+        var lZeilen = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String((string)lDownload[1])).Split(Environment.NewLine);
+        var lZeile = Assert.Single(lZeilen, z => z.StartsWith("1;Muster;1;;")).Split(';');
+        Assert.True(decimal.Parse(lZeile[4]) >= 2m);
+      }
+      finally
+      {
+        (await lApi.PutAsJsonAsync("API/V1/Mitarbeiter", new { PersonalNr = "1", Berechtigung = "Standard" })).EnsureSuccessStatusCode();
+      }
+    }
   }
 }
