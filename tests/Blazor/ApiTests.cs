@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TSZ.Tests.Blazor
 {
-  /// <summary>The REST API V1 of 011 through the running host, with its bearer check.</summary>
+  /// <summary>The REST API (V1, V2) of 011 through the running host, with its bearer check.</summary>
   [Collection("Blazor")]
   public class ApiTests
   {
@@ -78,6 +78,22 @@ namespace TSZ.Tests.Blazor
 
       var lUnbekannt = await Json(await lApi.PostAsJsonAsync("API/V1/Zusammenfassung", new { PersonalNr = "999", Von = lHeute, Bis = lHeute }));
       Assert.Contains("999", lUnbekannt.GetProperty("FehlerInfo").GetString());
+    }
+
+    [Fact]
+    public async Task TagessummeV2AntwortetMitDenTagessummenDesMitarbeiters()
+    {
+      var lApi = mSite.Api();
+      var lHeute = DateTime.Today;
+      var lAnna = Assert.Single((await Json(await lApi.PostAsJsonAsync("API/V1/Mitarbeiter", new { PersonalNr = "1" }))).GetProperty("Datensätze").EnumerateArray());
+      var lID = lAnna.GetProperty("ID").GetGuid();
+
+      var lV2 = await Json(await lApi.PostAsJsonAsync("API/V2/Tagessumme", new { MitarbeiterID = lID, Von = lHeute, Bis = lHeute }));
+      var lTag = Assert.Single(lV2.GetProperty("Datensätze").EnumerateArray());
+      Assert.Equal(lID, lTag.GetProperty("MitarbeiterID").GetGuid());
+      Assert.Equal(lHeute, lTag.GetProperty("Datum").GetDateTime());
+      var lV1 = Assert.Single((await Json(await lApi.PostAsJsonAsync("API/V1/Tagessumme", new { PersonalNr = "1", Von = lHeute, Bis = lHeute }))).GetProperty("Datensätze").EnumerateArray());
+      Assert.Equal(lV1.GetProperty("Istzeit").GetInt32(), lTag.GetProperty("Istzeit").GetInt32());
     }
   }
 }
