@@ -188,7 +188,8 @@ namespace TSZ.UI.Blazor8
             // endpoint handled first.
             mApp.UseStaticFiles();
            
-           mApp.MapRazorComponents<App>().AddInteractiveServerRenderMode();
+           // The plugins' pages are endpoints too, so they open on reload or from a bookmark.
+           mApp.MapRazorComponents<App>().AddInteractiveServerRenderMode().AddAdditionalAssemblies(PluginFunktionen.Assemblies.ToArray());
             mApp.MapRazorPages();
             
 

@@ -22,11 +22,45 @@ namespace TSZ.Tests.Blazor
 
         public SeitenTests(BlazorSite pSite) => mSite = pSite;
 
+        /// <summary>A plugin of this test assembly with one page, loaded as the site loads plugins.</summary>
+        public sealed class VersuchsPlugin : IPlugin
+        {
+            public string Navigation => "Versuch";
+            public string NavigationMenüpunkt => "Plugin-Seite";
+            public string Route => "Plugin-Seite";
+            public bool BerechtigungVorhanden(TSZKontext pKontext) => true;
+            public bool BadgeAnzeigen => false;
+            public string BadgeInhalt => string.Empty;
+        }
+
+        [Route("/Plugin-Seite")]
+        public sealed class PluginSeite : ComponentBase
+        {
+            protected override void BuildRenderTree(RenderTreeBuilder pBuilder) => pBuilder.AddContent(0, "Plugin-Seite");
+        }
+
         [Fact]
         public async Task SeiteZeigtBeiAbsturzEineMeldung()
         {
             string lHtml = await mSite.CreateClient().GetStringAsync("/");
             Assert.Contains("id=\"blazor-error-ui\"", lHtml);
+        }
+
+        /// <summary>
+        /// The site started with this assembly in its "Plugins" folder: the plugin's page opens on a
+        /// reload or from a bookmark (a request for its address).
+        /// </summary>
+        [Fact]
+        public async Task PluginSeiteÖffnetSichBeimNeuLaden()
+        {
+            string lInhalt = Path.Combine(AppContext.BaseDirectory, "MitPlugin");
+            Directory.CreateDirectory(Path.Combine(lInhalt, "Plugins"));
+            File.Copy(typeof(VersuchsPlugin).Assembly.Location, Path.Combine(lInhalt, "Plugins", "VersuchsPlugin.dll"), true);
+            await using var lSite = new WebApplicationFactory<TSZ.UI.Blazor8.Program>().WithWebHostBuilder(b => b.UseContentRoot(lInhalt));
+
+            var lAntwort = await lSite.CreateClient().GetAsync("Plugin-Seite");
+            Assert.Equal(System.Net.HttpStatusCode.OK, lAntwort.StatusCode);
+            Assert.Contains(PluginFunktionen.Plugins, p => p is VersuchsPlugin);
         }
     }
 }
