@@ -62,5 +62,40 @@ namespace TSZ.Tests.Blazor
             Assert.Equal(System.Net.HttpStatusCode.OK, lAntwort.StatusCode);
             Assert.Contains(PluginFunktionen.Plugins, p => p is VersuchsPlugin);
         }
+
+        /// <summary>The menu of a session with system rights, rendered (HtmlRenderer).</summary>
+        private async Task<string> Menü()
+        {
+            await using var lScope = mSite.Services.CreateAsyncScope();
+            var lKontext = mSite.Sitzung(lScope);
+            lKontext.Berechtigungen.System = Berechtigung.Recht.Vollzugriff;
+            ((IHostEnvironmentNavigationManager)lScope.ServiceProvider.GetRequiredService<NavigationManager>()).Initialize("http://localhost/", "http://localhost/");
+            await using var lRenderer = new HtmlRenderer(lScope.ServiceProvider, NullLoggerFactory.Instance);
+            return await lRenderer.Dispatcher.InvokeAsync(async () => (await lRenderer.RenderComponentAsync<NavMenu>()).ToHtmlString());
+        }
+
+        private void SetzeLizenzKey(string pKey)
+        {
+            using var lScope = mSite.Services.CreateScope();
+            var lGD = lScope.ServiceProvider.GetRequiredService<TSZKontext>().GD;
+            lGD.SystemEinstellungen.LizenzKey = pKey;
+            BcSystemeinstellungen.SpeichereSystemeinstellungen(lGD);
+        }
+
+        /// <summary>The payroll settings are in the menu only with the payroll module (the demo licence has it).</summary>
+        [Fact]
+        public async Task EinstellungenLohnexportFolgtDerLizenz()
+        {
+            Assert.Contains("href=\"Einstellungen-Lohnexport\"", await Menü());
+            SetzeLizenzKey("kein-gueltiger-schluessel");
+            try
+            {
+                Assert.DoesNotContain("href=\"Einstellungen-Lohnexport\"", await Menü());
+            }
+            finally
+            {
+                SetzeLizenzKey(string.Empty);
+            }
+        }
     }
 }
