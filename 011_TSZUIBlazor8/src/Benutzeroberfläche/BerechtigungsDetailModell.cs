@@ -185,11 +185,12 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             // current language rather than enum order.
             DetailsAnwesenheitsübersichtImWeb = Enum.GetValues(typeof(DetailsAnwesenheitsübersichtWert)).Cast<DetailsAnwesenheitsübersichtWert>().Distinct().OrderBy(d => ÜbersetzeDetailsAnwesenheitsübersicht(d)).ToList();
             RechteBuchungsübersichtImWeb = Enum.GetValues(typeof(RechtBuchungsübersicht)).Cast<RechtBuchungsübersicht>().Distinct().ToList();
-            // unbekannt is excluded from the choices; its translation is an empty string, so
-            // listing it would show a blank entry.
-            DetailsBuchungsübersichtImWeb = Enum.GetValues(typeof(DetailsBuchungsübersichtWert)).Cast<DetailsBuchungsübersichtWert>().Distinct().Where(d => d != DetailsBuchungsübersichtWert.unbekannt).OrderBy(d => ÜbersetzeDetailsBuchungsübersicht(d)).ToList();
+            // Offered are the details the booking overview (BuchungsübersichtSeiteModell) asks for; the
+            // enum's other values are those of other parts.
+            DetailsBuchungsübersichtImWeb = new[] { DetailsBuchungsübersichtWert.Buchungen, DetailsBuchungsübersichtWert.Status, DetailsBuchungsübersichtWert.Sollzeit, DetailsBuchungsübersichtWert.Feiertag, DetailsBuchungsübersichtWert.Haltepunkte }.OrderBy(d => ÜbersetzeDetailsBuchungsübersicht(d)).ToList();
             RechtePlanungsansichtImWeb = Enum.GetValues(typeof(RechtPlanungsansichtWeb)).Cast<RechtPlanungsansichtWeb>().Distinct().ToList();
-            DetailsPlanungsübersichtImWeb = Enum.GetValues(typeof(DetailsPlanungsübersichtWert)).Cast<DetailsPlanungsübersichtWert>().Distinct().OrderBy(d => ÜbersetzeDetailsPlanungsübersicht(d)).ToList();
+            // Offered are the details the planning view (PlanungsansichtGridModell) asks for.
+            DetailsPlanungsübersichtImWeb = new[] { DetailsPlanungsübersichtWert.TeiersaldoEinblenden, DetailsPlanungsübersichtWert.ToolTipEinblenden }.OrderBy(d => ÜbersetzeDetailsPlanungsübersicht(d)).ToList();
             RechteJahresübersichtImWeb = Enum.GetValues(typeof(RechtJahresübersichtImWeb)).Cast<RechtJahresübersichtImWeb>().Distinct().ToList();
             RechteAufPersonal = Enum.GetValues(typeof(RechtAufPersonal)).Cast<RechtAufPersonal>().Distinct().ToList();
             // Stammdaten and System use the same Recht enum but get separate list instances, so
@@ -513,17 +514,22 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                 case DetailsBuchungsübersichtWert.EAZ:
                     return Strings["Arbeitszeitregeln"];
                 case DetailsBuchungsübersichtWert.DetailTexte:
+                case DetailsBuchungsübersichtWert.Haltepunkte:
                     return Strings["Detailtexte"];
                 case DetailsBuchungsübersichtWert.GAZRegeln:
+                case DetailsBuchungsübersichtWert.Feiertag:
                     return Strings["Feiertage"];
                 case DetailsBuchungsübersichtWert.Kommen_Gehen:
                     return Strings["Buchungen"];
                 case DetailsBuchungsübersichtWert.Kommen_Gehen_Status:
                     return Strings["Buchungsstatus"];
+                case DetailsBuchungsübersichtWert.Tagessumme:
+                    return Strings["Tagessummen"];
                 case DetailsBuchungsübersichtWert.unbekannt:
                     return string.Empty;
                 default:
-                    throw new ApplicationException($"Unbekannter Enum-Wert {pDetailBuchungsübersicht}");
+                    // Values of other parts (e.g. the defaults BcBerechtigungen gives) are kept and shown by name.
+                    return Strings[pDetailBuchungsübersicht.ToString()];
             }
         }
         public string ÜbersetzeDetailsPlanungsübersicht(DetailsPlanungsübersichtWert pDetailPlanungsübersicht)
@@ -535,7 +541,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                 case DetailsPlanungsübersichtWert.MitZeiteintraegen:
                     return Strings["Buchungen"];
                 default:
-                    throw new ApplicationException($"Unbekannter Enum-Wert {pDetailPlanungsübersicht}");
+                    return Strings[pDetailPlanungsübersicht.ToString()];
             }
         }
         /// <summary>
