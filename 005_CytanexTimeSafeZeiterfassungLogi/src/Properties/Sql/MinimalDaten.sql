@@ -7,9 +7,9 @@
 -- * the master data an employee and a booking point at: root org unit, permission set, holiday
 --   calendar, day/week/month working-time rules, wage type, booking type and the two stamp functions
 --   of the terminals (arrive/leave), and the error types the rules set on bookings.
--- * a second permission set "Vollzugriff" with the full rights BcMitarbeiter.ErzeugeSuperUser gives
---   (its text is that Berechtigung as TBerechtigung stores it), so the first employee can be given
---   the rights the admin tool needs.
+-- * a second permission set "Vollzugriff" that grants every right at its highest level and every
+--   detail (its text is that Berechtigung as TBerechtigung stores it), so the first employee can be
+--   given the rights every page and panel needs.
 -- * the booking type of the bookings the rules create for errors (settings BuchungsArtIDAutoFehler).
 -- Serialised settings texts are XML (SerialisierFunktionen); an empty root element means defaults.
 
@@ -25,9 +25,9 @@ VALUES ('00000000-0000-0000-0000-000000000001', 'Standard', '<Berechtigung />', 
 INSERT INTO "dbo"."tBerechtigung" ("ID", "Name", "Zugriffsrechte", "LetzteÄnderung")
 VALUES ('00000000-0000-0000-0000-000000000002', 'Vollzugriff', '<?xml version="1.0" encoding="utf-16"?>
 <Berechtigung xmlns:xsi="http://www.w3.org/2001/XMLSchema-instance" xmlns:xsd="http://www.w3.org/2001/XMLSchema">
-  <Auftragszeiten>KeinZugriff</Auftragszeiten>
+  <Auftragszeiten>Vollzugriff</Auftragszeiten>
   <Zeitkontrolle>Vollzugriff</Zeitkontrolle>
-  <Einsatzplanung>KeinZugriff</Einsatzplanung>
+  <Einsatzplanung>Vollzugriff</Einsatzplanung>
   <Personal>Vollzugriff</Personal>
   <Arbeitsmodell>Vollzugriff</Arbeitsmodell>
   <System>Vollzugriff</System>
@@ -36,36 +36,47 @@ VALUES ('00000000-0000-0000-0000-000000000002', 'Vollzugriff', '<?xml version="1
   <WebKSTAnzeigen>true</WebKSTAnzeigen>
   <WebZeiteinträge>Vollzugriff</WebZeiteinträge>
   <WebBuchungenBearbeiten>Vollzugriff</WebBuchungenBearbeiten>
-  <WebFremdeBuchungenBearbeiten>NurLesen</WebFremdeBuchungenBearbeiten>
-  <WebRapportieren>KeinZugriff</WebRapportieren>
+  <WebFremdeBuchungenBearbeiten>Vollzugriff</WebFremdeBuchungenBearbeiten>
+  <WebRapportieren>Vollzugriff</WebRapportieren>
   <WebEigeneRapportieren>Vollzugriff</WebEigeneRapportieren>
   <WebFremdeRapportieren>Vollzugriff</WebFremdeRapportieren>
   <WebTagessummen>Vollzugriff</WebTagessummen>
   <WebJahresübersicht>Vollzugriff</WebJahresübersicht>
   <WebAnträge>Vollzugriff</WebAnträge>
   <WebAnträgeStellen>AntragStellenFürAlle</WebAnträgeStellen>
-  <WebAnwesenheitsübersicht>NurLesenGemässListe</WebAnwesenheitsübersicht>
-  <WebBuchungsübersicht>NurLesenGemässListe</WebBuchungsübersicht>
-  <WebPlanungsansicht>NurLesenGemässListe</WebPlanungsansicht>
+  <WebAnwesenheitsübersicht>NurLesen</WebAnwesenheitsübersicht>
+  <WebBuchungsübersicht>NurLesen</WebBuchungsübersicht>
+  <WebPlanungsansicht>NurLesen</WebPlanungsansicht>
   <WebÜbersichtenOrgeinheiten>Ignorieren</WebÜbersichtenOrgeinheiten>
   <DetailsAnwesenheitAnzeigen>true</DetailsAnwesenheitAnzeigen>
   <DetailsAnwesenheit>
-    <DetailsAnwesenheitsübersichtWert>Arbeitszeit</DetailsAnwesenheitsübersichtWert>
     <DetailsAnwesenheitsübersichtWert>Buchungsfarbe</DetailsAnwesenheitsübersichtWert>
+    <DetailsAnwesenheitsübersichtWert>Text</DetailsAnwesenheitsübersichtWert>
+    <DetailsAnwesenheitsübersichtWert>Abteilungswechsel</DetailsAnwesenheitsübersichtWert>
+    <DetailsAnwesenheitsübersichtWert>Arbeitszeit</DetailsAnwesenheitsübersichtWert>
   </DetailsAnwesenheit>
   <DetailsBuchungsübersichtAnzeigen>true</DetailsBuchungsübersichtAnzeigen>
   <DetailsBuchungsübersicht>
     <DetailsBuchungsübersichtWert>Buchung</DetailsBuchungsübersichtWert>
-    <DetailsBuchungsübersichtWert>DifferenzGueltigkeitsAuswertung</DetailsBuchungsübersichtWert>
-    <DetailsBuchungsübersichtWert>Tagessumme</DetailsBuchungsübersichtWert>
-    <DetailsBuchungsübersichtWert>Abschluss</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>Feiertage</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>Modell</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>Status</DetailsBuchungsübersichtWert>
     <DetailsBuchungsübersichtWert>Tagessumme</DetailsBuchungsübersichtWert>
     <DetailsBuchungsübersichtWert>Detailtexte</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>Abschluss</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>AutomatischErzeugt</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>DifferenzGueltigkeitsAuswertung</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>GAZRegeln</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>Haltepunkte</DetailsBuchungsübersichtWert>
+    <DetailsBuchungsübersichtWert>NochmalMitVerkürzungenAnzeigen</DetailsBuchungsübersichtWert>
   </DetailsBuchungsübersicht>
   <DetailsPlanungsansichtWebAnzeigen>true</DetailsPlanungsansichtWebAnzeigen>
   <DetailsPlanungsübersicht>
     <DetailsPlanungsübersichtWert>Saldo</DetailsPlanungsübersichtWert>
     <DetailsPlanungsübersichtWert>Buchung</DetailsPlanungsübersichtWert>
+    <DetailsPlanungsübersichtWert>LiefereArbeitsschritt</DetailsPlanungsübersichtWert>
+    <DetailsPlanungsübersichtWert>LiefereAuftrag</DetailsPlanungsübersichtWert>
+    <DetailsPlanungsübersichtWert>ToolTipEinblenden</DetailsPlanungsübersichtWert>
   </DetailsPlanungsübersicht>
   <MailVersandAktiviert>false</MailVersandAktiviert>
   <MailVersandAktiviertAdminTool>false</MailVersandAktiviertAdminTool>
