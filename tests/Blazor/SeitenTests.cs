@@ -1,0 +1,101 @@
+using Cytanex.TimeSafeZeiterfassung.Common;
+using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Rendering;
+using Microsoft.AspNetCore.Components.Routing;
+using Microsoft.AspNetCore.Components.Web;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging.Abstractions;
+using TSZ.UI.Blazor8.Benutzeroberfläche.NavMenu;
+using TSZ.UI.Blazor8.Logik;
+using Xunit;
+
+namespace TSZ.Tests.Blazor
+{
+    /// <summary>The site's frame: the page shell (App), the plugins' pages and the menu.</summary>
+    [Collection("Blazor")]
+    public class SeitenTests
+    {
+        private readonly BlazorSite mSite;
+
+        public SeitenTests(BlazorSite pSite) => mSite = pSite;
+
+        /// <summary>A plugin of this test assembly with one page, loaded as the site loads plugins.</summary>
+        public sealed class VersuchsPlugin : IPlugin
+        {
+            public string Navigation => "Versuch";
+            public string NavigationMenüpunkt => "Plugin-Seite";
+            public string Route => "Plugin-Seite";
+            public bool BerechtigungVorhanden(TSZKontext pKontext) => true;
+            public bool BadgeAnzeigen => false;
+            public string BadgeInhalt => string.Empty;
+        }
+
+        [Route("/Plugin-Seite")]
+        public sealed class PluginSeite : ComponentBase
+        {
+            protected override void BuildRenderTree(RenderTreeBuilder pBuilder) => pBuilder.AddContent(0, "Plugin-Seite");
+        }
+
+        [Fact]
+        public async Task SeiteZeigtBeiAbsturzEineMeldung()
+        {
+            string lHtml = await mSite.CreateClient().GetStringAsync("/");
+            Assert.Contains("id=\"blazor-error-ui\"", lHtml);
+        }
+
+        /// <summary>
+        /// The site started with this assembly in its "Plugins" folder: the plugin's page opens on a
+        /// reload or from a bookmark (a request for its address).
+        /// </summary>
+        [Fact]
+        public async Task PluginSeiteÖffnetSichBeimNeuLaden()
+        {
+            string lInhalt = Path.Combine(AppContext.BaseDirectory, "MitPlugin");
+            Directory.CreateDirectory(Path.Combine(lInhalt, "Plugins"));
+            File.Copy(typeof(VersuchsPlugin).Assembly.Location, Path.Combine(lInhalt, "Plugins", "VersuchsPlugin.dll"), true);
+            await using var lSite = new WebApplicationFactory<TSZ.UI.Blazor8.Program>().WithWebHostBuilder(b => b.UseContentRoot(lInhalt));
+
+            var lAntwort = await lSite.CreateClient().GetAsync("Plugin-Seite");
+            Assert.Equal(System.Net.HttpStatusCode.OK, lAntwort.StatusCode);
+            Assert.Contains(PluginFunktionen.Plugins, p => p is VersuchsPlugin);
+        }
+
+        /// <summary>The menu of a session with system rights, rendered (HtmlRenderer).</summary>
+        private async Task<string> Menü()
+        {
+            await using var lScope = mSite.Services.CreateAsyncScope();
+            var lKontext = mSite.Sitzung(lScope);
+            lKontext.Berechtigungen.System = Berechtigung.Recht.Vollzugriff;
+            ((IHostEnvironmentNavigationManager)lScope.ServiceProvider.GetRequiredService<NavigationManager>()).Initialize("http://localhost/", "http://localhost/");
+            await using var lRenderer = new HtmlRenderer(lScope.ServiceProvider, NullLoggerFactory.Instance);
+            return await lRenderer.Dispatcher.InvokeAsync(async () => (await lRenderer.RenderComponentAsync<NavMenu>()).ToHtmlString());
+        }
+
+        private void SetzeLizenzKey(string pKey)
+        {
+            using var lScope = mSite.Services.CreateScope();
+            var lGD = lScope.ServiceProvider.GetRequiredService<TSZKontext>().GD;
+            lGD.SystemEinstellungen.LizenzKey = pKey;
+            BcSystemeinstellungen.SpeichereSystemeinstellungen(lGD);
+        }
+
+        /// <summary>The payroll settings are in the menu only with the payroll module (the demo licence has it).</summary>
+        [Fact]
+        public async Task EinstellungenLohnexportFolgtDerLizenz()
+        {
+            Assert.Contains("href=\"Einstellungen-Lohnexport\"", await Menü());
+            SetzeLizenzKey("kein-gueltiger-schluessel");
+            try
+            {
+                Assert.DoesNotContain("href=\"Einstellungen-Lohnexport\"", await Menü());
+            }
+            finally
+            {
+                SetzeLizenzKey(string.Empty);
+            }
+        }
+    }
+}
