@@ -1268,11 +1268,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
 		/// <para>Enthält die Arten möglicher Exchange-Zugriffe</para>
 		/// </summary>
 		public enum ExchangeZugriffArtWerte { ViaAPIZugriff, ViaLoginUndPasswort,
-			// Values other parts use that have no same-meaning value above.
-			Impersonation = 2,
 			// Names other parts use for a value above (aliases, the same stored value).
 			APIZugriff = ViaAPIZugriff,
 			API_Permission = ViaAPIZugriff,
+			Impersonation = ViaLoginUndPasswort,
 			LoginPasswort = ViaLoginUndPasswort,
 			MitAnmeldedatenDesDienstes = ViaAPIZugriff,
 			MitAnmeldenameUndKennwort = ViaLoginUndPasswort,
