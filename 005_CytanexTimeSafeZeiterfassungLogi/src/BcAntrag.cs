@@ -564,14 +564,14 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             }
         }
 
-        private static string ErsetzeEinenPlatzhalter(string pString, SystemEinstellungen.MailVorlage.PlatzhalteWerteAnträge pPlatzhalter, string pInhalt)
+        internal static string ErsetzeEinenPlatzhalter<T>(string pString, T pPlatzhalter, string pInhalt) where T : Enum
         {
             // Placeholders are written in braces with a name of the enum value, e.g. {DatumVon} or
             // its alias {Datum_Von}; every name of the value is replaced. The comparison is exact and
             // case-sensitive.
-            foreach (string lName in Enum.GetNames(typeof(SystemEinstellungen.MailVorlage.PlatzhalteWerteAnträge)))
+            foreach (string lName in Enum.GetNames(typeof(T)))
             {
-                if (Enum.Parse(typeof(SystemEinstellungen.MailVorlage.PlatzhalteWerteAnträge), lName).Equals(pPlatzhalter))
+                if (Enum.Parse(typeof(T), lName).Equals(pPlatzhalter))
                 {
                     pString = pString.Replace("{" + lName + "}", pInhalt);
                 }

@@ -279,43 +279,46 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             // not contain that placeholder.
             foreach (Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte lEnumWert in Enum.GetValues(typeof(Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte)))
             {
-                // Placeholders are written as the enum name in braces, for example {Name}. Replace
-                // is case-sensitive.
-                String lMarkenName = "{" + lEnumWert.ToString() + "}";
+                // Placeholders are written as a name of the enum value in braces, for example {Name};
+                // every name of the value (alias names included) is replaced, case-sensitive.
                 switch (lEnumWert)
                 {
                     case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.Name:
-                        lTemp = lTemp.Replace(lMarkenName, lSaldo.Name);
+                        lTemp = BcAntrag.ErsetzeEinenPlatzhalter(lTemp, lEnumWert, lSaldo.Name);
                         break;
                     case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.GZSaldo:
-                        lTemp = lTemp.Replace(lMarkenName, lSaldo.GZSaldo);
+                        lTemp = BcAntrag.ErsetzeEinenPlatzhalter(lTemp, lEnumWert, lSaldo.GZSaldo);
                         break;
                     case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.ZK3Saldo:
-                    // ZK3Saldo and ZK6Saldo both take the ZK3Saldo value. From ZK7 onward, each
-                    // placeholder takes the balance numbered four lower, so ZK7 gets ZK4Saldo.
+                    // ZK3Saldo, ÜZSaldo (overtime is account 3, as TTagessumme.ÜberzeitSaldo) and
+                    // ZK6Saldo take the ZK3Saldo value. From ZK7 onward, each placeholder takes the
+                    // balance numbered three lower, so ZK7 gets ZK4Saldo, as ZK4 does.
+                    case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.ÜZSaldo:
                     case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.ZK6Saldo:
-                        lTemp = lTemp.Replace(lMarkenName, lSaldo.ZK3Saldo);
+                        lTemp = BcAntrag.ErsetzeEinenPlatzhalter(lTemp, lEnumWert, lSaldo.ZK3Saldo);
                         break;
+                    case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.ZK4Saldo:
                     case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.ZK7Saldo:
-                        lTemp = lTemp.Replace(lMarkenName, lSaldo.ZK4Saldo);
+                        lTemp = BcAntrag.ErsetzeEinenPlatzhalter(lTemp, lEnumWert, lSaldo.ZK4Saldo);
                         break;
+                    case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.ZK5Saldo:
                     case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.ZK8Saldo:
-                        lTemp = lTemp.Replace(lMarkenName, lSaldo.ZK5Saldo);
+                        lTemp = BcAntrag.ErsetzeEinenPlatzhalter(lTemp, lEnumWert, lSaldo.ZK5Saldo);
                         break;
                     case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.ZK9Saldo:
-                        lTemp = lTemp.Replace(lMarkenName, lSaldo.ZK6Saldo);
+                        lTemp = BcAntrag.ErsetzeEinenPlatzhalter(lTemp, lEnumWert, lSaldo.ZK6Saldo);
                         break;
                     case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.ZK10Saldo:
-                        lTemp = lTemp.Replace(lMarkenName, lSaldo.ZK7Saldo);
+                        lTemp = BcAntrag.ErsetzeEinenPlatzhalter(lTemp, lEnumWert, lSaldo.ZK7Saldo);
                         break;
                     case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.UrlaubSaldo:
-                        lTemp = lTemp.Replace(lMarkenName, lSaldo.UrlSaldo);
+                        lTemp = BcAntrag.ErsetzeEinenPlatzhalter(lTemp, lEnumWert, lSaldo.UrlSaldo);
                         break;
                     case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.PersNr:
-                        lTemp = lTemp.Replace(lMarkenName, lSaldo.PersNr);
+                        lTemp = BcAntrag.ErsetzeEinenPlatzhalter(lTemp, lEnumWert, lSaldo.PersNr);
                         break;
                     case Common.SystemEinstellungen.SaldoAnzeige.PlatzhalteWerte.Fehler:
-                        lTemp = lTemp.Replace(lMarkenName, lFehlerMarke);
+                        lTemp = BcAntrag.ErsetzeEinenPlatzhalter(lTemp, lEnumWert, lFehlerMarke);
                         break;
                     default:
                         throw new NotImplementedException();

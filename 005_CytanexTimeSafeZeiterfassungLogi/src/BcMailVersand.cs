@@ -151,25 +151,22 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             // Each name of the enum values is treated as a placeholder in braces, e.g. {Mitarbeiter}
             // or its alias {MitarbeiterName}. A new enum value without a case here throws
             // NotImplementedException.
-            foreach (string lName in Enum.GetNames(typeof(SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen)))
+            foreach (SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen lWert in Enum.GetValues(typeof(SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen)))
             {
-                SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen lWert = (SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen)Enum.Parse(typeof(SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen), lName);
-                string lPlatzhalterText = $"{{{lName}}}";
-
                 switch (lWert)
                 {
                     case SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen.MitarbeiterName:
-                        lText = lText.Replace(lPlatzhalterText, pMitarbeiter._Name);
+                        lText = BcAntrag.ErsetzeEinenPlatzhalter(lText, lWert, pMitarbeiter._Name);
                         break;
                     case SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen.PeriodeVom:
                         // Dates use the short date format of the current culture.
-                        lText = lText.Replace(lPlatzhalterText, pMailversand.Von.ToString("d"));
+                        lText = BcAntrag.ErsetzeEinenPlatzhalter(lText, lWert, pMailversand.Von.ToString("d"));
                         break;
                     case SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen.PeriodeBis:
-                        lText = lText.Replace(lPlatzhalterText, pMailversand.Bis.ToString("d"));
+                        lText = BcAntrag.ErsetzeEinenPlatzhalter(lText, lWert, pMailversand.Bis.ToString("d"));
                         break;
                     case SystemEinstellungen.MailVorlage.PlatzhalteWerteTagessummen.Ersteller:
-                        lText = lText.Replace(lPlatzhalterText, pMailversand.Ersteller);
+                        lText = BcAntrag.ErsetzeEinenPlatzhalter(lText, lWert, pMailversand.Ersteller);
                         break;
                     default:
                         throw new NotImplementedException();
