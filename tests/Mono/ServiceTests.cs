@@ -234,7 +234,7 @@ namespace TSZ.Tests.Mono
         // the service's own settings switch the sync on
         File.WriteAllText(lConfig, lVorher.Replace("<ExchangeAbgleichAktiviert>false<", "<ExchangeAbgleichAktiviert>true<"));
         FacService.Starte(false);
-        var lServer = new ExchangeService { Url = new Uri(g.SystemEinstellungen.ExchangeServiceUrl) };
+        var lServer = new ExchangeService(g.SystemEinstellungen.ExchangeServerVersion) { Url = new Uri(g.SystemEinstellungen.ExchangeServiceUrl) };
         Assert.True(MonoDatenbank.Warte(() => new[] { "ben@example.test", "team@example.test" }
           .All(k => InMemoryExchangeServer.Termine(lServer, k).Any(t => t.Start.Date == lTag)), 60));
       }
