@@ -167,6 +167,28 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Verbindungsdialog_listet_jede_Verschlüsselung_einmal()
+    {
+      // the connection dialog as the admin opens it; its encryption drop-down offers each value once
+      string[] lTexte = null;
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDialog = Application.OpenForms.OfType<DBVerbindung>().FirstOrDefault();
+        if (lDialog == null) return;
+        lTimer.Stop();
+        var lListe = (Infragistics.Win.UltraWinEditors.UltraComboEditor)typeof(DBVerbindung).GetField("mDropDownVerschlüsselung", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lDialog);
+        lTexte = lListe.ValueList.ValueListItems.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
+        lDialog.Close();
+      };
+      lTimer.Start();
+      var lVerbindung = new Cytanex.TimeSafeZeiterfassung.Common.SQLServerConnString("Data Source=127.0.0.1;Initial Catalog=TSZ;User ID=tsz;Password=tsz");
+      using (lTimer)
+        DBVerbindung._Anzeigen(null, ref lVerbindung, "", "");
+      Assert.Equal(3, lTexte.Length);
+    }
+
+    [Fact]
     public void Berechtigungsdialog_listet_jedes_Recht_einmal()
     {
       // the full-access set opened as PanelBerechtigungen does; its system drop-down offers each right once, by its text

@@ -133,7 +133,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 			// The list is built from every value of VerschlüsselungsWert, with texts from Resx. It
 			// must be assigned before Value so the stored setting can be matched to an entry.
 			var vValueList = new Infragistics.Win.ValueList();
-			foreach (object vWert in Enum.GetValues(typeof(SQLServerConnString.VerschlüsselungsWert)))
+			foreach (object vWert in System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Cast<object>(Enum.GetValues(typeof(SQLServerConnString.VerschlüsselungsWert)))))
 			{
 				vValueList.ValueListItems.Add(vWert, Resx.String(vWert));
 			}
