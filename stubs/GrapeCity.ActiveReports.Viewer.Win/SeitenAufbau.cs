@@ -1,9 +1,10 @@
 // Stand-in for the section-report library's page layout of the WinForms viewer and printing: cuts a
 // report's Document into pages as the PDF export does (page header and footer on every page) and draws
-// a page's rows in points. A layout renderer is not rebuilt: each printed row is one line of texts.
+// a page's rows in points, each text at its place.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using GrapeCity.ActiveReports.Document;
 
 namespace GrapeCity.ActiveReports.Viewer.Win
@@ -25,8 +26,8 @@ namespace GrapeCity.ActiveReports.Viewer.Win
             Oben = ps.Margins.Top * 72F;
             Links = ps.Margins.Left * 72F;
             Unten = ps.Margins.Bottom * 72F;
-            int lZeilenProSeite = Math.Max(1, (int)((Höhe - Oben - Unten) / ZeilenHöhe) - pDokument.Kopf.Count - pDokument.Fuss.Count - 1);
-            Seiten = pDokument.Seiten(lZeilenProSeite);
+            Fuss = pDokument.Fuss.Sum(z => z.Höhe) * 72F;
+            Seiten = pDokument.Seiten((Höhe - Oben - Unten - Fuss) / 72F - pDokument.Kopf.Sum(z => z.Höhe));
         }
 
         internal bool Quer { get; }
@@ -36,6 +37,7 @@ namespace GrapeCity.ActiveReports.Viewer.Win
         private float Oben { get; }
         private float Links { get; }
         private float Unten { get; }
+        private float Fuss { get; }
         /// <summary>The body rows of each page.</summary>
         internal List<List<Zeile>> Seiten { get; }
 
@@ -47,25 +49,26 @@ namespace GrapeCity.ActiveReports.Viewer.Win
                 float y = Oben;
                 foreach (Zeile z in mDokument.Kopf) y = Zeichne(g, lSchrift, z, y, pSeite);
                 foreach (Zeile z in Seiten[pSeite]) y = Zeichne(g, lSchrift, z, y, pSeite);
-                y = Höhe - Unten - mDokument.Fuss.Count * ZeilenHöhe;
+                y = Höhe - Unten - Fuss;
                 foreach (Zeile z in mDokument.Fuss) y = Zeichne(g, lSchrift, z, y, pSeite);
             }
         }
 
         private float Zeichne(Graphics g, Font pSchrift, Zeile z, float y, int pSeite)
         {
-            int lZeilen = 1;
             foreach (Zelle c in z.Zellen)
             {
                 string[] lTeile = (c.Text ?? "").Replace("{PageNumber}", (pSeite + 1).ToString()).Replace("{PageCount}", Seiten.Count.ToString())
                     .Replace("\r", "").Split('\n');
+                var lVorher = g.Save();
+                if (c.Breite > 0) g.IntersectClip(new RectangleF(Links + c.X * 72F, y + c.Y * 72F, c.Breite * 72F, lTeile.Length * ZeilenHöhe));
                 for (int i = 0; i < lTeile.Length; i++)
                 {
-                    g.DrawString(lTeile[i], pSchrift, Brushes.Black, Links + c.X * 72F, y + i * ZeilenHöhe);
+                    g.DrawString(lTeile[i], pSchrift, Brushes.Black, Links + c.X * 72F, y + c.Y * 72F + i * ZeilenHöhe);
                 }
-                lZeilen = Math.Max(lZeilen, lTeile.Length);
+                g.Restore(lVorher);
             }
-            return y + lZeilen * ZeilenHöhe;
+            return y + z.Höhe * 72F;
         }
     }
 }

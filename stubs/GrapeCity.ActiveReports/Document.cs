@@ -11,14 +11,20 @@ namespace GrapeCity.ActiveReports.Document
 {
     public class Zelle
     {
+        /// <summary>Left and top within its row, in inches.</summary>
         public float X { get; set; }
+        public float Y { get; set; }
+        /// <summary>Width of a control that does not grow (its text is cut there), else 0.</summary>
+        public float Breite { get; set; }
         public string Text { get; set; }
     }
 
-    /// <summary>One printed section instance.</summary>
+    /// <summary>One printed section instance (or the part of it above or below a sub report's rows).</summary>
     public class Zeile
     {
         public List<Zelle> Zellen { get; } = new List<Zelle>();
+        /// <summary>Height in inches.</summary>
+        public float Höhe { get; set; }
         public bool NeueSeite { get; set; }
     }
 
@@ -40,15 +46,17 @@ namespace GrapeCity.ActiveReports.Document
         public List<Zeile> Fuss { get; } = new List<Zeile>();
         internal PageSettings Seite { get; set; } = new PageSettings();
 
-        /// <summary>The body rows cut into pages of the given number of rows (page breaks kept).</summary>
-        public List<List<Zeile>> Seiten(int pZeilenProSeite)
+        /// <summary>The body rows cut into pages of the given body height in inches (page breaks kept).</summary>
+        public List<List<Zeile>> Seiten(float pHöhe)
         {
             var lSeiten = new List<List<Zeile>> { new List<Zeile>() };
+            float lBelegt = 0;
             foreach (Zeile z in Zeilen)
             {
-                if (lSeiten[lSeiten.Count - 1].Count >= pZeilenProSeite) lSeiten.Add(new List<Zeile>());
+                if (lSeiten[lSeiten.Count - 1].Count > 0 && lBelegt + z.Höhe > pHöhe) { lSeiten.Add(new List<Zeile>()); lBelegt = 0; }
                 lSeiten[lSeiten.Count - 1].Add(z);
-                if (z.NeueSeite) lSeiten.Add(new List<Zeile>());
+                lBelegt += z.Höhe;
+                if (z.NeueSeite) { lSeiten.Add(new List<Zeile>()); lBelegt = 0; }
             }
             if (lSeiten.Count > 1 && lSeiten[lSeiten.Count - 1].Count == 0) lSeiten.RemoveAt(lSeiten.Count - 1);
             return lSeiten;

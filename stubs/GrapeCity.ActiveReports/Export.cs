@@ -1,8 +1,10 @@
 // Stand-in for the section-report library's PDF and RTF exports: they write the rows a report printed
-// (page header, body, page footer with page numbers) as a simple PDF (PDFsharp) or RTF document.
+// (page header, body, page footer with page numbers) as a simple PDF (PDFsharp, each text at its place)
+// or RTF document.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using GrapeCity.ActiveReports.Document;
 using PdfSharp.Drawing;
@@ -37,8 +39,8 @@ namespace GrapeCity.ActiveReports.Export.Pdf.Section
             bool lQuer = ps.Orientation == global::GrapeCity.ActiveReports.Document.Section.PageOrientation.Landscape;
             double lBreite = (lQuer ? ps.PaperHeight : ps.PaperWidth) * 72, lHöhe = (lQuer ? ps.PaperWidth : ps.PaperHeight) * 72;
             double lOben = ps.Margins.Top * 72, lLinks = ps.Margins.Left * 72, lUnten = ps.Margins.Bottom * 72;
-            int lZeilenProSeite = Math.Max(1, (int)((lHöhe - lOben - lUnten) / ZeilenHöhe) - pDokument.Kopf.Count - pDokument.Fuss.Count - 1);
-            List<List<Zeile>> lSeiten = pDokument.Seiten(lZeilenProSeite);
+            float lFuss = pDokument.Fuss.Sum(z => z.Höhe);
+            List<List<Zeile>> lSeiten = pDokument.Seiten((float)(lHöhe - lOben - lUnten) / 72 - pDokument.Kopf.Sum(z => z.Höhe) - lFuss);
 
             var lPdf = new PdfDocument();
             lPdf.Info.Title = Options.Title ?? pDokument.Name ?? "";
@@ -54,7 +56,7 @@ namespace GrapeCity.ActiveReports.Export.Pdf.Section
                     double y = lOben;
                     foreach (Zeile z in pDokument.Kopf) y = Zeichne(g, lSchrift, z, lLinks, y, n + 1, lSeiten.Count);
                     foreach (Zeile z in lSeiten[n]) y = Zeichne(g, lSchrift, z, lLinks, y, n + 1, lSeiten.Count);
-                    y = lHöhe - lUnten - pDokument.Fuss.Count * ZeilenHöhe;
+                    y = lHöhe - lUnten - lFuss * 72;
                     foreach (Zeile z in pDokument.Fuss) y = Zeichne(g, lSchrift, z, lLinks, y, n + 1, lSeiten.Count);
                 }
             }
@@ -63,17 +65,18 @@ namespace GrapeCity.ActiveReports.Export.Pdf.Section
 
         private static double Zeichne(XGraphics g, XFont f, Zeile z, double pLinks, double y, int pSeite, int pSeiten)
         {
-            int lZeilen = 1;
             foreach (Zelle c in z.Zellen)
             {
                 string[] lTeile = Texte.SeitenText(c.Text, pSeite, pSeiten).Replace("\r", "").Split('\n');
+                g.Save();
+                if (c.Breite > 0) g.IntersectClip(new XRect(pLinks + c.X * 72, y + c.Y * 72, c.Breite * 72, lTeile.Length * ZeilenHöhe));
                 for (int i = 0; i < lTeile.Length; i++)
                 {
-                    g.DrawString(lTeile[i], f, XBrushes.Black, pLinks + c.X * 72, y + (i + 1) * ZeilenHöhe - 3);
+                    g.DrawString(lTeile[i], f, XBrushes.Black, pLinks + c.X * 72, y + c.Y * 72 + (i + 1) * ZeilenHöhe - 3);
                 }
-                lZeilen = Math.Max(lZeilen, lTeile.Length);
+                g.Restore();
             }
-            return y + lZeilen * ZeilenHöhe;
+            return y + z.Höhe * 72;
         }
     }
 
@@ -116,8 +119,10 @@ namespace GrapeCity.ActiveReports.Export.Pdf.Section
                     {
                         if (!string.IsNullOrEmpty(d) && Directory.Exists(d)) lKandidaten.AddRange(Directory.GetFiles(d, "*.ttf", SearchOption.AllDirectories));
                     }
-                    string lNormal = lKandidaten.Find(p => Path.GetFileName(p).Equals("DejaVuSans.ttf", StringComparison.OrdinalIgnoreCase))
-                        ?? lKandidaten.Find(p => Path.GetFileName(p).Equals("arial.ttf", StringComparison.OrdinalIgnoreCase))
+                    // The reports' font Arial, else its metric twin Liberation Sans, so texts fit their controls' widths.
+                    string lNormal = lKandidaten.Find(p => Path.GetFileName(p).Equals("arial.ttf", StringComparison.OrdinalIgnoreCase))
+                        ?? lKandidaten.Find(p => Path.GetFileName(p).Equals("LiberationSans-Regular.ttf", StringComparison.OrdinalIgnoreCase))
+                        ?? lKandidaten.Find(p => Path.GetFileName(p).Equals("DejaVuSans.ttf", StringComparison.OrdinalIgnoreCase))
                         ?? (lKandidaten.Count > 0 ? lKandidaten[0] : null);
                     if (lNormal == null) throw new InvalidOperationException("No TrueType font found for the PDF export.");
                     string lFett = lKandidaten.Find(p => Path.GetFileName(p).Equals("DejaVuSans-Bold.ttf", StringComparison.OrdinalIgnoreCase)) ?? lNormal;
@@ -139,7 +144,7 @@ namespace GrapeCity.ActiveReports.Export.Word.Section
             using (var fs = File.Create(pDateiname)) Export(pDokument, fs);
         }
 
-        /// <summary>Writes the rows as RTF paragraphs, the cells of a row separated by tabs.</summary>
+        /// <summary>Writes the rows as RTF paragraphs, the cells of a line separated by tabs, a row's lines by line breaks.</summary>
         public void Export(SectionDocument pDokument, Stream pZiel)
         {
             var sb = new StringBuilder();
@@ -149,10 +154,18 @@ namespace GrapeCity.ActiveReports.Export.Word.Section
             lAlle.AddRange(pDokument.Fuss);
             foreach (Zeile z in lAlle)
             {
-                for (int i = 0; i < z.Zellen.Count; i++)
+                List<Zelle> lZellen = z.Zellen.OrderBy(c => c.Y).ToList();
+                for (int i = 0; i < lZellen.Count;)
                 {
-                    if (i > 0) sb.Append(@"\tab ");
-                    Schreibe(sb, z.Zellen[i].Text.Replace("{PageNumber}", "1").Replace("{PageCount}", "1"));
+                    // Cells less than 0.1 inch below the first of a line stand on that line, in the order of X.
+                    List<Zelle> lLinie = lZellen.Skip(i).TakeWhile(c => c.Y < lZellen[i].Y + 0.1F).OrderBy(c => c.X).ToList();
+                    if (i > 0) sb.Append(@"\line ");
+                    for (int j = 0; j < lLinie.Count; j++)
+                    {
+                        if (j > 0) sb.Append(@"\tab ");
+                        Schreibe(sb, lLinie[j].Text.Replace("{PageNumber}", "1").Replace("{PageCount}", "1"));
+                    }
+                    i += lLinie.Count;
                 }
                 sb.Append(z.NeueSeite ? "\\page\r\n" : "\\par\r\n");
             }

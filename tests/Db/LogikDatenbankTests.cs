@@ -211,6 +211,24 @@ namespace TSZ.Tests.Db
         System.Globalization.CultureInfo.CurrentCulture = lKultur;
       }
     }
+
+    [Fact]
+    public void AuftragsbuchungenKopfTexteStehenInIhrenZeilen()
+    {
+      var tag = new DateTime(2025, 3, 5);
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        var m = NeuerMitarbeiter(db, "Auftrag");
+        m.Startdatum = tag;
+        var b = NeueBuchung(db, m, tag, 480, 720, Arbeitszeit);
+        b.TAuftrag = BcAuftrag.ErzeugeNeuenAuftrag(db);
+        BcTSZDB.Speichere(db, G);
+        // the header's filter texts stand by their places: order and cost centre on one line, work step and period below
+        var lRtf = new System.IO.MemoryStream();
+        FacBerichte.RTFExporter().Export(new Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte.BerichtAuftragsbuchungen(db, new List<TBuchung> { b }, tag, tag, null, null, null, true, false, G), lRtf);
+        Assert.Contains("Auftrag:\\tab <Alle>\\tab Kostenstelle:\\tab <Alle>\\line Arbeitsschritt:\\tab <Alle>\\line Zeitraum:", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
+      }
+    }
   }
 
   /// <summary>Bookings formed from clock entries, day totals from the working-time model.</summary>
