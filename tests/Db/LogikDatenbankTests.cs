@@ -177,7 +177,7 @@ namespace TSZ.Tests.Db
     public TagessummenBerichtTests(NeueLogikDatenbank pDB) : base(pDB) { }
 
     [Fact]
-    public void BerichtZeigtNamePersonalnummerDatumUndSeitenzahl()
+    public void BerichtZeigtNamePersonalnummerSollIstSaldoUndSeitenzahl()
     {
       var tag = new DateTime(2025, 3, 4);
       Guid id;
@@ -187,6 +187,10 @@ namespace TSZ.Tests.Db
         m.Vorname = "Anna";
         m.PersonalNummer = "4711";
         m.Startdatum = tag;
+        var tp = BcTagesprogramme.NeuesTagesprogramm(db);
+        tp.Name = "Acht Stunden";
+        tp._TPParameter.IntSollzeit = 480;
+        m.ErstesAZModell.ProgrammDienstagID = tp.Id;
         NeueBuchung(db, m, tag, 480, 780, Arbeitszeit);
         id = m.Id;
         BcTSZDB.Speichere(db, G);
@@ -202,7 +206,8 @@ namespace TSZ.Tests.Db
           FacBerichte.RTFExporter().Export(lBericht, lRtf);
           string lText = System.Text.Encoding.ASCII.GetString(lRtf.ToArray());
           Assert.Contains("Tagessummen\\tab Muster Anna\\tab Pers.-Nr.\\tab 4711", lText);
-          Assert.Contains("04.03.25\\tab A 08:00-13:00\\tab Di", lText);
+          Assert.Contains("Tag\\tab Datum\\tab Soll\\tab Ist\\tab Differenz", lText);
+          Assert.Contains("Di\\tab 04.03.25\\tab 08:00\\tab 05:00\\tab -03:00\\tab -03:00\\tab ", lText);
           Assert.Contains("Seite 1 von 1", lText);
         }
       }
