@@ -44,7 +44,8 @@ namespace GrapeCity.ActiveReports.Viewer.Win
         /// <summary>Draws page pSeite (from 0) with its top left corner at the origin, in points.</summary>
         internal void Zeichne(Graphics g, int pSeite)
         {
-            using (var lSchrift = new Font(FontFamily.GenericSansSerif, 9F, FontStyle.Regular, GraphicsUnit.World))
+            // The reports' font Arial (or the font the system gives for it), as in the PDF export.
+            using (var lSchrift = new Font("Arial", 9F, FontStyle.Regular, GraphicsUnit.World))
             {
                 float y = Oben;
                 foreach (Zeile z in mDokument.Kopf) y = Zeichne(g, lSchrift, z, y, pSeite);
