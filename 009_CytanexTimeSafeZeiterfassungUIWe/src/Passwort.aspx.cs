@@ -73,9 +73,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                     this.ViewState["mTextAktuellesPasswort"] = mTextAktuellesPasswort.Text;
                     mLabelFehlermeldung.Visible = true;
 
-                    // The resource key is "PasswortÄndern" joined directly with the exception
-                    // message (PasswortFalsch, PasswortLeer, PasswortBestätigung).
-                    mLabelFehlermeldung.Text = Texte.ResourceManager.GetString(nameof(FacException.ExDetail.PasswortÄndern) + ex.Message);
+                    // The resource key is "PasswortÄndern" joined directly with the message the
+                    // exception was made with (PasswortFalsch, PasswortLeer, PasswortBestätigung;
+                    // its Message is the detail's text).
+                    mLabelFehlermeldung.Text = Texte.ResourceManager.GetString(nameof(FacException.ExDetail.PasswortÄndern) + ex.Meldung);
                     // Same key "Meldung1" as the success script, so at most one of the two blocks
                     // is registered per request.
                     this.ClientScript.RegisterClientScriptBlock(typeof(string), "Meldung1", String.Format("<script language='javascript'>alert('{0}');</script>", mLabelFehlermeldung.Text));
