@@ -207,7 +207,7 @@ namespace TSZ.Tests.Db
     public TagessummenBerichtTests(NeueLogikDatenbank pDB) : base(pDB) { }
 
     [Fact]
-    public void BerichtZeigtNamePersonalnummerDatumUndSeitenzahl()
+    public void BerichtZeigtNamePersonalnummerSollIstSaldoUndSeitenzahl()
     {
       var tag = new DateTime(2025, 3, 4);
       Guid id;
@@ -217,6 +217,10 @@ namespace TSZ.Tests.Db
         m.Vorname = "Anna";
         m.PersonalNummer = "4711";
         m.Startdatum = tag;
+        var tp = BcTagesprogramme.NeuesTagesprogramm(db);
+        tp.Name = "Acht Stunden";
+        tp._TPParameter.IntSollzeit = 480;
+        m.ErstesAZModell.ProgrammDienstagID = tp.Id;
         NeueBuchung(db, m, tag, 480, 780, Arbeitszeit);
         id = m.Id;
         BcTSZDB.Speichere(db, G);
@@ -232,13 +236,32 @@ namespace TSZ.Tests.Db
           FacBerichte.RTFExporter().Export(lBericht, lRtf);
           string lText = System.Text.Encoding.ASCII.GetString(lRtf.ToArray());
           Assert.Contains("Tagessummen\\tab Muster Anna\\tab Pers.-Nr.\\tab 4711", lText);
-          Assert.Contains("04.03.25\\tab A 08:00-13:00\\tab Di", lText);
+          Assert.Contains("Tag\\tab Datum\\tab Soll\\tab Ist\\tab Differenz", lText);
+          Assert.Contains("Di\\tab 04.03.25\\tab 08:00\\tab 05:00\\tab -03:00\\tab -03:00\\tab ", lText);
           Assert.Contains("Seite 1 von 1", lText);
         }
       }
       finally
       {
         System.Globalization.CultureInfo.CurrentCulture = lKultur;
+      }
+    }
+
+    [Fact]
+    public void AuftragsbuchungenKopfTexteStehenInIhrenZeilen()
+    {
+      var tag = new DateTime(2025, 3, 5);
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        var m = NeuerMitarbeiter(db, "Auftrag");
+        m.Startdatum = tag;
+        var b = NeueBuchung(db, m, tag, 480, 720, Arbeitszeit);
+        b.TAuftrag = BcAuftrag.ErzeugeNeuenAuftrag(db);
+        BcTSZDB.Speichere(db, G);
+        // the header's filter texts stand by their places: order and cost centre on one line, work step and period below
+        var lRtf = new System.IO.MemoryStream();
+        FacBerichte.RTFExporter().Export(new Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte.BerichtAuftragsbuchungen(db, new List<TBuchung> { b }, tag, tag, null, null, null, true, false, G), lRtf);
+        Assert.Contains("Auftrag:\\tab <Alle>\\tab Kostenstelle:\\tab <Alle>\\line Arbeitsschritt:\\tab <Alle>\\line Zeitraum:", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
       }
     }
   }
