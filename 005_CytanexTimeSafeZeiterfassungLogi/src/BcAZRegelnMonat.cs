@@ -37,7 +37,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         {
             // The new rule is added to the context at once, so it is saved with the next save of
             // pDB.
-            var lNeueModell = pDB.tAZRegelMonat.Add(new TAZRegelMonat());
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            var lNeueModell = pDB.tAZRegelMonat.Add(pDB.tAZRegelMonat.Create());
             lNeueModell.Id = Guid.NewGuid();
             lNeueModell.Name = "";
             lNeueModell._Parameter = new AZRegelMonatParameter();

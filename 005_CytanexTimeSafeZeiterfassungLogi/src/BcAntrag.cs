@@ -51,7 +51,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
         public static TAntragsArt NeueAntragsArt(TSZDB pDB)
         {
-            TAntragsArt lArt = pDB.tAntragsArt.Add(new TAntragsArt());
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            TAntragsArt lArt = pDB.tAntragsArt.Add(pDB.tAntragsArt.Create());
             lArt.ID = Guid.NewGuid();
             lArt.Aktiv = true;
             return lArt;

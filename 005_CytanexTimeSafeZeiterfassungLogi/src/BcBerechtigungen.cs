@@ -21,7 +21,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         /// </summary>
         public static TBerechtigung NeueBerechtigung(TSZDB pDB)
         {
-            var lNeuBerechtigung = pDB.tBerechtigung.Add(new TBerechtigung());
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            var lNeuBerechtigung = pDB.tBerechtigung.Add(pDB.tBerechtigung.Create());
             lNeuBerechtigung.Id = Guid.NewGuid();
             lNeuBerechtigung.Name = "";
             // Default detail rights for a new group; they match the lists set when the detail

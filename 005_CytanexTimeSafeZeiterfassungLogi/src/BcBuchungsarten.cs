@@ -21,7 +21,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         {
             // A new type starts active, counts fully as actual time with 100 percent share, adds
             // nothing to holiday or flexitime, and carries no colour.
-            var lNeu = pDB.tBuchungsArt.Add(new TBuchungsArt());
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            var lNeu = pDB.tBuchungsArt.Add(pDB.tBuchungsArt.Create());
             lNeu.Id = Guid.NewGuid();
             lNeu.Aktiv = true;
             lNeu.AnteilProz = 100;

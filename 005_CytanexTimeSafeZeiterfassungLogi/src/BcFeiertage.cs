@@ -53,7 +53,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
         public static TFeiertagsKalender NeuerFeiertagsKalender(TSZDB pDB)
         {
-            var r = pDB.tFeiertagsKalender.Add(new TFeiertagsKalender());
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            var r = pDB.tFeiertagsKalender.Add(pDB.tFeiertagsKalender.Create());
             r.Id = Guid.NewGuid();
             r.Name = "";
             return r;

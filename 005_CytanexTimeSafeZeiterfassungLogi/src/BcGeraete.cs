@@ -62,7 +62,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         /// <returns>Neu erzeugtes Gerätedatensatz.</returns>
         internal static TGerät NeuesGerät(TSZDB pDB, IGerät pGerät)
         {
-            TGerät lDatenZeile = pDB.tGerät.Add(new TGerät());
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            TGerät lDatenZeile = pDB.tGerät.Add(pDB.tGerät.Create());
             lDatenZeile.Id = Guid.NewGuid();
             lDatenZeile.GeraeteTyp = pGerät.GeräteTyp;
             lDatenZeile.Identifikation = pGerät.Identifikation;
@@ -145,7 +146,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             {
                 // The new record is only added to the context here. The caller is responsible for
                 // saving it.
-                lGerät = pDB.tGerät.Add(new TGerät());
+                // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+                lGerät = pDB.tGerät.Add(pDB.tGerät.Create());
                 lGerät.Id = Guid.NewGuid();
                 lGerät.Beschreibung = pClientName;
                 lGerät.Identifikation = pClientName;
@@ -228,7 +230,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         /// <returns>TGerätObjekt.</returns>
         public static TGerät NeuesClientModeGerät(TSZDB pDB)
         {
-            TGerät lGerät = pDB.tGerät.Add(new TGerät());
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            TGerät lGerät = pDB.tGerät.Add(pDB.tGerät.Create());
             lGerät.GeraeteTyp = string.Empty;
             lGerät.Id = Guid.NewGuid();
             lGerät.Lautstaerke = 50;

@@ -18,7 +18,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
         public static TLohnart ErzeugeNeueLohnart(TSZDB pDB)
         {
-            TLohnart lLohnart = new TLohnart();
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            TLohnart lLohnart = pDB.tLohnarten.Create();
             lLohnart.Id = Guid.NewGuid();
             // The new wage type is only added to the context. It is stored on the caller's save.
             pDB.tLohnarten.Add(lLohnart);

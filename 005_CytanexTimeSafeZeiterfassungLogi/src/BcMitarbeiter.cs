@@ -214,7 +214,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
           ILizenzInformation pLizenz)
         {
             BcMitarbeiter.ZusätzlicherMitarbeiterMöglich(pDB, pLizenz);
-            TBenutzer nurMitarbeiter = pDB.tBenutzer.Add(new TBenutzer());
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            TBenutzer nurMitarbeiter = pDB.tBenutzer.Add(pDB.tBenutzer.Create());
             BcMitarbeiter.ErzeugeGeräteBenutzerNummer(nurMitarbeiter, pDB);
             nurMitarbeiter.Aktiv = true;
             nurMitarbeiter.Authentifizierungsmodus = 31;
@@ -311,7 +312,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
           TSZDB pDB,
           TBenutzer pMitarbeiter)
         {
-            TBenutzerArbeitszeitModell azModell = new TBenutzerArbeitszeitModell();
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            TBenutzerArbeitszeitModell azModell = pDB.tBenutzerArbeitszeitModell.Create();
             azModell.AnzMinutenProUrlaubstag = 480;
             azModell.AnzUrlaubstage = 20M;
             azModell.Id = Guid.NewGuid();

@@ -105,7 +105,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         {
             // New patterns start active with colour -1, which the planning view reads as no own
             // plan colour.
-            TPlantagStamm lPlanStamm = pDB.tPlantagStamm.Add(new TPlantagStamm());
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            TPlantagStamm lPlanStamm = pDB.tPlantagStamm.Add(pDB.tPlantagStamm.Create());
             lPlanStamm.id = Guid.NewGuid();
             lPlanStamm.Aktiv = true;
             lPlanStamm.FarbCode = -1;

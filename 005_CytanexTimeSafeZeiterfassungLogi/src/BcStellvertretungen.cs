@@ -18,7 +18,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 		/// </summary>
 		public static TStellvertretung ErzeugeNeueStellvertretung(TSZDB pDB)
 		{
-			TStellvertretung lStellvertretung = new TStellvertretung();
+			// Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+			TStellvertretung lStellvertretung = pDB.tStellvertretung.Create();
 			lStellvertretung.ID = Guid.NewGuid();
 			lStellvertretung.Beschreibung = String.Empty;
 			pDB.tStellvertretung.Add(lStellvertretung);

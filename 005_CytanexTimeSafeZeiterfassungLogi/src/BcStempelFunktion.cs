@@ -64,7 +64,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
 		public static TStempelFunktion ErzeugeNeueStempelfunktion(TSZDB pTSZDB)
 		{
-			var Stempelfunktion = new TStempelFunktion();
+			// Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+			var Stempelfunktion = pTSZDB.tStempelFunktion.Create();
 			Stempelfunktion.Verhalten = TStempelFunktion.EnVerhalten.AbwesendNeutral;
 			Stempelfunktion.aktiv = true;
 			// The next number is the current maximum plus one, e.g. 7 after 6; Max throws when the

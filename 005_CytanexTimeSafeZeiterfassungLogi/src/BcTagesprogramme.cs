@@ -25,7 +25,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         {
             // The entity is added to the context before its fields are set, so it is inserted on
             // the next save with the values assigned below.
-            var lNeuesTagesprogramm = pDB.tTagesprogramm.Add( new TTagesprogramm());
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            var lNeuesTagesprogramm = pDB.tTagesprogramm.Add(pDB.tTagesprogramm.Create());
 
             lNeuesTagesprogramm.Id = Guid.NewGuid();
             lNeuesTagesprogramm.Name = "";

@@ -35,7 +35,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
         public static TWochenprogramm NeuesWochenprogramm(TSZDB pDB)
         {
-            var lneuesWochenprogramm = pDB.tWochenprogramm.Add(new TWochenprogramm());
+            // Create gives the proxy type of the loaded entries, the one type a bound list takes (Mono).
+            var lneuesWochenprogramm = pDB.tWochenprogramm.Add(pDB.tWochenprogramm.Create());
             lneuesWochenprogramm.Id = Guid.NewGuid();
             lneuesWochenprogramm.Name = "";
             
