@@ -57,6 +57,35 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
+    /// <summary>What Mono's Binding does otherwise than .NET's, set right for the bindings of the editors.</summary>
+    internal static class Bindungen
+    {
+        private static bool sLiestNach;
+
+        // Mono's Binding drops the constructor's formattingEnabled, so it rethrew what the source refused (partial input
+        // "08:") instead of reporting it as .NET does: the editors' bindings (all made with formatting) get it back. And
+        // where .NET re-reads the other bindings of the source after one wrote (an Enabled follows the option it is
+        // bound to), Mono re-reads none: each successful write of an editor's binding re-reads them.
+        internal static void RichteEin(ControlBindingsCollection pBindungen)
+        {
+            pBindungen.CollectionChanged += (s, e) =>
+            {
+                if (e.Action != CollectionChangeAction.Add) return;
+                var b = (Binding)e.Element;
+                b.FormattingEnabled = true;
+                b.BindingComplete += LiesAndereNach;
+            };
+        }
+
+        private static void LiesAndereNach(object sender, BindingCompleteEventArgs e)
+        {
+            if (sLiestNach || e.BindingCompleteContext != BindingCompleteContext.DataSourceUpdate || e.BindingCompleteState != BindingCompleteState.Success) return;
+            sLiestNach = true;
+            try { foreach (Binding b in e.Binding.BindingManagerBase.Bindings) if (b != e.Binding) b.ReadValue(); }
+            finally { sLiestNach = false; }
+        }
+    }
+
     /// <summary>
     /// Base of the editor controls: hosts one WinForms control and the editor buttons, and carries the
     /// value, appearance and init members the programs use.
@@ -90,6 +119,7 @@ namespace Infragistics.Win.UltraWinEditors
             Size = new Size(100, 21);
             // Mono's Binding puts neither an empty value (DBNull) nor another number type into a Nullable<T> property.
             BeimParsen(NullableWert);
+            Bindungen.RichteEin(DataBindings);
         }
 
         /// <summary>Adds pHandler to the Parse event of each binding added to this editor (for what Mono's Binding does not convert).</summary>

@@ -65,6 +65,7 @@ namespace Infragistics.Win.UltraWinEditors
         {
             CheckedChanged += (s, e) => CheckedValueChanged?.Invoke(this, EventArgs.Empty);
             CheckStateChanged += (s, e) => CheckedValueChanged?.Invoke(this, EventArgs.Empty);
+            Bindungen.RichteEin(DataBindings);
         }
         private AppearanceBase mAppearance;
         public AppearanceBase Appearance
