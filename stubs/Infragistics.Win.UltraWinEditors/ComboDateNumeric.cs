@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Shared;
 using Infragistics.Win;
@@ -310,18 +311,25 @@ namespace Infragistics.Win.UltraWinEditors
         private UltraDateTimeEditor(DateTimePicker p) : base(p)
         {
             mPicker = p;
-            mPicker.ValueChanged += (s, e) =>
-            {
-                if (mSetzt) return;
-                mIstLeer = false; ZeigeFormat();
-                OnValueChanged(EventArgs.Empty); DateTimeChanged?.Invoke(this, EventArgs.Empty);
-            };
+            mPicker.ValueChanged += (s, e) => { if (!mSetzt) BeiNutzerWert(); };
+            // Mono's drop-down calendar draws days and day names with a format that lays out only whole lines, into boxes as
+            // high as the font, which libgdiplus finds too low for a line: it showed no days. A day picked in it (or "Today")
+            // that the picker already held fills an empty editor.
+            var lKalender = typeof(DateTimePicker).GetField("month_calendar", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(p) as MonthCalendar;
+            if (typeof(MonthCalendar).GetField("centered_format", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(lKalender) is StringFormat lFormat)
+                lFormat.FormatFlags &= ~StringFormatFlags.LineLimit;
+            if (lKalender != null) lKalender.DateSelected += (s, e) => { if (mIstLeer) BeiNutzerWert(); };
             mPicker.CloseUp += (s, e) => AfterCloseUp?.Invoke(this, EventArgs.Empty);
             mPicker.KeyDown += (s, e) =>
             {
                 if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && Nullable && !ReadOnly) { Value = null; e.Handled = true; }
             };
             Height = mPicker.PreferredHeight;
+        }
+        private void BeiNutzerWert()
+        {
+            mIstLeer = false; ZeigeFormat();
+            OnValueChanged(EventArgs.Empty); DateTimeChanged?.Invoke(this, EventArgs.Empty);
         }
         public event EventHandler DateTimeChanged;
         public event EventHandler AfterCloseUp;
@@ -341,13 +349,12 @@ namespace Infragistics.Win.UltraWinEditors
                 mSetzt = true;
                 try
                 {
-                    if (value == null || value is DBNull) mIstLeer = true;
-                    else
-                    {
-                        var d = value is DateTime dt ? dt : Convert.ToDateTime(value, CultureInfo.CurrentCulture);
-                        if (d < mPicker.MinDate) d = mPicker.MinDate; if (d > mPicker.MaxDate) d = mPicker.MaxDate;
-                        mPicker.Value = d; mIstLeer = false;
-                    }
+                    // An empty editor holds midnight today: a day picked keeps the picker's time of day (Mono), which was the
+                    // time the picker was made.
+                    bool lLeer = value == null || value is DBNull;
+                    var d = lLeer ? DateTime.Today : value is DateTime dt ? dt : Convert.ToDateTime(value, CultureInfo.CurrentCulture);
+                    if (d < mPicker.MinDate) d = mPicker.MinDate; if (d > mPicker.MaxDate) d = mPicker.MaxDate;
+                    mPicker.Value = d; mIstLeer = lLeer;
                 }
                 finally { mSetzt = false; }
                 ZeigeFormat();
