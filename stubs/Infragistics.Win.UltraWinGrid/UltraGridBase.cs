@@ -54,7 +54,8 @@ namespace Infragistics.Win.UltraWinGrid
                 MultiSelect = false,
                 BackgroundColor = SystemColors.Window,
                 EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2,
-                StandardTab = true,
+                // Tab goes to the next cell (the grid's default tab navigation), not to the next control.
+                StandardTab = false,
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize,
             };
             mCaption = new Label { Dock = DockStyle.Top, Visible = false, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
@@ -99,6 +100,11 @@ namespace Infragistics.Win.UltraWinGrid
                 if (a.Cancel) e.Cancel = true;
             };
             mView.CellEndEdit += (s, e) => AfterExitEditMode?.Invoke(this, EventArgs.Empty);
+            // The default update mode writes the row when the grid loses the focus; the DataGridView writes nothing then.
+            mView.Leave += (s, e) =>
+            {
+                if (FindForm() != null && (UpdateMode == UpdateMode.Default || UpdateMode == UpdateMode.OnRowChangeOrLostFocus || UpdateMode == UpdateMode.OnCellChangeOrLostFocus)) UpdateData();
+            };
             mView.CurrentCellDirtyStateChanged += BeiDirty;
             mView.DataError += (s, e) => { e.ThrowException = false; };
             mView.CellToolTipTextNeeded += BeiToolTip;
@@ -356,8 +362,7 @@ namespace Infragistics.Win.UltraWinGrid
                     else if (c.ValueList is ValueList vl && lBearbeitbar)
                     {
                         var cc = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
-                        cc.Items.Add("");
-                        foreach (var i in vl.SortierteEinträge()) if (!cc.Items.Contains(i.DisplayText)) cc.Items.Add(i.DisplayText);
+                        FülleAuswahl(cc.Items, vl);
                         dc = cc;
                     }
                     else if (c.Style == ColumnStyle.Image || typeof(Image).IsAssignableFrom(c.DataType)) dc = new DataGridViewImageColumn { ValuesAreIcons = false, DefaultCellStyle = { NullValue = null } };
@@ -409,6 +414,14 @@ namespace Infragistics.Win.UltraWinGrid
                 ZeigeAn(lAktiv);
             }
             finally { mUnterdrücke--; }
+        }
+
+        /// <summary>The texts of a value list's items for a combo cell, after an empty one.</summary>
+        private static void FülleAuswahl(DataGridViewComboBoxCell.ObjectCollection pItems, ValueList pListe)
+        {
+            pItems.Clear();
+            pItems.Add("");
+            foreach (var i in pListe.SortierteEinträge()) if (!pItems.Contains(i.DisplayText)) pItems.Add(i.DisplayText);
         }
 
         /// <summary>Sets the DataGridView rows from the visible rows, keeping active row and selection.</summary>
@@ -552,6 +565,8 @@ namespace Infragistics.Win.UltraWinGrid
             var a = new CancelEventArgs();
             BeforeEnterEditMode?.Invoke(this, a);
             if (a.Cancel) { e.Cancel = true; return; }
+            // The drop-down offers the value list's current items (a list is often filled after the columns were built).
+            if (mView.CurrentCell is DataGridViewComboBoxCell zc && (z.ValueList ?? z.Column.ValueList) is ValueList vl) FülleAuswahl(zc.Items, vl);
             AfterEnterEditMode?.Invoke(this, EventArgs.Empty);
         }
         private void BeiDirty(object sender, EventArgs e)
@@ -584,7 +599,8 @@ namespace Infragistics.Win.UltraWinGrid
         private DataGridViewCell mLetzteZelle;
         private void BeiCurrentCellChanged(object sender, EventArgs e)
         {
-            if (mUnterdrücke > 0) return;
+            // Mono moves the current cell of a grid just removed from its form (rebinding): no activation for its panel then.
+            if (mUnterdrücke > 0 || FindForm() == null) return;
             var lNeu = ActiveCell;
             if (lNeu != null && BeforeCellActivate != null && EventManager.AllEventsEnabled)
             {
