@@ -74,6 +74,9 @@ namespace Infragistics.Win.UltraWinEditors
                 var b = (Binding)e.Element;
                 b.FormattingEnabled = true;
                 b.BindingComplete += LiesAndereNach;
+                // Mono's ShowDialog disables the owner form through Enabled: an editor's Enabled bound to a settable property
+                // wrote false into it when a dialog opened (the settings' reminder option was lost).
+                if (b.PropertyName == "Enabled") b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
             };
         }
 
