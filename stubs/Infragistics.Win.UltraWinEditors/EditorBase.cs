@@ -84,7 +84,19 @@ namespace Infragistics.Win.UltraWinEditors
         {
             if (sLiestNach || e.BindingCompleteContext != BindingCompleteContext.DataSourceUpdate || e.BindingCompleteState != BindingCompleteState.Success) return;
             sLiestNach = true;
-            try { foreach (Binding b in e.Binding.BindingManagerBase.Bindings) if (b != e.Binding) b.ReadValue(); }
+            try
+            {
+                // As .NET's, a binding does not write back the value it puts into its control (Mono's does: the employee
+                // chosen in StellvertretungDetail was cleared by its org unit, re-read and written).
+                foreach (Binding b in e.Binding.BindingManagerBase.Bindings)
+                {
+                    if (b == e.Binding) continue;
+                    var lModus = b.DataSourceUpdateMode;
+                    b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                    try { b.ReadValue(); }
+                    finally { b.DataSourceUpdateMode = lModus; }
+                }
+            }
             finally { sLiestNach = false; }
         }
     }
