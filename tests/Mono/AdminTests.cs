@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -164,6 +166,184 @@ namespace TSZ.Tests.Mono
         typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
       D.G.AngemeldeterMitarbeiter = lVorher;
       Assert.Equal(new[] { "Ferien" }, ((System.Collections.IList)lArten).Cast<TAntragsArt>().Select(a => a.Name));
+    }
+
+    [Fact]
+    public void Neue_Einträge_nimmt_die_gebundene_Liste_der_geladenen_an()
+    {
+      // as the panels' "Neu" adds them: to a binding source over the loaded entries (the context's proxy type)
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        void Neu<T>(IEnumerable<T> pGeladen, Func<T> pErzeuge) => new BindingSource { DataSource = pGeladen.ToList() }.Add(pErzeuge());
+        Neu(db.tTagesprogramm, () => BcTagesprogramme.NeuesTagesprogramm(db));
+        Neu(db.tWochenprogramm, () => BcWochenprogramme.NeuesWochenprogramm(db));
+        Neu(db.tAZRegelMonat, () => BcAZRegelnMonat.ErzeugeNeueAZRegelMonat(db));
+        Neu(db.tBuchungsArt, () => BcBuchungsarten.NeueBuchungsArt(db));
+        Neu(db.tBerechtigung, () => BcBerechtigungen.NeueBerechtigung(db));
+        Neu(db.tFeiertagsKalender, () => BcFeiertage.NeuerFeiertagsKalender(db));
+        Neu(db.tLohnarten, () => BcLohn.ErzeugeNeueLohnart(db));
+        var lBen = db.tBenutzer.Find(D.Ben);
+        Neu(lBen.ArbeitszeitModelle, () => BcMitarbeiter.NeuesMitarbeiterAZModell(db, lBen));
+      }
+    }
+
+    [Fact]
+    public void Tagesregel_nimmt_die_Sollzeit_Taste_für_Taste()
+    {
+      // typed key by key into the target time, whose binding writes at each change: "0", "08", "08:", "08:3", "08:30"
+      MeldeSuperUserAn();
+      Exception lFehler = null;
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDialog = Application.OpenForms.OfType<AZRegelTagDetail>().FirstOrDefault();
+        if (lDialog == null) return;
+        lTimer.Stop();
+        var lSollzeit = Feld<Control>(lDialog, "mTextSollzeit");
+        try { for (int i = 1; i <= 5; i++) lSollzeit.Text = "08:30".Substring(0, i); }
+        catch (Exception ex) { lFehler = ex; }
+        lDialog.Close();
+      };
+      TTagesprogramm lRegel;
+      lTimer.Start();
+      using (lTimer)
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        lRegel = BcTagesprogramme.NeuesTagesprogramm(db);
+        typeof(AZRegelTagDetail).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, lRegel });
+      }
+      Assert.Null(lFehler);
+      Assert.Equal(510, lRegel._TPParameter.IntSollzeit);
+    }
+
+    [Fact]
+    public void Datenlöschen_gibt_den_Stichtag_frei_sobald_bestätigt()
+    {
+      // "Verstanden" and "Backup auf anderem Weg" ticked: the cut-off date panel (Enabled bound to BackupIstOK) opens
+      MeldeSuperUserAn();
+      using (var lForm = new Form())
+      {
+        var lPanel = new PanelDatenLöschen { Dock = DockStyle.Fill };
+        lForm.Controls.Add(lPanel);
+        lForm.Show();
+        lPanel.Aktivieren();
+        Application.DoEvents();
+        var lStichtag = Feld<Control>(lPanel, "mPanelStichtag");
+        Assert.False(lStichtag.Enabled);
+        Feld<CheckBox>(lPanel, "mCheckVerstanden").Checked = true;
+        Feld<CheckBox>(lPanel, "mCheckBackupAufanderemWeg").Checked = true;
+        Assert.True(lStichtag.Enabled);
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
+    public void Mitarbeitergrid_bietet_die_Berechtigungen_an()
+    {
+      // the permission cell's drop-down: its value list is filled (AuswahlListenAktualisieren) after the grid was bound
+      MeldeSuperUserAn();
+      using (var lForm = new Form())
+      {
+        var lPanel = new PanelMitarbeiter { Dock = DockStyle.Fill };
+        lForm.Controls.Add(lPanel);
+        lForm.Show();
+        lPanel.Aktivieren();
+        Application.DoEvents();
+        var lGrid = Feld<UltraGrid>(lPanel, "mGridMitarbeiter");
+        lGrid.ActiveCell = lGrid.Rows[0].Cells["BerechtigungID"];
+        lGrid.PerformAction(UltraGridAction.EnterEditMode);
+        var lAuswahl = (ComboBox)lGrid.Controls.OfType<DataGridView>().Single().EditingControl;
+        Assert.Equal(new[] { "", "Standard", "Vollzugriff" }, lAuswahl.Items.Cast<object>().Select(o => o.ToString()).OrderBy(t => t));
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
+    public void Mitarbeiterpanel_lässt_sich_wegschalten()
+    {
+      // as HauptFenster switches panels: deactivated (its context disposed), then removed from the window
+      MeldeSuperUserAn();
+      using (var lForm = new Form())
+      {
+        var lPanel = new PanelMitarbeiter { Dock = DockStyle.Fill };
+        lForm.Controls.Add(lPanel);
+        lForm.Show();
+        lPanel.Aktivieren();
+        Application.DoEvents();
+        var lGrid = Feld<UltraGrid>(lPanel, "mGridMitarbeiter");
+        // not the first row: Mono moves the current cell of a grid whose binding context changes to the first one
+        lGrid.ActiveRow = lGrid.Rows.Last();
+        lPanel.DeAktivieren();
+        lForm.Controls.Clear();
+        lPanel.Dispose();
+      }
+    }
+
+    [Fact]
+    public void Feiertag_im_Grid_umbenannt_wird_gespeichert()
+    {
+      // "Neu", then "Bearbeiten" on the name cell, a name typed, and the focus goes elsewhere
+      MeldeSuperUserAn();
+      using (var lForm = new Form())
+      {
+        var lPanel = new PanelFeiertage { Dock = DockStyle.Fill };
+        var lAnderes = new TextBox { Dock = DockStyle.Bottom };
+        lForm.Controls.Add(lPanel);
+        lForm.Controls.Add(lAnderes);
+        lForm.Show();
+        lPanel.Aktivieren();
+        Application.DoEvents();
+        var lKalender = Feld<UltraGrid>(lPanel, "mGridFeiertagsKalender");
+        lKalender.ActiveRow = lKalender.Rows[0];
+        typeof(PanelFeiertage).GetMethod("ErstelleNeuenFeiertag", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPanel, null);
+        typeof(PanelFeiertage).GetMethod("BearbeiteFeiertag", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPanel, null);
+        Feld<UltraGrid>(lPanel, "mGridFeiertage").Controls.OfType<DataGridView>().Single().EditingControl.Text = "Neujahr";
+        lForm.ActiveControl = lAnderes;
+        lPanel.DeAktivieren();
+      }
+      using (var db = D.G.NeueTSZDB)
+        Assert.Contains("Neujahr", db.tFeiertag.Select(f => f.Name).ToList());
+    }
+
+    [Fact]
+    public void Buchungsdatum_aus_dem_Kalender_ohne_Uhrzeit()
+    {
+      // a new booking (no date yet): a day picked in the drop-down calendar, which keeps the picker's time of day (Mono)
+      MeldeSuperUserAn();
+      var lTag = DateTime.Today.AddDays(-1);
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDialog = Application.OpenForms.OfType<BuchungsDetail>().FirstOrDefault();
+        if (lDialog == null) return;
+        lTimer.Stop();
+        var lPicker = Feld<Control>(lDialog, "mComboDatum").Controls.OfType<DateTimePicker>().Single();
+        lPicker.Value = lTag + lPicker.Value.TimeOfDay;
+        // closed through DialogResult: Close leaves it open while the list it drops down for the first empty field is open
+        lDialog.DialogResult = DialogResult.Cancel;
+      };
+      TBuchung lBuchung;
+      lTimer.Start();
+      using (lTimer)
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        lBuchung = BcBuchungen.ErzeugeNeueBuchung(db, D.G.Uhr.AktuelleZeit, null);
+        typeof(BuchungsDetail).GetMethod("ZeigeBuchung", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, lBuchung });
+      }
+      Assert.Equal(lTag, lBuchung.DatumBindung);
+    }
+
+    /// <summary>As HauptFenster: the global data with a super user signed in.</summary>
+    private void MeldeSuperUserAn()
+    {
+      var lProgramm = typeof(HauptFenster).Assembly.GetType("Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm");
+      lProgramm.GetProperty("GlobaleDaten", BindingFlags.Static | BindingFlags.Public).SetValue(null, D.G);
+      D.G.AngemeldeterMitarbeiter = BcMitarbeiter.ErzeugeSuperUser("test");
+    }
+
+    private static T Feld<T>(object pObjekt, string pName)
+    {
+      return (T)pObjekt.GetType().GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pObjekt);
     }
   }
 }
