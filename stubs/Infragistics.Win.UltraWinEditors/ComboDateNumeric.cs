@@ -366,6 +366,8 @@ namespace Infragistics.Win.UltraWinEditors
         private void ZeigeFormat()
         {
             mPicker.Format = DateTimePickerFormat.Custom;
+            // Mono's picker takes a new custom format without painting it (an empty editor filled by "Today" stayed blank).
+            mPicker.Invalidate();
             if (mIstLeer) { mPicker.CustomFormat = " "; return; }
             mPicker.CustomFormat = string.IsNullOrEmpty(mMaske) && !string.IsNullOrEmpty(FormatString) ? FormatString : FormatAusMaske(mMaske);
             mPicker.ShowUpDown = !string.IsNullOrEmpty(mMaske) && !mMaske.Contains("d") && !mMaske.Contains("y");
