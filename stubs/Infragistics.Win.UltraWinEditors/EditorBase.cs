@@ -57,6 +57,50 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
+    /// <summary>What Mono's Binding does otherwise than .NET's, set right for the bindings of the editors.</summary>
+    internal static class Bindungen
+    {
+        private static bool sLiestNach;
+
+        // Mono's Binding drops the constructor's formattingEnabled, so it rethrew what the source refused (partial input
+        // "08:") instead of reporting it as .NET does: the editors' bindings (all made with formatting) get it back. And
+        // where .NET re-reads the other bindings of the source after one wrote (an Enabled follows the option it is
+        // bound to), Mono re-reads none: each successful write of an editor's binding re-reads them.
+        internal static void RichteEin(ControlBindingsCollection pBindungen)
+        {
+            pBindungen.CollectionChanged += (s, e) =>
+            {
+                if (e.Action != CollectionChangeAction.Add) return;
+                var b = (Binding)e.Element;
+                b.FormattingEnabled = true;
+                b.BindingComplete += LiesAndereNach;
+                // Mono's ShowDialog disables the owner form through Enabled: an editor's Enabled bound to a settable property
+                // wrote false into it when a dialog opened (the settings' reminder option was lost).
+                if (b.PropertyName == "Enabled") b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            };
+        }
+
+        private static void LiesAndereNach(object sender, BindingCompleteEventArgs e)
+        {
+            if (sLiestNach || e.BindingCompleteContext != BindingCompleteContext.DataSourceUpdate || e.BindingCompleteState != BindingCompleteState.Success) return;
+            sLiestNach = true;
+            try
+            {
+                // As .NET's, a binding does not write back the value it puts into its control (Mono's does: the employee
+                // chosen in StellvertretungDetail was cleared by its org unit, re-read and written).
+                foreach (Binding b in e.Binding.BindingManagerBase.Bindings)
+                {
+                    if (b == e.Binding) continue;
+                    var lModus = b.DataSourceUpdateMode;
+                    b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                    try { b.ReadValue(); }
+                    finally { b.DataSourceUpdateMode = lModus; }
+                }
+            }
+            finally { sLiestNach = false; }
+        }
+    }
+
     /// <summary>
     /// Base of the editor controls: hosts one WinForms control and the editor buttons, and carries the
     /// value, appearance and init members the programs use.
@@ -90,6 +134,7 @@ namespace Infragistics.Win.UltraWinEditors
             Size = new Size(100, 21);
             // Mono's Binding puts neither an empty value (DBNull) nor another number type into a Nullable<T> property.
             BeimParsen(NullableWert);
+            Bindungen.RichteEin(DataBindings);
         }
 
         /// <summary>Adds pHandler to the Parse event of each binding added to this editor (for what Mono's Binding does not convert).</summary>
