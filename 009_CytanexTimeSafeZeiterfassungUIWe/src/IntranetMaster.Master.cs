@@ -204,8 +204,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
 
             if (lAnträge.Count > 0)
             {
-                // Appends to the label text on each call; the text is assumed to be reset from
-                // markup on every request, otherwise the count would add up.
+                // Appends to the label text, which the markup resets on every request (no view state).
                 Label3.Text += string.Format(" ({0})", lAnträge.Count);
                 Label3.Font.Bold = true;
             }

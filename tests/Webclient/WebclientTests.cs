@@ -248,7 +248,10 @@ namespace TSZ.Tests.Webclient
         [knopf + ".x"] = "5",
         [knopf + ".y"] = "5",
       };
-      Assert.Equal(HttpStatusCode.OK, client.PostAsync("Antraege.aspx", new FormUrlEncodedContent(formular)).Result.StatusCode);
+      var antwort = client.PostAsync("Antraege.aspx", new FormUrlEncodedContent(formular)).Result;
+      Assert.Equal(HttpStatusCode.OK, antwort.StatusCode);
+      // The navigation shows the pending count once, also after a postback.
+      Assert.DoesNotMatch("\\(\\d+\\) \\(\\d+\\)", antwort.Content.ReadAsStringAsync().Result);
       Assert.Equal(1, Convert.ToInt32(mSite.Sql("SELECT \"status\" FROM \"dbo\".\"tAntrag\" WHERE \"id\" = 'b0000000-0000-0000-0000-000000000001'")));
       Assert.Equal("gute Erholung", mSite.Sql("SELECT \"begründung\" FROM \"dbo\".\"tAntrag\" WHERE \"id\" = 'b0000000-0000-0000-0000-000000000001'"));
     }
