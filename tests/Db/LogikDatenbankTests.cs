@@ -266,6 +266,37 @@ namespace TSZ.Tests.Db
     }
   }
 
+  /// <summary>The bookings report of an employee (the web site's and the admin's "Auswertung").</summary>
+  public class BuchungsberichtTests : LogikDatenbankBasis
+  {
+    public BuchungsberichtTests(NeueLogikDatenbank pDB) : base(pDB) { }
+
+    [Fact]
+    public void JedeAngabeStehtUnterIhrerSpalte()
+    {
+      var tag = new DateTime(2025, 3, 6);
+      var lKultur = System.Globalization.CultureInfo.CurrentCulture;
+      System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-CH");
+      try
+      {
+        using (var db = G.NeueTSZDBZumÄndern)
+        {
+          var b = NeueBuchung(db, NeuerMitarbeiter(db, "Spalte"), tag, 480, 720, Arbeitszeit);
+          BcTSZDB.Speichere(db, G);
+          var lRtf = new MemoryStream();
+          FacBerichte.RTFExporter().Export(FacBerichte.LiefereBuchungsBericht(new List<TBuchung> { b }, tag, tag, Konstanten.TAnzeigeFilter.ALLE, null, G), lRtf);
+          string lText = System.Text.Encoding.ASCII.GetString(lRtf.ToArray());
+          Assert.Contains("Tag\\tab Datum\\tab Start\\tab Stop\\tab Dauer\\tab Buchungsart\\tab Information\\tab Kommentar", lText);
+          Assert.Contains("Do\\tab 06.03.25\\tab 08:00\\tab 12:00\\tab 04:00\\tab Arbeitszeit", lText);
+        }
+      }
+      finally
+      {
+        System.Globalization.CultureInfo.CurrentCulture = lKultur;
+      }
+    }
+  }
+
   /// <summary>Bookings formed from clock entries, day totals from the working-time model.</summary>
   public class BuchungenUndTagessummenTests : LogikDatenbankBasis
   {
