@@ -261,7 +261,7 @@ namespace TSZ.Tests.Db
         // the header's filter texts stand by their places: order and cost centre on one line, work step and period below
         var lRtf = new System.IO.MemoryStream();
         FacBerichte.RTFExporter().Export(new Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte.BerichtAuftragsbuchungen(db, new List<TBuchung> { b }, tag, tag, null, null, null, true, false, G), lRtf);
-        Assert.Contains("Auftrag:\\tab <Alle>\\tab Kostenstelle:\\tab <Alle>\\line Arbeitsschritt:\\tab <Alle>\\line Zeitraum:", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
+        Assert.Matches("Auftrag:\\\\tab <Alle>\\\\tab Kostenstelle:\\\\tab <Alle>\\\\line Arbeitsschritt:\\\\tab <Alle>\\\\line Zeitraum:\\\\tab \\w+, 05\\.03\\.2025 - \\w+, 05\\.03\\.2025", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
       }
     }
   }
