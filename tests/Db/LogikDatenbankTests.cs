@@ -297,6 +297,33 @@ namespace TSZ.Tests.Db
     }
   }
 
+  /// <summary>The balance overview of the employees, as the 009 and 011 APIs make it.</summary>
+  public class SaldoÜbersichtBerichtTests : LogikDatenbankBasis
+  {
+    public SaldoÜbersichtBerichtTests(NeueLogikDatenbank pDB) : base(pDB) { }
+
+    [Fact]
+    public void JedeAngabeStehtUnterIhrerÜberschrift()
+    {
+      var tag = new DateTime(2025, 3, 4);
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        var m = NeuerMitarbeiter(db, "Saldo");
+        var tp = BcTagesprogramme.NeuesTagesprogramm(db);
+        tp.Name = "Acht Stunden";
+        tp._TPParameter.IntSollzeit = 480;
+        m.ErstesAZModell.ProgrammDienstagID = tp.Id;
+        NeueBuchung(db, m, tag, 480, 780, Arbeitszeit);
+        BcTSZDB.Speichere(db, G);
+        var lRtf = new MemoryStream();
+        FacBerichte.RTFExporter().Export(FacBerichte.LiefereSaldoÜbersichtBericht(db, BcTagessummen.SucheTagessummen(db, new List<Guid> { m.Id }, tag, tag, G, true, out _), tag, tag, G), lRtf);
+        string lText = System.Text.Encoding.ASCII.GetString(lRtf.ToArray());
+        Assert.Contains("Name\\tab Org. Einheit\\tab Sollzeit\\tab Istzeit\\tab Gleitzeitsaldo\\tab ZK3 Saldo\\tab Urlaubssaldo\\tab \\u220?bertrag\\tab Anspruch\\tab Bezug\\tab Bilanz", lText);
+        Assert.Contains("Saldo\\tab Firma\\tab 08:00\\tab 05:00\\tab -35:00\\tab ", lText);
+      }
+    }
+  }
+
   /// <summary>Bookings formed from clock entries, day totals from the working-time model.</summary>
   public class BuchungenUndTagessummenTests : LogikDatenbankBasis
   {
