@@ -320,6 +320,8 @@ namespace TSZ.Tests.Db
         string lText = System.Text.Encoding.ASCII.GetString(lRtf.ToArray());
         Assert.Contains("Name\\tab Org. Einheit\\tab Sollzeit\\tab Istzeit\\tab Gleitzeitsaldo\\tab ZK3 Saldo\\tab Urlaubssaldo\\tab \\u220?bertrag\\tab Anspruch\\tab Bezug\\tab Bilanz", lText);
         Assert.Contains("Saldo\\tab Firma\\tab 08:00\\tab 05:00\\tab -35:00\\tab ", lText);
+        Assert.Contains("Total\\tab 08:00\\tab 05:00\\tab -35:00\\tab  \\tab 146:25\\tab  \\tab 14:01\\tab  \\tab 14:01\\par", lText);
+        Assert.Contains("Zeitraum: " + tag.ToString("d") + " - " + tag.ToString("d") + "\\line Saldo per " + tag.ToString("d") + "\\tab Theor. Urlaubsbilanz 2025", lText);
       }
     }
   }
