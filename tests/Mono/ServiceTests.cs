@@ -99,12 +99,10 @@ namespace TSZ.Tests.Mono
             BcTSZDB.Speichere(db, g);
           }
           FacService.Starte(false);
-          Assert.True(MonoDatenbank.Warte(() => Directory.Exists(lOrdner) && Directory.GetFiles(lOrdner).Length > 0, 60));
-          string lMail = File.ReadAllText(Directory.GetFiles(lOrdner)[0]);
-          Assert.Contains("ben@example.test", lMail);
-          Assert.Contains("TimeSafe Testmail", lMail);
-          using (var db = g.NeueTSZDB)
-            Assert.Empty(db.tBenutzer.Find(D.Ben).MailVersandListe);   // the queue is emptied after sending
+          // the sink writes the file while it is read, and the service empties the queue after sending: both are awaited
+          Assert.True(MonoDatenbank.Warte(() => Directory.Exists(lOrdner) && Directory.GetFiles(lOrdner).Any(f => File.ReadAllText(f).Contains("TimeSafe Testmail")), 60));
+          Assert.Contains("ben@example.test", File.ReadAllText(Directory.GetFiles(lOrdner)[0]));
+          Assert.True(MonoDatenbank.Warte(() => { using (var db = g.NeueTSZDB) return db.tBenutzer.Find(D.Ben).MailVersandListe.Count == 0; }, 30));
         }
         finally
         {
