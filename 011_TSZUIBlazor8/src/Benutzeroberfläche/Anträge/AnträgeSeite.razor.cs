@@ -119,7 +119,7 @@ public class AnträgeSeite : SeiteBasis, IDisposable
       builder.OpenComponent<SelectEinfach<TAntrag.AntragsStatus>>(30);
       builder.AddComponentParameter(31, "Überschrift", mTSZStrings["Zustand"]);
       builder.AddComponentParameter(32, "AnzeigeVariante", Variant.Text);
-      builder.AddComponentParameter(33, "ÜbersetzeFunktion", new Func<TAntrag.AntragsStatus, string>(mModell.Übersetze));
+      builder.AddComponentParameter(33, "ÜbersetzeFunktion", new Func<TAntrag.AntragsStatus, string>(mModell.StatusAlsText));
       builder.AddComponentParameter(34, "AuswahlWerte", (ICollection<TAntrag.AntragsStatus>)mModell.AntragsStatuse);
       builder.AddComponentParameter(35, "Wert", mModell.SelektierterAntragsStatus);
       // Two-way binding: the chosen state is written back to the model.

@@ -182,6 +182,11 @@ public class AnträgeSeiteModell : IDisposable
         {
             lSelAntragStatus = null;
         }
+        // "Neu" of this page are the open requests (stored as Offen; AntragsStatus.Neu is another part's value).
+        if (lSelAntragStatus == TAntrag.AntragsStatus.Neu)
+        {
+            lSelAntragStatus = TAntrag.AntragsStatus.Offen;
+        }
 
         List<TAntrag> lAnträge = mDB.SucheAnträge(lSelAntragStatus, false, MFModell.SelektierteMitarbeiterIDs.ToList(), null, null);
 
