@@ -130,10 +130,12 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             try
             {
                 // The first call after loading is swallowed once when bookings are not to be shown
-                // at start; every later call loads normally.
+                // at start; every later call loads normally. The grid gets the context all the same
+                // ("Neu" before loading adds the saved booking through it).
                 if (mErsterStart)
                 {
                     mErsterStart = false;
+                    mGridBuchungen.SetzeBuchungen(TSZDB, null);
                     return;
                 }
 

@@ -425,6 +425,35 @@ namespace TSZ.Tests.Mono
       Assert.Equal(lTag, lBuchung.DatumBindung);
     }
 
+    [Fact]
+    public void Buchungspanel_Neu_vor_dem_Laden_zeigt_die_gespeicherte_Buchung()
+    {
+      // bookings not shown at start: "Neu" before they are loaded, the dialog confirmed
+      MeldeSuperUserAn();
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDialog = Application.OpenForms.OfType<BuchungsDetail>().FirstOrDefault();
+        if (lDialog == null) return;
+        lTimer.Stop();
+        lDialog.DialogResult = DialogResult.OK;
+      };
+      D.G.SystemEinstellungen.BuchungenBeimStartAnzeigen = false;
+      using (lTimer)
+      using (var lForm = new Form())
+      {
+        var lPanel = new PanelBuchungen { Dock = DockStyle.Fill };
+        lForm.Controls.Add(lPanel);
+        lForm.Show();
+        lPanel.Aktivieren();
+        Application.DoEvents();
+        lTimer.Start();
+        var lArbeitszeit = new Guid("00000000-0000-0000-0000-000000000001");
+        Assert.NotNull(Feld<GridBuchungen2>(lPanel, "mGridBuchungen").ErzeugeNeueBuchung(DateTime.Today, null, D.Ben, lArbeitszeit));
+        lPanel.DeAktivieren();
+      }
+    }
+
     /// <summary>As HauptFenster: the global data with a super user signed in.</summary>
     private void MeldeSuperUserAn()
     {
