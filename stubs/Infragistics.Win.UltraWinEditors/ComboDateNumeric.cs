@@ -308,6 +308,7 @@ namespace Infragistics.Win.UltraWinEditors
     public partial class UltraDateTimeEditor : EditorControlBase
     {
         private readonly DateTimePicker mPicker;
+        private readonly MonthCalendar mKalender;
         private bool mIstLeer;
         private bool mSetzt;
         private string mMaske;
@@ -319,7 +320,7 @@ namespace Infragistics.Win.UltraWinEditors
             // Mono's drop-down calendar draws days and day names with a format that lays out only whole lines, into boxes as
             // high as the font, which libgdiplus finds too low for a line: it showed no days. A day picked in it (or "Today")
             // that the picker already held fills an empty editor.
-            var lKalender = typeof(DateTimePicker).GetField("month_calendar", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(p) as MonthCalendar;
+            var lKalender = mKalender = typeof(DateTimePicker).GetField("month_calendar", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(p) as MonthCalendar;
             if (typeof(MonthCalendar).GetField("centered_format", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(lKalender) is StringFormat lFormat)
                 lFormat.FormatFlags &= ~StringFormatFlags.LineLimit;
             if (lKalender != null) lKalender.DateSelected += (s, e) => { if (mIstLeer) BeiNutzerWert(); };
@@ -341,8 +342,9 @@ namespace Infragistics.Win.UltraWinEditors
         public string NullText { get; set; }
         public string FormatString { get; set; }
         public string MaskInput { get { return mMaske; } set { mMaske = value; ZeigeFormat(); } }
-        public DateTime MinDate { get { return mPicker.MinDate; } set { mPicker.MinDate = value < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : value; } }
-        public DateTime MaxDate { get { return mPicker.MaxDate; } set { mPicker.MaxDate = value > DateTimePicker.MaximumDateTime ? DateTimePicker.MaximumDateTime : value; } }
+        // Mono's picker keeps its range from its drop-down calendar, which then let a day outside be picked (an error box).
+        public DateTime MinDate { get { return mPicker.MinDate; } set { mPicker.MinDate = value < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : value; if (mKalender != null) mKalender.MinDate = mPicker.MinDate.Date; } }
+        public DateTime MaxDate { get { return mPicker.MaxDate; } set { mPicker.MaxDate = value > DateTimePicker.MaximumDateTime ? DateTimePicker.MaximumDateTime : value; if (mKalender != null) mKalender.MaxDate = mPicker.MaxDate; } }
         public DateTime DateTime { get { return mIstLeer ? DateTime.MinValue : mPicker.Value; } set { Value = value; } }
         public override object Value
         {

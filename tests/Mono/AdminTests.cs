@@ -400,9 +400,11 @@ namespace TSZ.Tests.Mono
     [Fact]
     public void Buchungsdatum_aus_dem_Kalender_ohne_Uhrzeit()
     {
-      // a new booking (no date yet): a day picked in the drop-down calendar, which keeps the picker's time of day (Mono)
+      // a new booking (no date yet) of Ben, who started 30 days ago: in the drop-down calendar a day before his start is
+      // refused, a day picked is kept without the picker's time of day (Mono)
       MeldeSuperUserAn();
       var lTag = DateTime.Today.AddDays(-1);
+      Exception lFehler = null;
       var lTimer = new Timer { Interval = 300 };
       lTimer.Tick += (s, e) =>
       {
@@ -410,6 +412,14 @@ namespace TSZ.Tests.Mono
         if (lDialog == null) return;
         lTimer.Stop();
         var lPicker = Feld<Control>(lDialog, "mComboDatum").Controls.OfType<DateTimePicker>().Single();
+        var lKalender = Feld<MonthCalendar>(lPicker, "month_calendar");
+        try
+        {
+          typeof(DateTimePicker).GetMethod("DropDownMonthCalendar", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPicker, null);
+          typeof(MonthCalendar).GetMethod("SelectDate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lKalender, new object[] { DateTime.Today.AddDays(-31) });
+          typeof(DateTimePicker).GetMethod("HideMonthCalendar", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPicker, null);
+        }
+        catch (Exception ex) { lFehler = ex; }
         lPicker.Value = lTag + lPicker.Value.TimeOfDay;
         // closed through DialogResult: Close leaves it open while the list it drops down for the first empty field is open
         lDialog.DialogResult = DialogResult.Cancel;
@@ -420,8 +430,10 @@ namespace TSZ.Tests.Mono
       using (var db = D.G.NeueTSZDBZumÄndern)
       {
         lBuchung = BcBuchungen.ErzeugeNeueBuchung(db, D.G.Uhr.AktuelleZeit, null);
+        lBuchung.TBenutzer = db.tBenutzer.Find(D.Ben);
         typeof(BuchungsDetail).GetMethod("ZeigeBuchung", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, lBuchung });
       }
+      Assert.Null(lFehler);
       Assert.Equal(lTag, lBuchung.DatumBindung);
     }
 
