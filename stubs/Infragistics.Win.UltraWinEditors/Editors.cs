@@ -54,8 +54,10 @@ namespace Infragistics.Win.UltraWinEditors
     /// <summary>Text editor; built on a WinForms TextBox.</summary>
     public partial class UltraTextEditor : TextEditorControlBase
     {
-        // Mono's Binding writes its NullValue text into the source instead of null (GeräteDetail threw on opening).
-        public UltraTextEditor() { BeimParsen((b, a) => { if (a.Value != null && Equals(a.Value, ((Binding)b).NullValue)) a.Value = null; }); }
+        // Mono's Binding writes its NullValue text into the source instead of null (GeräteDetail threw on opening), and the
+        // "" of an editor left empty over a null (it writes each binding, .NET only edited ones: a new KABA device threw).
+        public UltraTextEditor() { BeimParsen((b, a) => { if (a.Value != null && (Equals(a.Value, ((Binding)b).NullValue) || "".Equals(a.Value) && Quellwert((Binding)b) == null)) a.Value = null; }); }
+        private static object Quellwert(Binding b) { var o = b.BindingManagerBase?.Current; return o == null ? null : TypeDescriptor.GetProperties(o)[b.BindingMemberInfo.BindingField]?.GetValue(o); }
     }
 
     /// <summary>Check box; built on the WinForms CheckBox.</summary>

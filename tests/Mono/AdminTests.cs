@@ -466,6 +466,34 @@ namespace TSZ.Tests.Mono
       }
     }
 
+    [Fact]
+    public void Neues_KABA_Gerät_lässt_sich_wählen()
+    {
+      // a new device, type "KABA B-Comm Server" chosen: its booking file (empty editor) stays unset
+      MeldeSuperUserAn();
+      Exception lFehler = null;
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDialog = Application.OpenForms.OfType<GeräteDetail>().FirstOrDefault();
+        if (lDialog == null) return;
+        lTimer.Stop();
+        try { Feld<Control>(lDialog, "mComboGeräteTyp").Text = "KABA B-Comm Server"; }
+        catch (Exception ex) { lFehler = ex; }
+        lDialog.DialogResult = DialogResult.Cancel;
+      };
+      TGerät lGerät;
+      lTimer.Start();
+      using (lTimer)
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        lGerät = BcGeräte.NeuesClientModeGerät(db);
+        typeof(GeräteDetail).GetMethod("ZeigeGerät", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, lGerät });
+      }
+      Assert.Null(lFehler);
+      Assert.Null(lGerät.KABABCommBookingFileName);
+    }
+
     /// <summary>As HauptFenster: the global data with a super user signed in.</summary>
     private void MeldeSuperUserAn()
     {
