@@ -597,9 +597,11 @@ namespace Infragistics.Win.UltraWinGrid
             AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
         }
         private DataGridViewCell mLetzteZelle;
+        // Mono rebinds a grid whose binding context changes (its panel taken off or put back on the form) and moves its current
+        // cell: no activation for its panel then (its rows may belong to a disposed context).
+        protected override void OnBindingContextChanged(EventArgs e) { mUnterdrücke++; try { base.OnBindingContextChanged(e); } finally { mUnterdrücke--; } }
         private void BeiCurrentCellChanged(object sender, EventArgs e)
         {
-            // Mono moves the current cell of a grid just removed from its form (rebinding): no activation for its panel then.
             if (mUnterdrücke > 0 || FindForm() == null) return;
             var lNeu = ActiveCell;
             if (lNeu != null && BeforeCellActivate != null && EventManager.AllEventsEnabled)

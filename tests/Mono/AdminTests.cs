@@ -353,7 +353,7 @@ namespace TSZ.Tests.Mono
     [Fact]
     public void Mitarbeiterpanel_lässt_sich_wegschalten()
     {
-      // as HauptFenster switches panels: deactivated (its context disposed), then removed from the window
+      // as HauptFenster switches panels: deactivated (its context disposed), removed from the window, and put back
       MeldeSuperUserAn();
       using (var lForm = new Form())
       {
@@ -367,6 +367,7 @@ namespace TSZ.Tests.Mono
         lGrid.ActiveRow = lGrid.Rows.Last();
         lPanel.DeAktivieren();
         lForm.Controls.Clear();
+        lForm.Controls.Add(lPanel);
         lPanel.Dispose();
       }
     }
