@@ -378,7 +378,7 @@ namespace TSZ.Tests.Mono
     [Fact]
     public void Mitarbeiterpanel_lässt_sich_wegschalten()
     {
-      // as HauptFenster switches panels: deactivated (its context disposed), then removed from the window
+      // as HauptFenster switches panels: deactivated (its context disposed), removed from the window, and put back
       MeldeSuperUserAn();
       using (var lForm = new Form())
       {
@@ -392,6 +392,7 @@ namespace TSZ.Tests.Mono
         lGrid.ActiveRow = lGrid.Rows.Last();
         lPanel.DeAktivieren();
         lForm.Controls.Clear();
+        lForm.Controls.Add(lPanel);
         lPanel.Dispose();
       }
     }
@@ -425,9 +426,11 @@ namespace TSZ.Tests.Mono
     [Fact]
     public void Buchungsdatum_aus_dem_Kalender_ohne_Uhrzeit()
     {
-      // a new booking (no date yet): a day picked in the drop-down calendar, which keeps the picker's time of day (Mono)
+      // a new booking (no date yet) of Ben, who started 30 days ago: in the drop-down calendar a day before his start is
+      // refused, a day picked is kept without the picker's time of day (Mono)
       MeldeSuperUserAn();
       var lTag = DateTime.Today.AddDays(-1);
+      Exception lFehler = null;
       var lTimer = new Timer { Interval = 300 };
       lTimer.Tick += (s, e) =>
       {
@@ -435,6 +438,14 @@ namespace TSZ.Tests.Mono
         if (lDialog == null) return;
         lTimer.Stop();
         var lPicker = Feld<Control>(lDialog, "mComboDatum").Controls.OfType<DateTimePicker>().Single();
+        var lKalender = Feld<MonthCalendar>(lPicker, "month_calendar");
+        try
+        {
+          typeof(DateTimePicker).GetMethod("DropDownMonthCalendar", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPicker, null);
+          typeof(MonthCalendar).GetMethod("SelectDate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lKalender, new object[] { DateTime.Today.AddDays(-31) });
+          typeof(DateTimePicker).GetMethod("HideMonthCalendar", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPicker, null);
+        }
+        catch (Exception ex) { lFehler = ex; }
         lPicker.Value = lTag + lPicker.Value.TimeOfDay;
         // closed through DialogResult: Close leaves it open while the list it drops down for the first empty field is open
         lDialog.DialogResult = DialogResult.Cancel;
@@ -445,9 +456,68 @@ namespace TSZ.Tests.Mono
       using (var db = D.G.NeueTSZDBZumÄndern)
       {
         lBuchung = BcBuchungen.ErzeugeNeueBuchung(db, D.G.Uhr.AktuelleZeit, null);
+        lBuchung.TBenutzer = db.tBenutzer.Find(D.Ben);
         typeof(BuchungsDetail).GetMethod("ZeigeBuchung", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, lBuchung });
       }
+      Assert.Null(lFehler);
       Assert.Equal(lTag, lBuchung.DatumBindung);
+    }
+
+    [Fact]
+    public void Buchungspanel_Neu_vor_dem_Laden_zeigt_die_gespeicherte_Buchung()
+    {
+      // bookings not shown at start: "Neu" before they are loaded, the dialog confirmed
+      MeldeSuperUserAn();
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDialog = Application.OpenForms.OfType<BuchungsDetail>().FirstOrDefault();
+        if (lDialog == null) return;
+        lTimer.Stop();
+        lDialog.DialogResult = DialogResult.OK;
+      };
+      D.G.SystemEinstellungen.BuchungenBeimStartAnzeigen = false;
+      using (lTimer)
+      using (var lForm = new Form())
+      {
+        var lPanel = new PanelBuchungen { Dock = DockStyle.Fill };
+        lForm.Controls.Add(lPanel);
+        lForm.Show();
+        lPanel.Aktivieren();
+        Application.DoEvents();
+        lTimer.Start();
+        var lArbeitszeit = new Guid("00000000-0000-0000-0000-000000000001");
+        Assert.NotNull(Feld<GridBuchungen2>(lPanel, "mGridBuchungen").ErzeugeNeueBuchung(DateTime.Today, null, D.Ben, lArbeitszeit));
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
+    public void Neues_KABA_Gerät_lässt_sich_wählen()
+    {
+      // a new device, type "KABA B-Comm Server" chosen: its booking file (empty editor) stays unset
+      MeldeSuperUserAn();
+      Exception lFehler = null;
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDialog = Application.OpenForms.OfType<GeräteDetail>().FirstOrDefault();
+        if (lDialog == null) return;
+        lTimer.Stop();
+        try { Feld<Control>(lDialog, "mComboGeräteTyp").Text = "KABA B-Comm Server"; }
+        catch (Exception ex) { lFehler = ex; }
+        lDialog.DialogResult = DialogResult.Cancel;
+      };
+      TGerät lGerät;
+      lTimer.Start();
+      using (lTimer)
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        lGerät = BcGeräte.NeuesClientModeGerät(db);
+        typeof(GeräteDetail).GetMethod("ZeigeGerät", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, lGerät });
+      }
+      Assert.Null(lFehler);
+      Assert.Null(lGerät.KABABCommBookingFileName);
     }
 
     /// <summary>As HauptFenster: the global data with a super user signed in.</summary>
