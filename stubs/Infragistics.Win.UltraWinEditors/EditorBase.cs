@@ -145,12 +145,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         private static void NullableWert(object sender, ConvertEventArgs e)
         {
-            // Mono's Binding also writes back the empty text it puts into the editor for a null string (.NET's does not): a
-            // new KABA device's booking file became "" and reading its identification (the file's folder) threw.
-            var m = ((Binding)sender).BindingManagerBase;
-            if (e.DesiredType == typeof(string) && "".Equals(e.Value) && m?.Current != null
-                && m.GetItemProperties().Find(((Binding)sender).BindingMemberInfo.BindingField, false)?.GetValue(m.Current) == null)
-                e.Value = null;
             var t = Nullable.GetUnderlyingType(e.DesiredType);
             if (t == null) return;
             if (e.Value == null || e.Value is DBNull) e.Value = null;

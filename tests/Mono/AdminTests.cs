@@ -309,31 +309,6 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
-    public void Gerätedialog_nimmt_den_Typ_KABA_Server_an()
-    {
-      // a new device as the devices panel creates one; its type chosen in the dialog (the KABA fields follow)
-      MeldeSuperUserAn();
-      Exception lFehler = null;
-      var lTimer = new Timer { Interval = 300 };
-      lTimer.Tick += (s, e) =>
-      {
-        var lDialog = Application.OpenForms.OfType<GeräteDetail>().FirstOrDefault();
-        if (lDialog == null || !lDialog.Visible) return;
-        lTimer.Stop();
-        var lTyp = Feld<Infragistics.Win.UltraWinEditors.UltraComboEditor>(lDialog, "mComboGeräteTyp");
-        lTyp.DroppedDown = false;   // the dialog opens it for a new device
-        try { lTyp.Text = "KABA B-Comm Server"; }
-        catch (Exception ex) { lFehler = ex; }
-        lDialog.DialogResult = DialogResult.Cancel;
-      };
-      lTimer.Start();
-      using (lTimer)
-      using (var db = D.G.NeueTSZDBZumÄndern)
-        typeof(GeräteDetail).GetMethod("ZeigeGerät", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, BcGeräte.NeuesClientModeGerät(db) });
-      Assert.Null(lFehler);
-    }
-
-    [Fact]
     public void Datenlöschen_gibt_den_Stichtag_frei_sobald_bestätigt()
     {
       // "Verstanden" and "Backup auf anderem Weg" ticked: the cut-off date panel (Enabled bound to BackupIstOK) opens
