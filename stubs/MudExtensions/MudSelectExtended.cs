@@ -53,6 +53,7 @@ namespace MudExtensions
         [Parameter] public bool Disabled { get; set; }
 
         private string mSuchtext = string.Empty;
+        private MudSelect<T> mSelect;
 
         private string Text(T pWert) => ToStringFunc != null ? ToStringFunc(pWert) : pWert?.ToString() ?? string.Empty;
 
@@ -68,7 +69,8 @@ namespace MudExtensions
 
         private string MehrfachText(List<string> pTexte)
         {
-            var lSelektiert = (SelectedValues ?? Enumerable.Empty<T>()).ToList();
+            // The select calls this before it reports the new choice, so its own current choice is read.
+            var lSelektiert = (mSelect?.SelectedValues ?? SelectedValues ?? Enumerable.Empty<T>()).ToList();
             return MultiSelectionTextFunc != null
                 ? MultiSelectionTextFunc(lSelektiert)
                 : string.Join(", ", lSelektiert.Select(Text));
@@ -145,6 +147,7 @@ namespace MudExtensions
                     b.CloseComponent();
                 }
             }));
+            builder.AddComponentReferenceCapture(60, r => mSelect = (MudSelect<T>)r);
             builder.CloseComponent();
         }
     }

@@ -1,6 +1,11 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.HtmlRendering.Infrastructure;
+using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging.Abstractions;
 using MudBlazor;
+using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.MitarbeiterOrgEinheitenAuswahl;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen;
 using TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.Fortschritt;
 using TSZ.UI.Blazor8.Logik;
@@ -15,6 +20,39 @@ namespace TSZ.Tests.Blazor
     private readonly BlazorSite mSite;
 
     public BuchungenTests(BlazorSite pSite) => mSite = pSite;
+
+    /// <summary>Renders components (as HtmlRenderer) and keeps every component it creates.</summary>
+    private sealed class Darstellung(IServiceProvider pDienste) : StaticHtmlRenderer(pDienste, NullLoggerFactory.Instance)
+    {
+      public readonly List<IComponent> Komponenten = new();
+
+      protected override ComponentState CreateComponentState(int pId, IComponent pKomponente, ComponentState? pEltern)
+      {
+        Komponenten.Add(pKomponente);
+        return base.CreateComponentState(pId, pKomponente, pEltern);
+      }
+    }
+
+    /// <summary>The page's employee filter shows the employee chosen in its list (the text is made while the choice is made).</summary>
+    [Fact]
+    public async Task MitarbeiterfilterZeigtDenGewähltenMitarbeiter()
+    {
+      await using var lScope = mSite.Services.CreateAsyncScope();
+      var lKontext = mSite.Sitzung(lScope);
+      var lSeite = new BuchungenSeiteModell(lKontext, lKontext.Strings, lScope.ServiceProvider.GetRequiredService<IDialogService>(), new FortschrittService(new Browser()), false);
+      var lAnna = lSeite.MitarbeiterFilterModell.MitarbeiterListe.Single(m => m.Id == lKontext.GD.AngemeldeterMitarbeiter.Id);
+
+      await using var lDarstellung = new Darstellung(lScope.ServiceProvider);
+      await lDarstellung.Dispatcher.InvokeAsync(async () =>
+      {
+        lDarstellung.BeginRenderingComponent(typeof(MudPopoverProvider), ParameterView.Empty);
+        await lDarstellung.BeginRenderingComponent(typeof(MitarbeiterOrgEinheitenMehrfach),
+          ParameterView.FromDictionary(new Dictionary<string, object?> { ["MOFModell"] = lSeite.MitarbeiterFilterModell })).QuiescenceTask;
+        var lAuswahl = lDarstellung.Komponenten.OfType<MudSelect<TBenutzer>>().Single();
+        await lAuswahl.SelectOption(lAnna);
+        Assert.Equal(lAnna._Name, lAuswahl.Text);
+      });
+    }
 
     [Fact]
     public void BuchungAusDemDialogWirdGespeichertUndAufDerSeiteGelistet()
