@@ -135,7 +135,7 @@ namespace TSZ.Tests.Blazor
 
         /// <summary>
         /// A new permission set starts with the defaults of BcBerechtigungen (detail values of other
-        /// parts); the dialog shows them, offers the details the booking overview asks for and saves.
+        /// parts); the dialog shows them (each value once), offers the details the booking overview asks for and saves.
         /// </summary>
         [Fact]
         public async Task NeueBerechtigungWirdGespeichertUndGelistet()
@@ -148,6 +148,8 @@ namespace TSZ.Tests.Blazor
             var lReferenz = await lFläche.Zeige(() => lSeite.BerechtigungsDetailDialogAnzeigen(null));
             var lModell = Assert.IsType<BerechtigungsDetailDialog>(lReferenz.Dialog).DetailModell;
             Assert.Contains(Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.DetailsBuchungsübersichtWert.Feiertag, lModell.DetailsBuchungsübersichtImWeb);
+            // The defaults hold three names of one value (Brutto, NettoIV, NettoOV): shown once.
+            Assert.Contains("Automatisch Erzeugt, Tagessummen, Buchungsstatus", await lFläche.Html());
             var lGespeichert = Aktualisiert(a => lSeite.Geändert += a);
             await lFläche.Ausführen(() =>
             {

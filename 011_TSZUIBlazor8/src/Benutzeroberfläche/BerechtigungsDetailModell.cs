@@ -553,7 +553,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         }
         public string SelektierteDetailsBuchungsübersicht(List<DetailsBuchungsübersichtWert> pSelektierte)
         {
-            return string.Join(", ", pSelektierte.Select(d => ÜbersetzeDetailsBuchungsübersicht(d)));
+            // Other parts' names of one value (e.g. Brutto, NettoIV, NettoOV) are one detail: shown once.
+            return string.Join(", ", pSelektierte.Distinct().Select(d => ÜbersetzeDetailsBuchungsübersicht(d)));
         }
         public string SelektiertePlanungsansichtsWerte(List<DetailsPlanungsübersichtWert> pSelektierte)
         {
