@@ -257,11 +257,17 @@ namespace TSZ.Tests.Db
         m.Startdatum = tag;
         var b = NeueBuchung(db, m, tag, 480, 720, Arbeitszeit);
         b.TAuftrag = BcAuftrag.ErzeugeNeuenAuftrag(db);
+        b.TArbeitsschritt = BcArbeitsschritt.ErzeugeNeuenArbeitsschritt(db);
+        b.TArbeitsschritt.Bezeichnung = "Montage";
         BcTSZDB.Speichere(db, G);
         // the header's filter texts stand by their places: order and cost centre on one line, work step and period below
         var lRtf = new System.IO.MemoryStream();
         FacBerichte.RTFExporter().Export(new Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte.BerichtAuftragsbuchungen(db, new List<TBuchung> { b }, tag, tag, null, null, null, true, false, G), lRtf);
         Assert.Matches("Auftrag:\\\\tab <Alle>\\\\tab Kostenstelle:\\\\tab <Alle>\\\\line Arbeitsschritt:\\\\tab <Alle>\\\\line Zeitraum:\\\\tab \\w+, 05\\.03\\.2025 - \\w+, 05\\.03\\.2025", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
+        // filtered on order and work step, the header names them as the admin's drop-downs do; the cost centre stays <Alle>
+        lRtf = new System.IO.MemoryStream();
+        FacBerichte.RTFExporter().Export(new Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte.BerichtAuftragsbuchungen(db, new List<TBuchung> { b }, tag, tag, null, b.TAuftrag.Id, b.TArbeitsschritt.Id, true, false, G), lRtf);
+        Assert.Contains("Auftrag:\\tab <Neu> (<Neu>)\\tab Kostenstelle:\\tab <Alle>\\line Arbeitsschritt:\\tab Montage (<Neu>)\\line", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
       }
     }
   }

@@ -103,6 +103,17 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
         }
 
         /// <summary>
+        /// Shows the chosen order, work step and cost centre by their list names in the header; a
+        /// filter not chosen keeps the layout's "<Alle>".
+        /// </summary>
+        public void ReportKopf_Format(BerichtAuftragsbuchungen rpt)
+        {
+            if (mAuftrag != null) BerichtsFunktionen.SetzeControlText(rpt, "ReportKopf", "mLabelTitelAuftrag", mAuftrag.ListenBezeichnung);
+            if (mArbeitsschritt != null) BerichtsFunktionen.SetzeControlText(rpt, "ReportKopf", "mLabelTitelArbeitsschritt", mArbeitsschritt.ListenBezeichnung);
+            if (mKostenstelle != null) BerichtsFunktionen.SetzeControlText(rpt, "ReportKopf", "mLabelTitelKostenstelle", mKostenstelle.ListenBezeichnung);
+        }
+
+        /// <summary>
         /// Converts the group total into display text. mLabelSummeDauer is a hidden subtotal of
         /// BerechneteDauer over the group, read back here as a whole number of minutes. Example:
         /// bookings of 90 and 45 minutes give 135, which MinutenToString then formats. Text that
