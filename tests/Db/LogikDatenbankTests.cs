@@ -268,6 +268,12 @@ namespace TSZ.Tests.Db
         lRtf = new System.IO.MemoryStream();
         FacBerichte.RTFExporter().Export(new Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte.BerichtAuftragsbuchungen(db, new List<TBuchung> { b }, tag, tag, null, b.TAuftrag.Id, b.TArbeitsschritt.Id, true, false, G), lRtf);
         Assert.Contains("Auftrag:\\tab <Neu> (<Neu>)\\tab Kostenstelle:\\tab <Alle>\\line Arbeitsschritt:\\tab Montage (<Neu>)\\line", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
+        // without sums the "Summen pro …" sections stay out; without the bookings their list stays out
+        Assert.DoesNotContain("Summen pro", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
+        lRtf = new System.IO.MemoryStream();
+        FacBerichte.RTFExporter().Export(new Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte.BerichtAuftragsbuchungen(db, new List<TBuchung> { b }, tag, tag, null, null, null, false, true, G), lRtf);
+        Assert.Contains("Summen pro Mitarbeiter", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
+        Assert.DoesNotContain("Montage", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
       }
     }
   }
