@@ -495,6 +495,50 @@ namespace TSZ.Tests.Mono
       Assert.Null(lGerät.KABABCommBookingFileName);
     }
 
+    [Fact]
+    public void Buchung_nimmt_die_gewählte_Kostenstelle()
+    {
+      // a new booking of Ben (set by code): the cost centre chosen is the booking's when Return confirms the dialog
+      MeldeSuperUserAn();
+      Guid lWerkstatt;
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var k = BcKostenstelle.ErzeugeNeueKostenstelle(db);
+        k.Nummer = "300"; k.Bezeichnung = "Werkstatt";
+        BcTSZDB.Speichere(db, D.G);
+        lWerkstatt = k.Id;
+      }
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDialog = Application.OpenForms.OfType<BuchungsDetail>().FirstOrDefault();
+        if (lDialog == null) return;
+        lTimer.Stop();
+        var lCombo = Feld<Control>(lDialog, "mDropDownKostenstelle").Controls.OfType<ComboBox>().Single();
+        lCombo.Focus();
+        lCombo.SelectedItem = lCombo.Items.Cast<Infragistics.Win.ValueListItem>().Single(i => i.DisplayText.Contains("Werkstatt"));
+        typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lCombo, new object[] { Keys.Return });
+        if (lDialog.Visible) lDialog.DialogResult = DialogResult.Cancel;
+      };
+      TBuchung lBuchung;
+      lTimer.Start();
+      using (lTimer)
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        lBuchung = BcBuchungen.ErzeugeNeueBuchung(db, D.G.Uhr.AktuelleZeit, null);
+        lBuchung.TBenutzer = db.tBenutzer.Find(D.Ben);
+        lBuchung.DatumBindung = DateTime.Today;
+        lBuchung.TBuchungsArt = db.tBuchungsArt.Find(new Guid("00000000-0000-0000-0000-000000000001"));
+        Assert.Equal(DialogResult.OK, typeof(BuchungsDetail).GetMethod("ZeigeBuchung", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, lBuchung }));
+      }
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        db.tKostenstelle.Remove(db.tKostenstelle.Find(lWerkstatt));
+        BcTSZDB.Speichere(db, D.G);
+      }
+      Assert.Equal(lWerkstatt, lBuchung.TKostenstelle?.Id);
+    }
+
     /// <summary>As HauptFenster: the global data with a super user signed in.</summary>
     private void MeldeSuperUserAn()
     {

@@ -268,7 +268,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Controls
         {
             base.OnValidated(e);
 
-            On_SelektionGeändert();
+            // Only a drop-down being left reports: Mono's Close validates every control, and an employee set by code then
+            // reported a selection that reset the booking's chosen cost centre.
+            if (ContainsFocus) On_SelektionGeändert();
         }
 
         #endregion
