@@ -272,8 +272,9 @@ namespace TSZ.Tests.Db
         Assert.DoesNotContain("Summen pro", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
         lRtf = new System.IO.MemoryStream();
         FacBerichte.RTFExporter().Export(new Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte.BerichtAuftragsbuchungen(db, new List<TBuchung> { b }, tag, tag, null, null, null, false, true, G), lRtf);
-        Assert.Contains("Summen pro Mitarbeiter", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
-        Assert.DoesNotContain("Montage", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
+        // each "Summen pro …" heading has its sums below it: the employee with the summed duration
+        Assert.Contains("Summen pro Mitarbeiter\\par\r\nAuftrag\\tab 04:00\\par", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
+        Assert.DoesNotContain("Stop", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
       }
     }
   }

@@ -127,6 +127,18 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
         }
 
         /// <summary>
+        /// Gives each "Summen pro …" sub-report its sums over all bookings (0 cost centre, 1 employee,
+        /// 2 order, 3 work step); employees are sorted by name, no setting asks for their number.
+        /// </summary>
+        public void GruppeSummenFuss_Format(BerichtAuftragsbuchungen rpt)
+        {
+            ((SubReport)rpt.GruppeSummenFuss.Controls["mUnterberichtSummenKostenstelle"]).Report = (GrapeCity.ActiveReports.SectionReport)FacBerichte.LiefereUnterBerichtSummenProGruppierungseinheit(mAuftragsbuchungen, 0, false, mGlobaleDaten);
+            ((SubReport)rpt.GruppeSummenFuss.Controls["mUnterberichtSummenMitarbeiter"]).Report = (GrapeCity.ActiveReports.SectionReport)FacBerichte.LiefereUnterBerichtSummenProGruppierungseinheit(mAuftragsbuchungen, 1, false, mGlobaleDaten);
+            ((SubReport)rpt.GruppeSummenFuss.Controls["mUnterberichtSummenAuftrag"]).Report = (GrapeCity.ActiveReports.SectionReport)FacBerichte.LiefereUnterBerichtSummenProGruppierungseinheit(mAuftragsbuchungen, 2, false, mGlobaleDaten);
+            ((SubReport)rpt.GruppeSummenFuss.Controls["mUnterberichtSummenArbeitsschritt"]).Report = (GrapeCity.ActiveReports.SectionReport)FacBerichte.LiefereUnterBerichtSummenProGruppierungseinheit(mAuftragsbuchungen, 3, false, mGlobaleDaten);
+        }
+
+        /// <summary>
         /// Builds the footer as licensee, logged-in user and current time, joined by ", ". Null
         /// entries are dropped. With no logged-in user, only the licensee and time appear, without
         /// an empty slot between them.
