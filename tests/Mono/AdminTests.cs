@@ -25,20 +25,14 @@ namespace TSZ.Tests.Mono
     public void Anmeldedialog_nimmt_das_richtige_Passwort_an()
     {
       // while the modal dialog is open: login and password entered, OK clicked
-      var lTimer = new Timer { Interval = 300 };
-      lTimer.Tick += (s, e) =>
+      TBenutzer lMitarbeiter;
+      using (BeiDialog<AnmeldeDialog>(lDialog =>
       {
-        var lDialog = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f is AnmeldeDialog);
-        if (lDialog == null) return;
-        lTimer.Stop();
         var lTexte = lDialog.Controls.OfType<TextBox>().ToList();
         lTexte[0].Text = "ben";
         lTexte[1].Text = "geheim";
         lDialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
-      };
-      lTimer.Start();
-      TBenutzer lMitarbeiter;
-      using (lTimer)
+      }))
       using (var db = D.G.NeueTSZDB)
         Assert.Equal(DialogResult.OK, AnmeldeDialog.Anzeigen(null, db, out lMitarbeiter));
       Assert.Equal(D.Ben, lMitarbeiter.Id);
@@ -197,17 +191,11 @@ namespace TSZ.Tests.Mono
       using (var db = D.G.NeueTSZDB)
         D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
       object lArten = null;
-      var lTimer = new Timer { Interval = 300 };
-      lTimer.Tick += (s, e) =>
+      using (BeiDialog<Antrag>(lDialog =>
       {
-        var lDialog = Application.OpenForms.OfType<Antrag>().FirstOrDefault();
-        if (lDialog == null) return;
-        lTimer.Stop();
         lArten = ((BindingSource)typeof(Antrag).GetField("mBindungAntragsarten", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lDialog)).List;
         lDialog.Close();
-      };
-      lTimer.Start();
-      using (lTimer)
+      }))
       using (var db = D.G.NeueTSZDBZumÄndern)
         typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
       D.G.AngemeldeterMitarbeiter = lVorher;
@@ -219,19 +207,13 @@ namespace TSZ.Tests.Mono
     {
       // the connection dialog as the admin opens it; its encryption drop-down offers each value once
       string[] lTexte = null;
-      var lTimer = new Timer { Interval = 300 };
-      lTimer.Tick += (s, e) =>
+      var lVerbindung = new Cytanex.TimeSafeZeiterfassung.Common.SQLServerConnString("Data Source=127.0.0.1;Initial Catalog=TSZ;User ID=tsz;Password=tsz");
+      using (BeiDialog<DBVerbindung>(lDialog =>
       {
-        var lDialog = Application.OpenForms.OfType<DBVerbindung>().FirstOrDefault();
-        if (lDialog == null) return;
-        lTimer.Stop();
         var lListe = (Infragistics.Win.UltraWinEditors.UltraComboEditor)typeof(DBVerbindung).GetField("mDropDownVerschlüsselung", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lDialog);
         lTexte = lListe.ValueList.ValueListItems.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
         lDialog.Close();
-      };
-      lTimer.Start();
-      var lVerbindung = new Cytanex.TimeSafeZeiterfassung.Common.SQLServerConnString("Data Source=127.0.0.1;Initial Catalog=TSZ;User ID=tsz;Password=tsz");
-      using (lTimer)
+      }))
         DBVerbindung._Anzeigen(null, ref lVerbindung, "", "");
       Assert.Equal(3, lTexte.Length);
     }
@@ -243,18 +225,12 @@ namespace TSZ.Tests.Mono
       var lProgramm = typeof(HauptFenster).Assembly.GetType("Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm");
       lProgramm.GetProperty("GlobaleDaten", BindingFlags.Static | BindingFlags.Public).SetValue(null, D.G);
       string[] lTexte = null;
-      var lTimer = new Timer { Interval = 300 };
-      lTimer.Tick += (s, e) =>
+      using (BeiDialog<BerechtigungDetail>(lDialog =>
       {
-        var lDialog = Application.OpenForms.OfType<BerechtigungDetail>().FirstOrDefault();
-        if (lDialog == null) return;
-        lTimer.Stop();
         var lSystem = (Infragistics.Win.UltraWinEditors.UltraComboEditor)typeof(BerechtigungDetail).GetField("mDropDownSystem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lDialog);
         lTexte = lSystem.ValueList.ValueListItems.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
         lDialog.Close();
-      };
-      lTimer.Start();
-      using (lTimer)
+      }))
       using (var db = D.G.NeueTSZDBZumÄndern)
         typeof(BerechtigungDetail).GetMethod("_Anzeigen", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, db.tBerechtigung.Single(b => b.Name == "Vollzugriff") });
       Assert.Equal(new[] { "Kein Zugriff", "Vollzugriff" }, lTexte);
@@ -285,20 +261,14 @@ namespace TSZ.Tests.Mono
       // typed key by key into the target time, whose binding writes at each change: "0", "08", "08:", "08:3", "08:30"
       MeldeSuperUserAn();
       Exception lFehler = null;
-      var lTimer = new Timer { Interval = 300 };
-      lTimer.Tick += (s, e) =>
+      TTagesprogramm lRegel;
+      using (BeiDialog<AZRegelTagDetail>(lDialog =>
       {
-        var lDialog = Application.OpenForms.OfType<AZRegelTagDetail>().FirstOrDefault();
-        if (lDialog == null) return;
-        lTimer.Stop();
         var lSollzeit = Feld<Control>(lDialog, "mTextSollzeit");
         try { for (int i = 1; i <= 5; i++) lSollzeit.Text = "08:30".Substring(0, i); }
         catch (Exception ex) { lFehler = ex; }
         lDialog.Close();
-      };
-      TTagesprogramm lRegel;
-      lTimer.Start();
-      using (lTimer)
+      }))
       using (var db = D.G.NeueTSZDBZumÄndern)
       {
         lRegel = BcTagesprogramme.NeuesTagesprogramm(db);
@@ -406,12 +376,9 @@ namespace TSZ.Tests.Mono
       MeldeSuperUserAn();
       var lTag = DateTime.Today.AddDays(-1);
       Exception lFehler = null;
-      var lTimer = new Timer { Interval = 300 };
-      lTimer.Tick += (s, e) =>
+      TBuchung lBuchung;
+      using (BeiDialog<BuchungsDetail>(lDialog =>
       {
-        var lDialog = Application.OpenForms.OfType<BuchungsDetail>().FirstOrDefault();
-        if (lDialog == null) return;
-        lTimer.Stop();
         var lPicker = Feld<Control>(lDialog, "mComboDatum").Controls.OfType<DateTimePicker>().Single();
         var lKalender = Feld<MonthCalendar>(lPicker, "month_calendar");
         try
@@ -424,10 +391,7 @@ namespace TSZ.Tests.Mono
         lPicker.Value = lTag + lPicker.Value.TimeOfDay;
         // closed through DialogResult: Close leaves it open while the list it drops down for the first empty field is open
         lDialog.DialogResult = DialogResult.Cancel;
-      };
-      TBuchung lBuchung;
-      lTimer.Start();
-      using (lTimer)
+      }))
       using (var db = D.G.NeueTSZDBZumÄndern)
       {
         lBuchung = BcBuchungen.ErzeugeNeueBuchung(db, D.G.Uhr.AktuelleZeit, null);
@@ -443,16 +407,11 @@ namespace TSZ.Tests.Mono
     {
       // bookings not shown at start: "Neu" before they are loaded, the dialog confirmed
       MeldeSuperUserAn();
-      var lTimer = new Timer { Interval = 300 };
-      lTimer.Tick += (s, e) =>
-      {
-        var lDialog = Application.OpenForms.OfType<BuchungsDetail>().FirstOrDefault();
-        if (lDialog == null) return;
-        lTimer.Stop();
-        lDialog.DialogResult = DialogResult.OK;
-      };
       D.G.SystemEinstellungen.BuchungenBeimStartAnzeigen = false;
-      using (lTimer)
+      using (BeiDialog<BuchungsDetail>(lDialog =>
+      {
+        lDialog.DialogResult = DialogResult.OK;
+      }))
       using (var lForm = new Form())
       {
         var lPanel = new PanelBuchungen { Dock = DockStyle.Fill };
@@ -460,7 +419,6 @@ namespace TSZ.Tests.Mono
         lForm.Show();
         lPanel.Aktivieren();
         Application.DoEvents();
-        lTimer.Start();
         var lArbeitszeit = new Guid("00000000-0000-0000-0000-000000000001");
         Assert.NotNull(Feld<GridBuchungen2>(lPanel, "mGridBuchungen").ErzeugeNeueBuchung(DateTime.Today, null, D.Ben, lArbeitszeit));
         lPanel.DeAktivieren();
@@ -473,19 +431,13 @@ namespace TSZ.Tests.Mono
       // a new device, type "KABA B-Comm Server" chosen: its booking file (empty editor) stays unset
       MeldeSuperUserAn();
       Exception lFehler = null;
-      var lTimer = new Timer { Interval = 300 };
-      lTimer.Tick += (s, e) =>
+      TGerät lGerät;
+      using (BeiDialog<GeräteDetail>(lDialog =>
       {
-        var lDialog = Application.OpenForms.OfType<GeräteDetail>().FirstOrDefault();
-        if (lDialog == null) return;
-        lTimer.Stop();
         try { Feld<Control>(lDialog, "mComboGeräteTyp").Text = "KABA B-Comm Server"; }
         catch (Exception ex) { lFehler = ex; }
         lDialog.DialogResult = DialogResult.Cancel;
-      };
-      TGerät lGerät;
-      lTimer.Start();
-      using (lTimer)
+      }))
       using (var db = D.G.NeueTSZDBZumÄndern)
       {
         lGerät = BcGeräte.NeuesClientModeGerät(db);
@@ -508,21 +460,15 @@ namespace TSZ.Tests.Mono
         BcTSZDB.Speichere(db, D.G);
         lWerkstatt = k.Id;
       }
-      var lTimer = new Timer { Interval = 300 };
-      lTimer.Tick += (s, e) =>
+      TBuchung lBuchung;
+      using (BeiDialog<BuchungsDetail>(lDialog =>
       {
-        var lDialog = Application.OpenForms.OfType<BuchungsDetail>().FirstOrDefault();
-        if (lDialog == null) return;
-        lTimer.Stop();
         var lCombo = Feld<Control>(lDialog, "mDropDownKostenstelle").Controls.OfType<ComboBox>().Single();
         lCombo.Focus();
         lCombo.SelectedItem = lCombo.Items.Cast<Infragistics.Win.ValueListItem>().Single(i => i.DisplayText.Contains("Werkstatt"));
         typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lCombo, new object[] { Keys.Return });
         if (lDialog.Visible) lDialog.DialogResult = DialogResult.Cancel;
-      };
-      TBuchung lBuchung;
-      lTimer.Start();
-      using (lTimer)
+      }))
       using (var db = D.G.NeueTSZDBZumÄndern)
       {
         lBuchung = BcBuchungen.ErzeugeNeueBuchung(db, D.G.Uhr.AktuelleZeit, null);
@@ -545,6 +491,21 @@ namespace TSZ.Tests.Mono
       var lProgramm = typeof(HauptFenster).Assembly.GetType("Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm");
       lProgramm.GetProperty("GlobaleDaten", BindingFlags.Static | BindingFlags.Public).SetValue(null, D.G);
       D.G.AngemeldeterMitarbeiter = BcMitarbeiter.ErzeugeSuperUser("test");
+    }
+
+    /// <summary>A started timer that hands the dialog TDialog, once it is open (modal), to pAktion.</summary>
+    private static Timer BeiDialog<TDialog>(Action<TDialog> pAktion) where TDialog : Form
+    {
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault();
+        if (lDialog == null) return;
+        lTimer.Stop();
+        pAktion(lDialog);
+      };
+      lTimer.Start();
+      return lTimer;
     }
 
     private static T Feld<T>(object pObjekt, string pName)
