@@ -107,11 +107,7 @@ namespace TSZ.Tests.Mono
       D.G.AngemeldeterMitarbeiter = BcMitarbeiter.ErzeugeSuperUser("test");
       using (var lForm = new Form())
       {
-        var lPanel = new PanelMitarbeiter { Dock = DockStyle.Fill };
-        lForm.Controls.Add(lPanel);
-        lForm.Show();
-        lPanel.Aktivieren();
-        Application.DoEvents();
+        var lPanel = ZeigePanel(lForm, new PanelMitarbeiter());
         var lGrid = (UltraGrid)typeof(PanelMitarbeiter).GetField("mGridMitarbeiter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lPanel);
         Assert.Equal(new[] { D.Anna, D.Ben }, lGrid.Rows.Select(r => ((TBenutzer)r.ListObject).Id).OrderBy(n => n == D.Ben));
         var lSpalte = lGrid.DisplayLayout.Bands[0].Columns["Nachname"];
@@ -130,11 +126,7 @@ namespace TSZ.Tests.Mono
       D.G.AngemeldeterMitarbeiter = BcMitarbeiter.ErzeugeSuperUser("test");
       using (var lForm = new Form { Width = 600 })
       {
-        var lPanel = new PanelMitarbeiter { Dock = DockStyle.Fill };
-        lForm.Controls.Add(lPanel);
-        lForm.Show();
-        lPanel.Aktivieren();
-        Application.DoEvents();
+        var lPanel = ZeigePanel(lForm, new PanelMitarbeiter());
         var lManager = (Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)typeof(PanelMitarbeiter).GetField("mToolbarManagerMitarbeiter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lPanel);
         var lWerkzeuge = lManager.DockWithinContainer.Controls.OfType<Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea>().SelectMany(a => a.Controls.OfType<ToolStrip>())
           .SelectMany(l => l.Items.OfType<ToolStripButton>()).Where(w => w.Visible).ToList();
@@ -160,11 +152,7 @@ namespace TSZ.Tests.Mono
       D.G.AngemeldeterMitarbeiter = BcMitarbeiter.ErzeugeSuperUser("test");
       using (var lForm = new Form())
       {
-        var lPanel = new PanelKostenstellen { Dock = DockStyle.Fill };
-        lForm.Controls.Add(lPanel);
-        lForm.Show();
-        lPanel.Aktivieren();
-        Application.DoEvents();
+        var lPanel = ZeigePanel(lForm, new PanelKostenstellen());
         typeof(PanelKostenstellen).GetMethod("KostenstelleHinzufügen", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPanel, null);
         var lGrid = (UltraGrid)typeof(PanelKostenstellen).GetField("mGridKostenstellen", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lPanel);
         Assert.Equal(new[] { "<Neu>", "K1" }, lGrid.Rows.Select(r => ((TKostenstelle)r.ListObject).Nummer).OrderBy(n => n));
@@ -285,11 +273,7 @@ namespace TSZ.Tests.Mono
       MeldeSuperUserAn();
       using (var lForm = new Form())
       {
-        var lPanel = new PanelDatenLöschen { Dock = DockStyle.Fill };
-        lForm.Controls.Add(lPanel);
-        lForm.Show();
-        lPanel.Aktivieren();
-        Application.DoEvents();
+        var lPanel = ZeigePanel(lForm, new PanelDatenLöschen());
         var lStichtag = Feld<Control>(lPanel, "mPanelStichtag");
         Assert.False(lStichtag.Enabled);
         Feld<CheckBox>(lPanel, "mCheckVerstanden").Checked = true;
@@ -306,11 +290,7 @@ namespace TSZ.Tests.Mono
       MeldeSuperUserAn();
       using (var lForm = new Form())
       {
-        var lPanel = new PanelMitarbeiter { Dock = DockStyle.Fill };
-        lForm.Controls.Add(lPanel);
-        lForm.Show();
-        lPanel.Aktivieren();
-        Application.DoEvents();
+        var lPanel = ZeigePanel(lForm, new PanelMitarbeiter());
         var lGrid = Feld<UltraGrid>(lPanel, "mGridMitarbeiter");
         lGrid.ActiveCell = lGrid.Rows[0].Cells["BerechtigungID"];
         lGrid.PerformAction(UltraGridAction.EnterEditMode);
@@ -327,11 +307,7 @@ namespace TSZ.Tests.Mono
       MeldeSuperUserAn();
       using (var lForm = new Form())
       {
-        var lPanel = new PanelMitarbeiter { Dock = DockStyle.Fill };
-        lForm.Controls.Add(lPanel);
-        lForm.Show();
-        lPanel.Aktivieren();
-        Application.DoEvents();
+        var lPanel = ZeigePanel(lForm, new PanelMitarbeiter());
         var lGrid = Feld<UltraGrid>(lPanel, "mGridMitarbeiter");
         // not the first row: Mono moves the current cell of a grid whose binding context changes to the first one
         lGrid.ActiveRow = lGrid.Rows.Last();
@@ -414,11 +390,7 @@ namespace TSZ.Tests.Mono
       }))
       using (var lForm = new Form())
       {
-        var lPanel = new PanelBuchungen { Dock = DockStyle.Fill };
-        lForm.Controls.Add(lPanel);
-        lForm.Show();
-        lPanel.Aktivieren();
-        Application.DoEvents();
+        var lPanel = ZeigePanel(lForm, new PanelBuchungen());
         var lArbeitszeit = new Guid("00000000-0000-0000-0000-000000000001");
         Assert.NotNull(Feld<GridBuchungen2>(lPanel, "mGridBuchungen").ErzeugeNeueBuchung(DateTime.Today, null, D.Ben, lArbeitszeit));
         lPanel.DeAktivieren();
@@ -506,6 +478,17 @@ namespace TSZ.Tests.Mono
       };
       lTimer.Start();
       return lTimer;
+    }
+
+    /// <summary>The panel filling a shown form and activated, as HauptFenster shows a panel.</summary>
+    private static T ZeigePanel<T>(Form pForm, T pPanel) where T : PanelBasis
+    {
+      pPanel.Dock = DockStyle.Fill;
+      pForm.Controls.Add(pPanel);
+      pForm.Show();
+      pPanel.Aktivieren();
+      Application.DoEvents();
+      return pPanel;
     }
 
     private static T Feld<T>(object pObjekt, string pName)
