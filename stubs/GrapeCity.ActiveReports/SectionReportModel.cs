@@ -102,13 +102,22 @@ namespace GrapeCity.ActiveReports.SectionReportModel
                 base.Binde(pReport);
                 return;
             }
-            // Summaries add up the bound field over the records seen so far (reset per group by the report).
-            if (!string.IsNullOrEmpty(DataField) && pReport.Fields.Contains(DataField))
+            // Summaries show what the report added up over the records of their group (see Sammle).
+            if (!string.IsNullOrEmpty(DataField))
             {
-                object lWert = pReport.Fields[DataField].Value;
-                try { mSumme += Convert.ToDecimal(lWert ?? 0); } catch (Exception) { }
                 Value = mSumme;
                 Text = Formatiere(Value);
+            }
+        }
+
+        internal bool IstSumme { get { return SummaryType != SummaryType.None && SummaryType != SummaryType.PageCount; } }
+
+        /// <summary>Adds the current record's bound field (the report calls it for every record).</summary>
+        internal void Sammle(SectionReport pReport)
+        {
+            if (!string.IsNullOrEmpty(DataField) && pReport.Fields.Contains(DataField))
+            {
+                try { mSumme += Convert.ToDecimal(pReport.Fields[DataField].Value ?? 0); } catch (Exception) { }
             }
         }
 

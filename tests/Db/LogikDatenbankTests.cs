@@ -259,11 +259,14 @@ namespace TSZ.Tests.Db
         b.TAuftrag = BcAuftrag.ErzeugeNeuenAuftrag(db);
         b.TArbeitsschritt = BcArbeitsschritt.ErzeugeNeuenArbeitsschritt(db);
         b.TArbeitsschritt.Bezeichnung = "Montage";
+        var b2 = NeueBuchung(db, m, tag, 780, 870, Arbeitszeit);
         BcTSZDB.Speichere(db, G);
         // the header's filter texts stand by their places: order and cost centre on one line, work step and period below
         var lRtf = new System.IO.MemoryStream();
-        FacBerichte.RTFExporter().Export(new Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte.BerichtAuftragsbuchungen(db, new List<TBuchung> { b }, tag, tag, null, null, null, true, false, G), lRtf);
+        FacBerichte.RTFExporter().Export(new Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte.BerichtAuftragsbuchungen(db, new List<TBuchung> { b, b2 }, tag, tag, null, null, null, true, false, G), lRtf);
         Assert.Matches("Auftrag:\\\\tab <Alle>\\\\tab Kostenstelle:\\\\tab <Alle>\\\\line Arbeitsschritt:\\\\tab <Alle>\\\\line Zeitraum:\\\\tab \\w+, 05\\.03\\.2025 - \\w+, 05\\.03\\.2025", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
+        // the total sums both bookings (04:00 + 01:30)
+        Assert.Contains("Total:\\tab 05:30", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
         // filtered on order and work step, the header names them as the admin's drop-downs do; the cost centre stays <Alle>
         lRtf = new System.IO.MemoryStream();
         FacBerichte.RTFExporter().Export(new Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte.BerichtAuftragsbuchungen(db, new List<TBuchung> { b }, tag, tag, null, b.TAuftrag.Id, b.TArbeitsschritt.Id, true, false, G), lRtf);
