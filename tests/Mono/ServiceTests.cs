@@ -315,6 +315,39 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void G2_Gerät_das_nicht_antwortet_wird_protokolliert()
+    {
+      Guid lID;
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var lG = BcGeräte.NeuesClientModeGerät(db);
+        lG.GeraeteTyp = "G2: TS-100 / TS-200";
+        lG.TCPAdresse = "127.0.0.1";
+        lG.TCPPort = 5303;
+        lID = lG.Id;
+        BcTSZDB.Speichere(db, D.G);
+      }
+      // the port takes connections, but no clock answers behind it
+      var lListener = new TcpListener(IPAddress.Loopback, 5303);
+      lListener.Start();
+      FacService.Starte(false);
+      try
+      {
+        Assert.True(MonoDatenbank.Warte(() =>
+        {
+          using (var db = D.G.NeueTSZDB)
+            return db.tAbgleichEreignis.Select(e => e.Information).ToList().Any(m => m != null && m.Contains("Keine Antwort (CCHEX_RET_DEV_LOGIN_TYPE) von Gerät 127.0.0.1:5303"));
+        }, 60));
+      }
+      finally
+      {
+        FacService.Stoppe();
+        lListener.Stop();
+        RäumeGeräteAuf(g => g.Id == lID);
+      }
+    }
+
+    [Fact]
     public void KABA_Gerät_aus_dem_Admin_übernimmt_die_Buchungen()
     {
       string lOrdner = Path.Combine(Path.GetTempPath(), "tsz-mono-kaba-" + Guid.NewGuid().ToString("N"));
