@@ -42,7 +42,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
         /// <summary>Format strings for DateTime.ToString.</summary>
         public static class DatumsFormat
         {
-            public const string DatumKompakt = "dd.MM.yyyy";
+            public const string DatumKompakt = "dd.MM.yy";
             public const string DatumKompaktMitStundenMinutenSekunden = "dd.MM.yyyy HH:mm:ss";
             public const string StundenMinuten = "HH:mm";
             public const string StundenMinutenSekunden = "HH:mm:ss";

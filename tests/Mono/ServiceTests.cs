@@ -343,6 +343,9 @@ namespace TSZ.Tests.Mono
             using (var db = D.G.NeueTSZDB)
               return db.SucheZeiteinträge(pMitarbeiterID: D.Ben).Any(z => z.TGeraet != null && z.TGeraet.Id == lID);
           }, 60));
+          // Ben's master record carries yesterday's balance date in its 8-character field
+          string lMaster = Path.Combine(lOrdner, "master.txt");
+          Assert.True(MonoDatenbank.Warte(() => File.Exists(lMaster) && File.ReadAllText(lMaster).Contains("FFFF00" + DateTime.Today.AddDays(-1).ToString("dd.MM.yy")), 60));
         }
         finally
         {

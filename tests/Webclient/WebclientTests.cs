@@ -323,6 +323,12 @@ namespace TSZ.Tests.Webclient
       foreach (string beschreibung in new[] { "Kurs Web", "Kurs API" })
         Assert.Equal(1, Convert.ToInt32(mSite.Sql("SELECT COUNT(*) FROM \"dbo\".\"tBuchung\" b JOIN \"dbo\".\"tAntrag\" a ON b.\"AntragsID\" = a.\"id\" " +
           "WHERE a.\"beschreibung\" = '" + beschreibung + "' AND a.\"status\" = 0")));
+
+      // Deciding it without a deputy keeps the request's own (none).
+      object id = mSite.Sql("SELECT \"id\" FROM \"dbo\".\"tAntrag\" WHERE \"beschreibung\" = 'Kurs API'");
+      put = Rest(client, HttpMethod.Put, "API/V1/Antrag", new { ID = id, Status = "Abgelehnt", EntscheiderPersonalNr = "W1" });
+      Assert.True(put.StatusCode == HttpStatusCode.OK, put.Content.ReadAsStringAsync().Result);
+      Assert.Equal(DBNull.Value, mSite.Sql("SELECT \"StellvertretungID\" FROM \"dbo\".\"tAntrag\" WHERE \"id\" = '" + id + "'"));
     }
 
     [Fact]

@@ -124,7 +124,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
           throw new ParameterUngültigException("Parameter EntscheiderPersonalNr: kein Mitarbeiter mit der ID: " + pParameter.EntscheiderPersonalNr + " vorhanden!");
         }
 
-        var lStellvertreter = lDB.SucheMitarbeiter(null, null, null, null, null, null, null, null, pParameter.StellvertreterPersonalNr).FirstOrDefault();
+        var lStellvertreter = string.IsNullOrEmpty(pParameter.StellvertreterPersonalNr) ? lBetroffenerAntrag.Stellvertretung : lDB.SucheMitarbeiter(null, null, null, null, null, null, null, null, pParameter.StellvertreterPersonalNr).FirstOrDefault();
 
         BehandleAntrag(lDB, pParameter, lBetroffenerAntrag, lEntscheider.Id);
 

@@ -38,6 +38,8 @@ namespace TSZ.UI.Blazor8.Logik
             ["Gleitzeit Saldo-Maximum prüfen"] = "{0} Saldo-Maximum prüfen",
             ["Gleitzeit Saldo-Minimum prüfen"] = "{0} Saldo-Minimum prüfen",
             ["JahresübersichtSumme"] = "Summe {0}",
+            ["MitarbeiterMaxAnzahlErreicht"] = "Die maximale Anzahl Mitarbeiter ist erreicht.",
+            ["MitarbeiterMaxAnzahlErreichtInfo"] = "Es dürfen nicht mehr aktive Mitarbeiter erfasst werden, als die Lizenz erlaubt. Deaktivieren Sie nicht mehr verwendete Mitarbeiter, um einen neuen zu erfassen.",
             ["MeldungTestMailFehlgeschlagen"] = "Das Testmail konnte nicht versendet werden: {0}",
             ["MeldungTestMailVersendet"] = "Das Testmail wurde an {0} versendet.",
             ["MeldungTestMailVersendetViaAbgleichdienst"] = "Das Testmail an {0} wird vom Abgleichdienst versendet.",
