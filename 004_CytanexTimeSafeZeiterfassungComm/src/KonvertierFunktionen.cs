@@ -85,7 +85,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             {
                 string[] lTeile = lText.Split(':');
                 if (lTeile.Length > 3 || !int.TryParse(lTeile[0].Length == 0 ? "0" : lTeile[0], NumberStyles.None, CultureInfo.InvariantCulture, out int lStunden)
-                    || !int.TryParse(lTeile[1], NumberStyles.None, CultureInfo.InvariantCulture, out int lMin) || lMin > 59
+                    || !int.TryParse(lTeile[1], NumberStyles.None, CultureInfo.InvariantCulture, out int lMin)
                     || (lTeile.Length == 3 && !int.TryParse(lTeile[2], NumberStyles.None, CultureInfo.InvariantCulture, out _)))
                     throw new FormatException(string.Format("'{0}' ist keine gültige Zeitangabe.", pText));
                 lMinuten = lStunden * 60 + lMin;

@@ -19,7 +19,8 @@ namespace TSZ.Tests.Common
         public void Leerer_Text_und_Unsinn()
         {
             Assert.Null(KonvertierFunktionen.NullableMinutenFromString(" "));
-            Assert.Throws<FormatException>(() => KonvertierFunktionen.MinutenFromString("7:75"));
+            Assert.Throws<FormatException>(() => KonvertierFunktionen.MinutenFromString("7:x5"));
+            Assert.Equal(999 * 60 + 99, new Zeitbereich { _Bis = "999:99" }.IntBis);   // the open end of a day's last gap (BcRegeln.SuchePausen)
         }
 
         [Fact]

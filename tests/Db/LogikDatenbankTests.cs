@@ -397,6 +397,42 @@ namespace TSZ.Tests.Db
     }
   }
 
+  /// <summary>Day totals with a break rule of the day programme (the open gap after the last booking reads as "999:99").</summary>
+  public class PausenregelTests : LogikDatenbankBasis
+  {
+    public PausenregelTests(NeueLogikDatenbank pDB) : base(pDB) { }
+
+    [Fact]
+    public void TagessummeMitPausenregel()
+    {
+      Guid id;
+      var mittwoch = new DateTime(2025, 3, 5);
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        var m = NeuerMitarbeiter(db, "Pause");
+        m.Startdatum = mittwoch;
+        var tp = BcTagesprogramme.NeuesTagesprogramm(db);
+        tp.Name = "Normaltag";
+        tp._TPParameter.IntSollzeit = 504;
+        // as the admin's break rule dialog sets it: from 07:00 of work 00:30 break, corrected by a booking, no error
+        tp._TPParameter.PflichtPausen.Add(new PflichtPause { _Arbeitsdauer = "07:00", _Dauer = "00:30" });
+        tp._TPParameter.PausenVerletzungKorrigieren = true;
+        tp._TPParameter.PausenKorrekturBuchungsartID = Arbeitszeit;
+        tp._TPParameter.PausenKorrekturAlsFehler = false;
+        m.ErstesAZModell.ProgrammMittwochID = tp.Id;
+        NeueBuchung(db, m, mittwoch, 450, 960, Arbeitszeit);
+        id = m.Id;
+        BcTSZDB.Speichere(db, G);
+      }
+      using (var db = G.NeueTSZDB)
+      {
+        var ts = BcTagessummen.SucheTagessummen(db, new List<Guid> { id }, mittwoch, mittwoch, G, false, out var status).Single();
+        Assert.Equal((504, 480), (ts.SollZeit, ts.IstZeit));
+        Assert.True(status.BuchungenSindFehlerfrei);
+      }
+    }
+  }
+
   /// <summary>Month closing (raw UPDATE of the bookings) and deleting data up to a cut-off day.</summary>
   public class AbschlussUndDatenLöschenTests : LogikDatenbankBasis
   {
