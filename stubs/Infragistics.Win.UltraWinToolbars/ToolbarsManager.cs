@@ -34,6 +34,17 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
         public AppearanceBase Appearance { get; set; } = new Appearance();
+        private int mHöhe = -1;
+        /// <summary>Undocked controls below a top area move with its lower edge (docked ones are laid out anew).</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            int d = Height - mHöhe;
+            if (mHöhe < 0 || d == 0 || mPosition != DockedPosition.Top || Parent == null) return;
+            foreach (Control c in Parent.Controls)
+                if (c.Dock == DockStyle.None && c.Top >= Top + mHöhe) c.SetBounds(c.Left, c.Top + d, c.Width, (c.Anchor & AnchorStyles.Bottom) != 0 ? c.Height - d : c.Height);
+            mHöhe = Height;
+        }
         internal void Zeige(List<ToolStrip> pLeisten)
         {
             SuspendLayout();
@@ -51,6 +62,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (!lVertikal) s.SizeChanged += (o, a) => Height = Controls.OfType<ToolStrip>().Sum(x => x.Height);
             }
             if (lVertikal) Width = lGrösse; else Height = lGrösse;
+            mHöhe = Height;
             ResumeLayout();
         }
     }

@@ -332,6 +332,8 @@ namespace TSZ.Tests.Mono
         lForm.Show();
         lPanel.Aktivieren();
         Application.DoEvents();
+        // the holidays grid makes room for its wrapped toolbar
+        Assert.True(Feld<UltraGrid>(lPanel, "mGridFeiertage").Top >= Feld<Control>(lPanel, "_Panel2_Toolbars_Dock_Area_Top").Bottom);
         var lKalender = Feld<UltraGrid>(lPanel, "mGridFeiertagsKalender");
         lKalender.ActiveRow = lKalender.Rows[0];
         typeof(PanelFeiertage).GetMethod("ErstelleNeuenFeiertag", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPanel, null);
