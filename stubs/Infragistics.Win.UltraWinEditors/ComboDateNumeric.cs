@@ -194,8 +194,9 @@ namespace Infragistics.Win.UltraWinEditors
             if (mBaut) return;
             var lAlt = mWert;
             mWert = (mCombo.SelectedItem as ValueListItem)?.DataValue;
-            OnSelectionChanged(EventArgs.Empty);
+            // The value first (a Value binding writes it back), then the selection: its handlers read the bound object.
             if (!ValueList.GleicherWert(lAlt, mWert)) OnValueChanged(EventArgs.Empty);
+            OnSelectionChanged(EventArgs.Empty);
         }
         private void BeiValidating(object sender, CancelEventArgs e)
         {

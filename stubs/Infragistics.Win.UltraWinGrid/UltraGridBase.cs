@@ -57,6 +57,7 @@ namespace Infragistics.Win.UltraWinGrid
                 // Tab goes to the next cell (the grid's default tab navigation), not to the next control.
                 StandardTab = false,
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize,
+                Angekreuzt = BeiAngekreuzt,
             };
             mCaption = new Label { Dock = DockStyle.Top, Visible = false, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
             mFilterZeile = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false, BackColor = SystemColors.Info };
@@ -130,6 +131,9 @@ namespace Infragistics.Win.UltraWinGrid
         private class GridView : DataGridView
         {
             public GridView() { DoubleBuffered = true; }
+            // Mono toggles a check box cell (click or Space) here and never raises CurrentCellDirtyStateChanged.
+            public Action Angekreuzt;
+            protected override void OnCellContentClick(DataGridViewCellEventArgs e) { base.OnCellContentClick(e); if (CurrentCell is DataGridViewCheckBoxCell c && !c.ReadOnly) Angekreuzt(); }
         }
 
         private MouseEventArgs Übersetze(MouseEventArgs e)
@@ -577,6 +581,15 @@ namespace Infragistics.Win.UltraWinGrid
             if (z == null) return;
             if (mView.IsCurrentCellDirty && (cc is DataGridViewCheckBoxCell || cc is DataGridViewComboBoxCell)) mView.CommitEdit(DataGridViewDataErrorContexts.Commit);
             CellChange?.Invoke(this, new CellEventArgs(z));
+        }
+        /// <summary>A check box ticked: CellChange while the cell still holds its old value (an edit in progress), then the tick is committed.</summary>
+        private void BeiAngekreuzt()
+        {
+            var cc = mView.CurrentCell;
+            var z = cc == null ? null : ZelleBei(cc.RowIndex, cc.ColumnIndex);
+            if (z == null) return;
+            CellChange?.Invoke(this, new CellEventArgs(z));
+            mView.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
         private void BeiCellClick(object sender, DataGridViewCellEventArgs e)
         {

@@ -207,21 +207,34 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
-    public void Berechtigungsdialog_listet_jedes_Recht_einmal()
+    public void Berechtigungsdialog_listet_jedes_Recht_einmal_und_nimmt_die_angekreuzte_Orgeinheit()
     {
-      // the full-access set opened as PanelBerechtigungen does; its system drop-down offers each right once, by its text
+      // the full-access set opened as PanelBerechtigungen does; its system drop-down offers each right once, by its text;
+      // a time-control right limited to org units, once chosen, opens the units' grid, and a unit ticked there is kept
       var lProgramm = typeof(HauptFenster).Assembly.GetType("Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm");
       lProgramm.GetProperty("GlobaleDaten", BindingFlags.Static | BindingFlags.Public).SetValue(null, D.G);
       string[] lTexte = null;
+      bool lGridOffen = false;
+      TBerechtigung lSatz;
       using (BeiDialog<BerechtigungDetail>(lDialog =>
       {
-        var lSystem = (Infragistics.Win.UltraWinEditors.UltraComboEditor)typeof(BerechtigungDetail).GetField("mDropDownSystem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lDialog);
+        var lSystem = Feld<Infragistics.Win.UltraWinEditors.UltraComboEditor>(lDialog, "mDropDownSystem");
         lTexte = lSystem.ValueList.ValueListItems.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
+        var lZeitkontrolle = Feld<Infragistics.Win.UltraWinEditors.UltraComboEditor>(lDialog, "mDropDownZeitkontrolle");
+        lZeitkontrolle.SelectedItem = lZeitkontrolle.ValueList.ValueListItems.Cast<Infragistics.Win.ValueListItem>()
+          .Single(i => Equals(i.DataValue, Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtZeitkontrolle.AdminToolRapport_Gesamtverzeichnis_allerPersonenDerOE));
+        var lOrgeinheiten = Feld<GridZugriffAufOrganisationsheiten>(lDialog, "mGridOrgeinheitenAdminTool");
+        lGridOffen = lOrgeinheiten.Enabled;
+        var lTabelle = Feld<UltraGrid>(lOrgeinheiten, "mGridOrganisationseinheiten").Controls.OfType<DataGridView>().Single();
+        lTabelle.CurrentCell = lTabelle["ColSelektiert", 0];
+        typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { new DataGridViewCellEventArgs(lTabelle.CurrentCell.ColumnIndex, 0) });
         lDialog.Close();
       }))
       using (var db = D.G.NeueTSZDBZumÄndern)
-        typeof(BerechtigungDetail).GetMethod("_Anzeigen", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, db.tBerechtigung.Single(b => b.Name == "Vollzugriff") });
+        typeof(BerechtigungDetail).GetMethod("_Anzeigen", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, lSatz = db.tBerechtigung.Single(b => b.Name == "Vollzugriff") });
       Assert.Equal(new[] { "Kein Zugriff", "Vollzugriff" }, lTexte);
+      Assert.True(lGridOffen);
+      Assert.Single(lSatz._Berechtigung.VollzugriffOrgeinheiten);
     }
 
     [Fact]
