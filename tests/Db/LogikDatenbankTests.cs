@@ -60,6 +60,16 @@ namespace TSZ.Tests.Db
       return m;
     }
 
+    /// <summary>A day programme with its target time, on the Tuesdays of the employee's first work-time model.</summary>
+    protected static TTagesprogramm DienstagsProgramm(TSZDB pDB, TBenutzer pMitarbeiter, string pName, int pSollzeit)
+    {
+      var tp = BcTagesprogramme.NeuesTagesprogramm(pDB);
+      tp.Name = pName;
+      tp._TPParameter.IntSollzeit = pSollzeit;
+      pMitarbeiter.ErstesAZModell.ProgrammDienstagID = tp.Id;
+      return tp;
+    }
+
     protected static TBuchung NeueBuchung(TSZDB pDB, TBenutzer pMitarbeiter, DateTime pDatum, int pKommt, int pGeht, Guid pArt)
     {
       var b = BcBuchungen.ErzeugeNeueBuchung(pDB, pDatum);
@@ -217,10 +227,7 @@ namespace TSZ.Tests.Db
         m.Vorname = "Anna";
         m.PersonalNummer = "4711";
         m.Startdatum = tag;
-        var tp = BcTagesprogramme.NeuesTagesprogramm(db);
-        tp.Name = "Acht Stunden";
-        tp._TPParameter.IntSollzeit = 480;
-        m.ErstesAZModell.ProgrammDienstagID = tp.Id;
+        DienstagsProgramm(db, m, "Acht Stunden", 480);
         NeueBuchung(db, m, tag, 480, 780, Arbeitszeit);
         id = m.Id;
         BcTSZDB.Speichere(db, G);
@@ -325,10 +332,7 @@ namespace TSZ.Tests.Db
       using (var db = G.NeueTSZDBZumÄndern)
       {
         var m = NeuerMitarbeiter(db, "Saldo");
-        var tp = BcTagesprogramme.NeuesTagesprogramm(db);
-        tp.Name = "Acht Stunden";
-        tp._TPParameter.IntSollzeit = 480;
-        m.ErstesAZModell.ProgrammDienstagID = tp.Id;
+        DienstagsProgramm(db, m, "Acht Stunden", 480);
         NeueBuchung(db, m, tag, 480, 780, Arbeitszeit);
         BcTSZDB.Speichere(db, G);
         var lRtf = new MemoryStream();
@@ -383,10 +387,7 @@ namespace TSZ.Tests.Db
       {
         var m = NeuerMitarbeiter(db, "Summe");
         m.Startdatum = dienstag;
-        var tp = BcTagesprogramme.NeuesTagesprogramm(db);
-        tp.Name = "Acht Stunden";
-        tp._TPParameter.IntSollzeit = 480;
-        m.ErstesAZModell.ProgrammDienstagID = tp.Id;
+        DienstagsProgramm(db, m, "Acht Stunden", 480);
         NeueBuchung(db, m, dienstag, 480, 780, Arbeitszeit);
         id = m.Id;
         BcTSZDB.Speichere(db, G);
@@ -409,27 +410,24 @@ namespace TSZ.Tests.Db
     public void TagessummeMitPausenregel()
     {
       Guid id;
-      var mittwoch = new DateTime(2025, 3, 5);
+      var dienstag = new DateTime(2025, 3, 4);
       using (var db = G.NeueTSZDBZumÄndern)
       {
         var m = NeuerMitarbeiter(db, "Pause");
-        m.Startdatum = mittwoch;
-        var tp = BcTagesprogramme.NeuesTagesprogramm(db);
-        tp.Name = "Normaltag";
-        tp._TPParameter.IntSollzeit = 504;
+        m.Startdatum = dienstag;
+        var tp = DienstagsProgramm(db, m, "Normaltag", 504);
         // as the admin's break rule dialog sets it: from 07:00 of work 00:30 break, corrected by a booking, no error
         tp._TPParameter.PflichtPausen.Add(new PflichtPause { _Arbeitsdauer = "07:00", _Dauer = "00:30" });
         tp._TPParameter.PausenVerletzungKorrigieren = true;
         tp._TPParameter.PausenKorrekturBuchungsartID = Arbeitszeit;
         tp._TPParameter.PausenKorrekturAlsFehler = false;
-        m.ErstesAZModell.ProgrammMittwochID = tp.Id;
-        NeueBuchung(db, m, mittwoch, 450, 960, Arbeitszeit);
+        NeueBuchung(db, m, dienstag, 450, 960, Arbeitszeit);
         id = m.Id;
         BcTSZDB.Speichere(db, G);
       }
       using (var db = G.NeueTSZDB)
       {
-        var ts = BcTagessummen.SucheTagessummen(db, new List<Guid> { id }, mittwoch, mittwoch, G, false, out var status).Single();
+        var ts = BcTagessummen.SucheTagessummen(db, new List<Guid> { id }, dienstag, dienstag, G, false, out var status).Single();
         Assert.Equal((504, 480), (ts.SollZeit, ts.IstZeit));
         Assert.True(status.BuchungenSindFehlerfrei);
       }

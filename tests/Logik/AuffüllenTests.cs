@@ -26,10 +26,7 @@ namespace TSZ.Tests.Logik
             using (var db = G.NeueTSZDBZumÄndern)
             {
                 var m = NeuerMitarbeiter(db, "Auffüllen");
-                var tp = BcTagesprogramme.NeuesTagesprogramm(db);
-                tp.Name = "Acht Stunden Auffüllen";
-                tp._TPParameter.IntSollzeit = 480;
-                m.ErstesAZModell.ProgrammDienstagID = tp.Id;
+                DienstagsProgramm(db, m, "Acht Stunden Auffüllen", 480);
                 NeueBuchung(db, m, dienstag, 480, 780, Arbeitszeit);
                 id = m.Id;
                 BcTSZDB.Speichere(db, G);
