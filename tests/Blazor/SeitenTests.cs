@@ -8,6 +8,8 @@ using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging.Abstractions;
+using TSZ.UI.Blazor8.Benutzeroberfläche;
+using TSZ.UI.Blazor8.Benutzeroberfläche.DatenLöschen;
 using TSZ.UI.Blazor8.Benutzeroberfläche.NavMenu;
 using TSZ.UI.Blazor8.Logik;
 using Xunit;
@@ -72,6 +74,41 @@ namespace TSZ.Tests.Blazor
             ((IHostEnvironmentNavigationManager)lScope.ServiceProvider.GetRequiredService<NavigationManager>()).Initialize("http://localhost/", "http://localhost/");
             await using var lRenderer = new HtmlRenderer(lScope.ServiceProvider, NullLoggerFactory.Instance);
             return await lRenderer.Dispatcher.InvokeAsync(async () => (await lRenderer.RenderComponentAsync<NavMenu>()).ToHtmlString());
+        }
+
+        /// <summary>The data-deletion page in a layout with popovers, keeping its model for the test.</summary>
+        public sealed class DatenLöschenVersuch : DatenLöschenSeite
+        {
+            public static DatenLöschenSeiteModell Letztes;
+            protected override void Initialisiere() { base.Initialisiere(); Letztes = Modell; }
+        }
+
+        public sealed class MitPopovers : ComponentBase
+        {
+            protected override void BuildRenderTree(RenderTreeBuilder pBuilder)
+            {
+                pBuilder.OpenComponent<MudBlazor.MudPopoverProvider>(0);
+                pBuilder.CloseComponent();
+                pBuilder.OpenComponent<DatenLöschenVersuch>(1);
+                pBuilder.CloseComponent();
+            }
+        }
+
+        /// <summary>The data-deletion page shows its hint, its consent and the deletion's progress as German sentences.</summary>
+        [Fact]
+        public async Task DatenLöschenZeigtTexteStattSchlüssel()
+        {
+            await using var lScope = mSite.Services.CreateAsyncScope();
+            mSite.Sitzung(lScope).Berechtigungen.System = Berechtigung.Recht.Vollzugriff;
+            ((IHostEnvironmentNavigationManager)lScope.ServiceProvider.GetRequiredService<NavigationManager>()).Initialize("http://localhost/", "http://localhost/Daten-Loeschen");
+            await using var lRenderer = new HtmlRenderer(lScope.ServiceProvider, NullLoggerFactory.Instance);
+            string lHtml = await lRenderer.Dispatcher.InvokeAsync(async () => (await lRenderer.RenderComponentAsync<MitPopovers>()).ToHtmlString());
+            Assert.Contains("Daten bis zum Stichtag werden endgültig gelöscht.", lHtml);
+            Assert.DoesNotContain("Daten löschen Einverständnis", lHtml);
+
+            await lRenderer.Dispatcher.InvokeAsync(() => DatenLöschenVersuch.Letztes.DatenJetztLöschen());
+            Assert.StartsWith("Datenlöschung gestartet, ", DatenLöschenVersuch.Letztes.TextFortschritt);
+            Assert.DoesNotContain("Daten Loeschen", DatenLöschenVersuch.Letztes.TextFortschritt);
         }
 
         private void SetzeLizenzKey(string pKey)
