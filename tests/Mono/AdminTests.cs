@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -470,6 +471,27 @@ namespace TSZ.Tests.Mono
         BcTSZDB.Speichere(db, D.G);
       }
       Assert.Equal(lWerkstatt, lBuchung.TKostenstelle?.Id);
+    }
+
+    [Fact]
+    public void Berichtsvorschau_druckt_auf_den_Drucker()
+    {
+      // the employee report's preview, "Drucken", OK in the print dialog: the printer PDF (cups-pdf) writes a file to ~/PDF
+      MeldeSuperUserAn();
+      var lOrdner = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+      var lVorher = Directory.Exists(lOrdner) ? Directory.GetFiles(lOrdner) : new string[0];
+      var lOK = new Timer { Interval = 300 };
+      lOK.Tick += (s, e) => (Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Text == "Print")?.AcceptButton as Button)?.PerformClick();
+      using (lOK)
+      using (BeiDialog<BerichtVorschau>(lVorschau =>
+      {
+        lOK.Start();
+        typeof(BerichtVorschau).GetMethod("DruckeBericht", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lVorschau, null);
+        lVorschau.Close();
+      }))
+      using (var db = D.G.NeueTSZDB)
+        BerichtVorschau.Neu(FacBerichte.LiefereMitarbeiterBericht(db.tBenutzer.ToList(), D.G)).ShowDialog();
+      Assert.True(MonoDatenbank.Warte(() => Directory.Exists(lOrdner) && Directory.GetFiles(lOrdner).Except(lVorher).Any(), 30));
     }
 
     /// <summary>As HauptFenster: the global data with a super user signed in.</summary>
