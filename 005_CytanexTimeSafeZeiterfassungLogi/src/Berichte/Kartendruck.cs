@@ -62,7 +62,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
 
 				mReport = this; //Instanz des ActiveReports für Scripte
 				// The report script reaches this instance under the name "mReport"; Detail_Format
-				// and SeitenFuss_Format are invoked with it.
+				// is invoked with it (the card's page footer has no label for SeitenFuss_Format).
 				this.AddNamedItem("mReport", mReport);
 
 				try
