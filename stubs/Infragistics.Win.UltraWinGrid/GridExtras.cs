@@ -113,6 +113,21 @@ namespace Infragistics.Win.UltraWinGrid
                     d.StartPosition = FormStartPosition.Manual;
                     d.Bounds = new Rectangle(s.DialogLeft, s.DialogTop, s.DialogWidth, s.DialogHeight);
                 }
+                // Mono's print dialog, on OK, wraps the document's controller in a status-dialog one, which Mono's
+                // preview keeps (so it prints to the printer and shows no page); its print button (tag 0) only
+                // writes "do print here". A plain controller lets the preview put its own; the button prints.
+                document.PrintController = new StandardPrintController();
+                d.Controls.OfType<ToolBar>().Single().ButtonClick += (o, e) =>
+                {
+                    if (Equals(e.Button.Tag, 0)) { document.PrintController = new StandardPrintController(); document.Print(); }
+                };
+                // Mono's preview draws each page on a bitmap of the paper's upright size: a landscape page is
+                // previewed on the paper turned.
+                document.QueryPageSettings += (o, e) =>
+                {
+                    var p = e.PageSettings;
+                    if (document.PrintController.IsPreview && p.Landscape) { p.PaperSize = new PaperSize(p.PaperSize.PaperName, p.PaperSize.Height, p.PaperSize.Width); p.Landscape = false; }
+                };
                 d.ShowDialog(FindForm());
             }
         }
@@ -135,10 +150,15 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 var g = e.Graphics;
                 var b = e.MarginBounds;
-                using (var f = new Font(Font.FontFamily, 8f))
-                using (var fb = new Font(Font.FontFamily, 8f, FontStyle.Bold))
+                // Mono's printer graphics puts text drawn in hundredths of an inch at 100/72 of its place (and clips
+                // it to its rectangle, so none shows), enlarges point-sized fonts by 96/72 and ignores PageScale:
+                // drawn in points scaled to hundredths of an inch, with fonts sized in pixels (8 pt at 96 dpi) and
+                // rows by their 96-dpi height, the printed page is the previewed one. One graphics serves all pages.
+                if (!pDokument.PrintController.IsPreview) { g.PageUnit = GraphicsUnit.Point; g.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0); }
+                using (var f = new Font(Font.FontFamily, 8f * 96 / 72, GraphicsUnit.Pixel))
+                using (var fb = new Font(Font.FontFamily, 8f * 96 / 72, FontStyle.Bold, GraphicsUnit.Pixel))
                 {
-                    float h = f.GetHeight(g) + 4;
+                    float h = f.GetHeight() + 4;
                     var lBreiten = lSpalten.Select(c => (float)Math.Max(20, c.Width > 0 ? c.Width : 100)).ToArray();
                     float lSumme = lBreiten.Sum();
                     float lFaktor = pInfo.FitWidthToPages == 1 || lSumme > b.Width ? b.Width / Math.Max(1f, lSumme) : 1f;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -470,6 +471,46 @@ namespace TSZ.Tests.Mono
         BcTSZDB.Speichere(db, D.G);
       }
       Assert.Equal(lWerkstatt, lBuchung.TKostenstelle?.Id);
+    }
+
+    [Fact]
+    public void Tagessummen_Druckvorschau_zeigt_die_Seiten_und_druckt_sie()
+    {
+      // "Druckvorschau" clicked, the print dialog (printer "PDF", CUPS writing into ~/PDF) confirmed: the preview shows
+      // the grid's pages, and its print button (the toolbar's first) writes them to the printer
+      MeldeSuperUserAn();
+      var lOrdner = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+      Func<string[]> lPDFs = () => Directory.Exists(lOrdner) ? Directory.GetFiles(lOrdner, "*.pdf") : new string[0];
+      int lSeiten = -1;
+      string[] lVorher = null;
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDruckdialog = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Text == "Print" && f.AcceptButton != null);
+        lDruckdialog?.AcceptButton.PerformClick();
+        var lVorschau = Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault();
+        if (lVorschau == null) return;
+        lTimer.Stop();
+        lVorschau.PrintPreviewControl.Refresh();
+        lSeiten = ((Array)Feld<object>(lVorschau.PrintPreviewControl, "page_infos")).Length;
+        lVorher = lPDFs();
+        var lLeiste = lVorschau.Controls.OfType<ToolBar>().Single();
+        typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lLeiste, new object[] { new ToolBarButtonClickEventArgs(lLeiste.Buttons[0]) });
+        lVorschau.Close();
+      };
+      using (lTimer)
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelTagessummen());
+        var lManager = Feld<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(lPanel, "mToolbarManager");
+        lTimer.Start();
+        lManager.DockWithinContainer.Controls.OfType<Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea>().SelectMany(a => a.Controls.OfType<ToolStrip>())
+          .SelectMany(l => l.Items.OfType<ToolStripButton>()).Single(w => w.Text == "Druckvorschau").PerformClick();
+        lPanel.DeAktivieren();
+      }
+      Assert.True(lSeiten > 0);
+      // a new PDF with the rows' text (fonts; one with only the grid's lines has none)
+      Assert.True(MonoDatenbank.Warte(() => lPDFs().Except(lVorher).Any(p => File.ReadAllText(p).Contains("/Font")), 30));
     }
 
     /// <summary>As HauptFenster: the global data with a super user signed in.</summary>
