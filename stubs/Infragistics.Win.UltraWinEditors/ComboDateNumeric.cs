@@ -308,13 +308,13 @@ namespace Infragistics.Win.UltraWinEditors
     /// <summary>Date/time editor; built on a WinForms DateTimePicker, with an empty (null) state.</summary>
     public partial class UltraDateTimeEditor : EditorControlBase
     {
-        private readonly DateTimePicker mPicker;
+        private readonly Picker mPicker;
         private readonly MonthCalendar mKalender;
         private bool mIstLeer;
         private bool mSetzt;
         private string mMaske;
-        public UltraDateTimeEditor() : this(new DateTimePicker { Format = DateTimePickerFormat.Short }) { }
-        private UltraDateTimeEditor(DateTimePicker p) : base(p)
+        public UltraDateTimeEditor() : this(new Picker { Format = DateTimePickerFormat.Short }) { }
+        private UltraDateTimeEditor(Picker p) : base(p)
         {
             mPicker = p;
             mPicker.ValueChanged += (s, e) => { if (!mSetzt) BeiNutzerWert(); };
@@ -329,6 +329,8 @@ namespace Infragistics.Win.UltraWinEditors
             mPicker.KeyDown += (s, e) =>
             {
                 if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && Nullable && !ReadOnly) { Value = null; e.Handled = true; }
+                // An empty editor shows no parts: a digit typed into it starts from today's date, in its first number.
+                else if (mIstLeer && e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) { BeiNutzerWert(); mPicker.WähleZahl(-1); }
             };
             Height = mPicker.PreferredHeight;
         }
@@ -343,9 +345,10 @@ namespace Infragistics.Win.UltraWinEditors
         public string NullText { get; set; }
         public string FormatString { get; set; }
         public string MaskInput { get { return mMaske; } set { mMaske = value; ZeigeFormat(); } }
-        // Mono's picker keeps its range from its drop-down calendar, which then let a day outside be picked (an error box).
-        public DateTime MinDate { get { return mPicker.MinDate; } set { mPicker.MinDate = value < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : value; if (mKalender != null) mKalender.MinDate = mPicker.MinDate.Date; } }
-        public DateTime MaxDate { get { return mPicker.MaxDate; } set { mPicker.MaxDate = value > DateTimePicker.MaximumDateTime ? DateTimePicker.MaximumDateTime : value; if (mKalender != null) mKalender.MaxDate = mPicker.MaxDate; } }
+        // Mono's picker keeps its range from its drop-down calendar, which then let a day outside be picked (an error box);
+        // the picker's own stays open (see Picker).
+        public DateTime MinDate { get { return mPicker.Von; } set { mPicker.Von = value < DateTimePicker.MinimumDateTime ? DateTimePicker.MinimumDateTime : value; if (mKalender != null) mKalender.MinDate = mPicker.Von.Date; } }
+        public DateTime MaxDate { get { return mPicker.Bis; } set { mPicker.Bis = value > DateTimePicker.MaximumDateTime ? DateTimePicker.MaximumDateTime : value; if (mKalender != null) mKalender.MaxDate = mPicker.Bis; } }
         public DateTime DateTime { get { return mIstLeer ? DateTime.MinValue : mPicker.Value; } set { Value = value; } }
         public override object Value
         {
@@ -360,7 +363,7 @@ namespace Infragistics.Win.UltraWinEditors
                     // time the picker was made.
                     bool lLeer = value == null || value is DBNull;
                     var d = lLeer ? DateTime.Today : value is DateTime dt ? dt : Convert.ToDateTime(value, CultureInfo.CurrentCulture);
-                    if (d < mPicker.MinDate) d = mPicker.MinDate; if (d > mPicker.MaxDate) d = mPicker.MaxDate;
+                    if (d < mPicker.Von) d = mPicker.Von; if (d > mPicker.Bis) d = mPicker.Bis;
                     mPicker.Value = d; mIstLeer = lLeer;
                 }
                 finally { mSetzt = false; }
@@ -394,6 +397,38 @@ namespace Infragistics.Win.UltraWinEditors
         }
         public void DropDown() { mPicker.Focus(); SendKeys.Send("%{DOWN}"); }
         public void SelectAll() { mPicker.Focus(); }
+
+        /// <summary>
+        /// Mono's picker, typed into as the editor's mask. Mono's takes digits only into a selected part, selects none when
+        /// it gets the focus (digits typed after Tab were lost), stays on a part typed full and, clicked in a window that
+        /// has lost the focus (after a dialog), takes none (typed keys went nowhere): here the focus selects the first
+        /// number, a number typed full moves on to the next, and a click takes the focus. Mono's throws on a part typed
+        /// outside its range (the program died): the editor's range (Von, Bis) is kept outside it, and a date typed outside
+        /// is moved into it when the picker is left or drops its calendar down.
+        /// </summary>
+        private sealed class Picker : DateTimePicker
+        {
+            internal DateTime Von = MinimumDateTime, Bis = MaximumDateTime;
+            private object Rufe(string pMethode, params object[] pArgumente) { return typeof(DateTimePicker).GetMethod(pMethode, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, pArgumente); }
+            protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if ((int)Rufe("GetSelectedPartIndex") < 0) WähleZahl(-1); }
+            protected override void OnKeyPress(KeyPressEventArgs e)
+            {
+                base.OnKeyPress(e);
+                if (char.IsDigit(e.KeyChar) && (int)typeof(DateTimePicker).GetField("editing_part_index", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this) < 0)
+                    WähleZahl((int)Rufe("GetSelectedPartIndex"));
+            }
+            protected override void OnKeyDown(KeyEventArgs e) { if (e.KeyCode == Keys.F4) Begrenze(); base.OnKeyDown(e); }
+            protected override void OnMouseDown(MouseEventArgs e) { if (!Focused) Focus(); Begrenze(); base.OnMouseDown(e); }
+            protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Begrenze(); }
+            private void Begrenze() { Rufe("EndDateEdit", false); Value = Value < Von ? Von : Value > Bis ? Bis : Value; }
+            /// <summary>Selects the first number (day, month, year, hour ...) after part pNach, if there is one.</summary>
+            internal void WähleZahl(int pNach)
+            {
+                var lTeile = (object[])typeof(DateTimePicker).GetField("part_data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
+                int i = Array.FindIndex(lTeile, pNach + 1, t => (bool)t.GetType().GetProperty("is_numeric_format", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(t));
+                if (i >= 0) Rufe("SelectPart", i);
+            }
+        }
     }
 
     /// <summary>Numeric editor; built on a WinForms NumericUpDown, with an empty (null) state.</summary>

@@ -297,6 +297,30 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Datenlöschen_nimmt_den_getippten_Stichtag()
+    {
+      // tabbed from "Backup" into the cut-off date, "15.11.2026" typed (the characters as Mono's picker receives them), left
+      MeldeSuperUserAn();
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelDatenLöschen());
+        Feld<CheckBox>(lPanel, "mCheckVerstanden").Checked = true;
+        Feld<CheckBox>(lPanel, "mCheckBackupAufanderemWeg").Checked = true;
+        var lBackup = Feld<Control>(lPanel, "mButtonBackup");
+        lBackup.Focus();
+        lPanel.SelectNextControl(lBackup, true, true, true, true);
+        var lPicker = Feld<Control>(lPanel, "mDatumStichtag").Controls.OfType<DateTimePicker>().Single();
+        var lWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+        foreach (var c in "15.11.2026")
+          lWndProc.Invoke(lPicker, new object[] { Message.Create(lPicker.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });   // WM_CHAR
+        lBackup.Focus();
+        var lVM = Feld<object>(lPanel, "mVM");
+        Assert.Equal(new DateTime(2026, 11, 15), lVM.GetType().GetProperty("Stichtag").GetValue(lVM));
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
     public void Mitarbeitergrid_bietet_die_Berechtigungen_an()
     {
       // the permission cell's drop-down: its value list is filled (AuswahlListenAktualisieren) after the grid was bound
