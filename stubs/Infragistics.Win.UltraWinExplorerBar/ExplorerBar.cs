@@ -251,6 +251,9 @@ namespace Infragistics.Win.UltraWinExplorerBar
         {
             if (mInInit) return;
             mFläche.SuspendLayout();
+            // A header clicked holds the focus: disposed with it, the window was left without one, which Mono gives a control
+            // clicked then (a date picker, a check box) not back (Tab and typed keys went nowhere). The bar takes it first.
+            if (mFläche.ContainsFocus) Focus();
             foreach (Control c in mFläche.Controls.Cast<Control>().ToList()) c.Dispose();
             mFläche.Controls.Clear();
             mKöpfe.Clear(); mKnöpfe.Clear();
