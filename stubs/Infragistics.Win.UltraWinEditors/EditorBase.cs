@@ -114,6 +114,9 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected EditorControlBase(Control pInner)
         {
+            // Tab and Shift+Tab stop at the inner control only: Mono (as .NET) visits a parent after its children going backward,
+            // so a selectable editor took Shift+Tab from its inner control and gave the focus straight back to it.
+            SetStyle(ControlStyles.Selectable, false);
             mInner = pInner;
             mInner.Dock = DockStyle.Fill;
             Controls.Add(mInner);

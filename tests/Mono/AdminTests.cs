@@ -322,6 +322,25 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Datenlöschen_Umschalttab_vom_Stichtag_geht_zurück_zum_Backup()
+    {
+      // tabbed from "Backup" into the cut-off date, then Shift+Tab (Mono's ProcessTabKey backward) goes back to "Backup"
+      MeldeSuperUserAn();
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelDatenLöschen());
+        Feld<CheckBox>(lPanel, "mCheckVerstanden").Checked = true;
+        Feld<CheckBox>(lPanel, "mCheckBackupAufanderemWeg").Checked = true;
+        var lBackup = Feld<Control>(lPanel, "mButtonBackup");
+        lBackup.Focus();
+        lPanel.SelectNextControl(lBackup, true, true, true, true);
+        lPanel.SelectNextControl(lPanel.ActiveControl, false, true, true, true);
+        Assert.True(lBackup.Focused);
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
     public void Mitarbeitergrid_bietet_die_Berechtigungen_an()
     {
       // the permission cell's drop-down: its value list is filled (AuswahlListenAktualisieren) after the grid was bound
