@@ -378,7 +378,8 @@ namespace Infragistics.Win.UltraWinEditors
             mPicker.Format = DateTimePickerFormat.Custom;
             // Mono's picker takes a new custom format without painting it (an empty editor filled by "Today" stayed blank).
             mPicker.Invalidate();
-            if (mIstLeer) { mPicker.CustomFormat = " "; return; }
+            // An emptied editor drops a number being typed (Mono's kept its part, which the empty format has not: leaving threw).
+            if (mIstLeer) { mPicker.EditingPartIndex = -1; mPicker.CustomFormat = " "; return; }
             mPicker.CustomFormat = string.IsNullOrEmpty(mMaske) && !string.IsNullOrEmpty(FormatString) ? FormatString : FormatAusMaske(mMaske);
             mPicker.ShowUpDown = !string.IsNullOrEmpty(mMaske) && !mMaske.Contains("d") && !mMaske.Contains("y");
         }
@@ -414,12 +415,17 @@ namespace Infragistics.Win.UltraWinEditors
             protected override void OnKeyPress(KeyPressEventArgs e)
             {
                 base.OnKeyPress(e);
-                if (char.IsDigit(e.KeyChar) && (int)typeof(DateTimePicker).GetField("editing_part_index", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this) < 0)
+                if (char.IsDigit(e.KeyChar) && EditingPartIndex < 0)
                     WähleZahl((int)Rufe("GetSelectedPartIndex"));
             }
             protected override void OnKeyDown(KeyEventArgs e) { if (e.KeyCode == Keys.F4) Begrenze(); base.OnKeyDown(e); }
             protected override void OnMouseDown(MouseEventArgs e) { if (!Focused) Focus(); Begrenze(); base.OnMouseDown(e); }
             protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Begrenze(); }
+            internal int EditingPartIndex
+            {
+                get { return (int)typeof(DateTimePicker).GetField("editing_part_index", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this); }
+                set { typeof(DateTimePicker).GetField("editing_part_index", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, value); }
+            }
             private void Begrenze() { Rufe("EndDateEdit", false); Value = Value < Von ? Von : Value > Bis ? Bis : Value; }
             /// <summary>Selects the first number (day, month, year, hour ...) after part pNach, if there is one.</summary>
             internal void WähleZahl(int pNach)

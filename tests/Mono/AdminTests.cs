@@ -407,7 +407,7 @@ namespace TSZ.Tests.Mono
     public void Buchungsdatum_aus_dem_Kalender_ohne_Uhrzeit()
     {
       // a new booking (no date yet) of Ben, who started 30 days ago: in the drop-down calendar a day before his start is
-      // refused, a day picked is kept without the picker's time of day (Mono)
+      // refused, a digit typed and taken back does no harm, a day picked is kept without the picker's time of day (Mono)
       MeldeSuperUserAn();
       var lTag = DateTime.Today.AddDays(-1);
       Exception lFehler = null;
@@ -423,6 +423,15 @@ namespace TSZ.Tests.Mono
           typeof(DateTimePicker).GetMethod("HideMonthCalendar", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPicker, null);
         }
         catch (Exception ex) { lFehler = ex; }
+        // a digit typed and taken back (Backspace empties the editor), the field left: Mono kept the digit's part (threw)
+        System.Threading.ThreadExceptionEventHandler lFänger = (s, e) => lFehler = e.Exception;
+        Application.ThreadException += lFänger;
+        lPicker.Focus();
+        var lWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+        foreach (var m in new[] { Message.Create(lPicker.Handle, 0x0100, (IntPtr)Keys.D1, IntPtr.Zero), Message.Create(lPicker.Handle, 0x0102, (IntPtr)'1', IntPtr.Zero), Message.Create(lPicker.Handle, 0x0100, (IntPtr)Keys.Back, IntPtr.Zero) })
+          lWndProc.Invoke(lPicker, new object[] { m });   // WM_KEYDOWN, WM_CHAR
+        lDialog.SelectNextControl(lPicker, true, true, true, true);
+        Application.ThreadException -= lFänger;
         lPicker.Value = lTag + lPicker.Value.TimeOfDay;
         // closed through DialogResult: Close leaves it open while the list it drops down for the first empty field is open
         lDialog.DialogResult = DialogResult.Cancel;
