@@ -252,7 +252,10 @@ namespace Infragistics.Win.UltraWinEditors
         }
         public bool IsDroppedDown { get { return mCombo.DroppedDown; } }
         public bool DroppedDown { get { return mCombo.DroppedDown; } set { if (value) DropDown(); else CloseUp(); } }
-        public void DropDown() { if (IstMehrfach) ZeigeCheckListe(); else if (mCombo.CanFocus || mCombo.Visible) mCombo.DroppedDown = true; }
+        // Only an editor on a form that can take the focus opens its list: Mono closes a ComboBox's list only when the ComboBox loses the
+        // focus, so a list opened behind a message box (form disabled) or for a panel switched away (removed from the form) stayed on
+        // screen, and one opened for a disposed combo threw.
+        public void DropDown() { if (!mCombo.CanFocus || mCombo.FindForm() == null) return; if (IstMehrfach) ZeigeCheckListe(); else mCombo.DroppedDown = true; }
         public void CloseUp() { mCombo.DroppedDown = false; }
         public event CancelEventHandler BeforeDropDown;
         public event EventHandler AfterCloseUp;
