@@ -424,11 +424,8 @@ namespace Infragistics.Win.UltraWinEditors
             protected override void OnKeyDown(KeyEventArgs e) { if (e.KeyCode == Keys.F4) Begrenze(); base.OnKeyDown(e); }
             protected override void OnMouseDown(MouseEventArgs e) { if (!Focused) Focus(); Begrenze(); base.OnMouseDown(e); }
             protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Begrenze(); }
-            internal int EditingPartIndex
-            {
-                get { return (int)typeof(DateTimePicker).GetField("editing_part_index", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this); }
-                set { typeof(DateTimePicker).GetField("editing_part_index", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this, value); }
-            }
+            private static readonly FieldInfo sEditingPartIndex = typeof(DateTimePicker).GetField("editing_part_index", BindingFlags.Instance | BindingFlags.NonPublic);
+            internal int EditingPartIndex { get { return (int)sEditingPartIndex.GetValue(this); } set { sEditingPartIndex.SetValue(this, value); } }
             private void Begrenze() { Rufe("EndDateEdit", false); Value = Value < Von ? Von : Value > Bis ? Bis : Value; }
             /// <summary>Selects the first number (day, month, year, hour ...) after part pNach, if there is one.</summary>
             internal void WähleZahl(int pNach)

@@ -301,6 +301,7 @@ namespace TSZ.Tests.Mono
     public void Datenlöschen_nimmt_den_getippten_Stichtag()
     {
       // tabbed from "Backup" into the cut-off date, "15.11.2026" typed (the characters as Mono's picker receives them), left
+      // with Shift+Tab (Mono's ProcessTabKey backward), which goes back to "Backup"
       MeldeSuperUserAn();
       using (var lForm = new Form())
       {
@@ -314,28 +315,10 @@ namespace TSZ.Tests.Mono
         var lWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
         foreach (var c in "15.11.2026")
           lWndProc.Invoke(lPicker, new object[] { Message.Create(lPicker.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });   // WM_CHAR
-        lBackup.Focus();
-        var lVM = Feld<object>(lPanel, "mVM");
-        Assert.Equal(new DateTime(2026, 11, 15), lVM.GetType().GetProperty("Stichtag").GetValue(lVM));
-        lPanel.DeAktivieren();
-      }
-    }
-
-    [Fact]
-    public void Datenlöschen_Umschalttab_vom_Stichtag_geht_zurück_zum_Backup()
-    {
-      // tabbed from "Backup" into the cut-off date, then Shift+Tab (Mono's ProcessTabKey backward) goes back to "Backup"
-      MeldeSuperUserAn();
-      using (var lForm = new Form())
-      {
-        var lPanel = ZeigePanel(lForm, new PanelDatenLöschen());
-        Feld<CheckBox>(lPanel, "mCheckVerstanden").Checked = true;
-        Feld<CheckBox>(lPanel, "mCheckBackupAufanderemWeg").Checked = true;
-        var lBackup = Feld<Control>(lPanel, "mButtonBackup");
-        lBackup.Focus();
-        lPanel.SelectNextControl(lBackup, true, true, true, true);
         lPanel.SelectNextControl(lPanel.ActiveControl, false, true, true, true);
         Assert.True(lBackup.Focused);
+        var lVM = Feld<object>(lPanel, "mVM");
+        Assert.Equal(new DateTime(2026, 11, 15), lVM.GetType().GetProperty("Stichtag").GetValue(lVM));
         lPanel.DeAktivieren();
       }
     }
