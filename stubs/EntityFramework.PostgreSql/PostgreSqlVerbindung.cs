@@ -1,4 +1,4 @@
-// The project's stand-in EF6 provider for PostgreSQL (replacing SQL Server's): ADO.NET connection,
+﻿// The project's stand-in EF6 provider for PostgreSQL (replacing SQL Server's): ADO.NET connection,
 // command, transaction and factory over Npgsql. The connection keeps the SQL-Server-style
 // connection string the project builds and opens Npgsql with the mapped one; commands not made by
 // the provider's SQL generation pass through the T-SQL translation (TSqlUebersetzer).
@@ -103,7 +103,14 @@ namespace EntityFramework.PostgreSql
       }
       return tabelle;
     }
-    public override void Close() => mInnen.Close();
+    public override void Close()
+    {
+      // A thread aborted (the service's stop) may leave the connection in the middle of a message;
+      // it must not go back to the pool, where the next user would read the rest of it.
+      if ((System.Threading.Thread.CurrentThread.ThreadState & System.Threading.ThreadState.AbortRequested) != 0)
+        NpgsqlConnection.ClearPool(mInnen);
+      mInnen.Close();
+    }
 
     public override void EnlistTransaction(System.Transactions.Transaction transaction) => mInnen.EnlistTransaction(transaction);
 
@@ -120,7 +127,10 @@ namespace EntityFramework.PostgreSql
     protected override void Dispose(bool disposing)
     {
       if (disposing)
+      {
+        Close();
         mInnen.Dispose();
+      }
       base.Dispose(disposing);
     }
   }
