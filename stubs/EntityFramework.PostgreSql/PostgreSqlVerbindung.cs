@@ -1,4 +1,4 @@
-﻿// The project's stand-in EF6 provider for PostgreSQL (replacing SQL Server's): ADO.NET connection,
+// The project's stand-in EF6 provider for PostgreSQL (replacing SQL Server's): ADO.NET connection,
 // command, transaction and factory over Npgsql. The connection keeps the SQL-Server-style
 // connection string the project builds and opens Npgsql with the mapped one; commands not made by
 // the provider's SQL generation pass through the T-SQL translation (TSqlUebersetzer).
