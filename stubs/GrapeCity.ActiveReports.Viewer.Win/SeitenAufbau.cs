@@ -1,6 +1,6 @@
 // Stand-in for the section-report library's page layout of the WinForms viewer and printing: cuts a
 // report's Document into pages as the PDF export does (page header and footer on every page) and draws
-// a page's rows in points, each text at its place.
+// a page's rows in points, each text and picture at its place.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -59,6 +59,15 @@ namespace GrapeCity.ActiveReports.Viewer.Win
         {
             foreach (Zelle c in z.Zellen)
             {
+                if (c.Bild != null)
+                {
+                    using (var lBild = Image.FromStream(new System.IO.MemoryStream(c.Bild)))
+                    {
+                        RectangleF r = c.BildRechteck(lBild.Width, lBild.Height);
+                        g.DrawImage(lBild, Links + r.X * 72F, y + r.Y * 72F, r.Width * 72F, r.Height * 72F);
+                    }
+                    continue;
+                }
                 string[] lTeile = (c.Text ?? "").Replace("{PageNumber}", (pSeite + 1).ToString()).Replace("{PageCount}", Seiten.Count.ToString())
                     .Replace("\r", "").Split('\n');
                 var lVorher = g.Save();

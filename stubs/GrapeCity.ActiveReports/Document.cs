@@ -1,4 +1,4 @@
-// Stand-in for the section-report library's document model: the rows a report printed, the printer
+// Stand-in for the section-report library's document model: the rows a report printed (texts and pictures), the printer
 // settings and the drawing types (image, font) its controls take.
 using System;
 using System.Collections.Generic;
@@ -17,6 +17,25 @@ namespace GrapeCity.ActiveReports.Document
         /// <summary>Width of a control that does not grow (its text is cut there), else 0.</summary>
         public float Breite { get; set; }
         public string Text { get; set; }
+        /// <summary>A picture's image (PNG, JPEG or BMP), drawn into its cell of Breite x Höhe (text null), else null.</summary>
+        public byte[] Bild { get; set; }
+        public float Höhe { get; set; }
+        public SectionReportModel.SizeModes BildModus { get; set; }
+        public SectionReportModel.PictureAlignment BildAusrichtung { get; set; }
+
+        /// <summary>
+        /// Where an image of this size stands, in inches within its row: stretched over the cell, else zoomed
+        /// into it (its proportions kept; the stand-in clips no larger image) at the picture's alignment.
+        /// </summary>
+        public System.Drawing.RectangleF BildRechteck(double pBildBreite, double pBildHöhe)
+        {
+            if (BildModus == SectionReportModel.SizeModes.Stretch) return new System.Drawing.RectangleF(X, Y, Breite, Höhe);
+            float f = (float)Math.Min(Breite / pBildBreite, Höhe / pBildHöhe), b = (float)pBildBreite * f, h = (float)pBildHöhe * f;
+            var a = BildAusrichtung;
+            float ax = a == SectionReportModel.PictureAlignment.Center ? 0.5F : a == SectionReportModel.PictureAlignment.TopRight || a == SectionReportModel.PictureAlignment.BottomRight ? 1 : 0;
+            float ay = a == SectionReportModel.PictureAlignment.Center ? 0.5F : a == SectionReportModel.PictureAlignment.BottomLeft || a == SectionReportModel.PictureAlignment.BottomRight ? 1 : 0;
+            return new System.Drawing.RectangleF(X + (Breite - b) * ax, Y + (Höhe - h) * ay, b, h);
+        }
     }
 
     /// <summary>One printed section instance (or the part of it above or below a sub report's rows).</summary>
@@ -73,8 +92,10 @@ namespace GrapeCity.ActiveReports.Document.Drawing
         public Image(byte[] pBytes) { Bytes = pBytes; }
         public byte[] Bytes { get; }
 
+        /// <summary>The image in the whole stream (also one just written, standing at its end).</summary>
         public static Image FromStream(Stream pStream)
         {
+            if (pStream.CanSeek) pStream.Position = 0;
             var ms = new MemoryStream();
             pStream.CopyTo(ms);
             return new Image(ms.ToArray());

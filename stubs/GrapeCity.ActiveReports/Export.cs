@@ -1,6 +1,6 @@
 // Stand-in for the section-report library's PDF and RTF exports: they write the rows a report printed
-// (page header, body, page footer with page numbers) as a simple PDF (PDFsharp, each text at its place)
-// or RTF document.
+// (page header, body, page footer with page numbers) as a simple PDF (PDFsharp, each text and picture at
+// its place) or RTF document (texts only).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -67,6 +67,15 @@ namespace GrapeCity.ActiveReports.Export.Pdf.Section
         {
             foreach (Zelle c in z.Zellen)
             {
+                if (c.Bild != null)
+                {
+                    using (XImage lBild = XImage.FromStream(new MemoryStream(c.Bild)))
+                    {
+                        System.Drawing.RectangleF r = c.BildRechteck(lBild.PixelWidth, lBild.PixelHeight);
+                        g.DrawImage(lBild, pLinks + r.X * 72, y + r.Y * 72, r.Width * 72, r.Height * 72);
+                    }
+                    continue;
+                }
                 string[] lTeile = Texte.SeitenText(c.Text, pSeite, pSeiten).Replace("\r", "").Split('\n');
                 g.Save();
                 if (c.Breite > 0) g.IntersectClip(new XRect(pLinks + c.X * 72, y + c.Y * 72, c.Breite * 72, lTeile.Length * ZeilenHöhe));
@@ -154,7 +163,7 @@ namespace GrapeCity.ActiveReports.Export.Word.Section
             lAlle.AddRange(pDokument.Fuss);
             foreach (Zeile z in lAlle)
             {
-                List<Zelle> lZellen = z.Zellen.OrderBy(c => c.Y).ToList();
+                List<Zelle> lZellen = z.Zellen.Where(c => c.Bild == null).OrderBy(c => c.Y).ToList();
                 for (int i = 0; i < lZellen.Count;)
                 {
                     // Cells less than 0.1 inch below the first of a line stand on that line, in the order of X.

@@ -43,16 +43,6 @@ namespace TSZ.Tests.Logik
         }
 
         [Fact]
-        public void Kartendruck_zeigt_Name_Personalnummer_und_OrgEinheit()
-        {
-            var lBenutzer = new TBenutzer { NachnameDB = "Muster", VornameDB = "Anna", PersonalNummerDB = "17", TOrgEinheit = new TOrgEinheit { Name = "Werk" }, TBenutzerPassbild = new TBenutzerPassbild() };
-            var lRtf = new MemoryStream();
-            FacBerichte.RTFExporter().Export(FacBerichte.LiefereKartendruck(new System.Collections.Generic.List<TBenutzer> { lBenutzer }, LogikTestDaten.ErzeugeGlobaleDaten(LogikTestDaten.NeuesVerzeichnis())), lRtf);
-
-            Assert.Contains("Muster Anna\\tab 17\\tab Werk", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
-        }
-
-        [Fact]
         public void Feiertagsbericht_ohne_Feiertage_im_Jahr_meldet_NixVorhanden()
         {
             var lGlobaleDaten = LogikTestDaten.ErzeugeGlobaleDaten(LogikTestDaten.NeuesVerzeichnis());

@@ -509,6 +509,32 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Kartendruck_zeigt_das_Passbild_und_die_Texte_untereinander()
+    {
+      // an employee with a photo (as the employee dialog sets it): the card's PDF holds the image; name, personnel
+      // number and org unit stand on lines of their own
+      var lBenutzer = new TBenutzer { NachnameDB = "Muster", VornameDB = "Anna", PersonalNummerDB = "17", TOrgEinheit = new TOrgEinheit { Name = "Werk" }, TBenutzerPassbild = new TBenutzerPassbild() };
+      using (var lBild = new System.Drawing.Bitmap(35, 45)) lBenutzer.Passbild = lBild;
+      var lKarte = FacBerichte.LiefereKartendruck(new List<TBenutzer> { lBenutzer }, D.G);
+      MemoryStream lPdf = new MemoryStream(), lRtf = new MemoryStream();
+      FacBerichte.PDFExporter().Export(lKarte, lPdf);
+      FacBerichte.RTFExporter().Export(lKarte, lRtf);
+      Assert.Contains("/Subtype/Image", System.Text.Encoding.ASCII.GetString(lPdf.ToArray()));
+      Assert.Contains("Muster Anna\\line 17\\line Werk", System.Text.Encoding.ASCII.GetString(lRtf.ToArray()));
+    }
+
+    [Fact]
+    public void Lizenzdialog_nennt_Programm_Version_und_Jahr_ohne_leere_Teile()
+    {
+      // the title shown at each start and under Hilfe → Über: "product, version", then the copyright year on its own line
+      MeldeSuperUserAn();
+      string lTitel = null;
+      using (BeiDialog<LizenzDialog>(d => { lTitel = Feld<Infragistics.Win.Misc.UltraLabel>(d, "LabelTitle").Text; d.Close(); }))
+        LizenzDialog._Anzeigen("");
+      Assert.Matches(@"^Zeiterfassung, Version \d[^,\s]*\r?\nCopyright © \d{4}$", lTitel);
+    }
+
+    [Fact]
     public void Berichtsvorschau_druckt_auf_den_Drucker()
     {
       // the employee report's preview, "Drucken", OK in the print dialog: the printer PDF (cups-pdf) writes a file to ~/PDF
