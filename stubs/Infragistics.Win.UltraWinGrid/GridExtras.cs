@@ -159,19 +159,21 @@ namespace Infragistics.Win.UltraWinGrid
                 using (var fb = new Font(Font.FontFamily, 8f * 96 / 72, FontStyle.Bold, GraphicsUnit.Pixel))
                 {
                     float h = f.GetHeight() + 4;
+                    // the header row is as high as its captions' most lines (e.g. weekday and date)
+                    float hk = fb.GetHeight() * lKöpfe.Aggregate(1, (m, k) => Math.Max(m, k.Split('\n').Length)) + 4;
                     var lBreiten = lSpalten.Select(c => (float)Math.Max(20, c.Width > 0 ? c.Width : 100)).ToArray();
                     float lSumme = lBreiten.Sum();
                     float lFaktor = pInfo.FitWidthToPages == 1 || lSumme > b.Width ? b.Width / Math.Max(1f, lSumme) : 1f;
                     float y = b.Top, x = b.Left;
                     for (int i = 0; i < lSpalten.Length; i++)
                     {
-                        var r = new RectangleF(x, y, lBreiten[i] * lFaktor, h);
+                        var r = new RectangleF(x, y, lBreiten[i] * lFaktor, hk);
                         g.FillRectangle(Brushes.Gainsboro, r);
                         g.DrawRectangle(Pens.Gray, r.X, r.Y, r.Width, r.Height);
                         g.DrawString(lKöpfe[i], fb, Brushes.Black, r, new StringFormat { Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap });
                         x += r.Width;
                     }
-                    y += h;
+                    y += hk;
                     while (lNächste < lZeilen.Count && y + h <= b.Bottom)
                     {
                         x = b.Left;
@@ -180,7 +182,13 @@ namespace Infragistics.Win.UltraWinGrid
                         {
                             var r = new RectangleF(x, y, lBreiten[i] * lFaktor, h);
                             g.DrawRectangle(Pens.LightGray, r.X, r.Y, r.Width, r.Height);
-                            g.DrawString(z.Cells[lSpalten[i]].Text, f, Brushes.Black, r, new StringFormat { Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap });
+                            // a picture (e.g. a day's state) is printed fitted into its cell, centred, keeping its aspect ratio
+                            if (z.Cells[lSpalten[i]].Value is Image lBild)
+                            {
+                                float lMaß = Math.Min(r.Width / lBild.Width, r.Height / lBild.Height);
+                                g.DrawImage(lBild, r.X + (r.Width - lBild.Width * lMaß) / 2, r.Y + (r.Height - lBild.Height * lMaß) / 2, lBild.Width * lMaß, lBild.Height * lMaß);
+                            }
+                            else g.DrawString(z.Cells[lSpalten[i]].Text, f, Brushes.Black, r, new StringFormat { Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap });
                             x += r.Width;
                         }
                         y += h;

@@ -569,6 +569,29 @@ namespace TSZ.Tests.Mono
       Assert.True(MonoDatenbank.Warte(() => lPDFs().Except(lVorher).Any(p => File.ReadAllText(p).Contains("/Font")), 30));
     }
 
+    [Fact]
+    public void Buchungsübersicht_druckt_die_Tagesbilder_und_die_zweizeiligen_Köpfe()
+    {
+      // the day cells hold pictures (the test's days have no bookings: one picture is coloured as a booking colours it)
+      // and the day captions two lines (weekday, date): the printed page shows the colour and a header over 1.5 lines high
+      MeldeSuperUserAn();
+      var lDokument = new System.Drawing.Printing.PrintDocument { PrintController = new System.Drawing.Printing.PreviewPrintController() };
+      UltraGrid lGrid;
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelMonatsübersicht());
+        lGrid = Feld<UltraGrid>(Feld<GridMonatsübersicht>(lPanel, "mGrid"), "mGridÜbersicht");
+        using (var g = System.Drawing.Graphics.FromImage((System.Drawing.Image)lGrid.Rows[0].Cells.First(z => z.Value is System.Drawing.Image).Value))
+          g.Clear(System.Drawing.Color.Red);
+        lGrid.Print(lGrid.DisplayLayout, lDokument);
+        lPanel.DeAktivieren();
+      }
+      var lSeite = (System.Drawing.Bitmap)((System.Drawing.Printing.PreviewPrintController)lDokument.PrintController).GetPreviewPageInfo()[0].Image;
+      Func<Func<System.Drawing.Color, bool>, int> lZeilenMit = p => Enumerable.Range(0, lSeite.Height).Count(y => Enumerable.Range(0, lSeite.Width).Any(x => p(lSeite.GetPixel(x, y))));
+      Assert.True(lZeilenMit(p => p.R > 200 && p.G < 60 && p.B < 60) > 0);
+      Assert.True(lZeilenMit(p => p.ToArgb() == System.Drawing.Color.Gainsboro.ToArgb()) > 1.5 * lGrid.Font.Height);
+    }
+
     /// <summary>As HauptFenster: the global data with a super user signed in.</summary>
     private void MeldeSuperUserAn()
     {
