@@ -69,9 +69,20 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         private void ThreadProzedur()
         {
             mLogger.Log(Level.ALL, mName + " - Start");
-            GlobaleDaten lGlobaleDaten = BcSystemeinstellungen.ErzeugeGlobaleDaten(AssemblyInfo.AnwendungsVerzeichnis);
-            BcAbgleichLog lAbgleichLog = new BcAbgleichLog(lGlobaleDaten);
-            lAbgleichLog.AbgleichWurdeGestartet(lGlobaleDaten.NeueTSZDBZumÄndern, lGlobaleDaten.Uhr.AktuelleZeit, mName);
+            GlobaleDaten lGlobaleDaten;
+            BcAbgleichLog lAbgleichLog;
+            try
+            {
+                lGlobaleDaten = BcSystemeinstellungen.ErzeugeGlobaleDaten(AssemblyInfo.AnwendungsVerzeichnis);
+                lAbgleichLog = new BcAbgleichLog(lGlobaleDaten);
+                lAbgleichLog.AbgleichWurdeGestartet(lGlobaleDaten.NeueTSZDBZumÄndern, lGlobaleDaten.Uhr.AktuelleZeit, mName);
+            }
+            // A stop during the start ends the thread before the loop; the abort may arrive wrapped, as below.
+            catch (Exception lException) when (lException.GetBaseException() is ThreadAbortException)
+            {
+                mLogger.Log(Level.ALL, mName + " - Thread-Abort >> Beende Abgleich", lException);
+                return;
+            }
 
             // Five seconds pass after the start event before the first pass runs.
             ThreadFunktionen.Warte(5 * 1000);
