@@ -1,10 +1,13 @@
 // Stand-in for the WinForms control library (namespaces Infragistics.Documents.Excel and
 // Infragistics.Win.UltraWinGrid.ExcelExport), built on System.Windows.Forms: a small workbook model
 // that saves a real spreadsheet file (Office Open XML .xlsx for Excel2007, else SpreadsheetML XML),
-// and the grid exporter that fills it from a grid's visible rows and columns.
+// and the grid exporter that fills it from a grid's visible rows and columns. A picture in a cell is
+// saved as that picture (PNG) anchored to its cell in the .xlsx.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.IO.Compression;
@@ -119,13 +122,45 @@ namespace Infragistics.Documents.Excel
                 var ct = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/styles.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.styles+xml\"/>");
                 var wb = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets>");
                 var rels = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">");
+                var lMedien = new Dictionary<string, int>(); // a picture's PNG (Base64) -> n of its part xl/media/bildn.png
                 for (int i = 0; i < Worksheets.Count; i++)
                 {
                     int n = i + 1;
                     ct.Append("<Override PartName=\"/xl/worksheets/sheet" + n + ".xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/>");
                     wb.Append("<sheet name=\"" + X(Worksheets[i].Name) + "\" sheetId=\"" + n + "\" r:id=\"rId" + n + "\"/>");
                     rels.Append("<Relationship Id=\"rId" + n + "\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet" + n + ".xml\"/>");
-                    teil("xl/worksheets/sheet" + n + ".xml", BlattXml(Worksheets[i]));
+                    var lBilder = new List<Tuple<int, int, Image>>();
+                    teil("xl/worksheets/sheet" + n + ".xml", BlattXml(Worksheets[i], lBilder));
+                    if (lBilder.Count == 0) continue;
+                    // the sheet's pictures: a drawing with one picture per cell, anchored at the cell (of Excel's
+                    // default size, 64 x 20 pixels: the sheet gives its rows that height), scaled down into it
+                    // keeping its aspect ratio and centred
+                    ct.Append("<Override PartName=\"/xl/drawings/drawing" + n + ".xml\" ContentType=\"application/vnd.openxmlformats-officedocument.drawing+xml\"/>");
+                    teil("xl/worksheets/_rels/sheet" + n + ".xml.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/drawing\" Target=\"../drawings/drawing" + n + ".xml\"/></Relationships>");
+                    var dr = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><xdr:wsDr xmlns:xdr=\"http://schemas.openxmlformats.org/drawingml/2006/spreadsheetDrawing\" xmlns:a=\"http://schemas.openxmlformats.org/drawingml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\">");
+                    var lVerwendet = new SortedSet<int>();
+                    for (int k = 0; k < lBilder.Count; k++)
+                    {
+                        var lBild = lBilder[k].Item3;
+                        string png;
+                        using (var ms = new MemoryStream()) { lBild.Save(ms, ImageFormat.Png); png = Convert.ToBase64String(ms.ToArray()); }
+                        int m;
+                        if (!lMedien.TryGetValue(png, out m))
+                        {
+                            lMedien[png] = m = lMedien.Count + 1;
+                            if (m == 1) ct.Append("<Default Extension=\"png\" ContentType=\"image/png\"/>");
+                            var b = Convert.FromBase64String(png);
+                            using (var s = zip.CreateEntry("xl/media/bild" + m + ".png").Open()) s.Write(b, 0, b.Length);
+                        }
+                        lVerwendet.Add(m);
+                        double lMaß = Math.Min(1, Math.Min(64.0 / lBild.Width, 20.0 / lBild.Height));
+                        long cx = (long)(lBild.Width * lMaß * 9525), cy = (long)(lBild.Height * lMaß * 9525);
+                        dr.Append("<xdr:oneCellAnchor><xdr:from><xdr:col>" + lBilder[k].Item1 + "</xdr:col><xdr:colOff>" + (64 * 9525 - cx) / 2 + "</xdr:colOff><xdr:row>" + lBilder[k].Item2 + "</xdr:row><xdr:rowOff>" + (20 * 9525 - cy) / 2 + "</xdr:rowOff></xdr:from><xdr:ext cx=\"" + cx + "\" cy=\"" + cy + "\"/>"
+                            + "<xdr:pic><xdr:nvPicPr><xdr:cNvPr id=\"" + (k + 2) + "\" name=\"Bild " + (k + 1) + "\"/><xdr:cNvPicPr/></xdr:nvPicPr><xdr:blipFill><a:blip r:embed=\"rId" + m + "\"/><a:stretch><a:fillRect/></a:stretch></xdr:blipFill><xdr:spPr><a:prstGeom prst=\"rect\"><a:avLst/></a:prstGeom></xdr:spPr></xdr:pic><xdr:clientData/></xdr:oneCellAnchor>");
+                    }
+                    teil("xl/drawings/drawing" + n + ".xml", dr.Append("</xdr:wsDr>").ToString());
+                    teil("xl/drawings/_rels/drawing" + n + ".xml.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">"
+                        + string.Concat(lVerwendet.Select(m => "<Relationship Id=\"rId" + m + "\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/image\" Target=\"../media/bild" + m + ".png\"/>")) + "</Relationships>");
                 }
                 rels.Append("<Relationship Id=\"rId" + (Worksheets.Count + 1) + "\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/styles\" Target=\"styles.xml\"/></Relationships>");
                 ct.Append("</Types>");
@@ -138,9 +173,10 @@ namespace Infragistics.Documents.Excel
             }
         }
 
-        private static string BlattXml(Worksheet w)
+        /// <summary>The sheet's XML; its cells' pictures (column, row, picture) go to pBilder, for its drawing.</summary>
+        private static string BlattXml(Worksheet w, List<Tuple<int, int, Image>> pBilder)
         {
-            var sb = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>");
+            var sb = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheetFormatPr defaultRowHeight=\"15\"/><sheetData>");
             foreach (var r in w.Rows.Alle)
             {
                 sb.Append("<row r=\"" + (r.Index + 1) + "\">");
@@ -150,14 +186,15 @@ namespace Infragistics.Documents.Excel
                     if (v == null || v is DBNull) continue;
                     string adr = Spalte(p.Key) + (r.Index + 1);
                     int stil = r.Index == 0 && w.Rows.Alle.Count() > 1 && v is string ? 2 : 0;
-                    if (v is bool b) sb.Append("<c r=\"" + adr + "\" t=\"b\"><v>" + (b ? 1 : 0) + "</v></c>");
+                    if (v is Image lBild) pBilder.Add(Tuple.Create(p.Key, r.Index, lBild));
+                    else if (v is bool b) sb.Append("<c r=\"" + adr + "\" t=\"b\"><v>" + (b ? 1 : 0) + "</v></c>");
                     else if (IstZahl(v)) sb.Append("<c r=\"" + adr + "\"><v>" + Convert.ToString(v, CultureInfo.InvariantCulture) + "</v></c>");
                     else if (v is DateTime d) sb.Append("<c r=\"" + adr + "\" s=\"1\"><v>" + d.ToOADate().ToString(CultureInfo.InvariantCulture) + "</v></c>");
                     else sb.Append("<c r=\"" + adr + "\" t=\"inlineStr\"" + (stil > 0 ? " s=\"2\"" : "") + "><is><t xml:space=\"preserve\">" + X(Convert.ToString(v, CultureInfo.CurrentCulture)) + "</t></is></c>");
                 }
                 sb.Append("</row>");
             }
-            sb.Append("</sheetData></worksheet>");
+            sb.Append("</sheetData>" + (pBilder.Count > 0 ? "<drawing r:id=\"rId1\"/>" : "") + "</worksheet>");
             return sb.ToString();
         }
 
@@ -242,7 +279,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
                     var c = lSpalten[i];
                     var zelle = r.Cells[c];
                     object v = zelle.Value;
-                    if (v != null && (c.ValueList != null || zelle.ValueList != null || !(v is IConvertible) || v.GetType().IsEnum)) v = zelle.Text;
+                    if (v != null && !(v is System.Drawing.Image) && (c.ValueList != null || zelle.ValueList != null || !(v is IConvertible) || v.GetType().IsEnum)) v = zelle.Text;
                     var a = new CellExportingEventArgs(r, c, v, worksheet, z, i);
                     CellExporting?.Invoke(this, a);
                     if (a.Cancel) continue;

@@ -618,6 +618,30 @@ namespace TSZ.Tests.Mono
       Assert.True(lZeilenMit(p => p.ToArgb() == System.Drawing.Color.Gainsboro.ToArgb()) > 1.5 * lGrid.Font.Height);
     }
 
+    [Fact]
+    public void Buchungsübersicht_exportiert_die_Tagesbilder_als_Bilder()
+    {
+      // exported as "Exportieren" does (one day picture coloured as the print test does): the xlsx holds that picture
+      // in a drawing anchored to the cells, and no part of it a type name ("System.Drawing.Bitmap")
+      MeldeSuperUserAn();
+      var lDatei = Path.ChangeExtension(Path.GetTempFileName(), "xlsx");
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelMonatsübersicht());
+        var lGrid = Feld<UltraGrid>(Feld<GridMonatsübersicht>(lPanel, "mGrid"), "mGridÜbersicht");
+        using (var g = System.Drawing.Graphics.FromImage((System.Drawing.Image)lGrid.Rows[0].Cells.First(z => z.Value is System.Drawing.Image).Value))
+          g.Clear(System.Drawing.Color.Red);
+        new FormHilfsfunktionen.GridDrucker(lGrid).ExportiereInExcel(lDatei, false);
+        lPanel.DeAktivieren();
+      }
+      using (var lZip = new System.IO.Compression.ZipArchive(File.OpenRead(lDatei)))
+      {
+        Assert.DoesNotContain(lZip.Entries, e => new StreamReader(e.Open()).ReadToEnd().Contains("System."));
+        Assert.Contains("<xdr:oneCellAnchor><xdr:from><xdr:col>", new StreamReader(lZip.GetEntry("xl/drawings/drawing1.xml").Open()).ReadToEnd());
+        Assert.Contains(lZip.Entries.Where(e => e.FullName.StartsWith("xl/media/")), e => new System.Drawing.Bitmap(e.Open()).GetPixel(0, 0).ToArgb() == System.Drawing.Color.Red.ToArgb());
+      }
+    }
+
     /// <summary>As HauptFenster: the global data with a super user signed in.</summary>
     private void MeldeSuperUserAn()
     {
