@@ -642,6 +642,21 @@ namespace TSZ.Tests.Mono
       }
     }
 
+    [Fact]
+    public void BI_Report_findet_seine_Vorlage_im_Programmordner()
+    {
+      // "BI Report" of Buchungen and Auftragsbuchungen, and of Zeiteinträge: the template in the program folder's
+      // "Berichte" is opened (in the Excel stand-in), so the report ends without "Die Datei ... konnte nicht geladen werden".
+      // The runner's folder stands as the program folder here: this one's "Berichte" is given as the report folder setting
+      D.G.SystemEinstellungen.SpeicherortBerichtDateien = Path.Combine(Cytanex.TimeSafeZeiterfassung.Common.AssemblyInfo.AnwendungsVerzeichnis, "Berichte");
+      try
+      {
+        BcExcelAutomation.RufePivotAuswertungAuf(D.G, "TSZBIBuchungen.xltx");
+        BcExcelAutomation.RufePivotAuswertungAuf(D.G, "TSZBIZeiteinträge.xltx");
+      }
+      finally { D.G.SystemEinstellungen.SpeicherortBerichtDateien = ""; }
+    }
+
     /// <summary>As HauptFenster: the global data with a super user signed in.</summary>
     private void MeldeSuperUserAn()
     {
