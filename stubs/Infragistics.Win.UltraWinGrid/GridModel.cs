@@ -19,12 +19,13 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>Settings that apply to a whole layout or to one band (band values win when set).</summary>
     public partial class UltraGridOverride
     {
-        public DefaultableBoolean AllowUpdate { get; set; }
+        private DefaultableBoolean mAllowUpdate;
+        public DefaultableBoolean AllowUpdate { get { return mAllowUpdate; } set { mAllowUpdate = value; BearbeitungGeändert?.Invoke(); } }
         public DefaultableBoolean AllowDelete { get; set; }
         public AllowAddNew AllowAddNew { get; set; }
         public AllowColMoving AllowColMoving { get; set; }
         public AllowColSizing AllowColSizing { get; set; }
-        internal Action Geändert;
+        internal Action Geändert, BearbeitungGeändert;
         private DefaultableBoolean mAllowRowFiltering;
         private FilterUIType mFilterUIType;
         public DefaultableBoolean AllowRowFiltering { get { return mAllowRowFiltering; } set { mAllowRowFiltering = value; Geändert?.Invoke(); } }
@@ -110,7 +111,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         internal UltraGridBase mGrid;
         public UltraGridLayout() { Bands = new BandsCollection(this); BandsSerializer = new BandsSerializerCollection(this); }
-        internal UltraGridLayout(UltraGridBase pGrid) : this() { mGrid = pGrid; Override.Geändert = () => mGrid?.LayoutGeändert(); }
+        internal UltraGridLayout(UltraGridBase pGrid) : this() { mGrid = pGrid; Override.Geändert = () => mGrid?.LayoutGeändert(); Override.BearbeitungGeändert = () => mGrid?.BearbeitungGeändert(); }
         public UltraGridBase Grid { get { return mGrid; } }
         public BandsCollection Bands { get; private set; }
         public BandsSerializerCollection BandsSerializer { get; private set; }
@@ -194,7 +195,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly UltraGridLayout mLayout;
         internal BandsCollection(UltraGridLayout l) { mLayout = l; }
         public UltraGridLayout Layout { get { return mLayout; } }
-        protected override void OnItemAdded(UltraGridBand item) { item.mLayout = mLayout; item.Override.Geändert = () => mLayout.mGrid?.LayoutGeändert(); }
+        protected override void OnItemAdded(UltraGridBand item) { item.mLayout = mLayout; item.Override.Geändert = () => mLayout.mGrid?.LayoutGeändert(); item.Override.BearbeitungGeändert = () => mLayout.mGrid?.BearbeitungGeändert(); }
         public override UltraGridBand this[int index]
         {
             get
@@ -382,8 +383,10 @@ namespace Infragistics.Win.UltraWinGrid
         public string Format { get; set; }
         public IFormatProvider FormatInfo { get; set; }
         public IValueList ValueList { get; set; }
-        public Activation CellActivation { get; set; }
-        public CellClickAction CellClickAction { get; set; }
+        private Activation mCellActivation;
+        public Activation CellActivation { get { return mCellActivation; } set { mCellActivation = value; Band?.Layout?.mGrid?.BearbeitungGeändert(); } }
+        private CellClickAction mCellClickAction;
+        public CellClickAction CellClickAction { get { return mCellClickAction; } set { mCellClickAction = value; Band?.Layout?.mGrid?.BearbeitungGeändert(); } }
         public AppearanceBase CellAppearance { get; set; } = new Appearance();
         public AppearanceBase CellButtonAppearance { get; set; } = new Appearance();
         public ColumnStyle Style { get; set; }
@@ -505,7 +508,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         internal readonly UltraGridBase mGrid;
         internal readonly Dictionary<UltraGridColumn, object> mUngebunden = new Dictionary<UltraGridColumn, object>();
-        internal bool mGeändert;
+        internal bool mGeändert, mInitialisiert;
         internal UltraGridRow(UltraGridBase pGrid, UltraGridBand pBand, object pListObject, int pListIndex)
         {
             mGrid = pGrid; Band = pBand; ListObject = pListObject; ListIndex = pListIndex;
@@ -642,6 +645,11 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public bool SetValue(object value, bool storeInUndoStatck) { return SetValue(value, storeInUndoStatck, false); }
         public bool SetValue(object value, bool storeInUndoStatck, bool fireInitializeRow)
+        {
+            // Set by code as by the user, the value passes BeforeCellUpdate first, which may refuse it.
+            return (Row.mGrid == null || Row.mGrid.VorZellÄnderung(this, value)) && Setze(value, fireInitializeRow);
+        }
+        internal bool Setze(object value, bool fireInitializeRow)
         {
             OriginalValue = Row.LiesWert(Column);
             Row.SchreibeWert(Column, value);

@@ -58,6 +58,7 @@ namespace Infragistics.Win.UltraWinGrid
                 StandardTab = false,
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize,
                 Angekreuzt = BeiAngekreuzt,
+                Zeichnen = InitialisiereAngezeigte,
             };
             mCaption = new Label { Dock = DockStyle.Top, Visible = false, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
             mFilterZeile = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false, BackColor = SystemColors.Info };
@@ -132,7 +133,8 @@ namespace Infragistics.Win.UltraWinGrid
         {
             public GridView() { DoubleBuffered = true; }
             // Mono toggles a check box cell (click or Space) here and never raises CurrentCellDirtyStateChanged.
-            public Action Angekreuzt;
+            public Action Angekreuzt, Zeichnen;
+            protected override void OnPaint(PaintEventArgs e) { Zeichnen(); base.OnPaint(e); }
             protected override void OnCellContentClick(DataGridViewCellEventArgs e) { base.OnCellContentClick(e); if (CurrentCell is DataGridViewCheckBoxCell c && !c.ReadOnly) Angekreuzt(); }
         }
 
@@ -194,7 +196,17 @@ namespace Infragistics.Win.UltraWinGrid
         public event InitializeLayoutEventHandler InitializeLayout;
         public event InitializeRowEventHandler InitializeRow;
         protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e) { if (EventManager.AllEventsEnabled) InitializeLayout?.Invoke(this, e); }
-        protected virtual void OnInitializeRow(InitializeRowEventArgs e) { if (EventManager.AllEventsEnabled) InitializeRow?.Invoke(this, e); }
+        protected virtual void OnInitializeRow(InitializeRowEventArgs e) { if (EventManager.AllEventsEnabled) { e.Row.mInitialisiert = true; InitializeRow?.Invoke(this, e); } }
+        /// <summary>A row not initialized while the events were off is initialized when it is first shown.</summary>
+        private void InitialisiereAngezeigte()
+        {
+            var lOffen = mAnzeige.Where(r => !r.mInitialisiert).ToList();
+            if (lOffen.Count == 0 || mUnterdrücke > 0 || !EventManager.AllEventsEnabled) return;
+            mUnterdrücke++;
+            try { foreach (var r in lOffen) OnInitializeRow(new InitializeRowEventArgs(r, false)); }
+            finally { mUnterdrücke--; }
+            ZeigeAn();
+        }
 
         public void BeginInit() { mInInit = true; OnBeginInit(); }
         public void EndInit() { OnEndInit(); }
@@ -327,6 +339,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal void LayoutGeändert() { if (mUnterdrücke == 0 && !mInInit) BaueSpalten(); }
         internal void ZeilenGeändert() { if (mUnterdrücke == 0 && !mInInit) ZeigeAn(); }
+        /// <summary>Activation, click action or AllowUpdate set after the columns were built: the shown columns take it.</summary>
+        internal void BearbeitungGeändert() { foreach (DataGridViewColumn dc in mView.Columns) if (dc.Tag is UltraGridColumn c) dc.ReadOnly = !IstBearbeitbar(c); }
 
         private bool IstBearbeitbar(UltraGridColumn c)
         {
@@ -397,9 +411,10 @@ namespace Infragistics.Win.UltraWinGrid
                 mView.AllowUserToOrderColumns = Override(o => o.AllowColMoving) != AllowColMoving.NotAllowed;
                 mView.AllowUserToResizeColumns = Override(o => o.AllowColSizing) != AllowColSizing.None;
                 var lKlick = Override(o => o.CellClickAction);
-                mView.SelectionMode = lKlick == CellClickAction.Edit || lKlick == CellClickAction.EditAndSelectText || lKlick == CellClickAction.CellSelect
+                // Cells are selected where a column asks for it (CellSelect); without row selection the cell selection type says how many.
+                mView.SelectionMode = lKlick == CellClickAction.Edit || lKlick == CellClickAction.EditAndSelectText || lKlick == CellClickAction.CellSelect || mSpalten.Any(c => c.CellClickAction == CellClickAction.CellSelect)
                     ? DataGridViewSelectionMode.RowHeaderSelect : DataGridViewSelectionMode.FullRowSelect;
-                var lTyp = Override(o => o.SelectTypeRow);
+                var lTyp = Override(o => o.SelectTypeRow == SelectType.None ? o.SelectTypeCell : o.SelectTypeRow);
                 mView.MultiSelect = lTyp == SelectType.Extended || lTyp == SelectType.ExtendedAutoDrag || lTyp == SelectType.Default;
                 mView.EditMode = lKlick == CellClickAction.Edit || lKlick == CellClickAction.EditAndSelectText ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditOnKeystrokeOrF2;
                 var lAppearance = mLayout.Appearance;
@@ -437,6 +452,7 @@ namespace Infragistics.Win.UltraWinGrid
             try
             {
                 var lSelektiert = SelektierteZeilen();
+                var lZellen = mView.SelectionMode == DataGridViewSelectionMode.FullRowSelect ? new List<UltraGridCell>() : SelektierteZellen();
                 if (mView.IsCurrentCellInEditMode) mView.CancelEdit();
                 mAnzeige = mRows.Where(r => !r.Hidden && BestehtFilter(r)).ToList();
                 mView.Rows.Clear();
@@ -447,6 +463,7 @@ namespace Infragistics.Win.UltraWinGrid
                 // Activating a row does not select it: the selection is set back as it was.
                 mView.ClearSelection();
                 foreach (var r in lSelektiert) { int i = mAnzeige.IndexOf(r); if (i >= 0) mView.Rows[i].Selected = true; }
+                foreach (var z in lZellen) SelektiereZelle(z, true);
                 mLetzteAktiveZeile = ActiveRow;
                 mView.Invalidate();
             }
@@ -519,13 +536,11 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             }
             if (ValueList.GleicherWert(lNeu, z.Value)) return;
-            var a = new BeforeCellUpdateEventArgs(z, lNeu);
-            BeforeCellUpdate?.Invoke(this, a);
-            if (a.Cancel) { mView.InvalidateCell(e.ColumnIndex, e.RowIndex); return; }
+            if (!VorZellÄnderung(z, lNeu)) { mView.InvalidateCell(e.ColumnIndex, e.RowIndex); return; }
             try
             {
                 mUnterdrücke++;
-                z.SetValue(lNeu, false);
+                z.Setze(lNeu, false);
             }
             catch (Exception ex) { MeldeFehler(z, lNeu, ex); return; }
             finally { mUnterdrücke--; }
@@ -535,6 +550,7 @@ namespace Infragistics.Win.UltraWinGrid
             finally { mUnterdrücke--; }
             if (UpdateMode == UpdateMode.OnCellChangeOrLostFocus || UpdateMode == UpdateMode.OnCellChange) SchreibeZeile(z.Row);
         }
+        internal bool VorZellÄnderung(UltraGridCell z, object pNeu) { var a = new BeforeCellUpdateEventArgs(z, pNeu); BeforeCellUpdate?.Invoke(this, a); return !a.Cancel; }
         private void MeldeFehler(UltraGridCell z, object pWert, Exception ex)
         {
             var a = new CellDataErrorEventArgs(false);
@@ -604,15 +620,19 @@ namespace Infragistics.Win.UltraWinGrid
             if (z != null) DoubleClickCell?.Invoke(this, new DoubleClickCellEventArgs(z));
             DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(r, z == null ? RowArea.RowSelector : RowArea.Cell));
         }
+        // Selection changes made by code (selecting, clearing, activating) raise no selection event, only the user's do.
+        private int mCodeAuswahl;
         private void BeiSelectionChanged(object sender, EventArgs e)
         {
-            if (mUnterdrücke > 0 || !EventManager.AllEventsEnabled) return;
+            if (mUnterdrücke > 0 || mCodeAuswahl > 0 || !EventManager.AllEventsEnabled) return;
             AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
         }
         private DataGridViewCell mLetzteZelle;
         // Mono rebinds a grid whose binding context changes (its panel taken off or put back on the form) and moves its current
         // cell: no activation for its panel then (its rows may belong to a disposed context).
         protected override void OnBindingContextChanged(EventArgs e) { mUnterdrücke++; try { base.OnBindingContextChanged(e); } finally { mUnterdrücke--; } }
+        // Mono clears the rows of a grid being disposed, which changes its selection: no events for it.
+        protected override void Dispose(bool disposing) { mUnterdrücke++; base.Dispose(disposing); }
         private void BeiCurrentCellChanged(object sender, EventArgs e)
         {
             if (mUnterdrücke > 0 || FindForm() == null) return;
@@ -849,10 +869,11 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridCell ActiveCell
         {
             get { var cc = mView.CurrentCell; return cc == null ? null : ZelleBei(cc.RowIndex, cc.ColumnIndex); }
-            set { if (value == null) mView.CurrentCell = null; else SetzeAktiv(value.Row, value.Column); }
+            set { SetzeAktiv(value?.Row, value?.Column); }
         }
         private void SetzeAktiv(UltraGridRow r, UltraGridColumn c)
         {
+            mCodeAuswahl++;
             try
             {
                 if (r == null) { mView.CurrentCell = null; return; }
@@ -864,6 +885,7 @@ namespace Infragistics.Win.UltraWinGrid
                 mView.CurrentCell = mView.Rows[i].Cells[s];
             }
             catch (InvalidOperationException) { }
+            finally { mCodeAuswahl--; }
         }
         internal UltraGridRow ErsteSichtbareZeile
         {
@@ -899,8 +921,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             int i = mAnzeige.IndexOf(r);
             if (i < 0 || i >= mView.RowCount) return;
-            if (pAn && !mView.MultiSelect) { mUnterdrücke++; try { mView.ClearSelection(); } finally { mUnterdrücke--; } }
-            mView.Rows[i].Selected = pAn;
+            mCodeAuswahl++;
+            try { if (pAn && !mView.MultiSelect) mView.ClearSelection(); mView.Rows[i].Selected = pAn; }
+            finally { mCodeAuswahl--; }
         }
         internal List<UltraGridCell> SelektierteZellen()
         {
@@ -916,9 +939,11 @@ namespace Infragistics.Win.UltraWinGrid
         internal void SelektiereZelle(UltraGridCell z, bool pAn)
         {
             int i = mAnzeige.IndexOf(z.Row), s = mSpalten.IndexOf(z.Column);
-            if (i >= 0 && s >= 0 && i < mView.RowCount && s < mView.ColumnCount) mView.Rows[i].Cells[s].Selected = pAn;
+            mCodeAuswahl++;
+            try { if (i >= 0 && s >= 0 && i < mView.RowCount && s < mView.ColumnCount) mView.Rows[i].Cells[s].Selected = pAn; }
+            finally { mCodeAuswahl--; }
         }
-        internal void LöscheSelektion() { mView.ClearSelection(); }
+        internal void LöscheSelektion() { mCodeAuswahl++; try { mView.ClearSelection(); } finally { mCodeAuswahl--; } }
         internal bool IstImEditModus(UltraGridCell z)
         {
             var cc = mView.CurrentCell;
@@ -947,7 +972,7 @@ namespace Infragistics.Win.UltraWinGrid
                 case UltraGridAction.CloseVisibleEditor:
                     return mView.EndEdit();
                 case UltraGridAction.ClearSelectedRows:
-                    mView.ClearSelection(); return true;
+                    LöscheSelektion(); return true;
                 case UltraGridAction.ActivateCell:
                     return mView.CurrentCell != null;
                 case UltraGridAction.NextRow:

@@ -618,6 +618,135 @@ namespace TSZ.Tests.Mono
       Assert.True(lZeilenMit(p => p.ToArgb() == System.Drawing.Color.Gainsboro.ToArgb()) > 1.5 * lGrid.Font.Height);
     }
 
+    [Fact]
+    public void Antrag_abgelehnt_mit_getippter_Begründung()
+    {
+      // a request of Ben listed ("(alle)") and activated, "Ablehnen", "No" to rejecting without a reason: the reason cell
+      // (editable once the row's rights are known) takes the typed text, which is saved when the cell is left
+      MeldeSuperUserAn();
+      var lAntrag = Guid.NewGuid();
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var lArt = BcAntrag.NeueAntragsArt(db);
+        lArt.Name = "Absenz";
+        lArt.Buchungsart = db.tBuchungsArt.First();
+        db.tAntrag.Add(new TAntrag { ID = lAntrag, MitarbeiterID = D.Ben, ArtID = lArt.ID, Von = DateTime.Today, Bis = DateTime.Today });
+        BcTSZDB.Speichere(db, D.G);
+      }
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelAnträge());
+        var lZustand = Feld<Control>(Feld<FilterAnträge>(lPanel, "mFilterAnträge"), "mDropDownZustand").Controls.OfType<ComboBox>().Single();
+        lZustand.SelectedIndex = lZustand.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "(alle)");
+        typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lZustand, new object[] { EventArgs.Empty });
+        var lGrid = Feld<UltraGrid>(lPanel, "mGridAnträge");
+        lGrid.ActiveRow = lGrid.Rows.Single(r => ((TAntrag)r.ListObject).ID == lAntrag);
+        using (var lNein = new Timer { Interval = 300 })
+        {
+          lNein.Tick += (s, e) => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Owner == lForm)?.Controls.OfType<Button>().Single(b => b.Text == "No").PerformClick();
+          lNein.Start();
+          typeof(PanelAnträge).GetMethod("LehneAntragAb", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPanel, null);
+        }
+        lGrid.Controls.OfType<DataGridView>().Single().EditingControl.Text = "Zu lang";
+        lGrid.PerformAction(UltraGridAction.ExitEditMode);
+        lPanel.DeAktivieren();
+      }
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var lGespeichert = db.tAntrag.Find(lAntrag);
+        Assert.Equal("Zu lang", lGespeichert.Begründung);
+        db.tAntragsArt.Remove(lGespeichert.Art);
+        db.tAntrag.Remove(lGespeichert);
+        BcTSZDB.Speichere(db, D.G);
+      }
+    }
+
+    [Fact]
+    public void Einsatzplanung_Rechtsklick_auf_einen_Tag_plant_ihn_und_nimmt_ihn_zurück()
+    {
+      // a right-click on today's cell of Ben selects it and opens the plan-day menu; its plan day is saved, and
+      // "Kein Dienstplan" by the same way removes it
+      MeldeSuperUserAn();
+      D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var lStamm = BcPlanung.NeuerPlantagStamm(db);
+        lStamm.Kürzel = "F";
+        lStamm.Bezeichnung = "Frühdienst";
+        BcTSZDB.Speichere(db, D.G);
+      }
+      Func<string> lPlantagHeute = () => { using (var db = D.G.NeueTSZDB) return db.tPlantag.Where(p => p.BenutzerID == D.Ben && p.Datum == DateTime.Today).Select(p => p.PlantagStamm.Kürzel).SingleOrDefault(); };
+      using (var lForm = new Form { Width = 1400, Height = 700 })
+      {
+        var lPanel = ZeigePanel(lForm, new PanelPlanung());
+        var lPlanung = Feld<GridPlanung>(lPanel, "mGridPlanung");
+        var lTabelle = Feld<UltraGrid>(lPlanung, "mGrid").Controls.OfType<DataGridView>().Single();
+        var lMenü = Feld<ContextMenuStrip>(lPlanung, "mKontextMenuDienstpläne");
+        var lVon = (DateTime)Feld<object>(lPanel, "mFilterDatumsbereich").GetType().GetProperty("Von").GetValue(Feld<object>(lPanel, "mFilterDatumsbereich"));
+        var lZelle = lTabelle.GetCellDisplayRectangle(lTabelle.Columns["_PT_" + ((DateTime.Today - lVon).Days + 1)].Index, Feld<UltraGrid>(lPlanung, "mGrid").Rows.Single(r => r.Cells["MitarbeiterName"].Text.StartsWith("Ben")).VisibleIndex, false);
+        foreach (var lWahl in new[] { "Frühdienst", "Kein Dienstplan" })
+        {
+          var lKlick = new MouseEventArgs(MouseButtons.Right, 1, lZelle.X + 5, lZelle.Y + 5, 0);
+          typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { lKlick });
+          typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { lKlick });
+          Assert.True(lMenü.Visible);
+          lMenü.Items.Cast<ToolStripItem>().First(i => i.Text.EndsWith(lWahl)).PerformClick();
+          lMenü.Close();
+          Assert.Equal(lWahl == "Frühdienst" ? "F" : null, lPlantagHeute());
+        }
+        // the template rows are refreshed by a queued call
+        for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
+    public void Einsatzplanung_zeigt_die_Summen_beim_ersten_Öffnen()
+    {
+      // Ben planned today with 8 hours: the plan total of his row is there when the panel is first shown (the grid's rows
+      // are filled while its events are off)
+      MeldeSuperUserAn();
+      D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var lStamm = BcPlanung.NeuerPlantagStamm(db);
+        lStamm.Kürzel = "T";
+        lStamm.PlanSollzeit = 480;
+        BcPlanung.ErzeugeNeuenPlantag(db, lStamm, DateTime.Today, db.tBenutzer.Find(D.Ben));
+        BcTSZDB.Speichere(db, D.G);
+      }
+      using (var lForm = new Form { Height = 700 })
+      {
+        var lPanel = ZeigePanel(lForm, new PanelPlanung());
+        var lGrid = Feld<UltraGrid>(Feld<GridPlanung>(lPanel, "mGridPlanung"), "mGrid");
+        Assert.Equal("08:00", lGrid.Rows.Single(r => r.Cells["MitarbeiterName"].Text.StartsWith("Ben")).Cells["SummePlanSollzeit"].Value);
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
+    public void Anwesenheit_Klick_auf_eine_Zeile_ruft_die_Auswahl_einmal()
+    {
+      // a row clicked: the panel's AfterSelectChange handler selects the active row again by code, which raises no further
+      // selection event (it called itself until the stack overflowed; counted here, stopped at a depth of 3)
+      MeldeSuperUserAn();
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelAnwesenheit());
+        var lGrid = Feld<UltraGrid>(Feld<GridAnwesenheit2>(lPanel, "mGridAnwesenheit"), "mGridAnwesenheit");
+        var lEreignis = typeof(UltraGridBase).GetField("AfterSelectChange", BindingFlags.Instance | BindingFlags.NonPublic);
+        var lHandler = (AfterSelectChangeEventHandler)lEreignis.GetValue(lGrid);
+        int lTiefe = 0, lMaximum = 0;
+        lEreignis.SetValue(lGrid, (AfterSelectChangeEventHandler)((s, e) => { lMaximum = Math.Max(lMaximum, ++lTiefe); if (lTiefe < 3) lHandler(s, e); lTiefe--; }));
+        var lTabelle = lGrid.Controls.OfType<DataGridView>().Single();
+        var lZelle = lTabelle.GetCellDisplayRectangle(0, 1, false);
+        typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { new MouseEventArgs(MouseButtons.Left, 1, lZelle.X + 5, lZelle.Y + 5, 0) });
+        Assert.Equal(1, lMaximum);
+        Assert.True(lGrid.Rows.Single(r => r.VisibleIndex == 1).Selected);
+        lPanel.DeAktivieren();
+      }
+    }
+
     /// <summary>As HauptFenster: the global data with a super user signed in.</summary>
     private void MeldeSuperUserAn()
     {
