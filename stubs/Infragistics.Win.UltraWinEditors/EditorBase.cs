@@ -77,6 +77,9 @@ namespace Infragistics.Win.UltraWinEditors
                 // Mono's ShowDialog disables the owner form through Enabled: an editor's Enabled bound to a settable property
                 // wrote false into it when a dialog opened (the settings' reminder option was lost).
                 if (b.PropertyName == "Enabled") b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                // .NET re-reads the bindings of the current item when the list reports it changed (ResetCurrentItem after a
+                // new photo); Mono does so only for an item in edit (IEditableObject).
+                if (b.DataSource is BindingSource q) q.ListChanged += (s2, a) => { if (a.ListChangedType == ListChangedType.ItemChanged && a.NewIndex == q.Position) LiesNach(b); };
             };
         }
 
@@ -89,15 +92,17 @@ namespace Infragistics.Win.UltraWinEditors
                 // As .NET's, a binding does not write back the value it puts into its control (Mono's does: the employee
                 // chosen in StellvertretungDetail was cleared by its org unit, re-read and written).
                 foreach (Binding b in e.Binding.BindingManagerBase.Bindings)
-                {
-                    if (b == e.Binding) continue;
-                    var lModus = b.DataSourceUpdateMode;
-                    b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
-                    try { b.ReadValue(); }
-                    finally { b.DataSourceUpdateMode = lModus; }
-                }
+                    if (b != e.Binding) LiesNach(b);
             }
             finally { sLiestNach = false; }
+        }
+
+        private static void LiesNach(Binding b)
+        {
+            var lModus = b.DataSourceUpdateMode;
+            b.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            try { b.ReadValue(); }
+            finally { b.DataSourceUpdateMode = lModus; }
         }
     }
 

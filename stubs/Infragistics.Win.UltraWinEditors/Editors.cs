@@ -112,8 +112,23 @@ namespace Infragistics.Win.UltraWinEditors
     /// <summary>Picture box; built on the WinForms PictureBox.</summary>
     public partial class UltraPictureBox : PictureBox, ISupportInitialize
     {
+        // Mono copies its double buffer to the screen before a 24-bit picture drawn at its own size (a JPEG photo) is in
+        // it: a box without border stayed empty. The box paints straight onto its window.
+        public UltraPictureBox() { SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.DoubleBuffer, false); Bindungen.RichteEin(DataBindings); }
         /// <summary>The picture: an image (other values show nothing).</summary>
         public new object Image { get { return base.Image; } set { base.Image = value as System.Drawing.Image; } }
+        /// <summary>A picture larger than the box is scaled down into it (aspect kept), a smaller one keeps its size; both
+        /// placed as the appearance's image alignment says (centred by default).</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var b = base.Image;
+            if (b == null) return;
+            var f = Math.Min(1, Math.Min((double)ClientSize.Width / b.Width, (double)ClientSize.Height / b.Height));
+            int w = (int)(b.Width * f), h = (int)(b.Height * f);
+            int x = Appearance.ImageHAlign == HAlign.Left ? 0 : Appearance.ImageHAlign == HAlign.Right ? ClientSize.Width - w : (ClientSize.Width - w) / 2;
+            int y = Appearance.ImageVAlign == VAlign.Top ? 0 : Appearance.ImageVAlign == VAlign.Bottom ? ClientSize.Height - h : (ClientSize.Height - h) / 2;
+            e.Graphics.DrawImage(b, x, y, w, h);
+        }
         private UIElementBorderStyle mRahmen;
         /// <summary>Border of the picture; solid and other styles show as a single line.</summary>
         public new UIElementBorderStyle BorderStyle

@@ -524,6 +524,53 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Passfoto_Neu_zeigt_Foto_und_Grösse_sofort()
+    {
+      // Allgemein tab, "Neu" under the photo, a 300×400 JPEG chosen in the file dialog: before OK the info text gives its
+      // size and the 64×64 box shows the whole photo (its black foot) on the screen
+      MeldeSuperUserAn();
+      var lDatei = Path.Combine(Path.GetTempPath(), "tsz-monotest-passfoto.jpg");
+      using (var b = MonoDatenbank.Passfoto()) b.Save(lDatei, System.Drawing.Imaging.ImageFormat.Jpeg);
+      Func<object, string, object> lDialogFeld = (d, n) => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
+      string lInfo = null;
+      int lDunkel = -1, lSchritt = 0;
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDetail = Application.OpenForms.OfType<MitarbeiterDetail>().FirstOrDefault();
+        if (lDetail == null) return;
+        var lDialog = Feld<FileDialog>(lDetail, "mPassfotoDialog");
+        var lÖffnen = (Button)lDialogFeld(lDialog, "openSaveButton");
+        if (lSchritt == 0)
+        {
+          lSchritt = 1;
+          var lNeu = Feld<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(lDetail, "mToolbarFoto1").DockWithinContainer.Controls.OfType<Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea>()
+            .SelectMany(a => a.Controls.OfType<ToolStrip>()).SelectMany(l => l.Items.OfType<ToolStripButton>()).Single(w => w.Text == "Neu");
+          lDetail.BeginInvoke((MethodInvoker)lNeu.PerformClick);
+        }
+        else if (lSchritt == 1 && lÖffnen.FindForm().Visible)
+        {
+          lSchritt = 2;
+          ((ComboBox)lDialogFeld(lDialog, "fileNameComboBox")).Text = lDatei;
+          lÖffnen.PerformClick();
+        }
+        else if (lSchritt == 2 && !lÖffnen.FindForm().Visible)
+        {
+          lTimer.Stop();
+          lInfo = Feld<Control>(lDetail, "mTextPassfotoInfos").Text;
+          lDunkel = MonoDatenbank.DunklePunkte(Feld<Control>(lDetail, "mPassbild"));
+          lDetail.DialogResult = DialogResult.Cancel;
+        }
+      };
+      lTimer.Start();
+      using (lTimer)
+      using (var db = D.G.NeueTSZDBZumÄndern)
+        typeof(MitarbeiterDetail).GetMethod("ZeigeMitarbeiter", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, db.tBenutzer.Find(D.Ben) });
+      Assert.StartsWith("300x400 (", lInfo);
+      Assert.True(lDunkel > 0);
+    }
+
+    [Fact]
     public void Lizenzdialog_nennt_Programm_Version_und_Jahr_ohne_leere_Teile()
     {
       // the title shown at each start and under Hilfe → Über: "product, version", then the copyright year on its own line

@@ -76,6 +76,25 @@ namespace TSZ.Tests.Mono
       return true;
     }
 
+    /// <summary>A 300×400 photo: white, a black bar along its foot.</summary>
+    public static System.Drawing.Bitmap Passfoto()
+    {
+      var b = new System.Drawing.Bitmap(300, 400);
+      using (var g = System.Drawing.Graphics.FromImage(b)) { g.Clear(System.Drawing.Color.White); g.FillRectangle(System.Drawing.Brushes.Black, 0, 380, 300, 20); }
+      return b;
+    }
+
+    /// <summary>The dark points of a control as the screen shows it once the control has painted itself.</summary>
+    public static int DunklePunkte(System.Windows.Forms.Control pControl)
+    {
+      pControl.Refresh();
+      using (var b = new System.Drawing.Bitmap(pControl.Width, pControl.Height))
+      {
+        using (var g = System.Drawing.Graphics.FromImage(b)) g.CopyFromScreen(pControl.PointToScreen(System.Drawing.Point.Empty), System.Drawing.Point.Empty, b.Size);
+        return Enumerable.Range(0, b.Width * b.Height).Count(i => b.GetPixel(i % b.Width, i / b.Width).GetBrightness() < 0.25);
+      }
+    }
+
     /// <summary>Starts one of the fake devices of stubs/ (net10.0, built by run.sh) with dotnet.</summary>
     public static Process StarteFake(string pName, string pArgumente)
     {

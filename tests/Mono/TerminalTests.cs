@@ -151,6 +151,26 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Kopf_zeigt_das_ganze_Passfoto_des_Angemeldeten()
+    {
+      // Ben with a stored 300×400 photo: after his login the header's 54×54 photo slot shows it whole (its black foot)
+      Action<System.Drawing.Image> lSpeichere = b => { using (var db = D.G.NeueTSZDBZumÄndern) { db.tBenutzer.Find(D.Ben).Passbild = b; BcTSZDB.Speichere(db, D.G); } };
+      using (var b = MonoDatenbank.Passfoto()) lSpeichere(b);
+      try
+      {
+        using (var f = new Hauptfenster())
+        {
+          f.Show();
+          Application.DoEvents();
+          Anmelden(f, "ben", "geheim");
+          Assert.True(MonoDatenbank.DunklePunkte(Finde<Control>(f, "mPictureboxFoto")) > 0);
+          f.Close();
+        }
+      }
+      finally { lSpeichere(null); }
+    }
+
+    [Fact]
     public void Zeitablauf_meldet_die_Abmeldung_auf_dem_Startpanel()
     {
       using (var f = new Hauptfenster())
