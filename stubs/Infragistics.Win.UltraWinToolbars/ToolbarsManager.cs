@@ -17,7 +17,7 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         private UltraToolbarsManager mManager;
         private DockedPosition mPosition;
-        public UltraToolbarsDockArea() { SetStyle(ControlStyles.Selectable, false); TabStop = false; }
+        public UltraToolbarsDockArea() { SetStyle(ControlStyles.Selectable, false); TabStop = false; AutoSize = true; }
         public UltraToolbarsManager ToolbarsManager
         {
             get { return mManager; }
@@ -45,6 +45,13 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (c.Dock == DockStyle.None && c.Top >= Top + mHöhe) c.SetBounds(c.Left, c.Top + d, c.Width, (c.Anchor & AnchorStyles.Bottom) != 0 ? c.Height - d : c.Height);
             mHöhe = Height;
         }
+        /// <summary>A top or bottom area is as high as its toolbars' rows at the width its container lays it out with
+        /// (each toolbar a row of its own, the main menu bar wrapped onto as many as its tools need).</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            if (Dock == DockStyle.Left || Dock == DockStyle.Right) return Size;
+            return new Size(proposedSize.Width, Controls.OfType<ToolStrip>().Sum(s => s.GetPreferredSize(new Size(proposedSize.Width, 0)).Height));
+        }
         internal void Zeige(List<ToolStrip> pLeisten)
         {
             SuspendLayout();
@@ -58,12 +65,12 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (lVertikal) s.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
                 Controls.Add(s);
                 lGrösse += lVertikal ? s.PreferredSize.Width : s.PreferredSize.Height;
-                // a wrapping toolbar grows once it is laid out
-                if (!lVertikal) s.SizeChanged += (o, a) => Height = Controls.OfType<ToolStrip>().Sum(x => x.Height);
             }
-            if (lVertikal) Width = lGrösse; else Height = lGrösse;
-            mHöhe = Height;
+            if (lVertikal) Width = lGrösse;
+            // the container's controls below a top area stand for one row of toolbars and move by the rows it grows by
+            else if (mHöhe < 0) mHöhe = lGrösse;
             ResumeLayout();
+            Parent?.PerformLayout();
         }
     }
 

@@ -387,6 +387,24 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Feiertagspanel_zeigt_alle_Werkzeuge_bei_normaler_Fenstergrösse()
+    {
+      // added to the shown window, as HauptFenster does, in its detail area at the admin's normal size (1200x800):
+      // both toolbars wrap ("Drucken", "Feiertage Kopieren" on a second row), their dock areas show every row
+      MeldeSuperUserAn();
+      using (var lForm = new Form { ClientSize = new System.Drawing.Size(986, 718) })
+      {
+        lForm.Show();
+        var lPanel = ZeigePanel(lForm, new PanelFeiertage());
+        foreach (var lBereich in new[] { "_Panel1_Toolbars_Dock_Area_Top", "_Panel2_Toolbars_Dock_Area_Top" }.Select(n => Feld<Control>(lPanel, n)))
+          foreach (var lLeiste in lBereich.Controls.OfType<ToolStrip>())
+            Assert.All(lLeiste.Items.OfType<ToolStripItem>().Where(w => w.Available), w => Assert.True(lLeiste.Top + w.Bounds.Bottom <= lBereich.Height, w.Text));
+        Assert.True(Feld<UltraGrid>(lPanel, "mGridFeiertage").Top >= Feld<Control>(lPanel, "_Panel2_Toolbars_Dock_Area_Top").Bottom);
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
     public void Buchungsdatum_aus_dem_Kalender_ohne_Uhrzeit()
     {
       // a new booking (no date yet) of Ben, who started 30 days ago: in the drop-down calendar a day before his start is
