@@ -444,7 +444,7 @@ namespace Infragistics.Win.UltraWinGrid
         private void Geändert() { Band?.Layout?.mGrid?.LayoutGeändert(); }
         object IUIElementContextSource.GetContext(Type type) { return type != null && type.IsInstanceOfType(Band) ? Band : null; }
 
-        /// <summary>Text of a value in this column: value list text, format, or null text.</summary>
+        /// <summary>Text of a value in this column: value list text, custom formatter, format, or null text.</summary>
         public string GibText(object pWert)
         {
             if (pWert == null || pWert is DBNull) return NullText ?? "";
@@ -454,6 +454,8 @@ namespace Infragistics.Win.UltraWinGrid
                 var t = ValueList.GetText(pWert, ref i);
                 if (t != null) return t;
             }
+            // A custom formatter of the format info formats the value, with or without a format string.
+            if (FormatInfo?.GetFormat(typeof(ICustomFormatter)) is ICustomFormatter cf) return cf.Format(Format, pWert, FormatInfo);
             if (!string.IsNullOrEmpty(Format) && pWert is IFormattable f)
             {
                 try { return f.ToString(Format, FormatInfo ?? CultureInfo.CurrentCulture); } catch (FormatException) { }

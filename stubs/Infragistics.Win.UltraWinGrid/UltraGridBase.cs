@@ -59,6 +59,7 @@ namespace Infragistics.Win.UltraWinGrid
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize,
                 Angekreuzt = BeiAngekreuzt,
                 Zeichnen = InitialisiereAngezeigte,
+                Drücken = BeiMausDrücken,
             };
             mCaption = new Label { Dock = DockStyle.Top, Visible = false, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
             mFilterZeile = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false, BackColor = SystemColors.Info };
@@ -73,6 +74,7 @@ namespace Infragistics.Win.UltraWinGrid
             mView.CellValueNeeded += BeiCellValueNeeded;
             mView.CellValuePushed += BeiCellValuePushed;
             mView.CellFormatting += BeiCellFormatting;
+            mView.CellPainting += BeiCellPainting;
             mView.CellClick += BeiCellClick;
             mView.CellDoubleClick += BeiCellDoubleClick;
             mView.SelectionChanged += BeiSelectionChanged;
@@ -134,10 +136,28 @@ namespace Infragistics.Win.UltraWinGrid
             public GridView() { DoubleBuffered = true; }
             // Mono toggles a check box cell (click or Space) here and never raises CurrentCellDirtyStateChanged.
             public Action Angekreuzt, Zeichnen;
+            public Func<MouseEventArgs, bool> Drücken;
             protected override void OnPaint(PaintEventArgs e) { Zeichnen(); base.OnPaint(e); }
+            // Mono sets the current cell and the selection for any button.
+            protected override void OnMouseDown(MouseEventArgs e) { if (Drücken(e)) base.OnMouseDown(e); }
             protected override void OnCellContentClick(DataGridViewCellEventArgs e) { base.OnCellContentClick(e); if (CurrentCell is DataGridViewCheckBoxCell c && !c.ReadOnly) Angekreuzt(); }
         }
 
+        private UltraGridCell mVorAktiviert;
+        /// <summary>Whether the DataGridView takes a mouse button pressed on it (else only MouseDown is raised). The right button changes
+        /// neither the active cell nor the selection. Where the grid selects cells, a click activates its cell before it selects,
+        /// and a click whose activation is cancelled selects nothing.</summary>
+        private bool BeiMausDrücken(MouseEventArgs e)
+        {
+            var h = mView.HitTest(e.X, e.Y);
+            var z = e.Button == MouseButtons.Left && h.Type == DataGridViewHitTestType.Cell && mSpalten.Any(c => c.CellClickAction == CellClickAction.CellSelect) ? ZelleBei(h.RowIndex, h.ColumnIndex) : null;
+            var a = new CancelableCellEventArgs(z);
+            if (z != null && BeforeCellActivate != null && EventManager.AllEventsEnabled) BeforeCellActivate(this, a);
+            mVorAktiviert = z;
+            if (e.Button != MouseButtons.Right && !a.Cancel) return true;
+            OnMouseDown(Übersetze(e));
+            return false;
+        }
         private MouseEventArgs Übersetze(MouseEventArgs e)
         {
             var p = PointToClient(mView.PointToScreen(e.Location));
@@ -570,6 +590,19 @@ namespace Infragistics.Win.UltraWinGrid
             if (r.Cells.HatZelle(c, out z) && z.HatAppearance) z.Appearance.WendeAn(e.CellStyle, Font);
             if (z != null && z.WirksameAktivierung() == Activation.Disabled || r.Activation == Activation.Disabled) e.CellStyle.ForeColor = SystemColors.GrayText;
         }
+        /// <summary>A cell's background image under its text, stretched over the cell or tiled (a selected cell shows the selection).</summary>
+        private void BeiCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            var r = ZeileBei(e.RowIndex); var c = SpalteBei(e.ColumnIndex);
+            UltraGridCell z;
+            if (r == null || c == null || !r.Cells.HatZelle(c, out z) || !z.HatAppearance || !(z.Appearance.ImageBackground is Image i) || (e.State & DataGridViewElementStates.Selected) != 0) return;
+            e.PaintBackground(e.ClipBounds, false);
+            var b = new Rectangle(e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width - 1, e.CellBounds.Height - 1);
+            if (z.Appearance.ImageBackgroundStyle == ImageBackgroundStyle.Tiled) using (var t = new TextureBrush(i)) { t.TranslateTransform(b.X, b.Y); e.Graphics.FillRectangle(t, b); }
+            else e.Graphics.DrawImage(i, b);
+            e.PaintContent(e.ClipBounds);
+            e.Handled = true;
+        }
         private void BeiToolTip(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
         {
             var r = ZeileBei(e.RowIndex); var c = SpalteBei(e.ColumnIndex);
@@ -637,7 +670,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (mUnterdrücke > 0 || FindForm() == null) return;
             var lNeu = ActiveCell;
-            if (lNeu != null && BeforeCellActivate != null && EventManager.AllEventsEnabled)
+            var lVorAktiviert = mVorAktiviert;
+            mVorAktiviert = null;
+            if (lNeu != null && lNeu != lVorAktiviert && BeforeCellActivate != null && EventManager.AllEventsEnabled)
             {
                 var ca = new CancelableCellEventArgs(lNeu);
                 BeforeCellActivate(this, ca);

@@ -701,10 +701,11 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
-    public void Einsatzplanung_Rechtsklick_auf_einen_Tag_plant_ihn_und_nimmt_ihn_zurück()
+    public void Einsatzplanung_plant_zwei_Tage_über_das_Menü_und_nimmt_einen_zurück()
     {
-      // a right-click on today's cell of Ben selects it and opens the plan-day menu; its plan day is saved, and
-      // "Kein Dienstplan" by the same way removes it
+      // today's and a neighbouring cell of Ben clicked (each click adds its cell), a right-click on one keeps both and opens
+      // the plan-day menu: its plan day is saved for both and shown by its Kürzel; "Kein Dienstplan" the same way on today
+      // alone removes it there only
       MeldeSuperUserAn();
       D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
       using (var db = D.G.NeueTSZDBZumÄndern)
@@ -714,7 +715,8 @@ namespace TSZ.Tests.Mono
         lStamm.Bezeichnung = "Frühdienst";
         BcTSZDB.Speichere(db, D.G);
       }
-      Func<string> lPlantagHeute = () => { using (var db = D.G.NeueTSZDB) return db.tPlantag.Where(p => p.BenutzerID == D.Ben && p.Datum == DateTime.Today).Select(p => p.PlantagStamm.Kürzel).SingleOrDefault(); };
+      var lTage = new[] { DateTime.Today, DateTime.Today.AddDays(DateTime.Today.Day > 1 ? -1 : 1) };
+      Func<DateTime, string> lPlantag = d => { using (var db = D.G.NeueTSZDB) return db.tPlantag.Where(p => p.BenutzerID == D.Ben && p.Datum == d).Select(p => p.PlantagStamm.Kürzel).SingleOrDefault(); };
       using (var lForm = new Form { Width = 1400, Height = 700 })
       {
         var lPanel = ZeigePanel(lForm, new PanelPlanung());
@@ -722,16 +724,26 @@ namespace TSZ.Tests.Mono
         var lTabelle = Feld<UltraGrid>(lPlanung, "mGrid").Controls.OfType<DataGridView>().Single();
         var lMenü = Feld<ContextMenuStrip>(lPlanung, "mKontextMenuDienstpläne");
         var lVon = (DateTime)Feld<object>(lPanel, "mFilterDatumsbereich").GetType().GetProperty("Von").GetValue(Feld<object>(lPanel, "mFilterDatumsbereich"));
-        var lZelle = lTabelle.GetCellDisplayRectangle(lTabelle.Columns["_PT_" + ((DateTime.Today - lVon).Days + 1)].Index, Feld<UltraGrid>(lPlanung, "mGrid").Rows.Single(r => r.Cells["MitarbeiterName"].Text.StartsWith("Ben")).VisibleIndex, false);
-        foreach (var lWahl in new[] { "Frühdienst", "Kein Dienstplan" })
+        var lBen = Feld<UltraGrid>(lPlanung, "mGrid").Rows.Single(r => r.Cells["MitarbeiterName"].Text.StartsWith("Ben"));
+        Func<DateTime, string> lSpalte = d => "_PT_" + ((d - lVon).Days + 1);
+        Action<MouseButtons, DateTime> lKlicke = (b, d) =>
         {
-          var lKlick = new MouseEventArgs(MouseButtons.Right, 1, lZelle.X + 5, lZelle.Y + 5, 0);
+          var lZelle = lTabelle.GetCellDisplayRectangle(lTabelle.Columns[lSpalte(d)].Index, lBen.VisibleIndex, false);
+          var lKlick = new MouseEventArgs(b, 1, lZelle.X + 5, lZelle.Y + 5, 0);
           typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { lKlick });
           typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { lKlick });
+        };
+        foreach (var lWahl in new[] { "Frühdienst", "Kein Dienstplan" })
+        {
+          var lGewählt = lWahl == "Frühdienst" ? lTage : lTage.Take(1).ToArray();
+          foreach (var d in lGewählt) lKlicke(MouseButtons.Left, d);
+          lKlicke(MouseButtons.Right, lGewählt.Last());
           Assert.True(lMenü.Visible);
           lMenü.Items.Cast<ToolStripItem>().First(i => i.Text.EndsWith(lWahl)).PerformClick();
           lMenü.Close();
-          Assert.Equal(lWahl == "Frühdienst" ? "F" : null, lPlantagHeute());
+          var lErwartet = lWahl == "Frühdienst" ? new[] { "F", "F" } : new[] { "", "F" };
+          Assert.Equal(lErwartet, lTage.Select(d => lPlantag(d) ?? ""));
+          Assert.Equal(lErwartet, lTage.Select(d => lBen.Cells[lSpalte(d)].Text));
         }
         // the template rows are refreshed by a queued call
         for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
