@@ -111,7 +111,6 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             // Values other parts use that have no same-meaning value above.
             Differenz = 4,
             Prozentual50 = 5,
-            ProzentualFest = 6,
             // Names other parts use for a value above (aliases, the same stored value).
             AnteilAnSollArbeitszeit = Prozentual,
             Dauer = Prozentual,
@@ -123,6 +122,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             Minuten = NachZeit,
             Prozent = Prozentual,
             Prozentual100 = Sollzeit,
+            ProzentualFest = Prozentual,
             ProzentualInd = Prozentual,
             UhrzeitZeitraum = NachZeit,
             VonBis = NachZeit,
@@ -152,7 +152,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             NächsteBuchungen = ALLE,
             UnverrechneteBuchungenInklusiveMarkierteZumLöschenNichtDelegieren = ALLE,
             UnverrechneteBuchungenNichtDelegieren = NUR_AKTIVE,
-            keiner = ALLE,
+            keiner = NUR_AKTIVE,
             qAlle = ALLE,
             qFehlerhafte = NUR_FEHLERÜBERSICHT,
             qGültige = NUR_AKTIVE,

@@ -401,6 +401,50 @@ namespace TSZ.Tests.Db
     }
   }
 
+  /// <summary>A request as the admin's request dialog makes one, and the presence of a stamped-in employee.</summary>
+  public class AntragUndAnwesenheitTests : LogikDatenbankBasis
+  {
+    public AntragUndAnwesenheitTests(NeueLogikDatenbank pDB) : base(pDB) { }
+
+    [Fact]
+    public void HalberTagWirdMitDerHälfteDerSollzeitGebucht()
+    {
+      // "Halber Tag (50 %)": the dialog passes ProzentualFest with 50, on a Tuesday of 8 h
+      var dienstag = new DateTime(2025, 3, 11);
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        var m = NeuerMitarbeiter(db, "Antrag");
+        DienstagsProgramm(db, m, "Acht Stunden", 480);
+        var art = BcAntrag.NeueAntragsArt(db);
+        art.Name = "Ferien";
+        art.Buchungsart = db.tBuchungsArt.Find(Arbeitszeit);
+        var a = BcAntrag.AntragErzeugen(db, dienstag, dienstag, m, art, Konstanten.DauerOptionenWert.ProzentualFest, null, null, null, 50, "", G, null, out _);
+        BcTSZDB.Speichere(db, G);
+        Assert.Equal(new int?[] { 240 }, db.SucheBuchungen(pAntragsID: a.ID).Select(b => b.Dauer));
+      }
+    }
+
+    [Fact]
+    public void AnwesenderErscheintInDeckenderFarbeSeinerBuchungsart()
+    {
+      // stamped "Kommen": the presence list (the admin's Anwesenheit) gives the booking type whose colour fills the row
+      Guid id;
+      var tag = new DateTime(2025, 3, 6);
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        id = NeuerMitarbeiter(db, "Anwesend").Id;
+        BcTSZDB.Speichere(db, G);
+        BcZeiteinträge.Stempeln(db, id, 1, tag.AddHours(8), null, null, null, "Webclient", "Test", "Web");
+        BcTSZDB.Speichere(db, G);
+      }
+      using (var db = G.NeueTSZDB)
+      {
+        var a = BcAnwesenheit.SucheAnwesenheiten(db, new List<Guid> { id }, tag.AddHours(9)).Single();
+        Assert.Equal(("Arbeitszeit", (byte)255), (a.Buchungsart.Name, System.Drawing.Color.FromArgb(a.Buchungsart.FarbCode).A));
+      }
+    }
+  }
+
   /// <summary>Day totals with a break rule of the day programme (the open gap after the last booking reads as "999:99").</summary>
   public class PausenregelTests : LogikDatenbankBasis
   {

@@ -618,6 +618,76 @@ namespace TSZ.Tests.Mono
       Assert.True(lZeilenMit(p => p.ToArgb() == System.Drawing.Color.Gainsboro.ToArgb()) > 1.5 * lGrid.Font.Height);
     }
 
+    [Fact]
+    public void Antragspanel_listet_offene_Anträge_und_benennt_die_Zustände()
+    {
+      // an open request of Ben, from 08:00 to 09:00 (as the request dialog makes it): the panel's default state lists it,
+      // and the state filter offers words
+      MeldeSuperUserAn();
+      Guid lArt;
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var a = BcAntrag.NeueAntragsArt(db);
+        a.Name = "Kurs";
+        a.Buchungsart = db.tBuchungsArt.First();
+        BcAntrag.AntragErzeugen(db, DateTime.Today, DateTime.Today, db.tBenutzer.Find(D.Ben), a, Cytanex.TimeSafeZeiterfassung.Common.Konstanten.DauerOptionenWert.VonBisZeit, 480, 540, null, 0, "", D.G, null, out _);
+        BcTSZDB.Speichere(db, D.G);
+        lArt = a.ID;
+      }
+      string[] lAnträge, lZustände;
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelAnträge());
+        lAnträge = Feld<UltraGrid>(lPanel, "mGridAnträge").Rows.Select(r => ((TAntrag)r.ListObject).Art.Name).ToArray();
+        var lZustand = Feld<Infragistics.Win.UltraWinEditors.UltraComboEditor>(Feld<FilterAnträge>(lPanel, "mFilterAnträge"), "mDropDownZustand");
+        lZustände = lZustand.ValueList.ValueListItems.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
+        lPanel.DeAktivieren();
+      }
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        BcAntrag.LöscheAntrag(db, db.tAntrag.Single(x => x.ArtID == lArt));
+        db.tAntragsArt.Remove(db.tAntragsArt.Find(lArt));
+        BcTSZDB.Speichere(db, D.G);
+      }
+      Assert.Equal(new[] { "Kurs" }, lAnträge);
+      Assert.DoesNotContain(lZustände, t => t.StartsWith("AntragsStatus_"));
+    }
+
+    [Fact]
+    public void Einsatzplanung_zählt_eine_gelöschte_Buchung_nicht_zur_Istzeit()
+    {
+      // a day of Ben with a booking of 1 h and a deleted one of 2 h (as a rejected request leaves it): the planning data the
+      // panel builds for the day count 1 h, as the day totals do
+      MeldeSuperUserAn();
+      var lTag = DateTime.Today.AddDays(-20);
+      var lBuchungen = new List<Guid>();
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        foreach (var (lKommt, lGelöscht) in new[] { (480, false), (600, true) })
+        {
+          var b = BcBuchungen.ErzeugeNeueBuchung(db, D.G.Uhr.AktuelleZeit);
+          b.TBenutzer = db.tBenutzer.Find(D.Ben);
+          b.TBuchungsArt = db.tBuchungsArt.Find(new Guid("00000000-0000-0000-0000-000000000001"));
+          b.Datum = lTag;
+          b.Kommt = lKommt;
+          b.Geht = lKommt + (lGelöscht ? 120 : 60);
+          b.Geloescht = lGelöscht;
+          lBuchungen.Add(b.Id);
+        }
+        BcTSZDB.Speichere(db, D.G);
+      }
+      int lIstzeit;
+      using (var lPanel = new PanelPlanung())
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var lDaten = (List<PlantagDaten>)typeof(PanelPlanung).GetMethod("BestimmePlantagdaten", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPanel, new object[] { db, db.tBenutzer.Find(D.Ben), lTag, lTag });
+        lIstzeit = lDaten.Single().Istzeit;
+        lBuchungen.ForEach(i => BcBuchungen.Lösche(db, db.tBuchung.Find(i), D.G, true));
+        BcTSZDB.Speichere(db, D.G);
+      }
+      Assert.Equal(60, lIstzeit);
+    }
+
     /// <summary>As HauptFenster: the global data with a super user signed in.</summary>
     private void MeldeSuperUserAn()
     {

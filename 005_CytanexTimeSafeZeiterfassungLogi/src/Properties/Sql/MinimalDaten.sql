@@ -11,6 +11,7 @@
 --   detail (its text is that Berechtigung as TBerechtigung stores it), so the first employee can be
 --   given the rights every page and panel needs.
 -- * the booking type of the bookings the rules create for errors (settings BuchungsArtIDAutoFehler).
+-- Booking type colours (FarbCode) are Color.ToArgb values, opaque: light green, light coral.
 -- Serialised settings texts are XML (SerialisierFunktionen); an empty root element means defaults.
 
 INSERT INTO "dbo"."tSystemeinstellungen" ("ID", "SystemEinstellungen", "LetzteÄnderung", "DBVersion")
@@ -106,10 +107,10 @@ INSERT INTO "dbo"."tBuchungsArt" ("ID", "Name", "AnteilProz", "SystemEintrag", "
   "OrgeinheitenIDSerialisiert", "IstZeit", "InAnwesenheitUebersichtAnzeigen", "FarbCode", "aktiv", "LohnartID", "alsanwesendanzeigen")
 VALUES ('00000000-0000-0000-0000-000000000001', 'Arbeitszeit', 100, 1, '(System)', 1,
   0, 0, 0, 0, 0, 0, 'A', 1,
-  NULL, 1, 1, 0, 1, '00000000-0000-0000-0000-000000000001', 1),
+  NULL, 1, 1, -7278960, 1, '00000000-0000-0000-0000-000000000001', 1),
        ('00000000-0000-0000-0000-000000000002', 'Fehler', 100, 1, '(System)', 0,
   0, 0, 0, 0, 0, 0, 'F', 0,
-  NULL, 0, 0, 0, 1, NULL, 0);
+  NULL, 0, 0, -1015680, 1, NULL, 0);
 
 INSERT INTO "dbo"."tStempelFunktion" ("funktionsnummer", "bezeichnung", "buchungsartID", "letzteaenderung", "verhalten", "aktiv", "AuftragZwingend", "ArbeitsschrittZwingend")
 VALUES (1, 'Kommen', '00000000-0000-0000-0000-000000000001', '(System)', 1, TRUE, FALSE, FALSE),
