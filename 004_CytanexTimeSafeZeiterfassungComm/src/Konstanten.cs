@@ -147,7 +147,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             AktiveBuchungen = NUR_AKTIVE,
             Alle = ALLE,
             Fehler = NUR_FEHLERÜBERSICHT,
-            Keine = ALLE,
+            Keine = NUR_AKTIVE,
             NurFehlerhafteBuchungen = NUR_FEHLERÜBERSICHT,
             NächsteBuchungen = ALLE,
             UnverrechneteBuchungenInklusiveMarkierteZumLöschenNichtDelegieren = ALLE,

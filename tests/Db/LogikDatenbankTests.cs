@@ -421,6 +421,10 @@ namespace TSZ.Tests.Db
         var a = BcAntrag.AntragErzeugen(db, dienstag, dienstag, m, art, Konstanten.DauerOptionenWert.ProzentualFest, null, null, null, 50, "", G, null, out _);
         BcTSZDB.Speichere(db, G);
         Assert.Equal(new int?[] { 240 }, db.SucheBuchungen(pAntragsID: a.ID).Select(b => b.Dauer));
+        // its booking deleted (Buchungen panel): the request stays among the open ones, modified
+        BcBuchungen.Lösche(db, db.SucheBuchungen(pAntragsID: a.ID).Single(), G);
+        BcTSZDB.Speichere(db, G);
+        Assert.Equal(TAntrag.AntragsStatus.OffenModifiziert, db.SucheAnträge(TAntrag.AntragsStatus.Bearbeitung).Single(x => x.ID == a.ID).Status);
       }
     }
 

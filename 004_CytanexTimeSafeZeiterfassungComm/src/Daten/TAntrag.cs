@@ -140,7 +140,6 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
             OffenModifiziert  = 100, // 100
             // Values other parts use that have no same-meaning value above.
             Erfasst = 101,
-            Geloescht = 102,
             Neu = 103,
             Stellvertretung = 104,
             Strittig = 105,
@@ -148,6 +147,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
             Beantragt = Offen,
             Bearbeitung = Offen,
             BearbeitungAbgeschlossen = Abgelehnt,
+            Geloescht = OffenModifiziert,
             InBearbeitung = Offen,
             ManuelleÜberarbeitung = OffenModifiziert,
             NichtEntschieden = Offen,
