@@ -69,6 +69,21 @@ namespace Infragistics.Win.Misc
         public void EndInit() { OnEndInit(); }
         protected virtual void OnBeginInit() { }
         protected virtual void OnEndInit() { }
+
+        // The control library's button is clicked also while the focused control keeps the focus (its Validating cancelled, e.g. a
+        // drop-down that may not stay empty), as the dialogs' closing checks expect; Mono's Button (as .NET's) then takes no click:
+        // Abbrechen did not close the request dialog. Mono captures the mouse on the button only when the focus could move to it.
+        private bool mOhneFokusGedrückt;
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x0201) mOhneFokusGedrückt = !Capture && !Focused;   // WM_LBUTTONDOWN
+            else if (m.Msg == 0x0202 && mOhneFokusGedrückt)                     // WM_LBUTTONUP
+            {
+                mOhneFokusGedrückt = false;
+                if (ClientRectangle.Contains((short)(long)m.LParam, (short)((long)m.LParam >> 16))) OnClick(EventArgs.Empty);
+            }
+        }
     }
 
     /// <summary>Panel whose children live in <see cref="ClientArea"/>; built on the WinForms Panel.</summary>

@@ -192,6 +192,30 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Antragsdialog_schliesst_mit_Abbrechen_ohne_Antragsart()
+    {
+      // the request type left empty (it keeps the focus: it may not stay empty), "Abbrechen" clicked with the mouse
+      MeldeSuperUserAn();
+      var lVorher = D.G.AngemeldeterMitarbeiter;
+      using (var db = D.G.NeueTSZDB)
+        D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
+      object lAntwort;
+      using (BeiDialog<Antrag>(lDialog =>
+      {
+        Feld<Control>(lDialog, "mDropDownAntragsart").Controls.OfType<ComboBox>().Single().Focus();
+        var lAbbrechen = Feld<Control>(lDialog, "mButtonAbbrechen");
+        var lWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+        foreach (var lMeldung in new[] { 0x0201, 0x0202 })   // WM_LBUTTONDOWN, WM_LBUTTONUP at (10, 10)
+          lWndProc.Invoke(lAbbrechen, new object[] { Message.Create(lAbbrechen.Handle, lMeldung, (IntPtr)(lMeldung == 0x0201 ? 1 : 0), (IntPtr)0xA000A) });
+        if (lDialog.DialogResult == DialogResult.None) lDialog.DialogResult = DialogResult.Abort;
+      }))
+      using (var db = D.G.NeueTSZDBZumÄndern)
+        lAntwort = typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
+      D.G.AngemeldeterMitarbeiter = lVorher;
+      Assert.Equal(DialogResult.Cancel, lAntwort);
+    }
+
+    [Fact]
     public void Verbindungsdialog_listet_jede_Verschlüsselung_einmal()
     {
       // the connection dialog as the admin opens it; its encryption drop-down offers each value once
@@ -278,6 +302,23 @@ namespace TSZ.Tests.Mono
       }
       Assert.Null(lFehler);
       Assert.Equal(510, lRegel._TPParameter.IntSollzeit);
+    }
+
+    [Fact]
+    public void Tagesregel_Tab_vom_Namen_geht_zur_Sollzeit()
+    {
+      // the dialog opens in the name; Tab (the next control of the tab order) goes on to the target time
+      MeldeSuperUserAn();
+      var lInSollzeit = false;
+      using (BeiDialog<AZRegelTagDetail>(lDialog =>
+      {
+        lDialog.SelectNextControl(lDialog.ActiveControl, true, true, true, true);
+        lInSollzeit = Feld<Control>(lDialog, "mTextSollzeit").ContainsFocus;
+        lDialog.Close();
+      }))
+      using (var db = D.G.NeueTSZDBZumÄndern)
+        typeof(AZRegelTagDetail).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, BcTagesprogramme.NeuesTagesprogramm(db) });
+      Assert.True(lInSollzeit);
     }
 
     [Fact]
