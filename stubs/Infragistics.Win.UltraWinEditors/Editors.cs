@@ -136,7 +136,9 @@ namespace Infragistics.Win.UltraWinEditors
             get { return mRahmen; }
             set { mRahmen = value; base.BorderStyle = value == UIElementBorderStyle.None || value == UIElementBorderStyle.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
-        public AppearanceBase Appearance { get; set; } = new Appearance();
+        private AppearanceBase mAppearance = new Appearance();
+        /// <summary>Its background colour is the box's, shown where the picture does not fill it.</summary>
+        public AppearanceBase Appearance { get { return mAppearance; } set { mAppearance = value; if (!value.BackColor.IsEmpty) BackColor = value.BackColor; } }
         public bool UseAppStyling { get; set; }
         public void BeginInit() { }
         public void EndInit() { }

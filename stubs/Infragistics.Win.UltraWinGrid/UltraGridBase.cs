@@ -141,6 +141,20 @@ namespace Infragistics.Win.UltraWinGrid
             // Mono sets the current cell and the selection for any button.
             protected override void OnMouseDown(MouseEventArgs e) { if (Drücken(e)) base.OnMouseDown(e); }
             protected override void OnCellContentClick(DataGridViewCellEventArgs e) { base.OnCellContentClick(e); if (CurrentCell is DataGridViewCheckBoxCell c && !c.ReadOnly) Angekreuzt(); }
+            // Mono scrolls to the first column when rows come into it without a current cell, and to the current cell whenever one
+            // is set. Its OnResize takes the scroll bar's position over, but scrolls no further than the columns it showed allow:
+            // it is repeated until the first column shown is the one shown before (or stands).
+            public int[] Rollstand
+            {
+                get { return new[] { HorizontalScrollBar.Value, ErsteSpalte }; }
+                set
+                {
+                    if (value[0] == HorizontalScrollBar.Value) return;
+                    HorizontalScrollBar.Value = Math.Min(value[0], HorizontalScrollBar.Maximum);
+                    for (int n = -1, i = 0; ErsteSpalte != value[1] && ErsteSpalte != n && i < ColumnCount; i++) { n = ErsteSpalte; OnResize(EventArgs.Empty); }
+                }
+            }
+            private int ErsteSpalte { get { return HitTest(RowHeadersVisible ? RowHeadersWidth + 1 : 1, 1).ColumnIndex; } }
         }
 
         private UltraGridCell mVorAktiviert;
@@ -469,6 +483,8 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (mUpdateTiefe > 0 || mInInit) return;
             mUnterdrücke++;
+            // The rows are shown anew with the columns scrolled as they were (as the control library keeps them).
+            var lStand = ((GridView)mView).Rollstand;
             try
             {
                 var lSelektiert = SelektierteZeilen();
@@ -485,6 +501,7 @@ namespace Infragistics.Win.UltraWinGrid
                 foreach (var r in lSelektiert) { int i = mAnzeige.IndexOf(r); if (i >= 0) mView.Rows[i].Selected = true; }
                 foreach (var z in lZellen) SelektiereZelle(z, true);
                 mLetzteAktiveZeile = ActiveRow;
+                ((GridView)mView).Rollstand = lStand;
                 mView.Invalidate();
             }
             finally { mUnterdrücke--; }

@@ -817,6 +817,32 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Einsatzplanung_bleibt_nach_einem_Klick_gerollt()
+    {
+      // the grid rolled halfway by its scroll bar, a cell of Ben clicked (the panel reloads the rows): the cell stays where it
+      // was clicked, the columns are not rolled back to the first
+      MeldeSuperUserAn();
+      D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
+      using (var lForm = new Form { Width = 700, Height = 700 })
+      {
+        var lPanel = ZeigePanel(lForm, new PanelPlanung());
+        var lGrid = Feld<UltraGrid>(Feld<GridPlanung>(lPanel, "mGridPlanung"), "mGrid");
+        var lTabelle = lGrid.Controls.OfType<DataGridView>().Single();
+        var lLeiste = lTabelle.Controls.OfType<HScrollBar>().Single();
+        lLeiste.Value = lLeiste.Maximum / 2;
+        typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lLeiste, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, lLeiste.Value) });
+        int lZeile = lGrid.Rows.Single(r => r.Cells["MitarbeiterName"].Text.StartsWith("Ben")).VisibleIndex;
+        int lSpalte = lTabelle.HitTest(lTabelle.Width / 2, lTabelle.GetRowDisplayRectangle(lZeile, false).Y + 5).ColumnIndex;
+        var lZelle = lTabelle.GetCellDisplayRectangle(lSpalte, lZeile, false);
+        var lKlick = new MouseEventArgs(MouseButtons.Left, 1, lZelle.X + 5, lZelle.Y + 5, 0);
+        typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { lKlick });
+        typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { lKlick });
+        Assert.Equal(lZelle, lTabelle.GetCellDisplayRectangle(lSpalte, lZeile, false));
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
     public void Einsatzplanung_zeigt_die_Summen_beim_ersten_Öffnen()
     {
       // Ben planned today with 8 hours: the plan total of his row is there when the panel is first shown (the grid's rows

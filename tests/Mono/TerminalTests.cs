@@ -153,7 +153,7 @@ namespace TSZ.Tests.Mono
     [Fact]
     public void Kopf_zeigt_das_ganze_Passfoto_des_Angemeldeten()
     {
-      // Ben with a stored 300×400 photo: after his login the header's 54×54 photo slot shows it whole (its black foot)
+      // Ben with a stored 300×400 photo: after his login the header's 54×54 photo slot shows it whole (its black foot) on white
       Action<System.Drawing.Image> lSpeichere = b => { using (var db = D.G.NeueTSZDBZumÄndern) { db.tBenutzer.Find(D.Ben).Passbild = b; BcTSZDB.Speichere(db, D.G); } };
       using (var b = MonoDatenbank.Passfoto()) lSpeichere(b);
       try
@@ -163,7 +163,14 @@ namespace TSZ.Tests.Mono
           f.Show();
           Application.DoEvents();
           Anmelden(f, "ben", "geheim");
-          Assert.True(MonoDatenbank.DunklePunkte(Finde<Control>(f, "mPictureboxFoto")) > 0);
+          var lFoto = Finde<Control>(f, "mPictureboxFoto");
+          Assert.True(MonoDatenbank.DunklePunkte(lFoto) > 0);
+          // beside the photo (narrower than the slot) the slot shows its appearance's white, as the header's name does
+          using (var b = new System.Drawing.Bitmap(1, 1))
+          {
+            using (var g = System.Drawing.Graphics.FromImage(b)) g.CopyFromScreen(lFoto.PointToScreen(new System.Drawing.Point(lFoto.Width - 2, lFoto.Height / 2)), System.Drawing.Point.Empty, b.Size);
+            Assert.Equal(System.Drawing.Color.White.ToArgb(), b.GetPixel(0, 0).ToArgb());
+          }
           f.Close();
         }
       }
