@@ -32,11 +32,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
 
         /// <summary>
         /// true when a colour is light, so dark text is to be written on it (perceived brightness
-        /// 0.299 R + 0.587 G + 0.114 B above the middle).
+        /// 0.299 R + 0.587 G + 0.114 B above the middle); no colour (empty) shows the light background.
         /// </summary>
         public static bool FarbeIstHell(Color pFarbe)
         {
-            return (pFarbe.R * 299 + pFarbe.G * 587 + pFarbe.B * 114) / 1000 >= 128;
+            return pFarbe.IsEmpty || (pFarbe.R * 299 + pFarbe.G * 587 + pFarbe.B * 114) / 1000 >= 128;
         }
 
         /// <summary>Format strings for DateTime.ToString.</summary>

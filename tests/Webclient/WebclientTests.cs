@@ -362,6 +362,29 @@ namespace TSZ.Tests.Webclient
     }
 
     [Fact]
+    public void PlanungsansichtZähltGelöschteBuchungNichtImIst()
+    {
+      using var client = mSite.NeuerClient();
+      Mitarbeiter(client);
+      Rechte("<Berechtigung><WebBuchungenBearbeiten>Vollzugriff</WebBuchungenBearbeiten><DetailsPlanungsübersicht>" +
+        "<DetailsPlanungsübersichtWert>Saldo</DetailsPlanungsübersichtWert><DetailsPlanungsübersichtWert>Buchung</DetailsPlanungsübersichtWert></DetailsPlanungsübersicht></Berechtigung>");
+      foreach (var (start, kommentar) in new[] { (1320, "Planung bleibt"), (1350, "Planung gelöscht") })
+        Assert.Equal(HttpStatusCode.Created, Rest(client, HttpMethod.Put, "API/V1/Buchung",
+          new { PersNr = "W1", Datum = DateTime.Today, Start = start, Stop = start + 30, Buchungsart = "Arbeitszeit", Kommentar = kommentar }).StatusCode);
+      Assert.Equal(HttpStatusCode.Found, Anmelden(client, "wanda", "geheim1").StatusCode);
+
+      // The employee's Plan-Ist (and its style) before and after the booking is deleted on its detail page.
+      Match Ist() => Regex.Match(client.GetStringAsync("Planungsansicht.aspx").Result, "SummePlanIstzeit\"[^>]*style=\"([^\"]*)\">(\\d+):(\\d\\d)<");
+      int Minuten(Match pIst) => int.Parse(pIst.Groups[2].Value) * 60 + int.Parse(pIst.Groups[3].Value);
+      Match vorher = Ist();
+      object id = mSite.Sql("SELECT \"ID\" FROM \"dbo\".\"tBuchung\" WHERE \"FehlerKommentar\" = 'Planung gelöscht'");
+      Absenden(client, client.GetStringAsync("BuchungsDetail.aspx?BuchungsID=" + id).Result, "mButtonDeaktivieren");
+      Assert.Equal(Minuten(vorher) - 30, Minuten(Ist()));
+      // No light text on the light row.
+      Assert.DoesNotContain("WhiteSmoke", vorher.Groups[1].Value);
+    }
+
+    [Fact]
     public void HostSendetOhneChunkMarkenUndBeendetAnfragen()
     {
       using var client = mSite.NeuerClient();
