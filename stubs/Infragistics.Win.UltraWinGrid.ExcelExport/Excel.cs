@@ -142,14 +142,14 @@ namespace Infragistics.Documents.Excel
                     for (int k = 0; k < lBilder.Count; k++)
                     {
                         var lBild = lBilder[k].Item3;
-                        string png;
-                        using (var ms = new MemoryStream()) { lBild.Save(ms, ImageFormat.Png); png = Convert.ToBase64String(ms.ToArray()); }
+                        byte[] b;
+                        using (var ms = new MemoryStream()) { lBild.Save(ms, ImageFormat.Png); b = ms.ToArray(); }
+                        string png = Convert.ToBase64String(b);
                         int m;
                         if (!lMedien.TryGetValue(png, out m))
                         {
                             lMedien[png] = m = lMedien.Count + 1;
                             if (m == 1) ct.Append("<Default Extension=\"png\" ContentType=\"image/png\"/>");
-                            var b = Convert.FromBase64String(png);
                             using (var s = zip.CreateEntry("xl/media/bild" + m + ".png").Open()) s.Write(b, 0, b.Length);
                         }
                         lVerwendet.Add(m);
