@@ -351,18 +351,22 @@ namespace Infragistics.Win.UltraWinGrid
                 var r = mRows.GetRowWithListIndex(e.NewIndex);
                 if (r != null) { AktualisiereZeile(r, true); return; }
             }
+            var lAktiv = ActiveRow;
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted)
-            { Binde(false); return; }
+            { Binde(false); ZeigeAn(Behalten(lAktiv)); return; }
             var lNeue = new HashSet<UltraGridRow>();
             var lListe = mBindingList as IList;
             var lVorher = new HashSet<object>(mRows.Select(r => r.ListObject).Where(o => o != null));
             LadeZeilen(lListe);
             foreach (var r in mRows.ToList())
                 if (r.ListObject == null || !lVorher.Contains(r.ListObject)) OnInitializeRow(new InitializeRowEventArgs(r, false));
-            ZeigeAn();
+            ZeigeAn(Behalten(lAktiv));
             // A list may be filled silently after its reset: it is read again once later (next row access, idle or handle creation).
             if (e.ListChangedType == ListChangedType.Reset && sender != null) { mResetAusstehend = true; if (IsHandleCreated) BeginInvoke((Action)NachReset); }
         }
+        /// <summary>In step with the currency manager, whose position a new list of its source keeps: an active row whose object left
+        /// the list hands the activation to the row now at its list position.</summary>
+        private UltraGridRow Behalten(UltraGridRow r) { return r == null || !SyncWithCurrencyManager || mRows.mListe.Contains(r) ? r : mRows.GetRowWithListIndex(Math.Min(r.ListIndex, mRows.mListe.Count - 1)); }
         private void NachReset() { if (mResetAusstehend && mBindingList != null) { mResetAusstehend = false; BeiListChanged(null, new ListChangedEventArgs(ListChangedType.Reset, -1)); } }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); NachReset(); }
 

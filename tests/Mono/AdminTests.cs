@@ -428,6 +428,26 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Feiertagskalender_bleibt_nach_dem_Neuladen_aktiv_und_nimmt_einen_neuen_Feiertag()
+    {
+      // a calendar clicked, its "Aktualisieren" (the reload "Drucken" makes too), then the holidays' "Neu": one holiday more
+      MeldeSuperUserAn();
+      Func<int> lAnzahl = () => { using (var db = D.G.NeueTSZDB) return db.tFeiertag.Count(); };
+      int lVorher = lAnzahl();
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelFeiertage());
+        var lKalender = Feld<UltraGrid>(lPanel, "mGridFeiertagsKalender");
+        lKalender.ActiveRow = lKalender.Rows[0];
+        Func<string, string, ToolStripButton> lWerkzeug = (b, t) => Feld<Control>(lPanel, b).Controls.OfType<ToolStrip>().SelectMany(l => l.Items.OfType<ToolStripButton>()).Single(w => w.Text == t);
+        lWerkzeug("_Panel1_Toolbars_Dock_Area_Top", "Aktualisieren").PerformClick();
+        lWerkzeug("_Panel2_Toolbars_Dock_Area_Top", "Neu").PerformClick();
+        lPanel.DeAktivieren();
+      }
+      Assert.Equal(lVorher + 1, lAnzahl());
+    }
+
+    [Fact]
     public void Feiertagspanel_zeigt_alle_Werkzeuge_bei_normaler_Fenstergrösse()
     {
       // added to the shown window, as HauptFenster does, in its detail area at the admin's normal size (1200x800):
