@@ -22,6 +22,9 @@ namespace Infragistics.Win.UltraWinEditors
         {
             mTextBox = pBox;
             mTextBox.TextChanged += (s, e) => { if (!mSetzt) OnValueChanged(EventArgs.Empty); };
+            // Mono takes a click at the spot (within the box) of a click just made into another box for a double click, which
+            // focuses nothing (typing went on into the other box): a click focuses the editor, as the library's does.
+            mTextBox.MouseDown += (s, e) => { if (e.Button == MouseButtons.Left) mTextBox.Focus(); };
         }
         private bool mSetzt;
         public override string Text { get { return mTextBox.Text; } set { mTextBox.Text = value; } }

@@ -40,6 +40,24 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Anmeldedialog_Klick_ins_Passwort_nach_einem_Klick_ins_Login_setzt_den_Fokus_dorthin()
+    {
+      // the login focused, the password clicked at the spot of that click: Mono's X11 driver reports it as a double click
+      var lImPasswort = false;
+      using (BeiDialog<AnmeldeDialog>(lDialog =>
+      {
+        var lTexte = lDialog.Controls.OfType<TextBox>().ToList();
+        lTexte[0].Focus();
+        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTexte[1], new object[] { Message.Create(lTexte[1].Handle, 0x0203, (IntPtr)1, (IntPtr)0xA000A) });   // WM_LBUTTONDBLCLK
+        lImPasswort = lTexte[1].Focused;
+        lDialog.Close();
+      }))
+      using (var db = D.G.NeueTSZDB)
+        AnmeldeDialog.Anzeigen(null, db, out TBenutzer lMitarbeiter);
+      Assert.True(lImPasswort);
+    }
+
+    [Fact]
     public void Anmeldedialog_weist_ein_falsches_Passwort_ab()
     {
       // OK is clicked after the tick (Mono ticks no timer while its handler runs; so it goes on ticking in the

@@ -48,6 +48,22 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Klick_ins_Passwort_nach_einem_Klick_in_den_Benutzernamen_setzt_den_Fokus_dorthin()
+    {
+      // the user name focused, the password clicked at the spot of that click: Mono's X11 driver reports it as a double click
+      using (var f = new Hauptfenster())
+      {
+        f.Show();
+        Application.DoEvents();
+        var lPasswort = Finde<Control>(f, "mTextboxPasswort");
+        var lBox = lPasswort.Controls.OfType<TextBox>().Single();
+        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lBox, new object[] { Message.Create(lBox.Handle, 0x0203, (IntPtr)1, (IntPtr)0xA000A) });   // WM_LBUTTONDBLCLK
+        Assert.True(lPasswort.ContainsFocus);
+        f.Close();
+      }
+    }
+
+    [Fact]
     public void Stempelknopf_schreibt_Zeiteintrag_mit_der_gewählten_Funktion()
     {
       using (var f = new Hauptfenster())

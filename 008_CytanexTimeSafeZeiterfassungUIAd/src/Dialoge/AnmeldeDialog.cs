@@ -48,6 +48,8 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 			AcceptButton = mButtonOK;
 			CancelButton = mButtonAbbrechen;
 			Shown += (s, e) => (mTextLogin.Text.Length > 0 ? mTextPasswort : mTextLogin).Focus();
+			// Mono takes a click into one box at the spot of a click just made into the other for a double click, which focuses nothing.
+			foreach (var lText in new[] { mTextLogin, mTextPasswort }) lText.MouseDown += (s, e) => { if (e.Button == MouseButtons.Left) ((Control)s).Focus(); };
 		}
 
 		/// <summary>
