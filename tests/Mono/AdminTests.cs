@@ -234,6 +234,29 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Antragsdialog_Tab_vom_Datum_von_geht_zum_Datum_bis()
+    {
+      // the dates stand on one row, "von" left of "bis und mit": Tab from the first goes on to the second
+      MeldeSuperUserAn();
+      var lVorher = D.G.AngemeldeterMitarbeiter;
+      using (var db = D.G.NeueTSZDB)
+        D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
+      var lInBis = false;
+      using (BeiDialog<Antrag>(lDialog =>
+      {
+        var lVon = Feld<Control>(lDialog, "mComboDatumVom").Controls.OfType<DateTimePicker>().Single();
+        lVon.Focus();
+        lDialog.SelectNextControl(lVon, true, true, true, true);
+        lInBis = Feld<Control>(lDialog, "mComboDatumBisUndMit").ContainsFocus;
+        lDialog.Close();
+      }))
+      using (var db = D.G.NeueTSZDBZumÄndern)
+        typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
+      D.G.AngemeldeterMitarbeiter = lVorher;
+      Assert.True(lInBis);
+    }
+
+    [Fact]
     public void Verbindungsdialog_listet_jede_Verschlüsselung_einmal()
     {
       // the connection dialog as the admin opens it; its encryption drop-down offers each value once
