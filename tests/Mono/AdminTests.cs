@@ -40,6 +40,24 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Anmeldedialog_Klick_ins_Passwort_nach_einem_Klick_ins_Login_setzt_den_Fokus_dorthin()
+    {
+      // the login focused, the password clicked at the spot of that click: Mono's X11 driver reports it as a double click
+      var lImPasswort = false;
+      using (BeiDialog<AnmeldeDialog>(lDialog =>
+      {
+        var lTexte = lDialog.Controls.OfType<TextBox>().ToList();
+        lTexte[0].Focus();
+        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTexte[1], new object[] { Message.Create(lTexte[1].Handle, 0x0203, (IntPtr)1, (IntPtr)0xA000A) });   // WM_LBUTTONDBLCLK
+        lImPasswort = lTexte[1].Focused;
+        lDialog.Close();
+      }))
+      using (var db = D.G.NeueTSZDB)
+        AnmeldeDialog.Anzeigen(null, db, out TBenutzer lMitarbeiter);
+      Assert.True(lImPasswort);
+    }
+
+    [Fact]
     public void Anmeldedialog_weist_ein_falsches_Passwort_ab()
     {
       // OK is clicked after the tick (Mono ticks no timer while its handler runs; so it goes on ticking in the
@@ -213,6 +231,29 @@ namespace TSZ.Tests.Mono
         lAntwort = typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
       D.G.AngemeldeterMitarbeiter = lVorher;
       Assert.Equal(DialogResult.Cancel, lAntwort);
+    }
+
+    [Fact]
+    public void Antragsdialog_Tab_vom_Datum_von_geht_zum_Datum_bis()
+    {
+      // the dates stand on one row, "von" left of "bis und mit": Tab from the first goes on to the second
+      MeldeSuperUserAn();
+      var lVorher = D.G.AngemeldeterMitarbeiter;
+      using (var db = D.G.NeueTSZDB)
+        D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
+      var lInBis = false;
+      using (BeiDialog<Antrag>(lDialog =>
+      {
+        var lVon = Feld<Control>(lDialog, "mComboDatumVom").Controls.OfType<DateTimePicker>().Single();
+        lVon.Focus();
+        lDialog.SelectNextControl(lVon, true, true, true, true);
+        lInBis = Feld<Control>(lDialog, "mComboDatumBisUndMit").ContainsFocus;
+        lDialog.Close();
+      }))
+      using (var db = D.G.NeueTSZDBZumÄndern)
+        typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
+      D.G.AngemeldeterMitarbeiter = lVorher;
+      Assert.True(lInBis);
     }
 
     [Fact]
