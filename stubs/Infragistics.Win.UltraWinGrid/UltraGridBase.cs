@@ -31,6 +31,7 @@ namespace Infragistics.Win.UltraWinGrid
         private List<UltraGridColumn> mSpalten = new List<UltraGridColumn>();
         private int mUnterdrücke;
         private int mUpdateTiefe;
+        private bool mAnzeigeAufgeschoben;
         private bool mInInit;
         private bool mBindungAusstehend;
         private bool mResetAusstehend;
@@ -253,7 +254,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public void BeginUpdate() { mUpdateTiefe++; }
         public void EndUpdate() { EndUpdate(true); }
-        public void EndUpdate(bool invalidate) { if (mUpdateTiefe > 0 && --mUpdateTiefe == 0) ZeigeAn(); }
+        // The end of an update paints again; the rows are shown anew only where it held that back (as during an edit's commit).
+        public void EndUpdate(bool invalidate) { if (mUpdateTiefe > 0 && --mUpdateTiefe == 0) { if (mAnzeigeAufgeschoben) ZeigeAn(); else if (invalidate) mView.Invalidate(); } }
         public bool IsUpdating { get { return mUpdateTiefe > 0; } }
         public void SuspendRowSynchronization() { mUpdateTiefe++; }
         public void ResumeRowSynchronization() { EndUpdate(); }
@@ -485,7 +487,8 @@ namespace Infragistics.Win.UltraWinGrid
         private void ZeigeAn() { ZeigeAn(ActiveRow); }
         private void ZeigeAn(UltraGridRow pAktiv)
         {
-            if (mUpdateTiefe > 0 || mInInit) return;
+            if (mUpdateTiefe > 0 || mInInit) { mAnzeigeAufgeschoben |= mUpdateTiefe > 0; return; }
+            mAnzeigeAufgeschoben = false;
             mUnterdrücke++;
             // The rows are shown anew with the columns scrolled as they were (as the control library keeps them).
             var lStand = ((GridView)mView).Rollstand;

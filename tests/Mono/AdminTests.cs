@@ -814,16 +814,18 @@ namespace TSZ.Tests.Mono
     [Fact]
     public void Antrag_abgelehnt_mit_getippter_Begründung()
     {
-      // a request of Ben listed ("(alle)") and activated, "Ablehnen", "No" to rejecting without a reason: the reason cell
-      // (editable once the row's rights are known) takes the typed text, which is saved when the cell is left
+      // two requests of Ben listed ("(alle)"), the first activated, "Ablehnen", "No" to rejecting without a reason: the reason
+      // cell (editable once the row's rights are known) takes the typed text, which Enter saves (going on to the next row)
       MeldeSuperUserAn();
-      var lAntrag = Guid.NewGuid();
+      Guid lArtID, lAntrag;
       using (var db = D.G.NeueTSZDBZumÄndern)
       {
         var lArt = BcAntrag.NeueAntragsArt(db);
         lArt.Name = "Absenz";
         lArt.Buchungsart = db.tBuchungsArt.First();
-        db.tAntrag.Add(new TAntrag { ID = lAntrag, MitarbeiterID = D.Ben, ArtID = lArt.ID, Von = DateTime.Today, Bis = DateTime.Today });
+        lArtID = lArt.ID;
+        foreach (var lTag in new[] { 0, 1 })
+          db.tAntrag.Add(new TAntrag { ID = Guid.NewGuid(), MitarbeiterID = D.Ben, ArtID = lArt.ID, Von = DateTime.Today.AddDays(lTag), Bis = DateTime.Today.AddDays(lTag) });
         BcTSZDB.Speichere(db, D.G);
       }
       using (var lForm = new Form())
@@ -833,23 +835,24 @@ namespace TSZ.Tests.Mono
         lZustand.SelectedIndex = lZustand.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "(alle)");
         typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lZustand, new object[] { EventArgs.Empty });
         var lGrid = Feld<UltraGrid>(lPanel, "mGridAnträge");
-        lGrid.ActiveRow = lGrid.Rows.Single(r => ((TAntrag)r.ListObject).ID == lAntrag);
+        lGrid.ActiveRow = lGrid.Rows.First(r => ((TAntrag)r.ListObject).ArtID == lArtID);
+        lAntrag = ((TAntrag)lGrid.ActiveRow.ListObject).ID;
         using (var lNein = new Timer { Interval = 300 })
         {
           lNein.Tick += (s, e) => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Owner == lForm)?.Controls.OfType<Button>().Single(b => b.Text == "No").PerformClick();
           lNein.Start();
           typeof(PanelAnträge).GetMethod("LehneAntragAb", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPanel, null);
         }
-        lGrid.Controls.OfType<DataGridView>().Single().EditingControl.Text = "Zu lang";
-        lGrid.PerformAction(UltraGridAction.ExitEditMode);
+        var lEditor = lGrid.Controls.OfType<DataGridView>().Single().EditingControl;
+        lEditor.Text = "Zu lang";
+        typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lEditor, new object[] { Keys.Enter });
         lPanel.DeAktivieren();
       }
       using (var db = D.G.NeueTSZDBZumÄndern)
       {
-        var lGespeichert = db.tAntrag.Find(lAntrag);
-        Assert.Equal("Zu lang", lGespeichert.Begründung);
-        db.tAntragsArt.Remove(lGespeichert.Art);
-        db.tAntrag.Remove(lGespeichert);
+        Assert.Equal("Zu lang", db.tAntrag.Find(lAntrag).Begründung);
+        db.tAntrag.RemoveRange(db.tAntrag.Where(a => a.ArtID == lArtID));
+        db.tAntragsArt.Remove(db.tAntragsArt.Find(lArtID));
         BcTSZDB.Speichere(db, D.G);
       }
     }
