@@ -360,13 +360,20 @@ namespace Infragistics.Win.UltraWinGrid
             LadeZeilen(lListe);
             foreach (var r in mRows.ToList())
                 if (r.ListObject == null || !lVorher.Contains(r.ListObject)) OnInitializeRow(new InitializeRowEventArgs(r, false));
-            ZeigeAn(Behalten(lAktiv));
+            var lZiel = Behalten(lAktiv, e.ListChangedType == ListChangedType.Reset);
+            ZeigeAn(lZiel == lAktiv ? lAktiv : null);
+            // A row activated in step with the currency manager raises the activation events, as the user's activation does.
+            if (lZiel != lAktiv) SetzeAktiv(lZiel, null);
             // A list may be filled silently after its reset: it is read again once later (next row access, idle or handle creation).
             if (e.ListChangedType == ListChangedType.Reset && sender != null) { mResetAusstehend = true; if (IsHandleCreated) BeginInvoke((Action)NachReset); }
         }
         /// <summary>In step with the currency manager, whose position a new list of its source keeps: an active row whose object left
-        /// the list hands the activation to the row now at its list position.</summary>
-        private UltraGridRow Behalten(UltraGridRow r) { return r == null || !SyncWithCurrencyManager || mRows.mListe.Contains(r) ? r : mRows.GetRowWithListIndex(Math.Min(r.ListIndex, mRows.mListe.Count - 1)); }
+        /// the list hands the activation to the row now at its list position; without one, a reset list activates its first row.</summary>
+        private UltraGridRow Behalten(UltraGridRow r, bool pReset = false)
+        {
+            if (!SyncWithCurrencyManager || mRows.mListe.Contains(r) || (r == null && !pReset)) return r;
+            return mRows.GetRowWithListIndex(r == null ? 0 : Math.Min(r.ListIndex, mRows.mListe.Count - 1));
+        }
         private void NachReset() { if (mResetAusstehend && mBindingList != null) { mResetAusstehend = false; BeiListChanged(null, new ListChangedEventArgs(ListChangedType.Reset, -1)); } }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); NachReset(); }
 

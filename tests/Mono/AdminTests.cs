@@ -469,23 +469,26 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
-    public void Feiertagskalender_bleibt_nach_dem_Neuladen_aktiv_und_nimmt_einen_neuen_Feiertag()
+    public void Feiertagskalender_ist_beim_Öffnen_und_nach_dem_Drucken_aktiv_und_nimmt_neue_Feiertage()
     {
-      // a calendar clicked, its "Aktualisieren" (the reload "Drucken" makes too), then the holidays' "Neu": one holiday more
+      // opened, no calendar clicked: the holidays' "Neu", the calendar's "Drucken" (its report shown, after a reload), "Neu" again:
+      // two holidays more
       MeldeSuperUserAn();
       Func<int> lAnzahl = () => { using (var db = D.G.NeueTSZDB) return db.tFeiertag.Count(); };
       int lVorher = lAnzahl();
+      var lBericht = false;
       using (var lForm = new Form())
+      using (BeiDialog<BerichtVorschau>(v => { lBericht = true; v.Close(); }))
       {
         var lPanel = ZeigePanel(lForm, new PanelFeiertage());
-        var lKalender = Feld<UltraGrid>(lPanel, "mGridFeiertagsKalender");
-        lKalender.ActiveRow = lKalender.Rows[0];
         Func<string, string, ToolStripButton> lWerkzeug = (b, t) => Feld<Control>(lPanel, b).Controls.OfType<ToolStrip>().SelectMany(l => l.Items.OfType<ToolStripButton>()).Single(w => w.Text == t);
-        lWerkzeug("_Panel1_Toolbars_Dock_Area_Top", "Aktualisieren").PerformClick();
+        lWerkzeug("_Panel2_Toolbars_Dock_Area_Top", "Neu").PerformClick();
+        lWerkzeug("_Panel1_Toolbars_Dock_Area_Top", "Drucken").PerformClick();
         lWerkzeug("_Panel2_Toolbars_Dock_Area_Top", "Neu").PerformClick();
         lPanel.DeAktivieren();
       }
-      Assert.Equal(lVorher + 1, lAnzahl());
+      Assert.True(lBericht);
+      Assert.Equal(lVorher + 2, lAnzahl());
     }
 
     [Fact]
