@@ -649,7 +649,9 @@ namespace TSZ.Tests.Mono
       // Allgemein tab, "Neu" under the photo, a 300×400 JPEG chosen in the file dialog: before OK the info text gives its
       // size and the 64×64 box shows the whole photo (its black foot) on the screen
       MeldeSuperUserAn();
-      // in a folder of its own (Mono's file dialog otherwise starts in its last folder or ~/Desktop, which need not exist)
+      // in a folder of its own (Mono's file dialog otherwise starts in its last folder or ~/Desktop, which need not exist);
+      // the dialog starts in an empty one beside it: Open clicked while the dialog's thread still makes a listed picture's
+      // thumbnail (through Invoke) waits for that thread forever
       var lDatei = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "tsz-monotest-passfoto")).FullName, "passfoto.jpg");
       using (var b = MonoDatenbank.Passfoto()) b.Save(lDatei, System.Drawing.Imaging.ImageFormat.Jpeg);
       Func<object, string, object> lDialogFeld = (d, n) => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
@@ -665,7 +667,7 @@ namespace TSZ.Tests.Mono
         if (lSchritt == 0)
         {
           lSchritt = 1;
-          lDialog.InitialDirectory = Path.GetDirectoryName(lDatei);
+          lDialog.InitialDirectory = Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(lDatei), "leer")).FullName;
           var lNeu = Feld<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(lDetail, "mToolbarFoto1").DockWithinContainer.Controls.OfType<Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea>()
             .SelectMany(a => a.Controls.OfType<ToolStrip>()).SelectMany(l => l.Items.OfType<ToolStripButton>()).Single(w => w.Text == "Neu");
           lDetail.BeginInvoke((MethodInvoker)lNeu.PerformClick);
