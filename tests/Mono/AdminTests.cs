@@ -695,6 +695,33 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Passfoto_Löschen_leert_beide_Fotos_und_die_Grösse()
+    {
+      // Ben with a photo, its "Löschen" answered with Yes: the Identifikation tab's box and info text drop it too
+      MeldeSuperUserAn();
+      string lInfo = null;
+      object lBild = "";
+      using (var lJa = new Timer { Interval = 300 })
+      using (BeiDialog<MitarbeiterDetail>(d =>
+      {
+        lJa.Tick += (s, e) => Application.OpenForms.OfType<Form>().SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "Yes")?.PerformClick();
+        lJa.Start();
+        typeof(MitarbeiterDetail).GetMethod("LöscheFoto", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, null);
+        lInfo = Feld<Control>(d, "mTextPassfotoInfos").Text;
+        lBild = Feld<Infragistics.Win.UltraWinEditors.UltraPictureBox>(d, "mPassbildGesichtserkennung").Image;
+        d.DialogResult = DialogResult.Cancel;
+      }))
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var lBen = db.tBenutzer.Find(D.Ben);
+        using (var b = MonoDatenbank.Passfoto()) lBen.Passbild = b;
+        typeof(MitarbeiterDetail).GetMethod("ZeigeMitarbeiter", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, lBen });
+      }
+      Assert.Equal("- - -", lInfo);
+      Assert.Null(lBild);
+    }
+
+    [Fact]
     public void Lizenzdialog_nennt_Programm_Version_und_Jahr_ohne_leere_Teile()
     {
       // the title shown at each start and under Hilfe → Über: "product, version", then the copyright year on its own line

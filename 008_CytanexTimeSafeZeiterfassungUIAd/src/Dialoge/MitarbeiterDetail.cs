@@ -628,8 +628,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
             if (Meldungen.WirklichLöschen("Das Foto von " + Mitarbeiter._Name))
             {
                 Mitarbeiter.Passbild = null;
-                // The picture box is cleared directly, because no binding reset follows.
-                mPassbild.Image = null;
+                mBindungBenutzer.ResetCurrentItem();
             }
         }
 
