@@ -652,7 +652,9 @@ namespace TSZ.Tests.Mono
       // Allgemein tab, "Neu" under the photo, a 300×400 JPEG chosen in the file dialog: before OK the info text gives its
       // size and the 64×64 box shows the whole photo (its black foot) on the screen
       MeldeSuperUserAn();
-      // in a folder of its own (Mono's file dialog otherwise starts in its last folder or ~/Desktop, which need not exist)
+      // in a folder of its own (Mono's file dialog otherwise starts in its last folder or ~/Desktop, which need not exist);
+      // the dialog starts in an empty one beside it: Open clicked while the dialog's thread still makes a listed picture's
+      // thumbnail (through Invoke) waits for that thread forever
       var lDatei = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "tsz-monotest-passfoto")).FullName, "passfoto.jpg");
       using (var b = MonoDatenbank.Passfoto()) b.Save(lDatei, System.Drawing.Imaging.ImageFormat.Jpeg);
       Func<object, string, object> lDialogFeld = (d, n) => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
@@ -668,7 +670,7 @@ namespace TSZ.Tests.Mono
         if (lSchritt == 0)
         {
           lSchritt = 1;
-          lDialog.InitialDirectory = Path.GetDirectoryName(lDatei);
+          lDialog.InitialDirectory = Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(lDatei), "leer")).FullName;
           var lNeu = Feld<Infragistics.Win.UltraWinToolbars.UltraToolbarsManager>(lDetail, "mToolbarFoto1").DockWithinContainer.Controls.OfType<Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea>()
             .SelectMany(a => a.Controls.OfType<ToolStrip>()).SelectMany(l => l.Items.OfType<ToolStripButton>()).Single(w => w.Text == "Neu");
           lDetail.BeginInvoke((MethodInvoker)lNeu.PerformClick);
@@ -693,6 +695,33 @@ namespace TSZ.Tests.Mono
         typeof(MitarbeiterDetail).GetMethod("ZeigeMitarbeiter", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, db.tBenutzer.Find(D.Ben) });
       Assert.StartsWith("300x400 (", lInfo);
       Assert.True(lDunkel > 0);
+    }
+
+    [Fact]
+    public void Passfoto_Löschen_leert_beide_Fotos_und_die_Grösse()
+    {
+      // Ben with a photo, its "Löschen" answered with Yes: the Identifikation tab's box and info text drop it too
+      MeldeSuperUserAn();
+      string lInfo = null;
+      object lBild = "";
+      using (var lJa = new Timer { Interval = 300 })
+      using (BeiDialog<MitarbeiterDetail>(d =>
+      {
+        lJa.Tick += (s, e) => Application.OpenForms.OfType<Form>().SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "Yes")?.PerformClick();
+        lJa.Start();
+        typeof(MitarbeiterDetail).GetMethod("LöscheFoto", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, null);
+        lInfo = Feld<Control>(d, "mTextPassfotoInfos").Text;
+        lBild = Feld<Infragistics.Win.UltraWinEditors.UltraPictureBox>(d, "mPassbildGesichtserkennung").Image;
+        d.DialogResult = DialogResult.Cancel;
+      }))
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var lBen = db.tBenutzer.Find(D.Ben);
+        using (var b = MonoDatenbank.Passfoto()) lBen.Passbild = b;
+        typeof(MitarbeiterDetail).GetMethod("ZeigeMitarbeiter", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, lBen });
+      }
+      Assert.Equal("- - -", lInfo);
+      Assert.Null(lBild);
     }
 
     [Fact]
