@@ -417,6 +417,10 @@ namespace Infragistics.Win.UltraWinEditors
             protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if ((int)Rufe("GetSelectedPartIndex") < 0) WähleZahl(-1); }
             protected override void OnKeyPress(KeyPressEventArgs e)
             {
+                // A digit typed where no number is selected (after a click on the day's name or a separator) goes into the number after
+                // the selected part, else into the first one (Mono's dropped it).
+                int lTeil = (int)Rufe("GetSelectedPartIndex");
+                if (char.IsDigit(e.KeyChar) && EditingPartIndex < 0 && (lTeil < 0 || !IstZahl(Teile[lTeil]))) WähleZahl(lTeil);
                 base.OnKeyPress(e);
                 if (char.IsDigit(e.KeyChar) && EditingPartIndex < 0)
                     WähleZahl((int)Rufe("GetSelectedPartIndex"));
@@ -430,10 +434,11 @@ namespace Infragistics.Win.UltraWinEditors
             /// <summary>Selects the first number (day, month, year, hour ...) after part pNach, if there is one.</summary>
             internal void WähleZahl(int pNach)
             {
-                var lTeile = (object[])typeof(DateTimePicker).GetField("part_data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
-                int i = Array.FindIndex(lTeile, pNach + 1, t => (bool)t.GetType().GetProperty("is_numeric_format", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(t));
+                int i = Array.FindIndex(Teile, pNach + 1, IstZahl);
                 if (i >= 0) Rufe("SelectPart", i);
             }
+            private object[] Teile { get { return (object[])typeof(DateTimePicker).GetField("part_data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this); } }
+            private static bool IstZahl(object pTeil) { return (bool)pTeil.GetType().GetProperty("is_numeric_format", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pTeil); }
         }
     }
 

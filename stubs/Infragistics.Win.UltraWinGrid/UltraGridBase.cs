@@ -142,6 +142,8 @@ namespace Infragistics.Win.UltraWinGrid
             // Mono sets the current cell and the selection for any button.
             protected override void OnMouseDown(MouseEventArgs e) { if (Drücken(e)) base.OnMouseDown(e); }
             protected override void OnCellContentClick(DataGridViewCellEventArgs e) { base.OnCellContentClick(e); if (CurrentCell is DataGridViewCheckBoxCell c && !c.ReadOnly) Angekreuzt(); }
+            // Enter ends the edit and stays on its row (the library maps no move to it); Mono's goes on to the next row.
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e) { if (e.KeyData != Keys.Enter) return base.ProcessDataGridViewKey(e); EndEdit(); return true; }
             // Mono scrolls to the first column when rows come into it without a current cell, and to the current cell whenever one
             // is set. Its OnResize takes the scroll bar's position over, but scrolls no further than the columns it showed allow:
             // it is repeated until the first column shown is the one shown before (or stands).

@@ -236,24 +236,37 @@ namespace TSZ.Tests.Mono
     [Fact]
     public void Antragsdialog_Tab_vom_Datum_von_geht_zum_Datum_bis()
     {
-      // the dates stand on one row, "von" left of "bis und mit": Tab from the first goes on to the second
+      // the dates stand on one row, "von" left of "bis und mit": Tab from the first goes on to the second, from there to the deputy
+      // below (not back up to the employee); "22" typed into the first after a click on its weekday's name (Mono selects that part)
+      // gives the 22nd
       MeldeSuperUserAn();
       var lVorher = D.G.AngemeldeterMitarbeiter;
       using (var db = D.G.NeueTSZDB)
         D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
       var lInBis = false;
+      object lVonWert = null;
+      Control lNachBis = null;
       using (BeiDialog<Antrag>(lDialog =>
       {
         var lVon = Feld<Control>(lDialog, "mComboDatumVom").Controls.OfType<DateTimePicker>().Single();
         lVon.Focus();
+        typeof(DateTimePicker).GetMethod("SelectPart", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lVon, new object[] { 0 });
+        foreach (var c in "22")
+          typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lVon, new object[] { Message.Create(lVon.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });   // WM_CHAR
         lDialog.SelectNextControl(lVon, true, true, true, true);
         lInBis = Feld<Control>(lDialog, "mComboDatumBisUndMit").ContainsFocus;
+        lNachBis = Feld<Control>(lDialog, "mComboDatumBisUndMit").Controls.OfType<DateTimePicker>().Single();
+        do lNachBis = lDialog.GetNextControl(lNachBis, true); while (!lNachBis.CanSelect || !lNachBis.TabStop);
+        lNachBis = Feld<Control>(lDialog, "ultraGroupBox3").Contains(lNachBis) ? null : lNachBis;
+        lVonWert = Feld<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(lDialog, "mComboDatumVom").Value;
         lDialog.Close();
       }))
       using (var db = D.G.NeueTSZDBZumÄndern)
         typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
       D.G.AngemeldeterMitarbeiter = lVorher;
       Assert.True(lInBis);
+      Assert.Null(lNachBis);
+      Assert.Equal(22, ((DateTime)lVonWert).Day);
     }
 
     [Fact]
@@ -847,7 +860,7 @@ namespace TSZ.Tests.Mono
     public void Antrag_abgelehnt_mit_getippter_Begründung()
     {
       // two requests of Ben listed ("(alle)"), the first activated, "Ablehnen", "No" to rejecting without a reason: the reason
-      // cell (editable once the row's rights are known) takes the typed text, which Enter saves (going on to the next row)
+      // cell (editable once the row's rights are known) takes the typed text, which Enter saves, staying on that request
       MeldeSuperUserAn();
       Guid lArtID, lAntrag;
       using (var db = D.G.NeueTSZDBZumÄndern)
@@ -878,6 +891,7 @@ namespace TSZ.Tests.Mono
         var lEditor = lGrid.Controls.OfType<DataGridView>().Single().EditingControl;
         lEditor.Text = "Zu lang";
         typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lEditor, new object[] { Keys.Enter });
+        Assert.Equal(lAntrag, ((TAntrag)lGrid.ActiveRow.ListObject).ID);
         lPanel.DeAktivieren();
       }
       using (var db = D.G.NeueTSZDBZumÄndern)
