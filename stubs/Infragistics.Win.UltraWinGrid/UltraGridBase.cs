@@ -355,7 +355,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             var lAktiv = ActiveRow;
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted)
-            { Binde(false); ZeigeAn(Behalten(lAktiv)); return; }
+            { Binde(false); var lNeu = Behalten(lAktiv); ZeigeAn(lNeu == lAktiv ? lAktiv : null); if (lNeu != lAktiv) SetzeAktiv(lNeu, null); return; }
             var lNeue = new HashSet<UltraGridRow>();
             var lListe = mBindingList as IList;
             var lVorher = new HashSet<object>(mRows.Select(r => r.ListObject).Where(o => o != null));

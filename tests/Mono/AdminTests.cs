@@ -471,23 +471,25 @@ namespace TSZ.Tests.Mono
     [Fact]
     public void Feiertagskalender_ist_beim_Öffnen_und_nach_dem_Drucken_aktiv_und_nimmt_neue_Feiertage()
     {
-      // opened, no calendar clicked: the holidays' "Neu", the calendar's "Drucken" (its report shown, after a reload), "Neu" again:
-      // two holidays more
+      // opened, no calendar clicked: the holidays' "Neu", the calendar's "Drucken" twice (its report shown each time, after a
+      // reload), "Neu" again: two holidays more
       MeldeSuperUserAn();
       Func<int> lAnzahl = () => { using (var db = D.G.NeueTSZDB) return db.tFeiertag.Count(); };
       int lVorher = lAnzahl();
-      var lBericht = false;
+      var lBerichte = 0;
+      Timer lBeiBericht = null;
       using (var lForm = new Form())
-      using (BeiDialog<BerichtVorschau>(v => { lBericht = true; v.Close(); }))
+      using (lBeiBericht = BeiDialog<BerichtVorschau>(v => { lBerichte++; v.Close(); lBeiBericht.Start(); }))
       {
         var lPanel = ZeigePanel(lForm, new PanelFeiertage());
         Func<string, string, ToolStripButton> lWerkzeug = (b, t) => Feld<Control>(lPanel, b).Controls.OfType<ToolStrip>().SelectMany(l => l.Items.OfType<ToolStripButton>()).Single(w => w.Text == t);
         lWerkzeug("_Panel2_Toolbars_Dock_Area_Top", "Neu").PerformClick();
         lWerkzeug("_Panel1_Toolbars_Dock_Area_Top", "Drucken").PerformClick();
+        lWerkzeug("_Panel1_Toolbars_Dock_Area_Top", "Drucken").PerformClick();
         lWerkzeug("_Panel2_Toolbars_Dock_Area_Top", "Neu").PerformClick();
         lPanel.DeAktivieren();
       }
-      Assert.True(lBericht);
+      Assert.Equal(2, lBerichte);
       Assert.Equal(lVorher + 2, lAnzahl());
     }
 
