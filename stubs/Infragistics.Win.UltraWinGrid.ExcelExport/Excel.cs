@@ -72,6 +72,8 @@ namespace Infragistics.Documents.Excel
         public Workbook Workbook { get; private set; }
         public string Name { get; set; }
         public WorksheetRowCollection Rows { get; } = new WorksheetRowCollection();
+        /// <summary>The widths (pixels) of the columns given one, e.g. by the grid exporter from the grid's columns.</summary>
+        internal readonly Dictionary<int, int> mBreiten = new Dictionary<int, int>();
     }
 
     public partial class WorksheetCollection : IEnumerable<Worksheet>
@@ -132,9 +134,9 @@ namespace Infragistics.Documents.Excel
                     var lBilder = new List<Tuple<int, int, Image>>();
                     teil("xl/worksheets/sheet" + n + ".xml", BlattXml(Worksheets[i], lBilder));
                     if (lBilder.Count == 0) continue;
-                    // the sheet's pictures: a drawing with one picture per cell, anchored at the cell (of Excel's
-                    // default size, 64 x 20 pixels: the sheet gives its rows that height), scaled down into it
-                    // keeping its aspect ratio and centred
+                    // the sheet's pictures: a drawing with one picture per cell, anchored at the cell (as wide as its
+                    // column, else Excel's default 64 pixels, 20 pixels high: the sheet gives its rows that height),
+                    // scaled down into it keeping its aspect ratio and centred
                     ct.Append("<Override PartName=\"/xl/drawings/drawing" + n + ".xml\" ContentType=\"application/vnd.openxmlformats-officedocument.drawing+xml\"/>");
                     teil("xl/worksheets/_rels/sheet" + n + ".xml.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/drawing\" Target=\"../drawings/drawing" + n + ".xml\"/></Relationships>");
                     var dr = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><xdr:wsDr xmlns:xdr=\"http://schemas.openxmlformats.org/drawingml/2006/spreadsheetDrawing\" xmlns:a=\"http://schemas.openxmlformats.org/drawingml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\">");
@@ -153,9 +155,11 @@ namespace Infragistics.Documents.Excel
                             using (var s = zip.CreateEntry("xl/media/bild" + m + ".png").Open()) s.Write(b, 0, b.Length);
                         }
                         lVerwendet.Add(m);
-                        double lMaß = Math.Min(1, Math.Min(64.0 / lBild.Width, 20.0 / lBild.Height));
+                        int lBreite;
+                        if (!Worksheets[i].mBreiten.TryGetValue(lBilder[k].Item1, out lBreite)) lBreite = 64;
+                        double lMaß = Math.Min(1, Math.Min((double)lBreite / lBild.Width, 20.0 / lBild.Height));
                         long cx = (long)(lBild.Width * lMaß * 9525), cy = (long)(lBild.Height * lMaß * 9525);
-                        dr.Append("<xdr:oneCellAnchor><xdr:from><xdr:col>" + lBilder[k].Item1 + "</xdr:col><xdr:colOff>" + (64 * 9525 - cx) / 2 + "</xdr:colOff><xdr:row>" + lBilder[k].Item2 + "</xdr:row><xdr:rowOff>" + (20 * 9525 - cy) / 2 + "</xdr:rowOff></xdr:from><xdr:ext cx=\"" + cx + "\" cy=\"" + cy + "\"/>"
+                        dr.Append("<xdr:oneCellAnchor><xdr:from><xdr:col>" + lBilder[k].Item1 + "</xdr:col><xdr:colOff>" + (lBreite * 9525 - cx) / 2 + "</xdr:colOff><xdr:row>" + lBilder[k].Item2 + "</xdr:row><xdr:rowOff>" + (20 * 9525 - cy) / 2 + "</xdr:rowOff></xdr:from><xdr:ext cx=\"" + cx + "\" cy=\"" + cy + "\"/>"
                             + "<xdr:pic><xdr:nvPicPr><xdr:cNvPr id=\"" + (k + 2) + "\" name=\"Bild " + (k + 1) + "\"/><xdr:cNvPicPr/></xdr:nvPicPr><xdr:blipFill><a:blip r:embed=\"rId" + m + "\"/><a:stretch><a:fillRect/></a:stretch></xdr:blipFill><xdr:spPr><a:prstGeom prst=\"rect\"><a:avLst/></a:prstGeom></xdr:spPr></xdr:pic><xdr:clientData/></xdr:oneCellAnchor>");
                     }
                     teil("xl/drawings/drawing" + n + ".xml", dr.Append("</xdr:wsDr>").ToString());
@@ -169,14 +173,17 @@ namespace Infragistics.Documents.Excel
                 teil("_rels/.rels", "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
                 teil("xl/workbook.xml", wb.ToString());
                 teil("xl/_rels/workbook.xml.rels", rels.ToString());
-                teil("xl/styles.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><styleSheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><numFmts count=\"1\"><numFmt numFmtId=\"164\" formatCode=\"dd.mm.yyyy hh:mm\"/></numFmts><fonts count=\"2\"><font><sz val=\"11\"/><name val=\"Calibri\"/></font><font><b/><sz val=\"11\"/><name val=\"Calibri\"/></font></fonts><fills count=\"2\"><fill><patternFill patternType=\"none\"/></fill><fill><patternFill patternType=\"gray125\"/></fill></fills><borders count=\"1\"><border><left/><right/><top/><bottom/><diagonal/></border></borders><cellStyleXfs count=\"1\"><xf numFmtId=\"0\" fontId=\"0\" fillId=\"0\" borderId=\"0\"/></cellStyleXfs><cellXfs count=\"3\"><xf numFmtId=\"0\" fontId=\"0\" fillId=\"0\" borderId=\"0\" xfId=\"0\"/><xf numFmtId=\"164\" fontId=\"0\" fillId=\"0\" borderId=\"0\" xfId=\"0\" applyNumberFormat=\"1\"/><xf numFmtId=\"0\" fontId=\"1\" fillId=\"0\" borderId=\"0\" xfId=\"0\" applyFont=\"1\"/></cellXfs></styleSheet>");
+                teil("xl/styles.xml", "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><styleSheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><numFmts count=\"2\"><numFmt numFmtId=\"164\" formatCode=\"dd.mm.yyyy hh:mm\"/><numFmt numFmtId=\"165\" formatCode=\"dd.mm.yyyy\"/></numFmts><fonts count=\"2\"><font><sz val=\"11\"/><name val=\"Calibri\"/></font><font><b/><sz val=\"11\"/><name val=\"Calibri\"/></font></fonts><fills count=\"2\"><fill><patternFill patternType=\"none\"/></fill><fill><patternFill patternType=\"gray125\"/></fill></fills><borders count=\"1\"><border><left/><right/><top/><bottom/><diagonal/></border></borders><cellStyleXfs count=\"1\"><xf numFmtId=\"0\" fontId=\"0\" fillId=\"0\" borderId=\"0\"/></cellStyleXfs><cellXfs count=\"4\"><xf numFmtId=\"0\" fontId=\"0\" fillId=\"0\" borderId=\"0\" xfId=\"0\"/><xf numFmtId=\"164\" fontId=\"0\" fillId=\"0\" borderId=\"0\" xfId=\"0\" applyNumberFormat=\"1\"/><xf numFmtId=\"0\" fontId=\"1\" fillId=\"0\" borderId=\"0\" xfId=\"0\" applyFont=\"1\"/><xf numFmtId=\"165\" fontId=\"0\" fillId=\"0\" borderId=\"0\" xfId=\"0\" applyNumberFormat=\"1\"/></cellXfs></styleSheet>");
             }
         }
 
-        /// <summary>The sheet's XML; its cells' pictures (column, row, picture) go to pBilder, for its drawing.</summary>
+        /// <summary>The sheet's XML; its cells' pictures (column, row, picture) go to pBilder, for its drawing. A column given a
+        /// width (pixels) gets it in Excel's unit (characters of 7 pixels, after 5 pixels of margin); a date without a
+        /// time of day is shown as a date.</summary>
         private static string BlattXml(Worksheet w, List<Tuple<int, int, Image>> pBilder)
         {
-            var sb = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheetFormatPr defaultRowHeight=\"15\"/><sheetData>");
+            var sb = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheetFormatPr defaultRowHeight=\"15\"/>"
+                + (w.mBreiten.Count > 0 ? "<cols>" + string.Concat(w.mBreiten.OrderBy(p => p.Key).Select(p => "<col min=\"" + (p.Key + 1) + "\" max=\"" + (p.Key + 1) + "\" width=\"" + Math.Round((p.Value - 5) / 7.0, 2).ToString(CultureInfo.InvariantCulture) + "\" customWidth=\"1\"/>")) + "</cols>" : "") + "<sheetData>");
             foreach (var r in w.Rows.Alle)
             {
                 sb.Append("<row r=\"" + (r.Index + 1) + "\">");
@@ -189,7 +196,7 @@ namespace Infragistics.Documents.Excel
                     if (v is Image lBild) pBilder.Add(Tuple.Create(p.Key, r.Index, lBild));
                     else if (v is bool b) sb.Append("<c r=\"" + adr + "\" t=\"b\"><v>" + (b ? 1 : 0) + "</v></c>");
                     else if (IstZahl(v)) sb.Append("<c r=\"" + adr + "\"><v>" + Convert.ToString(v, CultureInfo.InvariantCulture) + "</v></c>");
-                    else if (v is DateTime d) sb.Append("<c r=\"" + adr + "\" s=\"1\"><v>" + d.ToOADate().ToString(CultureInfo.InvariantCulture) + "</v></c>");
+                    else if (v is DateTime d) sb.Append("<c r=\"" + adr + "\" s=\"" + (d.TimeOfDay == TimeSpan.Zero ? 3 : 1) + "\"><v>" + d.ToOADate().ToString(CultureInfo.InvariantCulture) + "</v></c>");
                     else sb.Append("<c r=\"" + adr + "\" t=\"inlineStr\"" + (stil > 0 ? " s=\"2\"" : "") + "><is><t xml:space=\"preserve\">" + X(Convert.ToString(v, CultureInfo.CurrentCulture)) + "</t></is></c>");
                 }
                 sb.Append("</row>");
@@ -270,7 +277,8 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
         {
             UltraGridColumn[] lSpalten;
             var lKöpfe = grid.DruckSpalten(out lSpalten);
-            for (int i = 0; i < lKöpfe.Length; i++) worksheet.Rows[0].SetCellValue(i, lKöpfe[i]);
+            // the columns as wide as the grid's (as its print lays them out), not narrower than Excel's default
+            for (int i = 0; i < lKöpfe.Length; i++) { worksheet.Rows[0].SetCellValue(i, lKöpfe[i]); worksheet.mBreiten[i] = Math.Max(64, lSpalten[i].Width > 0 ? lSpalten[i].Width : 100); }
             int z = 1;
             foreach (var r in grid.Rows.Where(x => !x.Hidden))
             {

@@ -846,6 +846,34 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Benutzer_Export_zeigt_die_Daten_ganz()
+    {
+      // the employees' "Excel Export": each date (start date, check point...) stands in a column at least as many characters
+      // wide as its format (a day: dd.mm.yyyy), so the spreadsheet shows it, not "###"
+      MeldeSuperUserAn();
+      var lDatei = Path.ChangeExtension(Path.GetTempFileName(), "xlsx");
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelMitarbeiter());
+        new FormHilfsfunktionen.GridDrucker(Feld<UltraGrid>(lPanel, "mGridMitarbeiter")).ExportiereInExcel(lDatei, false);
+        lPanel.DeAktivieren();
+      }
+      using (var lZip = new System.IO.Compression.ZipArchive(File.OpenRead(lDatei)))
+      {
+        System.Xml.Linq.XNamespace n = "http://schemas.openxmlformats.org/spreadsheetml/2006/main";
+        var lStile = System.Xml.Linq.XDocument.Load(lZip.GetEntry("xl/styles.xml").Open());
+        var lBlatt = System.Xml.Linq.XDocument.Load(lZip.GetEntry("xl/worksheets/sheet1.xml").Open());
+        var lFormate = lStile.Descendants(n + "numFmt").ToDictionary(f => (string)f.Attribute("numFmtId"), f => (string)f.Attribute("formatCode"));
+        var lXf = lStile.Descendants(n + "cellXfs").Single().Elements(n + "xf").Select(x => (string)x.Attribute("numFmtId")).ToList();
+        var lBreiten = lBlatt.Descendants(n + "col").ToDictionary(c => (int)c.Attribute("min"), c => (double)c.Attribute("width"));
+        var lDaten = lBlatt.Descendants(n + "c").Where(c => c.Attribute("s") != null && lFormate.ContainsKey(lXf[(int)c.Attribute("s")])).ToList();
+        Assert.NotEmpty(lDaten);
+        Assert.All(lDaten, c => Assert.True(lBreiten.TryGetValue(((string)c.Attribute("r")).TakeWhile(char.IsLetter).Aggregate(0, (a, z) => a * 26 + z - 'A' + 1), out var b)
+          && b >= lFormate[lXf[(int)c.Attribute("s")]].Length, (string)c.Attribute("r")));
+      }
+    }
+
+    [Fact]
     public void Antrag_abgelehnt_mit_getippter_Begründung()
     {
       // two requests of Ben listed ("(alle)"), the first activated, "Ablehnen", "No" to rejecting without a reason: the reason
