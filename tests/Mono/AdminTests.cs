@@ -484,23 +484,25 @@ namespace TSZ.Tests.Mono
     [Fact]
     public void Feiertagskalender_ist_beim_Öffnen_und_nach_dem_Drucken_aktiv_und_nimmt_neue_Feiertage()
     {
-      // opened, no calendar clicked: the holidays' "Neu", the calendar's "Drucken" (its report shown, after a reload), "Neu" again:
-      // two holidays more
+      // opened, no calendar clicked: the holidays' "Neu", the calendar's "Drucken" twice (its report shown each time, after a
+      // reload), "Neu" again: two holidays more
       MeldeSuperUserAn();
       Func<int> lAnzahl = () => { using (var db = D.G.NeueTSZDB) return db.tFeiertag.Count(); };
       int lVorher = lAnzahl();
-      var lBericht = false;
+      var lBerichte = 0;
+      Timer lBeiBericht = null;
       using (var lForm = new Form())
-      using (BeiDialog<BerichtVorschau>(v => { lBericht = true; v.Close(); }))
+      using (lBeiBericht = BeiDialog<BerichtVorschau>(v => { lBerichte++; v.Close(); lBeiBericht.Start(); }))
       {
         var lPanel = ZeigePanel(lForm, new PanelFeiertage());
         Func<string, string, ToolStripButton> lWerkzeug = (b, t) => Feld<Control>(lPanel, b).Controls.OfType<ToolStrip>().SelectMany(l => l.Items.OfType<ToolStripButton>()).Single(w => w.Text == t);
         lWerkzeug("_Panel2_Toolbars_Dock_Area_Top", "Neu").PerformClick();
         lWerkzeug("_Panel1_Toolbars_Dock_Area_Top", "Drucken").PerformClick();
+        lWerkzeug("_Panel1_Toolbars_Dock_Area_Top", "Drucken").PerformClick();
         lWerkzeug("_Panel2_Toolbars_Dock_Area_Top", "Neu").PerformClick();
         lPanel.DeAktivieren();
       }
-      Assert.True(lBericht);
+      Assert.Equal(2, lBerichte);
       Assert.Equal(lVorher + 2, lAnzahl());
     }
 
@@ -853,6 +855,34 @@ namespace TSZ.Tests.Mono
         Assert.DoesNotContain(lZip.Entries, e => new StreamReader(e.Open()).ReadToEnd().Contains("System."));
         Assert.Contains("<xdr:oneCellAnchor><xdr:from><xdr:col>", new StreamReader(lZip.GetEntry("xl/drawings/drawing1.xml").Open()).ReadToEnd());
         Assert.Contains(lZip.Entries.Where(e => e.FullName.StartsWith("xl/media/")), e => new System.Drawing.Bitmap(e.Open()).GetPixel(0, 0).ToArgb() == System.Drawing.Color.Red.ToArgb());
+      }
+    }
+
+    [Fact]
+    public void Benutzer_Export_zeigt_die_Daten_ganz()
+    {
+      // the employees' "Excel Export": each date (start date, check point...) stands in a column at least as many characters
+      // wide as its format (a day: dd.mm.yyyy), so the spreadsheet shows it, not "###"
+      MeldeSuperUserAn();
+      var lDatei = Path.ChangeExtension(Path.GetTempFileName(), "xlsx");
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelMitarbeiter());
+        new FormHilfsfunktionen.GridDrucker(Feld<UltraGrid>(lPanel, "mGridMitarbeiter")).ExportiereInExcel(lDatei, false);
+        lPanel.DeAktivieren();
+      }
+      using (var lZip = new System.IO.Compression.ZipArchive(File.OpenRead(lDatei)))
+      {
+        System.Xml.Linq.XNamespace n = "http://schemas.openxmlformats.org/spreadsheetml/2006/main";
+        var lStile = System.Xml.Linq.XDocument.Load(lZip.GetEntry("xl/styles.xml").Open());
+        var lBlatt = System.Xml.Linq.XDocument.Load(lZip.GetEntry("xl/worksheets/sheet1.xml").Open());
+        var lFormate = lStile.Descendants(n + "numFmt").ToDictionary(f => (string)f.Attribute("numFmtId"), f => (string)f.Attribute("formatCode"));
+        var lXf = lStile.Descendants(n + "cellXfs").Single().Elements(n + "xf").Select(x => (string)x.Attribute("numFmtId")).ToList();
+        var lBreiten = lBlatt.Descendants(n + "col").ToDictionary(c => (int)c.Attribute("min"), c => (double)c.Attribute("width"));
+        var lDaten = lBlatt.Descendants(n + "c").Where(c => c.Attribute("s") != null && lFormate.ContainsKey(lXf[(int)c.Attribute("s")])).ToList();
+        Assert.NotEmpty(lDaten);
+        Assert.All(lDaten, c => Assert.True(lBreiten.TryGetValue(((string)c.Attribute("r")).TakeWhile(char.IsLetter).Aggregate(0, (a, z) => a * 26 + z - 'A' + 1), out var b)
+          && b >= lFormate[lXf[(int)c.Attribute("s")]].Length, (string)c.Attribute("r")));
       }
     }
 
