@@ -354,6 +354,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         internal bool mPositionGesetzt;
         internal PropertyDescriptor mEigenschaft;
+        internal bool mAusQuelle;
         public UltraGridColumn() : this("") { }
         public UltraGridColumn(string key) : base(key) { Header = new ColumnHeader(this); }
         public UltraGridColumn(string key, int id) : this(key) { }

@@ -301,12 +301,14 @@ namespace Infragistics.Win.UltraWinGrid
                     var lSpalte = lBand.Columns.FirstOrDefault(c => string.Equals(c.Key, pd.Name, StringComparison.OrdinalIgnoreCase));
                     if (lSpalte == null)
                     {
-                        lSpalte = new UltraGridColumn(pd.Name) { Hidden = mLayout.NewColumnLoadStyle == NewColumnLoadStyle.Hide };
+                        lSpalte = new UltraGridColumn(pd.Name) { Hidden = mLayout.NewColumnLoadStyle == NewColumnLoadStyle.Hide, mAusQuelle = true };
                         lSpalte.Header.VisiblePosition = lBand.Columns.Count;
                         lBand.Columns.Add(lSpalte);
                     }
                     lSpalte.mEigenschaft = pd;
                 }
+                // A column made for a property of the source goes with it, as the control library's bound columns do.
+                foreach (var c in lBand.Columns.Where(c => c.mAusQuelle && c.mEigenschaft == null).ToList()) lBand.Columns.Remove(c);
             }
             LadeZeilen(lListe);
             if (pLayoutInitialisieren)

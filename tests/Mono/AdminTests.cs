@@ -1006,6 +1006,29 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Einsatzplanung_zeigt_nach_Weiter_die_Tage_des_neuen_Monats()
+    {
+      // "Weiter" month by month for a year and "Zurück" back (the range the other tests see): the grid has a day column for each
+      // day of the month shown (a longer month's last days stayed as columns without a date after a shorter one was shown, whose
+      // rows then could not be shown)
+      MeldeSuperUserAn();
+      D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
+      using (var lForm = new Form { Height = 700 })
+      {
+        var lPanel = ZeigePanel(lForm, new PanelPlanung());
+        var lFilter = Feld<FilterDatumsbereich>(lPanel, "mFilterDatumsbereich");
+        var lGrid = Feld<UltraGrid>(Feld<GridPlanung>(lPanel, "mGridPlanung"), "mGrid");
+        for (int i = 0; i < 24; i++)
+        {
+          Feld<Button>(lFilter, i < 12 ? "mButtonDatumRechts" : "mButtonDatumLinks").PerformClick();
+          Application.DoEvents();
+          Assert.Equal((lFilter.Bis - lFilter.Von).Days + 1, lGrid.DisplayLayout.Bands[0].Columns.Count(c => c.Key.StartsWith("_PT_")));
+        }
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
     public void Anwesenheit_Klick_auf_eine_Zeile_ruft_die_Auswahl_einmal()
     {
       // a row clicked: the panel's AfterSelectChange handler selects the active row again by code, which raises no further
