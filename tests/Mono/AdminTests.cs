@@ -859,6 +859,27 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Buchungsübersicht_zeigt_nach_Weiter_die_Tage_des_neuen_Monats()
+    {
+      // "Weiter" month by month for a year and "Zurück" back: a day column for each day of the month shown (a longer month's
+      // last days stayed as columns "C29".."C31" after a shorter one was loaded, in grid, print and export)
+      MeldeSuperUserAn();
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelMonatsübersicht());
+        var lFilter = Feld<FilterDatumsbereich>(lPanel, "mFilterDatumsbereich");
+        var lGrid = Feld<UltraGrid>(Feld<GridMonatsübersicht>(lPanel, "mGrid"), "mGridÜbersicht");
+        for (int i = 0; i < 24; i++)
+        {
+          Feld<Button>(lFilter, i < 12 ? "mButtonDatumRechts" : "mButtonDatumLinks").PerformClick();
+          Application.DoEvents();
+          Assert.Equal((lFilter.Bis - lFilter.Von).Days + 1, lGrid.DisplayLayout.Bands[0].Columns.Count(c => c.Key.StartsWith("C")));
+        }
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
     public void Benutzer_Export_zeigt_die_Daten_ganz()
     {
       // the employees' "Excel Export": each date (start date, check point...) stands in a column at least as many characters

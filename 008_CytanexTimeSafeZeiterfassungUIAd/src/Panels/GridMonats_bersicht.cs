@@ -54,7 +54,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
             mGridÜbersicht.DisplayLayout.Bands[0].Header.Caption = Resources.Buchungsübersicht;
 
             mDatenQuelle.Rows.Clear();
-            for (int i = mDatenQuelle.Band.Columns.Count - mDatenQuelle.Band.Columns.Count; i >= 1; i--)
+            for (int i = mDatenQuelle.Band.Columns.Count - 1; i >= 1; i--)
             {
                 mDatenQuelle.Band.Columns.RemoveAt(i);
             }
