@@ -868,13 +868,7 @@ namespace TSZ.Tests.Mono
       {
         var lPanel = ZeigePanel(lForm, new PanelMonatsübersicht());
         var lFilter = Feld<FilterDatumsbereich>(lPanel, "mFilterDatumsbereich");
-        var lGrid = Feld<UltraGrid>(Feld<GridMonatsübersicht>(lPanel, "mGrid"), "mGridÜbersicht");
-        for (int i = 0; i < 24; i++)
-        {
-          Feld<Button>(lFilter, i < 12 ? "mButtonDatumRechts" : "mButtonDatumLinks").PerformClick();
-          Application.DoEvents();
-          Assert.Equal((lFilter.Bis - lFilter.Von).Days + 1, lGrid.DisplayLayout.Bands[0].Columns.Count(c => c.Key.StartsWith("C")));
-        }
+        PrüfeTagesspaltenNachWeiterUndZurück(lFilter, Feld<UltraGrid>(Feld<GridMonatsübersicht>(lPanel, "mGrid"), "mGridÜbersicht"), "C");
         lPanel.DeAktivieren();
       }
     }
@@ -1082,13 +1076,7 @@ namespace TSZ.Tests.Mono
       {
         var lPanel = ZeigePanel(lForm, new PanelPlanung());
         var lFilter = Feld<FilterDatumsbereich>(lPanel, "mFilterDatumsbereich");
-        var lGrid = Feld<UltraGrid>(Feld<GridPlanung>(lPanel, "mGridPlanung"), "mGrid");
-        for (int i = 0; i < 24; i++)
-        {
-          Feld<Button>(lFilter, i < 12 ? "mButtonDatumRechts" : "mButtonDatumLinks").PerformClick();
-          Application.DoEvents();
-          Assert.Equal((lFilter.Bis - lFilter.Von).Days + 1, lGrid.DisplayLayout.Bands[0].Columns.Count(c => c.Key.StartsWith("_PT_")));
-        }
+        PrüfeTagesspaltenNachWeiterUndZurück(lFilter, Feld<UltraGrid>(Feld<GridPlanung>(lPanel, "mGridPlanung"), "mGrid"), "_PT_");
         lPanel.DeAktivieren();
       }
     }
@@ -1210,6 +1198,18 @@ namespace TSZ.Tests.Mono
     }
 
     /// <summary>The panel filling a shown form and activated, as HauptFenster shows a panel.</summary>
+    /// <summary>"Weiter" month by month for a year, then "Zurück" back: after each step the grid has one day column (key
+    /// beginning with pPräfix) for each day of the range shown.</summary>
+    private static void PrüfeTagesspaltenNachWeiterUndZurück(FilterDatumsbereich pFilter, UltraGrid pGrid, string pPräfix)
+    {
+      for (int i = 0; i < 24; i++)
+      {
+        Feld<Button>(pFilter, i < 12 ? "mButtonDatumRechts" : "mButtonDatumLinks").PerformClick();
+        Application.DoEvents();
+        Assert.Equal((pFilter.Bis - pFilter.Von).Days + 1, pGrid.DisplayLayout.Bands[0].Columns.Count(c => c.Key.StartsWith(pPräfix)));
+      }
+    }
+
     private static T ZeigePanel<T>(Form pForm, T pPanel) where T : PanelBasis
     {
       pPanel.Dock = DockStyle.Fill;
