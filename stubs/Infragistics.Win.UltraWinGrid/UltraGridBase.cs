@@ -366,7 +366,8 @@ namespace Infragistics.Win.UltraWinGrid
             LadeZeilen(lListe);
             foreach (var r in mRows.ToList())
                 if (r.ListObject == null || !lVorher.Contains(r.ListObject)) OnInitializeRow(new InitializeRowEventArgs(r, false));
-            var lZiel = Behalten(lAktiv, e.ListChangedType == ListChangedType.Reset);
+            // Read again after its reset (sender null), a list the reset found filled activates no row anew: the code may have taken it since.
+            var lZiel = Behalten(lAktiv, e.ListChangedType == ListChangedType.Reset && (sender != null || lVorher.Count == 0));
             ZeigeAn(lZiel == lAktiv ? lAktiv : null);
             // A row activated in step with the currency manager raises the activation events, as the user's activation does.
             if (lZiel != lAktiv) SetzeAktiv(lZiel, null);

@@ -1091,6 +1091,8 @@ namespace TSZ.Tests.Mono
       {
         var lPanel = ZeigePanel(lForm, new PanelAnwesenheit());
         var lGrid = Feld<UltraGrid>(Feld<GridAnwesenheit2>(lPanel, "mGridAnwesenheit"), "mGridAnwesenheit");
+        // loaded, no row is active (each shows its colour)
+        Assert.Null(lGrid.ActiveRow);
         var lEreignis = typeof(UltraGridBase).GetField("AfterSelectChange", BindingFlags.Instance | BindingFlags.NonPublic);
         var lHandler = (AfterSelectChangeEventHandler)lEreignis.GetValue(lGrid);
         int lTiefe = 0, lMaximum = 0;
