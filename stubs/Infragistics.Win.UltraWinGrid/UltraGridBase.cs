@@ -736,7 +736,8 @@ namespace Infragistics.Win.UltraWinGrid
                 mLetzteAktiveZeile = lAktiv;
                 AfterRowActivate?.Invoke(this, EventArgs.Empty);
             }
-            AfterCellActivate?.Invoke(this, EventArgs.Empty);
+            // A cell activated (not the active cell taken away, e.g. ActiveRow = null).
+            if (lNeu != null) AfterCellActivate?.Invoke(this, EventArgs.Empty);
         }
         private void BeiRowValidating(object sender, DataGridViewCellCancelEventArgs e)
         {

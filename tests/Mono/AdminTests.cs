@@ -1082,6 +1082,30 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Buchungsart_Farbe_gewählt_lässt_keine_Zeile_aktiv()
+    {
+      // "Bearbeiten", the colour cell activated: its dialog (cancelled here) is followed by ActiveRow = null in the panel's
+      // AfterCellActivate, which raised that event again without an active cell (NullReferenceException)
+      MeldeSuperUserAn();
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelBuchungsArten());
+        var lGrid = Feld<UltraGrid>(lPanel, "mGridBuchungsArten");
+        typeof(PanelBuchungsArten).GetMethod("BearbeiteBuchungsart", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPanel, null);
+        using (var lAbbrechen = new Timer { Interval = 300 })
+        {
+          lAbbrechen.Tick += (s, e) => Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Modal)?.Close();
+          lAbbrechen.Start();
+          var lTabelle = lGrid.Controls.OfType<DataGridView>().Single();
+          var lZelle = lTabelle.GetCellDisplayRectangle(lTabelle.Columns["FarbCode"].Index, lTabelle.CurrentCell.RowIndex, false);
+          typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { new MouseEventArgs(MouseButtons.Left, 1, lZelle.X + 5, lZelle.Y + 5, 0) });
+        }
+        Assert.Null(lGrid.ActiveRow);
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
     public void Anwesenheit_Klick_auf_eine_Zeile_ruft_die_Auswahl_einmal()
     {
       // a row clicked: the panel's AfterSelectChange handler selects the active row again by code, which raises no further
