@@ -166,6 +166,9 @@ namespace Infragistics.Win.UltraWinGrid
         /// and a click whose activation is cancelled selects nothing.</summary>
         private bool BeiMausDrücken(MouseEventArgs e)
         {
+            // Mono focuses a clicked control only while its form holds the focus (not after the focused control went with its
+            // panel): a left click focuses the grid, as the library's does.
+            if (e.Button == MouseButtons.Left && !mView.ContainsFocus) mView.Focus();
             var h = mView.HitTest(e.X, e.Y);
             var z = e.Button == MouseButtons.Left && h.Type == DataGridViewHitTestType.Cell && mSpalten.Any(c => c.CellClickAction == CellClickAction.CellSelect) ? ZelleBei(h.RowIndex, h.ColumnIndex) : null;
             var a = new CancelableCellEventArgs(z);

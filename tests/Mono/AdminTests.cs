@@ -1041,6 +1041,32 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Einsatzplanung_nimmt_nach_einem_Panelwechsel_die_Tasten_beim_Klick_auf_einen_Tag()
+    {
+      // a box of the panel shown before had the focus and went with its panel (as the main window swaps panels): a click on a
+      // day cell of Ben gives the grid the focus, so the Kürzel (or Delete) typed next reaches it
+      MeldeSuperUserAn();
+      D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
+      using (var lForm = new Form { Width = 1400, Height = 700 })
+      using (var lVorher = new TextBox())
+      {
+        lForm.Controls.Add(lVorher);
+        lForm.Show();
+        lVorher.Focus();
+        lForm.Controls.Remove(lVorher);
+        var lPanel = ZeigePanel(lForm, new PanelPlanung());
+        var lGrid = Feld<UltraGrid>(Feld<GridPlanung>(lPanel, "mGridPlanung"), "mGrid");
+        var lTabelle = lGrid.Controls.OfType<DataGridView>().Single();
+        var lZelle = lTabelle.GetCellDisplayRectangle(lTabelle.Columns["_PT_1"].Index, lGrid.Rows.Single(r => r.Cells["MitarbeiterName"].Text.StartsWith("Ben")).VisibleIndex, false);
+        var lOrt = (IntPtr)(((lZelle.Y + 5) << 16) | (lZelle.X + 5));
+        foreach (var lNachricht in new[] { 0x0201, 0x0202 })   // WM_LBUTTONDOWN, WM_LBUTTONUP
+          typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { Message.Create(lTabelle.Handle, lNachricht, (IntPtr)(lNachricht == 0x0201 ? 1 : 0), lOrt) });
+        Assert.True(lTabelle.Focused);
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
     public void Einsatzplanung_zeigt_die_Summen_beim_ersten_Öffnen()
     {
       // Ben planned today with 8 hours: the plan total of his row is there when the panel is first shown (the grid's rows
