@@ -100,11 +100,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
         /// <summary>How the duration of a request / multiple booking is given (stored as int).</summary>
         public enum DauerOptionenWert
         {
-            /// <summary>By time: from-to clock times or a duration</summary>
-            NachZeit = 0,
+            /// <summary>From-to clock times of a multiple booking, on every day</summary>
+            ZeitVonZeitBis = 0,
             /// <summary>A percentage of the day's target time</summary>
             Prozentual = 1,
-            /// <summary>A fixed duration</summary>
+            /// <summary>A fixed duration (requests by time: from-to clock times or a duration)</summary>
             FixeDauer = 2,
             /// <summary>The day's target time</summary>
             Sollzeit = 3,
@@ -118,17 +118,17 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             Fix = FixeDauer,
             InProzent = Prozentual,
             IndiDauerInProzent = Prozentual,
-            IndiDauerInZeit = NachZeit,
-            Minuten = NachZeit,
+            IndiDauerInZeit = FixeDauer,
+            Minuten = FixeDauer,
+            NachZeit = FixeDauer,
             Prozent = Prozentual,
             Prozentual100 = Sollzeit,
             ProzentualFest = Prozentual,
             ProzentualInd = Prozentual,
-            UhrzeitZeitraum = NachZeit,
-            VonBis = NachZeit,
-            VonBisZeit = NachZeit,
-            Zeit = NachZeit,
-            ZeitVonZeitBis = NachZeit,
+            UhrzeitZeitraum = FixeDauer,
+            VonBis = ZeitVonZeitBis,
+            VonBisZeit = FixeDauer,
+            Zeit = FixeDauer,
         }
 
         /// <summary>Which bookings a search returns.</summary>

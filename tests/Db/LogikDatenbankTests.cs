@@ -418,6 +418,7 @@ namespace TSZ.Tests.Db
         var art = BcAntrag.NeueAntragsArt(db);
         art.Name = "Ferien";
         art.Buchungsart = db.tBuchungsArt.Find(Arbeitszeit);
+        art.NurAnTagenMitSollzeit = true;
         var a = BcAntrag.AntragErzeugen(db, dienstag, dienstag, m, art, Konstanten.DauerOptionenWert.ProzentualFest, null, null, null, 50, "", G, null, out _);
         BcTSZDB.Speichere(db, G);
         Assert.Equal(new int?[] { 240 }, db.SucheBuchungen(pAntragsID: a.ID).Select(b => b.Dauer));
@@ -425,6 +426,10 @@ namespace TSZ.Tests.Db
         BcBuchungen.Lösche(db, db.SucheBuchungen(pAntragsID: a.ID).Single(), G);
         BcTSZDB.Speichere(db, G);
         Assert.Equal(TAntrag.AntragsStatus.OffenModifiziert, db.SucheAnträge(TAntrag.AntragsStatus.Bearbeitung).Single(x => x.ID == a.ID).Status);
+        // "Zeit von - bis oder Dauer" (VonBisZeit) with a duration only, Monday to Wednesday: only the Tuesday of 8 h gets it
+        a = BcAntrag.AntragErzeugen(db, dienstag.AddDays(6), dienstag.AddDays(8), m, art, Konstanten.DauerOptionenWert.VonBisZeit, null, null, 120, 0, "", G, null, out _);
+        BcTSZDB.Speichere(db, G);
+        Assert.Equal(new[] { (dienstag.AddDays(7), (int?)120) }, db.SucheBuchungen(pAntragsID: a.ID).Select(b => (b.Datum, b.Dauer)));
       }
     }
 
