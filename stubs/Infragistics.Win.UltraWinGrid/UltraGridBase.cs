@@ -61,6 +61,7 @@ namespace Infragistics.Win.UltraWinGrid
                 Angekreuzt = BeiAngekreuzt,
                 Zeichnen = InitialisiereAngezeigte,
                 Drücken = BeiMausDrücken,
+                Taste = BeiTaste,
             };
             mCaption = new Label { Dock = DockStyle.Top, Visible = false, Height = 20, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
             mFilterZeile = new Panel { Dock = DockStyle.Top, Height = 22, Visible = false, BackColor = SystemColors.Info };
@@ -138,12 +139,13 @@ namespace Infragistics.Win.UltraWinGrid
             // Mono toggles a check box cell (click or Space) here and never raises CurrentCellDirtyStateChanged.
             public Action Angekreuzt, Zeichnen;
             public Func<MouseEventArgs, bool> Drücken;
+            public Func<Keys, bool> Taste;
             protected override void OnPaint(PaintEventArgs e) { Zeichnen(); base.OnPaint(e); }
             // Mono sets the current cell and the selection for any button.
             protected override void OnMouseDown(MouseEventArgs e) { if (Drücken(e)) base.OnMouseDown(e); }
             protected override void OnCellContentClick(DataGridViewCellEventArgs e) { base.OnCellContentClick(e); if (CurrentCell is DataGridViewCheckBoxCell c && !c.ReadOnly) Angekreuzt(); }
             // Enter ends the edit and stays on its row (the library maps no move to it); Mono's goes on to the next row.
-            protected override bool ProcessDataGridViewKey(KeyEventArgs e) { if (e.KeyData != Keys.Enter) return base.ProcessDataGridViewKey(e); EndEdit(); return true; }
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e) { if (Taste(e.KeyData)) return true; if (e.KeyData != Keys.Enter) return base.ProcessDataGridViewKey(e); EndEdit(); return true; }
             // Mono scrolls to the first column when rows come into it without a current cell, and to the current cell whenever one
             // is set. Its OnResize takes the scroll bar's position over, but scrolls no further than the columns it showed allow:
             // it is repeated until the first column shown is the one shown before (or stands).
@@ -174,9 +176,27 @@ namespace Infragistics.Win.UltraWinGrid
             var a = new CancelableCellEventArgs(z);
             if (z != null && BeforeCellActivate != null && EventManager.AllEventsEnabled) BeforeCellActivate(this, a);
             mVorAktiviert = z;
+            // Mono selects the row of a clicked row selector but leaves it inactive; the library activates it.
+            if (e.Button == MouseButtons.Left && h.Type == DataGridViewHitTestType.RowHeader) AktiviereZeile(h.RowIndex);
             if (e.Button != MouseButtons.Right && !a.Cancel) return true;
             OnMouseDown(Übersetze(e));
             return false;
+        }
+        /// <summary>Keys the library maps to rows (Mono's move to cells): Home and End activate the first and last row where rows
+        /// are selected by a click (no active cell), Down the first row where none is active.</summary>
+        private bool BeiTaste(Keys k)
+        {
+            if (k == Keys.Down && mView.CurrentCell == null) return AktiviereZeile(0);
+            if ((k != Keys.Home && k != Keys.End) || mView.CurrentCell == null || mView.SelectionMode != DataGridViewSelectionMode.FullRowSelect) return false;
+            return AktiviereZeile(k == Keys.Home ? 0 : mView.RowCount - 1);
+        }
+        /// <summary>Activates a shown row as the user does: its selection raises the selection events.</summary>
+        private bool AktiviereZeile(int i)
+        {
+            if (i < 0 || i >= mView.RowCount || mView.ColumnCount == 0) return false;
+            try { mView.CurrentCell = mView.Rows[i].Cells[mView.CurrentCell?.ColumnIndex ?? 0]; }
+            catch (InvalidOperationException) { }
+            return true;
         }
         private MouseEventArgs Übersetze(MouseEventArgs e)
         {

@@ -1157,6 +1157,28 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Anwesenheit_Klick_auf_den_Zeilenkopf_aktiviert_und_selektiert_die_Zeile()
+    {
+      // a click on a row's selector activates and selects its row (Mono's grid only selected it, which the panel's handler cleared
+      // for want of an active row); Home then activates the first row
+      MeldeSuperUserAn();
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelAnwesenheit());
+        var lGrid = Feld<UltraGrid>(Feld<GridAnwesenheit2>(lPanel, "mGridAnwesenheit"), "mGridAnwesenheit");
+        var lTabelle = lGrid.Controls.OfType<DataGridView>().Single();
+        var lZeile = lTabelle.GetRowDisplayRectangle(1, false);
+        typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { new MouseEventArgs(MouseButtons.Left, 1, lZeile.X + 3, lZeile.Y + 5, 0) });
+        Assert.Equal(1, lGrid.ActiveRow?.VisibleIndex);
+        Assert.True(lGrid.ActiveRow.Selected);
+        typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { new KeyEventArgs(Keys.Home) });
+        Assert.Equal(0, lGrid.ActiveRow.VisibleIndex);
+        Assert.True(lGrid.ActiveRow.Selected);
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
     public void Antragspanel_listet_offene_Anträge_und_benennt_die_Zustände()
     {
       // an open request of Ben, from 08:00 to 09:00 (as the request dialog makes it): the panel's default state lists it,
