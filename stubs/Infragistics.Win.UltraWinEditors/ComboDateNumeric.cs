@@ -439,6 +439,26 @@ namespace Infragistics.Win.UltraWinEditors
             }
             private object[] Teile { get { return (object[])typeof(DateTimePicker).GetField("part_data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this); } }
             private static bool IstZahl(object pTeil) { return (bool)pTeil.GetType().GetProperty("is_numeric_format", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pTeil); }
+            // Mono's lays each part out as wide as its widest value and centres it there, so a narrower one showed a gap ("Fr , 18.12.26",
+            // "Dezember  26"); the control library shows the format's text as it is: here each part is as wide as its text.
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                const BindingFlags lIntern = BindingFlags.Instance | BindingFlags.NonPublic;
+                using (var f = (StringFormat)StringFormat.GenericTypographic.Clone())
+                {
+                    f.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces | StringFormatFlags.NoWrap | StringFormatFlags.FitBlackBox;
+                    float x = ((Rectangle)typeof(DateTimePicker).GetProperty("date_area_rect", lIntern).GetValue(this)).X;
+                    foreach (var t in Teile)
+                    {
+                        var lText = (string)t.GetType().GetMethod("GetText", lIntern, null, new[] { typeof(DateTime) }, null).Invoke(t, new object[] { Value });
+                        var r = new RectangleF(new PointF(x, 2), e.Graphics.MeasureString(lText, Font, 250, f));
+                        r.Inflate(1, 0);
+                        t.GetType().GetField("drawing_rectangle", lIntern).SetValue(t, r);
+                        x = r.Right;
+                    }
+                }
+                base.OnPaint(e);
+            }
         }
     }
 
