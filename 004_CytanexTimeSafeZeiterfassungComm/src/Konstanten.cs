@@ -106,8 +106,6 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             Prozentual = 1,
             /// <summary>A fixed duration (requests by time: from-to clock times or a duration)</summary>
             FixeDauer = 2,
-            /// <summary>The day's target time</summary>
-            Sollzeit = 3,
             // Values other parts use that have no same-meaning value above.
             Differenz = 4,
             Prozentual50 = 5,
@@ -125,6 +123,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             Prozentual100 = Sollzeit,
             ProzentualFest = Prozentual,
             ProzentualInd = Prozentual,
+            Sollzeit = Prozentual,
             UhrzeitZeitraum = FixeDauer,
             VonBis = ZeitVonZeitBis,
             VonBisZeit = FixeDauer,

@@ -41,13 +41,16 @@ namespace TSZ.Tests.Logik
                     TBuchung.VisierungsStatusWert.VisierungAusstehend, G, lDienstage, out _);
                 BcBuchungen.ErzeugeMehrfachEintragFürMitarbeiter(db, dienstag.AddDays(7), dienstag.AddDays(7), true, m, art, Konstanten.DauerOptionenWert.Prozent, null, null, null, 50, null, "halber Tag",
                     TBuchung.VisierungsStatusWert.VisierungAusstehend, G, lDienstage, out _);
+                // 009's multiple booking "Sollarbeitszeit" passes Sollzeit with 100 (and the typed minutes).
+                BcBuchungen.ErzeugeMehrfachEintragFürMitarbeiter(db, dienstag.AddDays(14), dienstag.AddDays(14), true, m, art, Konstanten.DauerOptionenWert.Sollzeit, null, null, 90, 100, null, "Sollarbeitszeit",
+                    TBuchung.VisierungsStatusWert.VisierungAusstehend, G, lDienstage, out _);
                 BcTSZDB.Speichere(db, G);
             }
             using (var db = G.NeueTSZDB)
             {
                 var b = db.SucheBuchungen(pMitarbeiterID: id).Where(x => x.FehlerKommentar != null).OrderBy(x => x.Datum).ToList();
-                // 100 % of 480 less the 300 booked, and 50 % of 480 on a day without bookings.
-                Assert.Equal(new int?[] { 180, 240 }, b.Select(x => x.Dauer));
+                // 100 % of 480 less the 300 booked, 50 % of 480 on a day without bookings, and the whole 480.
+                Assert.Equal(new int?[] { 180, 240, 480 }, b.Select(x => x.Dauer));
             }
         }
     }
