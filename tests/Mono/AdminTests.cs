@@ -270,6 +270,24 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Tab_geht_in_Mehrfachbuchung_und_Dienstplan_die_Zeilen_hinunter()
+    {
+      // Tab from "Datum vom" goes on to "Bis und mit" beside it (not to the comment), from Bezeichnung to Kürzel below it
+      Assert.Equal("mComboDatumBisUndMit", NächstesFeld(typeof(MehrfachBuchung), "mComboDatumVom"));
+      Assert.Equal("mTextKürzel", NächstesFeld(typeof(DienstplanDetail), "mTextName"));
+    }
+
+    private static string NächstesFeld(Type pDialog, string pFeld)
+    {
+      using (var lDialog = (Form)Activator.CreateInstance(pDialog, true))
+      {
+        Control lFeld = Feld<Control>(lDialog, pFeld), c = lFeld;
+        do c = lDialog.GetNextControl(c, true); while (lFeld.Contains(c) || !c.TabStop || c.Name == "");
+        return c.Name;
+      }
+    }
+
+    [Fact]
     public void Verbindungsdialog_listet_jede_Verschlüsselung_einmal()
     {
       // the connection dialog as the admin opens it; its encryption drop-down offers each value once
