@@ -372,8 +372,10 @@ namespace Infragistics.Win.UltraWinGrid
             // Read again after its reset (sender null), a list the reset found filled activates no row anew: the code may have taken it since.
             var lZiel = Behalten(lAktiv, e.ListChangedType == ListChangedType.Reset && (sender != null || lVorher.Count == 0));
             ZeigeAn(lZiel == lAktiv ? lAktiv : null);
-            // A row activated in step with the currency manager raises the activation events, as the user's activation does.
+            // A row activated in step with the currency manager raises the activation events, as the user's activation does;
+            // so does an active row that went with no row to take over.
             if (lZiel != lAktiv) SetzeAktiv(lZiel, null);
+            if (lZiel == null && lAktiv != null && FindForm() != null && EventManager.AllEventsEnabled) AfterRowActivate?.Invoke(this, EventArgs.Empty);
             // A list may be filled silently after its reset: it is read again once later (next row access, idle or handle creation).
             if (e.ListChangedType == ListChangedType.Reset && sender != null) { mResetAusstehend = true; if (IsHandleCreated) BeginInvoke((Action)NachReset); }
         }

@@ -1192,6 +1192,46 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Antrag_gelöscht_leert_die_Buchungen_des_einzigen_Antrags()
+    {
+      // the only listed request of Ben (08:00 to 09:00, its booking shown), "Löschen", Yes: the bookings pane is emptied
+      MeldeSuperUserAn();
+      Guid lArt;
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var a = BcAntrag.NeueAntragsArt(db);
+        a.Name = "Kurs";
+        a.Buchungsart = db.tBuchungsArt.First();
+        BcAntrag.AntragErzeugen(db, DateTime.Today, DateTime.Today, db.tBenutzer.Find(D.Ben), a, Cytanex.TimeSafeZeiterfassung.Common.Konstanten.DauerOptionenWert.VonBisZeit, 480, 540, null, 0, "", D.G, null, out _);
+        BcTSZDB.Speichere(db, D.G);
+        lArt = a.ID;
+      }
+      int lVorher, lNachher;
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelAnträge());
+        var lBuchungen = Feld<GridBuchungen2>(lPanel, "mGridBuchungen");
+        lVorher = lBuchungen.Buchungen().Count;
+        using (var lJa = new Timer { Interval = 300 })
+        {
+          lJa.Tick += (s, e) => Application.OpenForms.OfType<Form>().SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "Yes")?.PerformClick();
+          lJa.Start();
+          typeof(PanelAnträge).GetMethod("LöscheAntrag", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPanel, null);
+        }
+        lNachher = lBuchungen.Buchungen().Count;
+        lPanel.DeAktivieren();
+      }
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        db.tAntrag.RemoveRange(db.tAntrag.Where(x => x.ArtID == lArt));
+        db.tAntragsArt.Remove(db.tAntragsArt.Find(lArt));
+        BcTSZDB.Speichere(db, D.G);
+      }
+      Assert.Equal(1, lVorher);
+      Assert.Equal(0, lNachher);
+    }
+
+    [Fact]
     public void Einsatzplanung_zählt_eine_gelöschte_Buchung_nicht_zur_Istzeit()
     {
       // a day of Ben with a booking of 1 h and a deleted one of 2 h (as a rejected request leaves it): the planning data the
