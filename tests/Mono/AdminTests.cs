@@ -1142,7 +1142,7 @@ namespace TSZ.Tests.Mono
           lAbbrechen.Start();
           var lTabelle = lGrid.Controls.OfType<DataGridView>().Single();
           var lZelle = lTabelle.GetCellDisplayRectangle(lTabelle.Columns["FarbCode"].Index, lTabelle.CurrentCell.RowIndex, false);
-          typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { new MouseEventArgs(MouseButtons.Left, 1, lZelle.X + 5, lZelle.Y + 5, 0) });
+          DrückeLinks(lTabelle, lZelle.X + 5, lZelle.Y + 5);
         }
         Assert.Null(lGrid.ActiveRow);
         lPanel.DeAktivieren();
@@ -1167,33 +1167,25 @@ namespace TSZ.Tests.Mono
         lEreignis.SetValue(lGrid, (AfterSelectChangeEventHandler)((s, e) => { lMaximum = Math.Max(lMaximum, ++lTiefe); if (lTiefe < 3) lHandler(s, e); lTiefe--; }));
         var lTabelle = lGrid.Controls.OfType<DataGridView>().Single();
         var lZelle = lTabelle.GetCellDisplayRectangle(0, 1, false);
-        typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { new MouseEventArgs(MouseButtons.Left, 1, lZelle.X + 5, lZelle.Y + 5, 0) });
+        DrückeLinks(lTabelle, lZelle.X + 5, lZelle.Y + 5);
         Assert.Equal(1, lMaximum);
         Assert.True(lGrid.Rows.Single(r => r.VisibleIndex == 1).Selected);
+        // Home activates the first row; a click on a row's selector activates and selects its row (Mono's grid only selected it,
+        // which the panel's handler cleared for want of an active row)
+        typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { new KeyEventArgs(Keys.Home) });
+        Assert.Equal(0, lGrid.ActiveRow.VisibleIndex);
+        Assert.True(lGrid.ActiveRow.Selected);
+        var lZeile = lTabelle.GetRowDisplayRectangle(1, false);
+        DrückeLinks(lTabelle, lZeile.X + 3, lZeile.Y + 5);
+        Assert.Equal(1, lGrid.ActiveRow?.VisibleIndex);
+        Assert.True(lGrid.ActiveRow.Selected);
         lPanel.DeAktivieren();
       }
     }
 
-    [Fact]
-    public void Anwesenheit_Klick_auf_den_Zeilenkopf_aktiviert_und_selektiert_die_Zeile()
+    private static void DrückeLinks(DataGridView pTabelle, int pX, int pY)
     {
-      // a click on a row's selector activates and selects its row (Mono's grid only selected it, which the panel's handler cleared
-      // for want of an active row); Home then activates the first row
-      MeldeSuperUserAn();
-      using (var lForm = new Form())
-      {
-        var lPanel = ZeigePanel(lForm, new PanelAnwesenheit());
-        var lGrid = Feld<UltraGrid>(Feld<GridAnwesenheit2>(lPanel, "mGridAnwesenheit"), "mGridAnwesenheit");
-        var lTabelle = lGrid.Controls.OfType<DataGridView>().Single();
-        var lZeile = lTabelle.GetRowDisplayRectangle(1, false);
-        typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { new MouseEventArgs(MouseButtons.Left, 1, lZeile.X + 3, lZeile.Y + 5, 0) });
-        Assert.Equal(1, lGrid.ActiveRow?.VisibleIndex);
-        Assert.True(lGrid.ActiveRow.Selected);
-        typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { new KeyEventArgs(Keys.Home) });
-        Assert.Equal(0, lGrid.ActiveRow.VisibleIndex);
-        Assert.True(lGrid.ActiveRow.Selected);
-        lPanel.DeAktivieren();
-      }
+      typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pTabelle, new object[] { new MouseEventArgs(MouseButtons.Left, 1, pX, pY, 0) });
     }
 
     [Fact]
