@@ -1,11 +1,15 @@
 // Stand-in for the Office Excel interop (Microsoft.Office.Interop.Excel): a host program without Excel.
-// Workbooks opened from a file hold one worksheet and no pivot tables (the file's content is not read),
-// so asking a sheet for a pivot table answers as Excel does for a missing index, with a COMException.
+// A workbook opened from a file (an Office Open XML package) holds that file's sheets and their pivot tables, each with
+// its cache's connection; asking a sheet for a missing pivot table index answers, as Excel does, with a COMException.
+// Nothing is calculated or shown: a refresh of a pivot table leaves it as it is.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using System.Runtime.InteropServices;
+using System.Xml.Linq;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -58,7 +62,57 @@ namespace Microsoft.Office.Interop.Excel
         internal Workbook(string pDatei)
         {
             FullName = pDatei;
-            Worksheets.Add(new Worksheet { Name = "Tabelle1" });
+            if (pDatei == null)
+            {
+                Worksheets.Add(new Worksheet { Name = "Tabelle1" });
+                return;
+            }
+            using (ZipArchive lPaket = ZipFile.OpenRead(pDatei))
+            {
+                const string lMappenTeil = "xl/workbook.xml";
+                XElement lMappe = Lies(lPaket, lMappenTeil);
+                // connection id -> connection string, pivot cache id -> cache (over its connection)
+                var lVerbindungen = Beziehungen(lPaket, lMappenTeil, "/connections").SelectMany(t => Lies(lPaket, t).Elements(H + "connection"))
+                    .ToDictionary(c => (string)c.Attribute("id"), c => (string)c.Element(H + "dbPr")?.Attribute("connection"));
+                var lCaches = new Dictionary<string, PivotCacheInfo>();
+                foreach (XElement c in lMappe.Descendants(H + "pivotCache"))
+                {
+                    XElement lQuelle = Lies(lPaket, Beziehungen(lPaket, lMappenTeil, null, (string)c.Attribute(R + "id")).Single()).Element(H + "cacheSource");
+                    string lVerbindungsId = (string)lQuelle?.Attribute("connectionId");
+                    lCaches[(string)c.Attribute("cacheId")] = new PivotCacheInfo { Connection = lVerbindungsId != null && lVerbindungen.ContainsKey(lVerbindungsId) ? lVerbindungen[lVerbindungsId] : null };
+                }
+                foreach (XElement lEintrag in lMappe.Descendants(H + "sheet"))
+                {
+                    var lBlatt = new Worksheet { Name = (string)lEintrag.Attribute("name") };
+                    string lBlattTeil = Beziehungen(lPaket, lMappenTeil, null, (string)lEintrag.Attribute(R + "id")).Single();
+                    foreach (string lPivotTeil in Beziehungen(lPaket, lBlattTeil, "/pivotTable"))
+                    {
+                        XElement lPivot = Lies(lPaket, lPivotTeil);
+                        string lCacheId = (string)lPivot.Attribute("cacheId");
+                        lBlatt.mPivotTabellen.Add(new PivotTableInfo { Name = (string)lPivot.Attribute("name"), CacheIndex = int.Parse(lCacheId), mCache = lCaches[lCacheId] });
+                    }
+                    Worksheets.Add(lBlatt);
+                }
+            }
+        }
+
+        private static readonly XNamespace H = "http://schemas.openxmlformats.org/spreadsheetml/2006/main";
+        private static readonly XNamespace R = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
+
+        private static XElement Lies(ZipArchive pPaket, string pTeil)
+        {
+            ZipArchiveEntry lEintrag = pPaket.GetEntry(pTeil);
+            if (lEintrag == null) return new XElement("leer");
+            using (Stream lStrom = lEintrag.Open()) return XDocument.Load(lStrom).Root;
+        }
+
+        /// <summary>The parts a part refers to, chosen by the relationship's type ending or by its id.</summary>
+        private static IEnumerable<string> Beziehungen(ZipArchive pPaket, string pTeil, string pTypEnde, string pId = null)
+        {
+            string lOrdner = pTeil.Substring(0, pTeil.LastIndexOf('/') + 1);
+            return Lies(pPaket, lOrdner + "_rels/" + pTeil.Substring(lOrdner.Length) + ".rels").Elements()
+                .Where(b => pId != null ? (string)b.Attribute("Id") == pId : ((string)b.Attribute("Type")).EndsWith(pTypEnde))
+                .Select(b => Uri.UnescapeDataString(new Uri(new Uri("http://paket/" + lOrdner), (string)b.Attribute("Target")).AbsolutePath.Substring(1)));
         }
         public string FullName { get; }
         public Sheets Worksheets { get; } = new Sheets();
@@ -98,6 +152,24 @@ namespace Microsoft.Office.Interop.Excel
         int CacheIndex { get; set; }
         PivotCache PivotCache();
         object RefreshTable();
+    }
+
+    internal class PivotTableInfo : PivotTable
+    {
+        internal PivotCacheInfo mCache;
+        public string Name { get; set; }
+        public int CacheIndex { get; set; }
+        public PivotCache PivotCache() { return mCache; }
+        public object RefreshTable() { return true; }
+    }
+
+    internal class PivotCacheInfo : PivotCache
+    {
+        public bool BackgroundQuery { get; set; }
+        public XlPivotTableMissingItems MissingItemsLimit { get; set; }
+        public bool RefreshOnFileOpen { get; set; }
+        public bool SavePassword { get; set; }
+        public string Connection { get; set; }
     }
 
     public interface PivotCache

@@ -970,7 +970,8 @@ namespace TSZ.Tests.Mono
     public void BI_Report_findet_seine_Vorlage_im_Programmordner()
     {
       // "BI Report" of Buchungen and Auftragsbuchungen, and of Zeiteinträge: the template in the program folder's
-      // "Berichte" is opened (in the Excel stand-in), so the report ends without "Die Datei ... konnte nicht geladen werden".
+      // "Berichte" is opened (in the Excel stand-in) and its pivot table set to the program's database and refreshed, so the
+      // report ends without "Die Datei ... konnte nicht geladen werden".
       // The runner's folder stands as the program folder here: this one's "Berichte" is given as the report folder setting
       D.G.SystemEinstellungen.SpeicherortBerichtDateien = Path.Combine(Cytanex.TimeSafeZeiterfassung.Common.AssemblyInfo.AnwendungsVerzeichnis, "Berichte");
       try
