@@ -212,15 +212,21 @@ namespace TSZ.Tests.Mono
     [Fact]
     public void Antragsdialog_schliesst_mit_Abbrechen_ohne_Antragsart()
     {
-      // the request type left empty (it keeps the focus: it may not stay empty), "Abbrechen" clicked with the mouse
+      // the request type left empty (it keeps the focus: it may not stay empty), "Abbrechen" clicked with the mouse; before that,
+      // Escape with the request type's list open closes the list only
       MeldeSuperUserAn();
       var lVorher = D.G.AngemeldeterMitarbeiter;
       using (var db = D.G.NeueTSZDB)
         D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
       object lAntwort;
+      var lNachEscape = DialogResult.Abort;
       using (BeiDialog<Antrag>(lDialog =>
       {
-        Feld<Control>(lDialog, "mDropDownAntragsart").Controls.OfType<ComboBox>().Single().Focus();
+        var lArt = Feld<Control>(lDialog, "mDropDownAntragsart").Controls.OfType<ComboBox>().Single();
+        lArt.Focus();
+        lArt.DroppedDown = true;
+        typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lArt, new object[] { Keys.Escape });
+        if (!lArt.DroppedDown) lNachEscape = lDialog.DialogResult;
         var lAbbrechen = Feld<Control>(lDialog, "mButtonAbbrechen");
         var lWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
         foreach (var lMeldung in new[] { 0x0201, 0x0202 })   // WM_LBUTTONDOWN, WM_LBUTTONUP at (10, 10)
@@ -230,6 +236,7 @@ namespace TSZ.Tests.Mono
       using (var db = D.G.NeueTSZDBZumÄndern)
         lAntwort = typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
       D.G.AngemeldeterMitarbeiter = lVorher;
+      Assert.Equal(DialogResult.None, lNachEscape);
       Assert.Equal(DialogResult.Cancel, lAntwort);
     }
 
