@@ -41,9 +41,20 @@ namespace Infragistics.Win.UltraWinToolbars
             base.OnSizeChanged(e);
             int d = Height - mHöhe;
             if (mHöhe < 0 || d == 0 || mPosition != DockedPosition.Top || Parent == null) return;
+            // they still stand as laid out for the container's size of its last layout: the container's resize in
+            // this layout is added as their anchors ask, so the bounds set keep their anchoring
+            int lB = mJetzt.Width - mVorher.Width, lH = mJetzt.Height - mVorher.Height;
             foreach (Control c in Parent.Controls)
-                if (c.Dock == DockStyle.None && c.Top >= Top + mHöhe) c.SetBounds(c.Left, c.Top + d, c.Width, (c.Anchor & AnchorStyles.Bottom) != 0 ? c.Height - d : c.Height);
+                if (c.Dock == DockStyle.None && c.Top >= Top + mHöhe) c.SetBounds(c.Left, c.Top + d, (c.Anchor & (AnchorStyles.Left | AnchorStyles.Right)) == (AnchorStyles.Left | AnchorStyles.Right) ? c.Width + lB : c.Width, (c.Anchor & AnchorStyles.Bottom) != 0 ? c.Height - d + lH : c.Height);
             mHöhe = Height;
+        }
+        private Size mVorher, mJetzt;
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent == null) return;
+            mJetzt = mVorher = Parent.ClientSize;
+            Parent.Layout += (s, a) => { mVorher = mJetzt; mJetzt = ((Control)s).ClientSize; };
         }
         /// <summary>A top or bottom area is as high as its toolbars' rows at the width its container lays it out with
         /// (each toolbar a row of its own, the main menu bar wrapped onto as many as its tools need).</summary>

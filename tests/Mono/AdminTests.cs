@@ -509,7 +509,7 @@ namespace TSZ.Tests.Mono
       int lVorher = lAnzahl();
       var lBerichte = 0;
       Timer lBeiBericht = null;
-      using (var lForm = new Form())
+      using (var lForm = new Form { ClientSize = new System.Drawing.Size(986, 718) })
       using (lBeiBericht = BeiDialog<BerichtVorschau>(v => { lBerichte++; v.Close(); lBeiBericht.Start(); }))
       {
         var lPanel = ZeigePanel(lForm, new PanelFeiertage());
@@ -538,6 +538,16 @@ namespace TSZ.Tests.Mono
           foreach (var lLeiste in lBereich.Controls.OfType<ToolStrip>())
             Assert.All(lLeiste.Items.OfType<ToolStripItem>().Where(w => w.Available), w => Assert.True(lLeiste.Top + w.Bounds.Bottom <= lBereich.Height, w.Text));
         Assert.True(Feld<UltraGrid>(lPanel, "mGridFeiertage").Top >= Feld<Control>(lPanel, "_Panel2_Toolbars_Dock_Area_Top").Bottom);
+        // the window made smaller (a third row of tools) and normal again: the anchored holidays grid keeps its margins
+        var lGrid = Feld<UltraGrid>(lPanel, "mGridFeiertage");
+        Func<string> lRänder = () => (lGrid.Parent.ClientSize.Width - lGrid.Right) + "/" + (lGrid.Parent.ClientSize.Height - lGrid.Bottom);
+        var lRand = lRänder();
+        lForm.ClientSize = new System.Drawing.Size(700, 550);
+        Application.DoEvents();
+        Assert.Equal(lRand, lRänder());
+        lForm.ClientSize = new System.Drawing.Size(986, 718);
+        Application.DoEvents();
+        Assert.Equal(lRand, lRänder());
         lPanel.DeAktivieren();
       }
     }
