@@ -257,13 +257,14 @@ namespace Infragistics.Win.UltraWinEditors
         // screen, and one opened for a disposed combo threw.
         public void DropDown() { if (!mCombo.CanFocus || mCombo.FindForm() == null) return; if (IstMehrfach) ZeigeCheckListe(); else mCombo.DroppedDown = true; }
         public void CloseUp() { mCombo.DroppedDown = false; }
-        // Return and Escape, after their KeyDown, close an open list (Return takes its item); Mono passed them on to the form's accept
-        // and cancel buttons.
+        // Return and Escape, after their KeyDown, close an open list (Return takes its item, a choice of the user's that it commits);
+        // Mono passed them on to the form's accept and cancel buttons.
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if (!mCombo.DroppedDown || (keyData != Keys.Return && keyData != Keys.Escape)) return base.ProcessDialogKey(keyData);
             OnKeyDown(new KeyEventArgs(keyData));
             CloseUp();
+            if (keyData == Keys.Return && mCombo.SelectedIndex >= 0) OnSelectionChangeCommitted(EventArgs.Empty);
             return true;
         }
         public event CancelEventHandler BeforeDropDown;

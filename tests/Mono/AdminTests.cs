@@ -241,6 +241,48 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Antragsdialog_zeigt_die_Zeitfelder_nach_Return_in_der_Dauerliste()
+    {
+      // "Zeit von - bis" chosen with the keyboard in the opened duration list (an arrow key, then Return): its time fields appear
+      MeldeSuperUserAn();
+      Guid lArtID;
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var a = BcAntrag.NeueAntragsArt(db);
+        a.Name = "Kurs";
+        a.Buchungsart = db.tBuchungsArt.First();
+        a.GanzerTagErlaubt = a.VonBisDauerErlaubt = true;
+        BcTSZDB.Speichere(db, D.G);
+        lArtID = a.ID;
+      }
+      var lVorher = D.G.AngemeldeterMitarbeiter;
+      using (var db = D.G.NeueTSZDB)
+        D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
+      var lZeiten = false;
+      using (BeiDialog<Antrag>(lDialog =>
+      {
+        var lArt = Feld<Control>(lDialog, "mDropDownAntragsart").Controls.OfType<ComboBox>().Single();
+        lArt.SelectedIndex = lArt.Items.Cast<Infragistics.Win.ValueListItem>().ToList().FindIndex(i => i.DisplayText == "Kurs");
+        var lDauer = Feld<Control>(lDialog, "mDropDownDauer").Controls.OfType<ComboBox>().Single();
+        lDauer.Focus();
+        lDauer.DroppedDown = true;
+        lDauer.SelectedIndex = lDauer.Items.Count - 1;
+        typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lDauer, new object[] { Keys.Return });
+        lZeiten = Feld<Control>(lDialog, "mPanelZeiten").Visible;
+        lDialog.Close();
+      }))
+      using (var db = D.G.NeueTSZDBZumÄndern)
+        typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
+      D.G.AngemeldeterMitarbeiter = lVorher;
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        db.tAntragsArt.Remove(db.tAntragsArt.Find(lArtID));
+        BcTSZDB.Speichere(db, D.G);
+      }
+      Assert.True(lZeiten);
+    }
+
+    [Fact]
     public void Antragsdialog_Tab_vom_Datum_von_geht_zum_Datum_bis()
     {
       // the dates stand on one row, "von" left of "bis und mit": Tab from the first goes on to the second, from there to the deputy
