@@ -97,6 +97,8 @@ namespace Infragistics.Win.Misc
         public PanelClientArea ClientArea { get; private set; }
         // A panel sized while its layout was suspended (ResumeLayout(false)) fits its client area once it exists.
         protected override void OnCreateControl() { base.OnCreateControl(); PerformLayout(); }
+        // The client area takes the panel's size at once, also while its layout is suspended, so the controls anchored in it keep the designer's margins.
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (ClientArea != null) ClientArea.Bounds = DisplayRectangle; }
         /// <summary>Scrolling happens in the client area, which holds the controls.</summary>
         public override bool AutoScroll { get { return ClientArea.AutoScroll; } set { ClientArea.AutoScroll = value; } }
         private UIElementBorderStyle mRahmen;

@@ -229,6 +229,9 @@ namespace TSZ.Tests.Mono
         Scanne(Finde<Control>(f, "mComboKostenstellen"), "40#K-77");
         Assert.Equal(new[] { "<Neu> (A-77)", "<Neu> (S-77)", "<Neu> (K-77)" },
           new[] { "mComboAufträge", "mComboArbeitsschritte", "mComboKostenstellen" }.Select(n => Finde<Control>(f, n).Text));
+        // each combo ends left of its "Löschen" button, which lies inside its row
+        var lLöschen = Finde<Control>(f, "mButtonLöschen");
+        Assert.True(Finde<Control>(f, "mComboAufträge").Right <= lLöschen.Left && lLöschen.Right <= lLöschen.Parent.ClientSize.Width, lLöschen.Bounds + " in " + lLöschen.Parent.ClientSize);
         f.Controls.Find("mButton", true).OfType<Button>().Single(b => b.Text == "Kommen").PerformClick();
         using (var db = D.G.NeueTSZDB)
         {
