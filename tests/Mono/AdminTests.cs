@@ -225,7 +225,7 @@ namespace TSZ.Tests.Mono
         var lArt = Feld<Control>(lDialog, "mDropDownAntragsart").Controls.OfType<ComboBox>().Single();
         lArt.Focus();
         lArt.DroppedDown = true;
-        typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lArt, new object[] { Keys.Escape });
+        DrückeTaste(lArt, Keys.Escape);
         if (!lArt.DroppedDown) lNachEscape = lDialog.DialogResult;
         var lAbbrechen = Feld<Control>(lDialog, "mButtonAbbrechen");
         var lWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -267,7 +267,7 @@ namespace TSZ.Tests.Mono
         lDauer.Focus();
         lDauer.DroppedDown = true;
         lDauer.SelectedIndex = lDauer.Items.Count - 1;
-        typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lDauer, new object[] { Keys.Return });
+        DrückeTaste(lDauer, Keys.Return);
         lZeiten = Feld<Control>(lDialog, "mPanelZeiten").Visible;
         lDialog.Close();
       }))
@@ -704,7 +704,7 @@ namespace TSZ.Tests.Mono
         var lCombo = Feld<Control>(lDialog, "mDropDownKostenstelle").Controls.OfType<ComboBox>().Single();
         lCombo.Focus();
         lCombo.SelectedItem = lCombo.Items.Cast<Infragistics.Win.ValueListItem>().Single(i => i.DisplayText.Contains("Werkstatt"));
-        typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lCombo, new object[] { Keys.Return });
+        DrückeTaste(lCombo, Keys.Return);
         if (lDialog.Visible) lDialog.DialogResult = DialogResult.Cancel;
       }))
       using (var db = D.G.NeueTSZDBZumÄndern)
@@ -1012,7 +1012,7 @@ namespace TSZ.Tests.Mono
         }
         var lEditor = lGrid.Controls.OfType<DataGridView>().Single().EditingControl;
         lEditor.Text = "Zu lang";
-        typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lEditor, new object[] { Keys.Enter });
+        DrückeTaste(lEditor, Keys.Enter);
         Assert.Equal(lAntrag, ((TAntrag)lGrid.ActiveRow.ListObject).ID);
         lPanel.DeAktivieren();
       }
@@ -1248,13 +1248,14 @@ namespace TSZ.Tests.Mono
       typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pTabelle, new object[] { new MouseEventArgs(MouseButtons.Left, 1, pX, pY, 0) });
     }
 
-    [Fact]
-    public void Antragspanel_listet_offene_Anträge_und_benennt_die_Zustände()
+    private static void DrückeTaste(Control pFeld, Keys pTaste)
     {
-      // an open request of Ben, from 08:00 to 09:00 (as the request dialog makes it): the panel's default state lists it,
-      // and the state filter offers words
-      MeldeSuperUserAn();
-      Guid lArt;
+      typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pFeld, new object[] { pTaste });
+    }
+
+    /// <summary>A request type "Kurs" and an open request of Ben in it, today from 08:00 to 09:00 (as the request dialog makes it); its type's ID.</summary>
+    private Guid ErzeugeKursAntragVonBen()
+    {
       using (var db = D.G.NeueTSZDBZumÄndern)
       {
         var a = BcAntrag.NeueAntragsArt(db);
@@ -1262,8 +1263,17 @@ namespace TSZ.Tests.Mono
         a.Buchungsart = db.tBuchungsArt.First();
         BcAntrag.AntragErzeugen(db, DateTime.Today, DateTime.Today, db.tBenutzer.Find(D.Ben), a, Cytanex.TimeSafeZeiterfassung.Common.Konstanten.DauerOptionenWert.VonBisZeit, 480, 540, null, 0, "", D.G, null, out _);
         BcTSZDB.Speichere(db, D.G);
-        lArt = a.ID;
+        return a.ID;
       }
+    }
+
+    [Fact]
+    public void Antragspanel_listet_offene_Anträge_und_benennt_die_Zustände()
+    {
+      // an open request of Ben, from 08:00 to 09:00 (as the request dialog makes it): the panel's default state lists it,
+      // and the state filter offers words
+      MeldeSuperUserAn();
+      var lArt = ErzeugeKursAntragVonBen();
       string[] lAnträge, lZustände;
       using (var lForm = new Form())
       {
@@ -1288,16 +1298,7 @@ namespace TSZ.Tests.Mono
     {
       // the only listed request of Ben (08:00 to 09:00, its booking shown), "Löschen", Yes: the bookings pane is emptied
       MeldeSuperUserAn();
-      Guid lArt;
-      using (var db = D.G.NeueTSZDBZumÄndern)
-      {
-        var a = BcAntrag.NeueAntragsArt(db);
-        a.Name = "Kurs";
-        a.Buchungsart = db.tBuchungsArt.First();
-        BcAntrag.AntragErzeugen(db, DateTime.Today, DateTime.Today, db.tBenutzer.Find(D.Ben), a, Cytanex.TimeSafeZeiterfassung.Common.Konstanten.DauerOptionenWert.VonBisZeit, 480, 540, null, 0, "", D.G, null, out _);
-        BcTSZDB.Speichere(db, D.G);
-        lArt = a.ID;
-      }
+      var lArt = ErzeugeKursAntragVonBen();
       int lVorher, lNachher;
       using (var lForm = new Form())
       {
