@@ -30,6 +30,9 @@ namespace TSZ.Tests.Mono
       Directory.GetDirectories("/proc/self/task").Select(t => { try { return File.ReadAllText(Path.Combine(t, "comm")).Trim(); } catch (IOException) { return ""; } })
                .Where(n => n == "BcService" || n == "TSZ-Mailversand" || n.StartsWith("Cytanex.TimeSaf")).ToList();
 
+    // a fake device's output so far, read under the lock its reader thread adds the lines with
+    private static string Text(List<string> pAusgabe) { lock (pAusgabe) return string.Join("\n", pAusgabe); }
+
     [Fact]
     public void Gerätestempel_wird_Zeiteintrag_und_Buchung_geänderter_Mitarbeiter_wird_übertragen()
     {
@@ -46,7 +49,7 @@ namespace TSZ.Tests.Mono
         try
         {
           // the device connects, the sync initialises it and pushes the employees
-          Assert.True(MonoDatenbank.Warte(() => lGesehen("(0,ygmod," + lNr + ",Anna,"), 60), string.Join("\n", lAusgabe));
+          Assert.True(MonoDatenbank.Warte(() => lGesehen("(0,ygmod," + lNr + ",Anna,"), 60), Text(lAusgabe));
           lGerät.StandardInput.WriteLine(lNr + " 1");   // punches "Kommen" and, a moment later, "Gehen"
           lGerät.StandardInput.Flush();
           System.Threading.Thread.Sleep(1500);
@@ -57,7 +60,7 @@ namespace TSZ.Tests.Mono
             using (var db = D.G.NeueTSZDB)
               return db.SucheZeiteinträge(pMitarbeiterID: D.Anna).Count(z => z.TGeraet != null) == 2
                      && db.SucheBuchungen(pMitarbeiterID: D.Anna, pNurGelöschte: false).Any(b => b.Kommt != null && b.Geht != null);
-          }, 60), string.Join("\n", lAusgabe));
+          }, 60), Text(lAusgabe));
 
           // changed while the service is stopped: a change saved during a sync pass can be lost (see report)
           FacService.Stoppe();
@@ -67,7 +70,7 @@ namespace TSZ.Tests.Mono
             BcTSZDB.Speichere(db, D.G);
           }
           FacService.Starte(false);   // the device connects again by itself
-          Assert.True(MonoDatenbank.Warte(() => lGesehen("(0,ygmod," + lNr + ",Annette,"), 60), string.Join("\n", lAusgabe));
+          Assert.True(MonoDatenbank.Warte(() => lGesehen("(0,ygmod," + lNr + ",Annette,"), 60), Text(lAusgabe));
         }
         finally
         {
@@ -259,7 +262,7 @@ namespace TSZ.Tests.Mono
         FacService.Starte(false);
         try
         {
-          Assert.True(MonoDatenbank.Warte(() => { lock (lAusgabe) return lAusgabe.Any(z => z.Contains("(0,ygmod," + lNr + ",")); }, 60), string.Join("\n", lAusgabe));
+          Assert.True(MonoDatenbank.Warte(() => { lock (lAusgabe) return lAusgabe.Any(z => z.Contains("(0,ygmod," + lNr + ",")); }, 60), Text(lAusgabe));
           lGerät.StandardInput.WriteLine(lNr + " 7");   // no stamp function has number 7
           lGerät.StandardInput.WriteLine(lNr + " 1");
           lGerät.StandardInput.Flush();
@@ -267,7 +270,7 @@ namespace TSZ.Tests.Mono
           {
             using (var db = D.G.NeueTSZDB)
               return db.SucheZeiteinträge(pMitarbeiterID: D.Ben).Any(z => z.TGeraet != null && z.TGeraet.Identifikation == "200078" && z.Funktion.FunktionsNummer == 1);
-          }, 60), string.Join("\n", lAusgabe));
+          }, 60), Text(lAusgabe));
         }
         finally
         {
