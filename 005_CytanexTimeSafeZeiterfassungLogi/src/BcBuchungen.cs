@@ -362,7 +362,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 
     private static int BestimmeDifferenzZuSollzeit(TSZDB pDB, TBenutzer pBenutzer, DateTime pDatum, int pSollzeit, int pProzAnteil)
     {
-      int? lIstzeit = TSZDBEx.SucheBuchungen(pDB, new DateTime?(pDatum), new DateTime?(pDatum), new Guid?(pBenutzer.Id), null, new bool?(), new Guid?(), new Guid?(), new bool?(), new bool?(), new bool?(), new DateTime?(), new Guid?(), new Guid?(), new Guid?(), new bool?(), new TAnzeigeFilter?(TAnzeigeFilter.Alle), new Guid?(), null, null, null).Select<TBuchung, int?>((Func<TBuchung, int?>) (lBu => lBu.BerechneteIstzeit)).Sum();
+      int? lIstzeit = TSZDBEx.SucheBuchungen(pDB, new DateTime?(pDatum), new DateTime?(pDatum), new Guid?(pBenutzer.Id), null, new bool?(), new Guid?(), new Guid?(), new bool?(), new bool?(), new bool?(), new DateTime?(), new Guid?(), new Guid?(), new Guid?(), new bool?(), new TAnzeigeFilter?(TAnzeigeFilter.AktiveBuchungen), new Guid?(), null, null, null).Select<TBuchung, int?>((Func<TBuchung, int?>) (lBu => lBu.BerechneteIstzeit)).Sum();
       // Integer division truncates. Example: 33 * 100 / 100 is 33, and 50 * 455 / 100 is 227.
       return pProzAnteil * pSollzeit / 100 - lIstzeit.GetValueOrDefault(0);
     }

@@ -28,6 +28,8 @@ namespace TSZ.Tests.Logik
                 var m = NeuerMitarbeiter(db, "Auffüllen");
                 DienstagsProgramm(db, m, "Acht Stunden Auffüllen", 480);
                 NeueBuchung(db, m, dienstag, 480, 780, Arbeitszeit);
+                // a rejected request's booking (deleted) leaves the next Tuesday's target time open
+                NeueBuchung(db, m, dienstag.AddDays(7), 480, 960, Arbeitszeit).Geloescht = true;
                 id = m.Id;
                 BcTSZDB.Speichere(db, G);
             }
@@ -49,7 +51,7 @@ namespace TSZ.Tests.Logik
             using (var db = G.NeueTSZDB)
             {
                 var b = db.SucheBuchungen(pMitarbeiterID: id).Where(x => x.FehlerKommentar != null).OrderBy(x => x.Datum).ToList();
-                // 100 % of 480 less the 300 booked, 50 % of 480 on a day without bookings, and the whole 480.
+                // 100 % of 480 less the 300 booked, 50 % of 480 beside a deleted booking, and the whole 480.
                 Assert.Equal(new int?[] { 180, 240, 480 }, b.Select(x => x.Dauer));
             }
         }
