@@ -444,6 +444,8 @@ namespace Infragistics.Win.UltraWinGrid
                 var lAktiv = ActiveRow;
                 mView.SuspendLayout();
                 if (mView.IsCurrentCellInEditMode) mView.CancelEdit();
+                // New columns are shown from the first: Mono would paint from the first column shown before, gone with its columns.
+                ((GridView)mView).Rollstand = new[] { 0, 0 };
                 mView.Rows.Clear();
                 mView.Columns.Clear();
                 var lBand = Band0;

@@ -1119,6 +1119,25 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Einsatzplanung_zeichnet_nach_dem_Verlassen_mit_gerollten_Summen()
+    {
+      // the grid rolled to its sums, then the panel left (its grid emptied to the name columns while still shown, as behind
+      // the Zeitmodelle notice or before Weiter loads the next month): the grid still paints
+      MeldeSuperUserAn();
+      D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
+      using (var lForm = new Form { Width = 700, Height = 700 })
+      {
+        var lPanel = ZeigePanel(lForm, new PanelPlanung());
+        var lTabelle = Feld<UltraGrid>(Feld<GridPlanung>(lPanel, "mGridPlanung"), "mGrid").Controls.OfType<DataGridView>().Single();
+        var lLeiste = lTabelle.Controls.OfType<HScrollBar>().Single();
+        lLeiste.Value = lLeiste.Maximum;
+        typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lLeiste, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, lLeiste.Value) });
+        lPanel.DeAktivieren();
+        using (var lBild = new System.Drawing.Bitmap(lTabelle.Width, lTabelle.Height)) lTabelle.DrawToBitmap(lBild, new System.Drawing.Rectangle(0, 0, lBild.Width, lBild.Height));
+      }
+    }
+
+    [Fact]
     public void Einsatzplanung_nimmt_nach_einem_Panelwechsel_die_Tasten_beim_Klick_auf_einen_Tag()
     {
       // a box of the panel shown before had the focus and went with its panel (as the main window swaps panels): a click on a
