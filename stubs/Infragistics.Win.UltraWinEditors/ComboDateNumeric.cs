@@ -57,6 +57,10 @@ namespace Infragistics.Win.UltraWinEditors
             mValueList.ValueListItems.EintragGeändert += BeiEintragGeändert;
             mCombo.SelectedIndexChanged += BeiAuswahl;
             mCombo.SelectionChangeCommitted += (s, e) => OnSelectionChangeCommitted(e);
+            // Up and Down on a closed list choose the item before or after, a choice of the user's that they commit (Mono's ComboBox
+            // commits none); the ComboBox moves the selection in its own KeyDown handler, so the index before the key is kept in
+            // ProcessKeyPreview.
+            mCombo.KeyDown += (s, e) => { if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && !mCombo.DroppedDown && mCombo.SelectedIndex != mIndexVorTaste) OnSelectionChangeCommitted(EventArgs.Empty); };
             mCombo.DropDown += BeiDropDown;
             mCombo.DropDownClosed += (s, e) => OnAfterCloseUp(EventArgs.Empty);
             mCombo.Validating += BeiValidating;
@@ -257,12 +261,17 @@ namespace Infragistics.Win.UltraWinEditors
         // screen, and one opened for a disposed combo threw.
         public void DropDown() { if (!mCombo.CanFocus || mCombo.FindForm() == null) return; if (IstMehrfach) ZeigeCheckListe(); else mCombo.DroppedDown = true; }
         public void CloseUp() { mCombo.DroppedDown = false; }
-        // Return and Escape, after their KeyDown, close an open list (Return takes its item, a choice of the user's that it commits);
-        // Mono passed them on to the form's accept and cancel buttons.
+        private int mIndexVorTaste = -1;
+        protected override bool ProcessKeyPreview(ref Message m) { mIndexVorTaste = mCombo.SelectedIndex; return base.ProcessKeyPreview(ref m); }
+        // Return and Escape, after their KeyDown, close an open list (Return takes its item, a choice of the user's that it commits;
+        // Escape goes back to the item chosen before the list opened: Mono chose each item the arrow keys passed); Mono passed them on
+        // to the form's accept and cancel buttons.
+        private int mIndexVorDerListe = -1;
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if (!mCombo.DroppedDown || (keyData != Keys.Return && keyData != Keys.Escape)) return base.ProcessDialogKey(keyData);
             OnKeyDown(new KeyEventArgs(keyData));
+            if (keyData == Keys.Escape && mCombo.SelectedIndex != mIndexVorDerListe) mCombo.SelectedIndex = mIndexVorDerListe;
             CloseUp();
             if (keyData == Keys.Return && mCombo.SelectedIndex >= 0) OnSelectionChangeCommitted(EventArgs.Empty);
             return true;
@@ -278,6 +287,7 @@ namespace Infragistics.Win.UltraWinEditors
         protected virtual void OnAfterCloseUp(EventArgs e) { AfterCloseUp?.Invoke(this, e); }
         private void BeiDropDown(object sender, EventArgs e)
         {
+            mIndexVorDerListe = mCombo.SelectedIndex;
             var a = new CancelEventArgs();
             BeforeDropDown?.Invoke(this, a);
             if (mListenBreite < 0)

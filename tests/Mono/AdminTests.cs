@@ -1313,6 +1313,33 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Antragspanel_filtert_nach_Pfeiltaste_im_geschlossenen_Zustand()
+    {
+      // Ben's open request listed under the default state; Down in the closed state box chooses "Bewilligt", which lists it no more
+      MeldeSuperUserAn();
+      var lArt = ErzeugeKursAntragVonBen();
+      int lVorher, lNachher;
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelAnträge());
+        var lGrid = Feld<UltraGrid>(lPanel, "mGridAnträge");
+        lVorher = lGrid.Rows.Count;
+        var lZustand = Feld<Control>(Feld<FilterAnträge>(lPanel, "mFilterAnträge"), "mDropDownZustand").Controls.OfType<ComboBox>().Single();
+        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lZustand, new object[] { Message.Create(lZustand.Handle, 0x0100, (IntPtr)Keys.Down, IntPtr.Zero) });
+        lNachher = lGrid.Rows.Count;
+        lPanel.DeAktivieren();
+      }
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        BcAntrag.LöscheAntrag(db, db.tAntrag.Single(x => x.ArtID == lArt));
+        db.tAntragsArt.Remove(db.tAntragsArt.Find(lArt));
+        BcTSZDB.Speichere(db, D.G);
+      }
+      Assert.Equal(1, lVorher);
+      Assert.Equal(0, lNachher);
+    }
+
+    [Fact]
     public void Antrag_gelöscht_leert_die_Buchungen_des_einzigen_Antrags()
     {
       // the only listed request of Ben (08:00 to 09:00, its booking shown), "Löschen", Yes: the bookings pane is emptied
