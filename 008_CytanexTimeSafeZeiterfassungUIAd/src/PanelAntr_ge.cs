@@ -532,6 +532,8 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 
             // Deletion goes through the business layer in a separate context. Only after saving is
             // the object removed from the binding, so the list is not reloaded completely.
+            // Pending changes (e.g. the status a changed booking gives its request) are saved first.
+            Speichern();
             using (TSZDB vTSZDB = Programm.GlobaleDaten.NeueTSZDBZumÄndern)
             {
                 TAntrag vDatenbankAntrag = vTSZDB.tAntrag.Find(vAntrag.ID);

@@ -1371,6 +1371,38 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Antrag_mit_geänderter_Buchung_gelöscht_lässt_Neu_speichern()
+    {
+      // Ben's request, its booking changed in the bookings pane (saved, its Zustand read as the grid shows it), "Löschen", Yes: "Neu" saves first without "Daten wurden geändert"
+      MeldeSuperUserAn();
+      var lArt = ErzeugeKursAntragVonBen();
+      Exception lFehler;
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelAnträge());
+        var lBuchung = Feld<GridBuchungen2>(lPanel, "mGridBuchungen").Buchungen().Single();
+        lBuchung.Kommt = 495;
+        var lSpeichern = typeof(PanelBasis).GetMethod("Speichern", BindingFlags.Instance | BindingFlags.NonPublic);
+        lSpeichern.Invoke(lPanel, null);
+        _ = lBuchung._BuchungsStatus;
+        using (var lJa = new Timer { Interval = 300 })
+        {
+          lJa.Tick += (s, e) => Application.OpenForms.OfType<Form>().SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "Yes")?.PerformClick();
+          lJa.Start();
+          typeof(PanelAnträge).GetMethod("LöscheAntrag", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPanel, null);
+        }
+        lFehler = Record.Exception(() => lSpeichern.Invoke(lPanel, null));
+        lPanel.DeAktivieren();
+      }
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        db.tAntragsArt.Remove(db.tAntragsArt.Find(lArt));
+        BcTSZDB.Speichere(db, D.G);
+      }
+      Assert.Null(lFehler?.InnerException);
+    }
+
+    [Fact]
     public void Einsatzplanung_zählt_eine_gelöschte_Buchung_nicht_zur_Istzeit()
     {
       // a day of Ben with a booking of 1 h and a deleted one of 2 h (as a rejected request leaves it): the planning data the
