@@ -707,6 +707,10 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var z = ZelleBei(e.RowIndex, e.ColumnIndex);
             if (z != null) ClickCell?.Invoke(this, new ClickCellEventArgs(z));
+            // A column whose own click action is Edit takes its editable cell into edit mode on one click, also where the grid's is not.
+            if (z != null && (z.Column.CellClickAction == CellClickAction.Edit || z.Column.CellClickAction == CellClickAction.EditAndSelectText)
+                && mView.CurrentCell != null && mView.CurrentCell.ColumnIndex == e.ColumnIndex && !mView.CurrentCell.ReadOnly && !mView.IsCurrentCellInEditMode)
+                mView.BeginEdit(z.Column.CellClickAction == CellClickAction.EditAndSelectText);
         }
         private void BeiCellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {

@@ -1340,6 +1340,34 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Antrag_Begründung_nimmt_Eingabe_nach_einem_Klick()
+    {
+      // Ben's open request listed, one click into its reason cell (the row activated by that click): the cell is in edit mode
+      MeldeSuperUserAn();
+      var lArt = ErzeugeKursAntragVonBen();
+      bool lBearbeitet;
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelAnträge());
+        var lTabelle = Feld<UltraGrid>(lPanel, "mGridAnträge").Controls.OfType<DataGridView>().Single();
+        var lZelle = lTabelle.GetCellDisplayRectangle(lTabelle.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Begründung" || c.Name == "Begründung").Index, 0, false);
+        var lWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+        var lPunkt = (IntPtr)((lZelle.Y + 5) << 16 | (lZelle.X + 5));
+        lWndProc.Invoke(lTabelle, new object[] { Message.Create(lTabelle.Handle, 0x0201, (IntPtr)1, lPunkt) });
+        lWndProc.Invoke(lTabelle, new object[] { Message.Create(lTabelle.Handle, 0x0202, IntPtr.Zero, lPunkt) });
+        lBearbeitet = lTabelle.IsCurrentCellInEditMode;
+        lPanel.DeAktivieren();
+      }
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        BcAntrag.LöscheAntrag(db, db.tAntrag.Single(x => x.ArtID == lArt));
+        db.tAntragsArt.Remove(db.tAntragsArt.Find(lArt));
+        BcTSZDB.Speichere(db, D.G);
+      }
+      Assert.True(lBearbeitet);
+    }
+
+    [Fact]
     public void Antrag_gelöscht_leert_die_Buchungen_des_einzigen_Antrags()
     {
       // the only listed request of Ben (08:00 to 09:00, its booking shown), "Löschen", Yes: the bookings pane is emptied
