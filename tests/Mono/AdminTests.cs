@@ -1047,8 +1047,7 @@ namespace TSZ.Tests.Mono
       // today's and a neighbouring cell of Ben clicked (each click adds its cell), a right-click on one keeps both and opens
       // the plan-day menu: its plan day is saved for both and shown by its Kürzel; "Kein Dienstplan" the same way on today
       // alone removes it there only
-      MeldeSuperUserAn();
-      D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
+      MeldeEinsatzplanerAn();
       using (var db = D.G.NeueTSZDBZumÄndern)
       {
         var lStamm = BcPlanung.NeuerPlantagStamm(db);
@@ -1097,16 +1096,13 @@ namespace TSZ.Tests.Mono
     {
       // the grid rolled halfway by its scroll bar, a cell of Ben clicked (the panel reloads the rows): the cell stays where it
       // was clicked, the columns are not rolled back to the first
-      MeldeSuperUserAn();
-      D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
+      MeldeEinsatzplanerAn();
       using (var lForm = new Form { Width = 700, Height = 700 })
       {
         var lPanel = ZeigePanel(lForm, new PanelPlanung());
         var lGrid = Feld<UltraGrid>(Feld<GridPlanung>(lPanel, "mGridPlanung"), "mGrid");
         var lTabelle = lGrid.Controls.OfType<DataGridView>().Single();
-        var lLeiste = lTabelle.Controls.OfType<HScrollBar>().Single();
-        lLeiste.Value = lLeiste.Maximum / 2;
-        typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lLeiste, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, lLeiste.Value) });
+        Rolle(lTabelle, 0.5);
         int lZeile = lGrid.Rows.Single(r => r.Cells["MitarbeiterName"].Text.StartsWith("Ben")).VisibleIndex;
         int lSpalte = lTabelle.HitTest(lTabelle.Width / 2, lTabelle.GetRowDisplayRectangle(lZeile, false).Y + 5).ColumnIndex;
         var lZelle = lTabelle.GetCellDisplayRectangle(lSpalte, lZeile, false);
@@ -1123,15 +1119,12 @@ namespace TSZ.Tests.Mono
     {
       // the grid rolled to its sums, then the panel left (its grid emptied to the name columns while still shown, as behind
       // the Zeitmodelle notice or before Weiter loads the next month): the grid still paints
-      MeldeSuperUserAn();
-      D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
+      MeldeEinsatzplanerAn();
       using (var lForm = new Form { Width = 700, Height = 700 })
       {
         var lPanel = ZeigePanel(lForm, new PanelPlanung());
         var lTabelle = Feld<UltraGrid>(Feld<GridPlanung>(lPanel, "mGridPlanung"), "mGrid").Controls.OfType<DataGridView>().Single();
-        var lLeiste = lTabelle.Controls.OfType<HScrollBar>().Single();
-        lLeiste.Value = lLeiste.Maximum;
-        typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lLeiste, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, lLeiste.Value) });
+        Rolle(lTabelle, 1);
         lPanel.DeAktivieren();
         using (var lBild = new System.Drawing.Bitmap(lTabelle.Width, lTabelle.Height)) lTabelle.DrawToBitmap(lBild, new System.Drawing.Rectangle(0, 0, lBild.Width, lBild.Height));
       }
@@ -1142,8 +1135,7 @@ namespace TSZ.Tests.Mono
     {
       // a box of the panel shown before had the focus and went with its panel (as the main window swaps panels): a click on a
       // day cell of Ben gives the grid the focus, so the Kürzel (or Delete) typed next reaches it
-      MeldeSuperUserAn();
-      D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
+      MeldeEinsatzplanerAn();
       using (var lForm = new Form { Width = 1400, Height = 700 })
       using (var lVorher = new TextBox())
       {
@@ -1168,8 +1160,7 @@ namespace TSZ.Tests.Mono
     {
       // Ben planned today with 8 hours: the plan total of his row is there when the panel is first shown (the grid's rows
       // are filled while its events are off)
-      MeldeSuperUserAn();
-      D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
+      MeldeEinsatzplanerAn();
       using (var db = D.G.NeueTSZDBZumÄndern)
       {
         var lStamm = BcPlanung.NeuerPlantagStamm(db);
@@ -1193,8 +1184,7 @@ namespace TSZ.Tests.Mono
       // "Weiter" month by month for a year and "Zurück" back (the range the other tests see): the grid has a day column for each
       // day of the month shown (a longer month's last days stayed as columns without a date after a shorter one was shown, whose
       // rows then could not be shown)
-      MeldeSuperUserAn();
-      D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
+      MeldeEinsatzplanerAn();
       using (var lForm = new Form { Height = 700 })
       {
         var lPanel = ZeigePanel(lForm, new PanelPlanung());
@@ -1260,6 +1250,21 @@ namespace TSZ.Tests.Mono
         Assert.True(lGrid.ActiveRow.Selected);
         lPanel.DeAktivieren();
       }
+    }
+
+    /// <summary>Super user with full rights on the Einsatzplanung.</summary>
+    private void MeldeEinsatzplanerAn()
+    {
+      MeldeSuperUserAn();
+      D.G.AngemeldeterMitarbeiter.TBerechtigung._Berechtigung.Einsatzplanung = Cytanex.TimeSafeZeiterfassung.Common.Berechtigung.RechtEinsatzplanung.Vollzugriff;
+    }
+
+    /// <summary>Drags the table's horizontal scroll bar to the given share of its range.</summary>
+    private static void Rolle(DataGridView pTabelle, double pAnteil)
+    {
+      var lLeiste = pTabelle.Controls.OfType<HScrollBar>().Single();
+      lLeiste.Value = (int)(lLeiste.Maximum * pAnteil);
+      typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lLeiste, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, lLeiste.Value) });
     }
 
     private static void DrückeLinks(DataGridView pTabelle, int pX, int pY)
