@@ -135,7 +135,19 @@ namespace Infragistics.Win.UltraWinGrid
 
         private class GridView : DataGridView
         {
-            public GridView() { DoubleBuffered = true; }
+            public GridView()
+            {
+                DoubleBuffered = true;
+                // Mono shows the columns from the one under the scroll bar's value: at the end of its range (the width beyond the view)
+                // the last column stays cut off, and a first column wider than that range never rolls away. The library's scroll bar
+                // reaches the last column: the view rolls on to the column that begins at the value or after it.
+                HorizontalScrollBar.Scroll += (s, e) =>
+                {
+                    int x = 0, i = 0;
+                    for (; i < ColumnCount && x < e.NewValue; i++) x += Columns[i].Width;
+                    if (x > e.NewValue) Rollstand = new[] { x, i };
+                };
+            }
             // Mono toggles a check box cell (click or Space) here and never raises CurrentCellDirtyStateChanged.
             public Action Angekreuzt, Zeichnen;
             public Func<MouseEventArgs, bool> Drücken;

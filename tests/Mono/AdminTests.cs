@@ -951,6 +951,24 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Buchungsübersicht_rollt_bis_zum_letzten_Tag()
+    {
+      // the grid at the admin's normal width, its scroll bar dragged to the end of its range: the columns from the first one shown
+      // fit the view up to the month's last day (the name column, wider than that range, never rolled away)
+      MeldeSuperUserAn();
+      using (var lForm = new Form { Width = 990, Height = 700 })
+      {
+        var lPanel = ZeigePanel(lForm, new PanelMonatsübersicht());
+        var lTabelle = Feld<UltraGrid>(Feld<GridMonatsübersicht>(lPanel, "mGrid"), "mGridÜbersicht").Controls.OfType<DataGridView>().Single();
+        var lLeiste = lTabelle.Controls.OfType<HScrollBar>().Single();
+        Rolle(lTabelle, (lLeiste.Maximum - lLeiste.LargeChange + 1.0) / lLeiste.Maximum);
+        int lErste = lTabelle.HitTest(lTabelle.RowHeadersWidth + 1, 1).ColumnIndex;
+        Assert.True(lTabelle.RowHeadersWidth + lTabelle.Columns.Cast<DataGridViewColumn>().Skip(lErste).Sum(c => c.Width) <= lTabelle.ClientSize.Width);
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
     public void Benutzer_Export_zeigt_die_Daten_ganz()
     {
       // the employees' "Excel Export": each date (start date, check point...) stands in a column at least as many characters
