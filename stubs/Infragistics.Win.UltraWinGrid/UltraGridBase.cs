@@ -144,6 +144,14 @@ namespace Infragistics.Win.UltraWinGrid
                 HorizontalScrollBar.Scroll += (s, e) =>
                 {
                     int x = 0, i = 0;
+                    // The left arrow goes back to the column before the value (Mono's by the width of the first one shown, which skips
+                    // narrower ones or, rolled on again, stands): the value is that column's beginning.
+                    if (e.Type == ScrollEventType.SmallDecrement)
+                    {
+                        for (; i < ColumnCount && x + Columns[i].Width < HorizontalScrollBar.Value; i++) x += Columns[i].Width;
+                        Rollstand = new[] { e.NewValue = x, i };
+                        return;
+                    }
                     for (; i < ColumnCount && x < e.NewValue; i++) x += Columns[i].Width;
                     if (x > e.NewValue) Rollstand = new[] { x, i };
                 };

@@ -969,6 +969,28 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Buchungsübersicht_rollt_mit_dem_linken_Pfeil_eine_Spalte_zurück()
+    {
+      // a narrower grid rolled on by two clicks on the scroll bar's right arrow: a click on its left arrow shows the column before
+      // (Org Einheit, wider than a day column, once stood)
+      MeldeSuperUserAn();
+      using (var lForm = new Form { Width = 600, Height = 700 })
+      {
+        var lPanel = ZeigePanel(lForm, new PanelMonatsübersicht());
+        var lTabelle = Feld<UltraGrid>(Feld<GridMonatsübersicht>(lPanel, "mGrid"), "mGridÜbersicht").Controls.OfType<DataGridView>().Single();
+        var lLeiste = lTabelle.Controls.OfType<HScrollBar>().Single();
+        foreach (int x in new[] { lLeiste.Width - 5, lLeiste.Width - 5, 5 })
+        {
+          lTabelle.Refresh();   // Mono's arrow steps by the width of the first column painted
+          foreach (var lNachricht in new[] { 0x0201, 0x0202 })   // WM_LBUTTONDOWN, WM_LBUTTONUP on an arrow
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lLeiste, new object[] { Message.Create(lLeiste.Handle, lNachricht, (IntPtr)(lNachricht == 0x0201 ? 1 : 0), (IntPtr)((5 << 16) | x)) });
+        }
+        Assert.Equal(1, lTabelle.HitTest(lTabelle.RowHeadersWidth + 1, 1).ColumnIndex);
+        lPanel.DeAktivieren();
+      }
+    }
+
+    [Fact]
     public void Benutzer_Export_zeigt_die_Daten_ganz()
     {
       // the employees' "Excel Export": each date (start date, check point...) stands in a column at least as many characters
