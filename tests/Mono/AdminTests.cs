@@ -1331,6 +1331,17 @@ namespace TSZ.Tests.Mono
       }
     }
 
+    /// <summary>Removes what ErzeugeKursAntragVonBen made: the request type and its requests still there, with their bookings.</summary>
+    private void LöscheKursAntrag(Guid pArt)
+    {
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        foreach (var a in db.tAntrag.Where(x => x.ArtID == pArt).ToList()) BcAntrag.LöscheAntrag(db, a);
+        db.tAntragsArt.Remove(db.tAntragsArt.Find(pArt));
+        BcTSZDB.Speichere(db, D.G);
+      }
+    }
+
     [Fact]
     public void Antragspanel_listet_offene_Anträge_und_benennt_die_Zustände()
     {
@@ -1347,12 +1358,7 @@ namespace TSZ.Tests.Mono
         lZustände = lZustand.ValueList.ValueListItems.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText).ToArray();
         lPanel.DeAktivieren();
       }
-      using (var db = D.G.NeueTSZDBZumÄndern)
-      {
-        BcAntrag.LöscheAntrag(db, db.tAntrag.Single(x => x.ArtID == lArt));
-        db.tAntragsArt.Remove(db.tAntragsArt.Find(lArt));
-        BcTSZDB.Speichere(db, D.G);
-      }
+      LöscheKursAntrag(lArt);
       Assert.Equal(new[] { "Kurs" }, lAnträge);
       Assert.DoesNotContain(lZustände, t => t.StartsWith("AntragsStatus_"));
     }
@@ -1374,12 +1380,7 @@ namespace TSZ.Tests.Mono
         lNachher = lGrid.Rows.Count;
         lPanel.DeAktivieren();
       }
-      using (var db = D.G.NeueTSZDBZumÄndern)
-      {
-        BcAntrag.LöscheAntrag(db, db.tAntrag.Single(x => x.ArtID == lArt));
-        db.tAntragsArt.Remove(db.tAntragsArt.Find(lArt));
-        BcTSZDB.Speichere(db, D.G);
-      }
+      LöscheKursAntrag(lArt);
       Assert.Equal(1, lVorher);
       Assert.Equal(0, lNachher);
     }
@@ -1403,12 +1404,7 @@ namespace TSZ.Tests.Mono
         lBearbeitet = lTabelle.IsCurrentCellInEditMode;
         lPanel.DeAktivieren();
       }
-      using (var db = D.G.NeueTSZDBZumÄndern)
-      {
-        BcAntrag.LöscheAntrag(db, db.tAntrag.Single(x => x.ArtID == lArt));
-        db.tAntragsArt.Remove(db.tAntragsArt.Find(lArt));
-        BcTSZDB.Speichere(db, D.G);
-      }
+      LöscheKursAntrag(lArt);
       Assert.True(lBearbeitet);
     }
 
@@ -1433,12 +1429,7 @@ namespace TSZ.Tests.Mono
         lNachher = lBuchungen.Buchungen().Count;
         lPanel.DeAktivieren();
       }
-      using (var db = D.G.NeueTSZDBZumÄndern)
-      {
-        db.tAntrag.RemoveRange(db.tAntrag.Where(x => x.ArtID == lArt));
-        db.tAntragsArt.Remove(db.tAntragsArt.Find(lArt));
-        BcTSZDB.Speichere(db, D.G);
-      }
+      LöscheKursAntrag(lArt);
       Assert.Equal(1, lVorher);
       Assert.Equal(0, lNachher);
     }
@@ -1467,11 +1458,7 @@ namespace TSZ.Tests.Mono
         lFehler = Record.Exception(() => lSpeichern.Invoke(lPanel, null));
         lPanel.DeAktivieren();
       }
-      using (var db = D.G.NeueTSZDBZumÄndern)
-      {
-        db.tAntragsArt.Remove(db.tAntragsArt.Find(lArt));
-        BcTSZDB.Speichere(db, D.G);
-      }
+      LöscheKursAntrag(lArt);
       Assert.Null(lFehler?.InnerException);
     }
 
