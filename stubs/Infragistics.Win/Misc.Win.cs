@@ -92,7 +92,12 @@ namespace Infragistics.Win.UltraMessageBox
             if (!string.IsNullOrEmpty(info.Header)) lText = info.Header + Environment.NewLine + Environment.NewLine + lText;
             string lFuss = info.Footer ?? FormattedLinkLabel.UltraFormattedLinkLabel.NurText(info.FooterFormatted);
             if (!string.IsNullOrEmpty(lFuss)) lText += Environment.NewLine + Environment.NewLine + lFuss;
-            return MessageBox.Show(info.Owner, lText, info.Caption ?? "", info.Buttons, info.Icon, info.DefaultButton);
+            // Mono's box gives the focus to no window when it closes; the library's, a modal form, gives it back
+            Form lAktiv = null;
+            foreach (Form f in Application.OpenForms) if (f.ContainsFocus) lAktiv = f;
+            var lAntwort = MessageBox.Show(info.Owner, lText, info.Caption ?? "", info.Buttons, info.Icon, info.DefaultButton);
+            if (lAktiv != null && lAktiv.Visible) { lAktiv.Activate(); lAktiv.Focus(); }
+            return lAntwort;
         }
     }
 }

@@ -241,6 +241,35 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Antragsdialog_hat_nach_der_Meldung_den_Fokus_wieder()
+    {
+      // OK without a request type: once its message is answered, the dialog has the keyboard again (Mono's box left it to no window)
+      MeldeSuperUserAn();
+      var lVorher = D.G.AngemeldeterMitarbeiter;
+      using (var db = D.G.NeueTSZDB)
+        D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
+      Form lMeldung = null;
+      bool lGeklickt = false, lFokus = false;
+      var lTimer = new Timer { Interval = 300 };
+      lTimer.Tick += (s, e) =>
+      {
+        var lDialog = Application.OpenForms.OfType<Antrag>().FirstOrDefault();
+        var lOffen = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Modal && f != lDialog);
+        if (lDialog == null) return;
+        if (lOffen != null) (lMeldung = lOffen).Close();
+        else if (lMeldung != null) { lTimer.Stop(); lFokus = lDialog.ContainsFocus; lDialog.Close(); }
+        else if (!lGeklickt && (lGeklickt = true)) lDialog.BeginInvoke((MethodInvoker)Feld<Button>(lDialog, "mButtonOK").PerformClick);
+      };
+      lTimer.Start();
+      using (lTimer)
+      using (var db = D.G.NeueTSZDBZumÄndern)
+        typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
+      D.G.AngemeldeterMitarbeiter = lVorher;
+      Assert.NotNull(lMeldung);
+      Assert.True(lFokus);
+    }
+
+    [Fact]
     public void Antragsdialog_zeigt_die_Zeitfelder_nach_Return_in_der_Dauerliste()
     {
       // "Zeit von - bis" chosen with the keyboard in the opened duration list (an arrow key, then Return): its time fields appear
