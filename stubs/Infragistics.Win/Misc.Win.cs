@@ -92,13 +92,14 @@ namespace Infragistics.Win.UltraMessageBox
             if (!string.IsNullOrEmpty(info.Header)) lText = info.Header + Environment.NewLine + Environment.NewLine + lText;
             string lFuss = info.Footer ?? FormattedLinkLabel.UltraFormattedLinkLabel.NurText(info.FooterFormatted);
             if (!string.IsNullOrEmpty(lFuss)) lText += Environment.NewLine + Environment.NewLine + lFuss;
-            // Mono's box gives the focus to no window when it closes; the library's, a modal form, gives it back
-            Form lAktiv = null;
-            foreach (Form f in Application.OpenForms) if (f.ContainsFocus) lAktiv = f;
+            // Mono's box gives the focus to no window when it closes; the library's, a modal form, gives it back to the control that had it
+            Control lAktiv = null;
+            foreach (Form f in Application.OpenForms) if (f.ContainsFocus) lAktiv = Fokus(f);
             var lAntwort = MessageBox.Show(info.Owner, lText, info.Caption ?? "", info.Buttons, info.Icon, info.DefaultButton);
-            if (lAktiv != null && lAktiv.Visible) { lAktiv.Activate(); lAktiv.Focus(); }
+            if (lAktiv != null && lAktiv.Visible) { lAktiv.FindForm().Activate(); lAktiv.Focus(); }
             return lAntwort;
         }
+        private static Control Fokus(Control c) { foreach (Control k in c.Controls) if (k.ContainsFocus) return Fokus(k); return c; }
     }
 }
 

@@ -532,6 +532,35 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Mitarbeitergrid_meldet_eine_vergebene_Karte_beim_Klick_auf_die_andere_Zeile_einmal()
+    {
+      // Anna's card number typed for Ben, then a click on Anna's row: its message comes once (the focus given back to the form moved it off the grid, which ended the edit again)
+      MeldeSuperUserAn();
+      using (var db = D.G.NeueTSZDBZumÄndern) { db.tBenutzer.Find(D.Anna).GeraeteKartenNr = "4711"; BcTSZDB.Speichere(db, D.G); }
+      int lMeldungen = 0;
+      using (var lForm = new Form())
+      using (var lTimer = new Timer { Interval = 300 })
+      {
+        lTimer.Tick += (s, e) => { foreach (var f in Application.OpenForms.OfType<Form>().Where(f => f.Modal).ToList()) { lMeldungen++; f.Close(); } };
+        lTimer.Start();
+        var lPanel = ZeigePanel(lForm, new PanelMitarbeiter());
+        var lGrid = Feld<UltraGrid>(lPanel, "mGridMitarbeiter");
+        var lTabelle = lGrid.Controls.OfType<DataGridView>().Single();
+        var lBen = lGrid.Rows.Single(r => ((TBenutzer)r.ListObject).Id == D.Ben);
+        lGrid.ActiveCell = lBen.Cells["GeraeteKartenNr"];
+        lGrid.PerformAction(UltraGridAction.EnterEditMode);
+        lTabelle.EditingControl.Focus();
+        lTabelle.EditingControl.Text = "4711";
+        var lZiel = lTabelle.GetCellDisplayRectangle(lGrid.ActiveCell.Column.Index, lBen.Index == 0 ? 1 : 0, false);
+        DrückeLinks(lTabelle, lZiel.X + 5, lZiel.Y + 5);
+        for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+        lPanel.DeAktivieren();
+      }
+      using (var db = D.G.NeueTSZDBZumÄndern) { db.tBenutzer.Find(D.Anna).GeraeteKartenNr = null; BcTSZDB.Speichere(db, D.G); }
+      Assert.Equal(1, lMeldungen);
+    }
+
+    [Fact]
     public void Mitarbeiterpanel_lässt_sich_wegschalten()
     {
       // as HauptFenster switches panels: deactivated (its context disposed), removed from the window, and put back
