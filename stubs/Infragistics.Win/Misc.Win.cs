@@ -96,7 +96,7 @@ namespace Infragistics.Win.UltraMessageBox
             Control lAktiv = null;
             foreach (Form f in Application.OpenForms) if (f.ContainsFocus) lAktiv = Fokus(f);
             var lAntwort = MessageBox.Show(info.Owner, lText, info.Caption ?? "", info.Buttons, info.Icon, info.DefaultButton);
-            if (lAktiv != null && lAktiv.Visible) { lAktiv.FindForm().Activate(); lAktiv.Focus(); }
+            if (lAktiv != null && lAktiv.Visible) { lAktiv.FindForm()?.Activate(); lAktiv.Focus(); }
             return lAntwort;
         }
         private static Control Fokus(Control c) { foreach (Control k in c.Controls) if (k.ContainsFocus) return Fokus(k); return c; }
