@@ -152,6 +152,13 @@ namespace Infragistics.Win.FormattedLinkLabel
             if (m.Success) return m.Groups[1].Value;
             return TreatValueAs == TreatValueAs.URL ? pFormatiert : null;
         }
+        // Mono's LinkLabel keeps Tab on itself; the library's label, with its one link, hands it on to the next control
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if ((keyData & Keys.KeyCode) == Keys.Tab && (keyData & (Keys.Control | Keys.Alt)) == 0)
+                return Parent.SelectNextControl(this, (keyData & Keys.Shift) == 0, true, true, true);
+            return base.ProcessDialogKey(keyData);
+        }
         private void BeiLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             var lZiel = e.Link.LinkData as string;

@@ -886,6 +886,25 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Lizenzdialog_gibt_Tab_vom_Link_an_OK_weiter()
+    {
+      // at the start the dialog's first control, the link, has the keyboard: Tab goes on to OK (Return there closes the dialog)
+      MeldeSuperUserAn();
+      bool lOK = false;
+      using (BeiDialog<LizenzDialog>(d =>
+      {
+        var lLink = Feld<Control>(d, "linkLabel1");
+        lLink.Focus();
+        DrückeTaste(lLink, Keys.Tab);
+        Application.DoEvents();
+        lOK = Feld<Control>(d, "buttonOk").Focused;
+        d.Close();
+      }))
+        LizenzDialog._Anzeigen("");
+      Assert.True(lOK);
+    }
+
+    [Fact]
     public void Berichtsvorschau_druckt_auf_den_Drucker()
     {
       // the employee report's preview, "Drucken", OK in the print dialog: the printer PDF (cups-pdf) writes a file to ~/PDF
