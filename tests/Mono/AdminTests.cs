@@ -193,19 +193,13 @@ namespace TSZ.Tests.Mono
       }
       var lProgramm = typeof(HauptFenster).Assembly.GetType("Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm");
       lProgramm.GetProperty("GlobaleDaten", BindingFlags.Static | BindingFlags.Public).SetValue(null, D.G);
-      // signed in as Ben (the other tests, the service's ones too, keep the previous employee)
-      var lVorher = D.G.AngemeldeterMitarbeiter;
-      using (var db = D.G.NeueTSZDB)
-        D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
       object lArten = null;
       using (BeiDialog<Antrag>(lDialog =>
       {
         lArten = ((BindingSource)typeof(Antrag).GetField("mBindungAntragsarten", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lDialog)).List;
         lDialog.Close();
       }))
-      using (var db = D.G.NeueTSZDBZumÄndern)
-        typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
-      D.G.AngemeldeterMitarbeiter = lVorher;
+        ZeigeAntragAlsBen();
       Assert.Equal(new[] { "Ferien" }, ((System.Collections.IList)lArten).Cast<TAntragsArt>().Select(a => a.Name));
     }
 
@@ -215,9 +209,6 @@ namespace TSZ.Tests.Mono
       // the request type left empty (it keeps the focus: it may not stay empty), "Abbrechen" clicked with the mouse; before that,
       // Escape with the request type's list open closes the list only
       MeldeSuperUserAn();
-      var lVorher = D.G.AngemeldeterMitarbeiter;
-      using (var db = D.G.NeueTSZDB)
-        D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
       object lAntwort;
       var lNachEscape = DialogResult.Abort;
       using (BeiDialog<Antrag>(lDialog =>
@@ -233,9 +224,7 @@ namespace TSZ.Tests.Mono
           lWndProc.Invoke(lAbbrechen, new object[] { Message.Create(lAbbrechen.Handle, lMeldung, (IntPtr)(lMeldung == 0x0201 ? 1 : 0), (IntPtr)0xA000A) });
         if (lDialog.DialogResult == DialogResult.None) lDialog.DialogResult = DialogResult.Abort;
       }))
-      using (var db = D.G.NeueTSZDBZumÄndern)
-        lAntwort = typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
-      D.G.AngemeldeterMitarbeiter = lVorher;
+        lAntwort = ZeigeAntragAlsBen();
       Assert.Equal(DialogResult.None, lNachEscape);
       Assert.Equal(DialogResult.Cancel, lAntwort);
     }
@@ -245,9 +234,6 @@ namespace TSZ.Tests.Mono
     {
       // OK without a request type: once its message is answered, the dialog has the keyboard again (Mono's box left it to no window)
       MeldeSuperUserAn();
-      var lVorher = D.G.AngemeldeterMitarbeiter;
-      using (var db = D.G.NeueTSZDB)
-        D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
       Form lMeldung = null;
       bool lGeklickt = false, lFokus = false;
       var lTimer = new Timer { Interval = 300 };
@@ -262,9 +248,7 @@ namespace TSZ.Tests.Mono
       };
       lTimer.Start();
       using (lTimer)
-      using (var db = D.G.NeueTSZDBZumÄndern)
-        typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
-      D.G.AngemeldeterMitarbeiter = lVorher;
+        ZeigeAntragAlsBen();
       Assert.NotNull(lMeldung);
       Assert.True(lFokus);
     }
@@ -284,9 +268,6 @@ namespace TSZ.Tests.Mono
         BcTSZDB.Speichere(db, D.G);
         lArtID = a.ID;
       }
-      var lVorher = D.G.AngemeldeterMitarbeiter;
-      using (var db = D.G.NeueTSZDB)
-        D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
       var lZeiten = false;
       using (BeiDialog<Antrag>(lDialog =>
       {
@@ -300,9 +281,7 @@ namespace TSZ.Tests.Mono
         lZeiten = Feld<Control>(lDialog, "mPanelZeiten").Visible;
         lDialog.Close();
       }))
-      using (var db = D.G.NeueTSZDBZumÄndern)
-        typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
-      D.G.AngemeldeterMitarbeiter = lVorher;
+        ZeigeAntragAlsBen();
       using (var db = D.G.NeueTSZDBZumÄndern)
       {
         db.tAntragsArt.Remove(db.tAntragsArt.Find(lArtID));
@@ -318,9 +297,6 @@ namespace TSZ.Tests.Mono
       // below (not back up to the employee); "22" typed into the first after a click on its weekday's name (Mono selects that part)
       // gives the 22nd
       MeldeSuperUserAn();
-      var lVorher = D.G.AngemeldeterMitarbeiter;
-      using (var db = D.G.NeueTSZDB)
-        D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
       var lInBis = false;
       object lVonWert = null;
       Control lNachBis = null;
@@ -339,9 +315,7 @@ namespace TSZ.Tests.Mono
         lVonWert = Feld<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(lDialog, "mComboDatumVom").Value;
         lDialog.Close();
       }))
-      using (var db = D.G.NeueTSZDBZumÄndern)
-        typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
-      D.G.AngemeldeterMitarbeiter = lVorher;
+        ZeigeAntragAlsBen();
       Assert.True(lInBis);
       Assert.Null(lNachBis);
       Assert.Equal(22, ((DateTime)lVonWert).Day);
@@ -1580,6 +1554,20 @@ namespace TSZ.Tests.Mono
       var lProgramm = typeof(HauptFenster).Assembly.GetType("Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Programm");
       lProgramm.GetProperty("GlobaleDaten", BindingFlags.Static | BindingFlags.Public).SetValue(null, D.G);
       D.G.AngemeldeterMitarbeiter = BcMitarbeiter.ErzeugeSuperUser("test");
+    }
+
+    /// <summary>The request dialog opened as PanelAnträge does, signed in as Ben (the other tests, the service's ones too, keep
+    /// the previous employee).</summary>
+    private object ZeigeAntragAlsBen()
+    {
+      var lVorher = D.G.AngemeldeterMitarbeiter;
+      using (var db = D.G.NeueTSZDB)
+        D.G.AngemeldeterMitarbeiter = db.tBenutzer.Find(D.Ben);
+      object lAntwort;
+      using (var db = D.G.NeueTSZDBZumÄndern)
+        lAntwort = typeof(Antrag).GetMethod("Zeige", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, null, null });
+      D.G.AngemeldeterMitarbeiter = lVorher;
+      return lAntwort;
     }
 
     /// <summary>A started timer that hands the dialog TDialog, once it is open (modal), to pAktion.</summary>
