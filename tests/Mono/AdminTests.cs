@@ -218,10 +218,7 @@ namespace TSZ.Tests.Mono
         lArt.DroppedDown = true;
         DrückeTaste(lArt, Keys.Escape);
         if (!lArt.DroppedDown) lNachEscape = lDialog.DialogResult;
-        var lAbbrechen = Feld<Control>(lDialog, "mButtonAbbrechen");
-        var lWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-        foreach (var lMeldung in new[] { 0x0201, 0x0202 })   // WM_LBUTTONDOWN, WM_LBUTTONUP at (10, 10)
-          lWndProc.Invoke(lAbbrechen, new object[] { Message.Create(lAbbrechen.Handle, lMeldung, (IntPtr)(lMeldung == 0x0201 ? 1 : 0), (IntPtr)0xA000A) });
+        Klicke(Feld<Control>(lDialog, "mButtonAbbrechen"), 10, 10);
         if (lDialog.DialogResult == DialogResult.None) lDialog.DialogResult = DialogResult.Abort;
       }))
         lAntwort = ZeigeAntragAlsBen();
@@ -1033,8 +1030,7 @@ namespace TSZ.Tests.Mono
         foreach (int x in new[] { lLeiste.Width - 5, lLeiste.Width - 5, 5 })
         {
           lTabelle.Refresh();   // Mono's arrow steps by the width of the first column painted
-          foreach (var lNachricht in new[] { 0x0201, 0x0202 })   // WM_LBUTTONDOWN, WM_LBUTTONUP on an arrow
-            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lLeiste, new object[] { Message.Create(lLeiste.Handle, lNachricht, (IntPtr)(lNachricht == 0x0201 ? 1 : 0), (IntPtr)((5 << 16) | x)) });
+          Klicke(lLeiste, x, 5);   // on an arrow
         }
         Assert.Equal(1, lTabelle.HitTest(lTabelle.RowHeadersWidth + 1, 1).ColumnIndex);
         lPanel.DeAktivieren();
@@ -1238,9 +1234,7 @@ namespace TSZ.Tests.Mono
         var lGrid = Feld<UltraGrid>(Feld<GridPlanung>(lPanel, "mGridPlanung"), "mGrid");
         var lTabelle = lGrid.Controls.OfType<DataGridView>().Single();
         var lZelle = lTabelle.GetCellDisplayRectangle(lTabelle.Columns["_PT_1"].Index, lGrid.Rows.Single(r => r.Cells["MitarbeiterName"].Text.StartsWith("Ben")).VisibleIndex, false);
-        var lOrt = (IntPtr)(((lZelle.Y + 5) << 16) | (lZelle.X + 5));
-        foreach (var lNachricht in new[] { 0x0201, 0x0202 })   // WM_LBUTTONDOWN, WM_LBUTTONUP
-          typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { Message.Create(lTabelle.Handle, lNachricht, (IntPtr)(lNachricht == 0x0201 ? 1 : 0), lOrt) });
+        Klicke(lTabelle, lZelle.X + 5, lZelle.Y + 5);
         Assert.True(lTabelle.Focused);
         lPanel.DeAktivieren();
       }
@@ -1363,6 +1357,13 @@ namespace TSZ.Tests.Mono
       typeof(DataGridView).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pTabelle, new object[] { new MouseEventArgs(MouseButtons.Left, 1, pX, pY, 0) });
     }
 
+    /// <summary>A left click at (pX, pY) as the window sees it: WM_LBUTTONDOWN, WM_LBUTTONUP.</summary>
+    private static void Klicke(Control pZiel, int pX, int pY)
+    {
+      foreach (var lNachricht in new[] { 0x0201, 0x0202 })
+        typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pZiel, new object[] { Message.Create(pZiel.Handle, lNachricht, (IntPtr)(lNachricht == 0x0201 ? 1 : 0), (IntPtr)((pY << 16) | pX)) });
+    }
+
     private static void DrückeTaste(Control pFeld, Keys pTaste)
     {
       typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pFeld, new object[] { pTaste });
@@ -1448,10 +1449,7 @@ namespace TSZ.Tests.Mono
         var lPanel = ZeigePanel(lForm, new PanelAnträge());
         var lTabelle = Feld<UltraGrid>(lPanel, "mGridAnträge").Controls.OfType<DataGridView>().Single();
         var lZelle = lTabelle.GetCellDisplayRectangle(lTabelle.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Begründung" || c.Name == "Begründung").Index, 0, false);
-        var lWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-        var lPunkt = (IntPtr)((lZelle.Y + 5) << 16 | (lZelle.X + 5));
-        lWndProc.Invoke(lTabelle, new object[] { Message.Create(lTabelle.Handle, 0x0201, (IntPtr)1, lPunkt) });
-        lWndProc.Invoke(lTabelle, new object[] { Message.Create(lTabelle.Handle, 0x0202, IntPtr.Zero, lPunkt) });
+        Klicke(lTabelle, lZelle.X + 5, lZelle.Y + 5);
         lBearbeitet = lTabelle.IsCurrentCellInEditMode;
         lPanel.DeAktivieren();
       }
