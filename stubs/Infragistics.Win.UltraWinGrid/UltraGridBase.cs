@@ -36,6 +36,7 @@ namespace Infragistics.Win.UltraWinGrid
         private bool mBindungAusstehend;
         private bool mResetAusstehend;
         private UltraGridRow mLetzteAktiveZeile;
+        private readonly ToolTip mToolTip = new ToolTip();
 
         protected UltraGridBase()
         {
@@ -113,7 +114,7 @@ namespace Infragistics.Win.UltraWinGrid
             };
             mView.CurrentCellDirtyStateChanged += BeiDirty;
             mView.DataError += (s, e) => { e.ThrowException = false; };
-            mView.CellToolTipTextNeeded += BeiToolTip;
+            mView.CellMouseEnter += BeiToolTip;
             mView.MouseDown += (s, e) => OnMouseDown(Übersetze(e));
             mView.MouseUp += (s, e) => OnMouseUp(Übersetze(e));
             mView.MouseMove += (s, e) => OnMouseMove(Übersetze(e));
@@ -686,13 +687,15 @@ namespace Infragistics.Win.UltraWinGrid
             e.PaintContent(e.ClipBounds);
             e.Handled = true;
         }
-        private void BeiToolTip(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
+        /// <summary>Mono's DataGridView shows no cell tool tip (it never asks CellToolTipTextNeeded): the cell's or row's text goes on the grid's own ToolTip as the mouse enters the cell.</summary>
+        private void BeiToolTip(object sender, DataGridViewCellEventArgs e)
         {
             var r = ZeileBei(e.RowIndex); var c = SpalteBei(e.ColumnIndex);
+            mToolTip.SetToolTip(mView, null);
             if (r == null) return;
             UltraGridCell z;
-            if (c != null && r.Cells.HatZelle(c, out z) && !string.IsNullOrEmpty(z.ToolTipText)) e.ToolTipText = z.ToolTipText;
-            else if (!string.IsNullOrEmpty(r.ToolTipText)) e.ToolTipText = r.ToolTipText;
+            if (c != null && r.Cells.HatZelle(c, out z) && !string.IsNullOrEmpty(z.ToolTipText)) mToolTip.SetToolTip(mView, z.ToolTipText);
+            else if (!string.IsNullOrEmpty(r.ToolTipText)) mToolTip.SetToolTip(mView, r.ToolTipText);
         }
         private void BeiCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {

@@ -984,6 +984,45 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Buchungsübersicht_zeigt_den_Feiertag_im_Tipp_der_Zelle()
+    {
+      // a holiday today in the Standard calendar, as the Feiertage panel adds one: the mouse moved onto today's cell (WM_MOUSEMOVE)
+      // shows its name in the cell's tool tip (Mono's DataGridView showed none; the holiday's symbol is a blank placeholder)
+      MeldeSuperUserAn();
+      Guid lID;
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var f = BcFeiertage.NeuerFeiertag(db, db.tFeiertagsKalender.Single(), null);
+        f.Name = "Weihnachten";
+        f.Datum = DateTime.Today;
+        BcTSZDB.Speichere(db, D.G);
+        lID = f.Id;
+      }
+      try
+      {
+        using (var lForm = new Form())
+        {
+          var lPanel = ZeigePanel(lForm, new PanelMonatsübersicht());
+          var lGrid = Feld<UltraGrid>(Feld<GridMonatsübersicht>(lPanel, "mGrid"), "mGridÜbersicht");
+          var lTabelle = lGrid.Controls.OfType<DataGridView>().Single();
+          lTabelle.FirstDisplayedScrollingColumnIndex = lTabelle.Columns["C" + DateTime.Today.Day].Index;
+          var lZelle = lTabelle.GetCellDisplayRectangle(lTabelle.FirstDisplayedScrollingColumnIndex, 0, false);
+          typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lTabelle, new object[] { Message.Create(lTabelle.Handle, 0x0200, IntPtr.Zero, (IntPtr)(((lZelle.Y + 5) << 16) | (lZelle.X + 5))) });
+          Assert.Contains("Weihnachten", ((ToolTip)typeof(UltraGridBase).GetField("mToolTip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lGrid)).GetToolTip(lTabelle));
+          lPanel.DeAktivieren();
+        }
+      }
+      finally
+      {
+        using (var db = D.G.NeueTSZDBZumÄndern)
+        {
+          BcFeiertage.Lösche(db, db.tFeiertag.Find(lID));
+          BcTSZDB.Speichere(db, D.G);
+        }
+      }
+    }
+
+    [Fact]
     public void Buchungsübersicht_zeigt_nach_Weiter_die_Tage_des_neuen_Monats()
     {
       // "Weiter" month by month for a year and "Zurück" back: a day column for each day of the month shown (a longer month's
