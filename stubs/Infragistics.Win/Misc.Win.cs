@@ -92,11 +92,20 @@ namespace Infragistics.Win.UltraMessageBox
             if (!string.IsNullOrEmpty(info.Header)) lText = info.Header + Environment.NewLine + Environment.NewLine + lText;
             string lFuss = info.Footer ?? FormattedLinkLabel.UltraFormattedLinkLabel.NurText(info.FooterFormatted);
             if (!string.IsNullOrEmpty(lFuss)) lText += Environment.NewLine + Environment.NewLine + lFuss;
-            // Mono's box gives the focus to no window when it closes; the library's, a modal form, gives it back to the control that had it
+            // Mono's box gives the focus to no window when it closes; the library's, a modal form, returns with its form active
+            // again and the focus on the control that had it. A window manager (only one reports an active form) activates the
+            // form later, and Mono's activation selects the form's active control again, which ends an edit inside it: so that
+            // control is made the form's active one, and the activation is waited for (briefly) before the focus is given back.
             Control lAktiv = null;
             foreach (Form f in Application.OpenForms) if (f.ContainsFocus) lAktiv = Fokus(f);
+            bool lWm = Form.ActiveForm != null;
             var lAntwort = MessageBox.Show(info.Owner, lText, info.Caption ?? "", info.Buttons, info.Icon, info.DefaultButton);
-            if (lAktiv != null && lAktiv.Visible) { lAktiv.FindForm()?.Activate(); lAktiv.Focus(); }
+            var lForm = lAktiv?.FindForm();
+            if (lAktiv == null || !lAktiv.Visible || lForm == null) return lAntwort;
+            if (lAktiv != lForm) { lAktiv.Focus(); lForm.ActiveControl = lAktiv; }
+            lForm.Activate();
+            for (var lBis = DateTime.Now.AddSeconds(1); lWm && Form.ActiveForm != lForm && DateTime.Now < lBis; ) Application.DoEvents();
+            lAktiv.Focus();
             return lAntwort;
         }
         private static Control Fokus(Control c) { foreach (Control k in c.Controls) if (k.ContainsFocus) return Fokus(k); return c; }
