@@ -36,7 +36,7 @@ namespace Infragistics.Win.UltraWinGrid
         private bool mBindungAusstehend;
         private bool mResetAusstehend;
         private UltraGridRow mLetzteAktiveZeile;
-        private readonly ToolTip mToolTip = new ToolTip();
+        private readonly ToolTip mToolTip = new ToolTip { ShowAlways = true };
 
         protected UltraGridBase()
         {
@@ -200,6 +200,8 @@ namespace Infragistics.Win.UltraWinGrid
             // Mono selects the row of a clicked row selector but leaves it inactive; the library activates it.
             if (e.Button == MouseButtons.Left && h.Type == DataGridViewHitTestType.RowHeader) AktiviereZeile(h.RowIndex);
             if (e.Button != MouseButtons.Right && !a.Cancel) return true;
+            // the DataGridView raises no MouseDown then, on which the grid's tool tip hides (as the library's does on a press)
+            mToolTip.Active = false; mToolTip.Active = true;
             OnMouseDown(Übersetze(e));
             return false;
         }
@@ -687,7 +689,7 @@ namespace Infragistics.Win.UltraWinGrid
             e.PaintContent(e.ClipBounds);
             e.Handled = true;
         }
-        /// <summary>Mono's DataGridView shows no cell tool tip (it never asks CellToolTipTextNeeded): the cell's or row's text goes on the grid's own ToolTip as the mouse enters the cell.</summary>
+        /// <summary>Mono's DataGridView shows no cell tool tip (it never asks CellToolTipTextNeeded): the cell's or row's text goes on the grid's own ToolTip as the mouse enters the cell (ShowAlways: without a window manager Mono knows no active form and shows no other tip).</summary>
         private void BeiToolTip(object sender, DataGridViewCellEventArgs e)
         {
             var r = ZeileBei(e.RowIndex); var c = SpalteBei(e.ColumnIndex);
