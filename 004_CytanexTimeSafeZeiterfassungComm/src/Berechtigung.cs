@@ -1193,8 +1193,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
         }
 
         /// <summary>
-        /// Not initialized in the constructor, so it is null until assigned. The _Bind getter calls
-        /// Cast on it, which throws ArgumentNullException when the list is null.
+        /// Not initialized in the constructor, so it is null until assigned. The _Bind getter then
+        /// returns an empty list.
         /// </summary>
         public List<DetailsAnwesenheitsübersichtWert> DetailsAnwesenheit { get; set; }
 
@@ -1208,7 +1208,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             {
                 // Returns a new list. Adding to or removing from the result does not change
                 // DetailsAnwesenheit.
-                return DetailsAnwesenheit.Cast<Object>().ToList();
+                return (DetailsAnwesenheit ?? new List<DetailsAnwesenheitsübersichtWert>()).Cast<Object>().ToList();
             }
             set
             {
@@ -1251,8 +1251,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
 
 
         /// <summary>
-        /// Null until assigned. The _Bind getter dereferences it and throws NullReferenceException
-        /// when it is null.
+        /// Null until assigned. The _Bind getter then returns an empty list.
         /// </summary>
         public List<DetailsBuchungsübersichtWert> DetailsBuchungsübersicht { get; set; }
 
@@ -1266,13 +1265,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
             {
                 // Reading this property changes DetailsBuchungsübersicht itself. List.Remove drops
                 // only the first Tagessumme, so a second copy would stay in the list.
-                if (DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Tagessumme))
+                if (DetailsBuchungsübersicht != null && DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Tagessumme))
                 {
                     DetailsBuchungsübersicht.Remove(DetailsBuchungsübersichtWert.Tagessumme);
                 }
                 // Returns a copy. Changes to the result reach the stored list only through the
                 // setter.
-                return DetailsBuchungsübersicht.Cast<Object>().ToList();
+                return (DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>()).Cast<Object>().ToList();
             }
             set
             {
@@ -1322,7 +1321,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
         {
             get
             {
-                return DetailsPlanungsübersicht.Cast<Object>().ToList();
+                return (DetailsPlanungsübersicht ?? new List<DetailsPlanungsübersichtWert>()).Cast<Object>().ToList();
             }
             set
             {
