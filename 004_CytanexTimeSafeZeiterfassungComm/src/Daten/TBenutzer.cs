@@ -634,7 +634,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
             {
                 // Each read decodes the stored bytes into a new Bitmap, so callers such as
                 // PassbildInfos pay for a full decode.
-                var lBytes = TBenutzerPassbild.passbildBytes;
+                var lBytes = TBenutzerPassbild?.passbildBytes;
 
                 if (lBytes == null)
                     return null;
@@ -673,13 +673,14 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
         {
             get
             {
-                var lBild = Passbild;
+                using (var lBild = Passbild)
+                {
+                    if (lBild == null)
+                        return "- - -";
 
-                if (lBild == null)
-                    return "- - -";
-
-                // Integer division gives whole kB: 150000 bytes → "146kB".
-                return string.Format("{0}x{1} ({2}kB)", lBild.Width, lBild.Height, TBenutzerPassbild.passbildBytes.Length / 1024);
+                    // Integer division gives whole kB: 150000 bytes → "146kB".
+                    return string.Format("{0}x{1} ({2}kB)", lBild.Width, lBild.Height, TBenutzerPassbild.passbildBytes.Length / 1024);
+                }
             }
         }
 
@@ -688,24 +689,25 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
         {
             get
             {
-                var lBild = Passbild;
+                using (var lBild = Passbild)
+                {
+                    // Having no photo counts as acceptable.
+                    if (lBild == null) return true;
 
-                // Having no photo counts as acceptable.
-                if (lBild == null) return true;
+                    // Sanity-Check
+                    if (lBild.Width > 1000) return false;
+                    // Width and height must each be within 100..1000 pixels inclusive. A 1000x100
+                    // image passes, and a 1001x500 image fails.
+                    if (lBild.Width < 100) return false;
 
-                // Sanity-Check
-                if (lBild.Width > 1000) return false;
-                // Width and height must each be within 100..1000 pixels inclusive. A 1000x100
-                // image passes, and a 1001x500 image fails.
-                if (lBild.Width < 100) return false;
+                    if (lBild.Height > 1000) return false;
+                    if (lBild.Height < 100) return false;
 
-                if (lBild.Height > 1000) return false;
-                if (lBild.Height < 100) return false;
+                    // The limit is 512 × 1024 = 524288 bytes inclusive.
+                    if (TBenutzerPassbild.passbildBytes.Length > 512L * 1024) return false;
 
-                // The limit is 512 × 1024 = 524288 bytes inclusive.
-                if (TBenutzerPassbild.passbildBytes.Length > 512L * 1024) return false;
-
-                return true;
+                    return true;
+                }
             }
         }
 
