@@ -105,11 +105,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
         }
 
         /// <summary>
-        /// Does not unsubscribe from Geändert, so an object obtained earlier still writes its
+        /// Unsubscribes from Geändert, so an object obtained earlier no longer writes its
         /// changes into TPParameter.
         /// </summary>
         public void LöscheCache()
         {
+            if (mTPParameterCache != null)
+                mTPParameterCache.Geändert -= ParameterCache_Geändert;
             mTPParameterCache = null;
         }
 
