@@ -83,9 +83,16 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
         /// </summary>
         public void SetzeParameterCache(WPParameter pWPParameter)
         {
-            // The object is stored without subscribing to Geändert, so its changes are not written
-            // into WPParameter. Any previously cached object also stays subscribed.
+            // The previously cached object is unsubscribed; the new one writes its changes into WPParameter.
+            if (mWPParameterCache != null)
+            {
+                mWPParameterCache.Geändert -= mWPParameterCache_Geändert;
+            }
             mWPParameterCache = pWPParameter;
+            if (mWPParameterCache != null)
+            {
+                mWPParameterCache.Geändert += mWPParameterCache_Geändert;
+            }
         }
         #endregion
     }
