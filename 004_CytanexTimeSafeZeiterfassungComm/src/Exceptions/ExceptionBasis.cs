@@ -81,7 +81,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Exceptions {
         protected void initializeEnvironmentInformation() {
             try {
                 // Stored as text so the whole collection serializes as plain strings.
-                mRunTimeInformationen[mKeyErzeugtAm] = System.DateTime.Now.ToString("r");
+                mRunTimeInformationen[mKeyErzeugtAm] = System.DateTime.UtcNow.ToString("r");
             } catch {
                 mRunTimeInformationen[mKeyErzeugtAm] = "Information could not be accessed.";
             }
