@@ -208,9 +208,9 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
         }
         public bool VertrauteVerbindung
         {
-            // True only when the stored text equals "true" ignoring case; a missing key yields ""
+            // True only when the stored text equals "true" or "sspi" ignoring case; a missing key yields ""
             // and so false.
-            get { return ((String)this[ParameterKeys.VertrauteVerbindung]).ToLower() == true.ToString().ToLower(); }
+            get { var wert = ((String)this[ParameterKeys.VertrauteVerbindung]).ToLower(); return wert == true.ToString().ToLower() || wert == "sspi"; }
             set { this[ParameterKeys.VertrauteVerbindung] = value; }
         }
         public String SQLLogin
@@ -225,13 +225,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Common
         }
         public bool LoginDatenSpeichern
         {
-            get { return (bool)this[ParameterKeys.LoginSpeichern]; }
+            get { Boolean.TryParse(Convert.ToString(this[ParameterKeys.LoginSpeichern]), out bool res); return res; }
             set { this[ParameterKeys.LoginSpeichern] = value; }
         }
 
         public int Verbindungstimeout
         {
-            get { return (int)this[ParameterKeys.VerbindungsTimeout]; }
+            get { Int32.TryParse(Convert.ToString(this[ParameterKeys.VerbindungsTimeout]), out int res); return res; }
             set { this[ParameterKeys.VerbindungsTimeout] = value; }
         }
 
