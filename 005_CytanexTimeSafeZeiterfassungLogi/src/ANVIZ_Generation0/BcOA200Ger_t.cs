@@ -210,15 +210,15 @@ internal class BcOA200Gerät : IGerät
         set
         {
             // The external scale is divided by 5 and clamped to the device range 0..20, e.g. 57 →
-            // 11, 150 → 20. mLautstärke then stores the device value, while GeräteDatenLesen
-            // stores device value × 5.
+            // 11, 150 → 20. mLautstärke then stores device value × 5, as GeräteDatenLesen
+            // does.
             value /= 5;
             value = Math.Max(0, value);
             value = Math.Min(20, value);
 
             BcOA200Kommando lKommando = new BcOA200KommandoSetVol(value);
             SendeKommando(lKommando);
-            mLautstärke = value;
+            mLautstärke = value * 5;
         }
     }
 
