@@ -214,11 +214,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             case TStempelFunktion.EnVerhalten.Ist:
                if (lVerhaltenstempel.Funktion.tBuchungsArt?.IstZeit ?? false)
                {
-                  int lJetzt = (int)pJetzt.Subtract(pJetzt.Date).TotalMinutes;
+                  int lJetzt = (int)pJetzt.Subtract(lVerhaltenstempel.Zeitpunkt.Date).TotalMinutes;
                   int lVZeit = (int)lVerhaltenstempel.Zeitpunkt.Subtract(lVerhaltenstempel.Zeitpunkt.Date).TotalMinutes;
 
-                  // Minutes between stamp and now; both are taken from their own midnight, so a
-                  // stamp from an earlier day gives a wrong or negative result.
+                  // Minutes between stamp and now; both are taken from the stamp's midnight, so a
+                  // stamp from an earlier day still counts across the day change.
                   return lJetzt - lVZeit;
                }
                else
