@@ -199,8 +199,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         private static Bitmap ErzeugeBild(byte[] pPassbildBytes)
         {
             using (var lMemBuffer = new MemoryStream(pPassbildBytes))
+            using (var lQuelle = new Bitmap(lMemBuffer))
             {
-                return new Bitmap(lMemBuffer);
+                var lBild = new Bitmap(lQuelle);
+                lBild.SetResolution(lQuelle.HorizontalResolution, lQuelle.VerticalResolution);
+                return lBild;
             }
         }
 
