@@ -204,7 +204,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
     {
       // Punches on or before the latest closing date can no longer change closed periods. They are
       // booked as deleted, acknowledged auto corrections.
-      if (pOffenerZeiteintrag.Zeitpunkt <= pLetztesAbschlussDatum)
+      if (pOffenerZeiteintrag.Zeitpunkt.Date <= pLetztesAbschlussDatum.Date)
       {
         BcBuchungen.VerbucheZeiteintragMitFehler(pDB, pGlobaleDaten, pOffenerZeiteintrag, new Guid?(FehlerArt.AutoKorrektur), new Guid?(pGlobaleDaten.SystemEinstellungen.BuchungsArtIDAutoFehler), true, true, "Zeiteintrag vor Abschluss");
         return false;
@@ -570,10 +570,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
     public void ObjektWirdGespeichert(TSZDB pDB, IDatenObjekt pObjekt, DateTime pZeitpunkt)
     {
       TBuchung tbuchung = (TBuchung) pObjekt;
-      // The second assignment replaces the first, so only the original date's previous day stays
-      // in Pruefpunkt. Clearing CockpitDaten forces the cockpit view to be built again.
+      // Pruefpunkt ends up on the day before the earlier of the booking date and the original
+      // date. Clearing CockpitDaten forces the cockpit view to be built again.
       tbuchung.TBenutzer.Pruefpunkt = tbuchung.Datum.Date.AddDays(-1.0);
-      tbuchung.TBenutzer.Pruefpunkt = tbuchung.Originaldatum.Date.AddDays(-1.0);
+      if (tbuchung.Originaldatum.Date < tbuchung.Datum.Date)
+        tbuchung.TBenutzer.Pruefpunkt = tbuchung.Originaldatum.Date.AddDays(-1.0);
       tbuchung.TBenutzer.CockpitDaten = (string) null;
     }
   }
