@@ -120,6 +120,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             // The day total on the cutoff date itself is what the new correction closing carries
             // forward. It must be found here; the assignments below read it without a null check.
             var lGesuchterTagessaldoAmStichtag = BcTagessummen.SucheTagessummen(pDB, new List<Guid>() { pMitarbeiter.Id }, pStichtag, pStichtag, pGlobaleDaten, false, out BcTagessummen.TSStatus _).FirstOrDefault();
+            if (lGesuchterTagessaldoAmStichtag == null)
+            {
+                pFortschritt(AktionWert.KeineDaten);
+                return;
+            }
 
             pFortschritt(AktionWert.LoescheDaten);
             // Everything after this point must work on lMitarbeiter from lDBAktualisieren, since
