@@ -30,7 +30,9 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             lJederJahrAnDiesemTag2 = lJederJahrAnDiesemTag2.Where(lFT => lFT.Datum >= lVon && lFT.Datum < lBis && lFT.JedesJahrAnDiesemTag).ToList();
             foreach (var lFeiertag in lCopy)
             {
-                // A 29 February source entry throws here when pJahr is not a leap year.
+                // A 29 February source entry is skipped when pJahr is not a leap year.
+                if (lFeiertag.Datum.Month == 2 && lFeiertag.Datum.Day == 29 && !DateTime.IsLeapYear(pJahr))
+                    continue;
                 var lDatum = new DateTime(pJahr, lFeiertag.Datum.Month, lFeiertag.Datum.Day);
                 var lOb = lJederJahrAnDiesemTag2.FirstOrDefault(o => o.Datum == lDatum && o.JedesJahrAnDiesemTag);
                 if (lOb == null)
@@ -100,8 +102,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         private void BehandleFeiertag(TSZDB pDB, TFeiertag pFeiertag)
         {
             if (pFeiertag == null) return;
-            // Clearing the flag on one year also clears it on all same-named holidays with that
-            // day and month, including this one.
+            // Clearing the flag on one year also clears it on all earlier same-named holidays with
+            // that day and month, including this one.
             if (!pFeiertag.JedesJahrAnDiesemTag)
                 EntferneFlagJedesJahrAnDiesemTagFürFrühereFeiertage(pDB, pFeiertag);
             // Resetting each affected user's check point to the last closing date asks for their
@@ -162,7 +164,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             var lName = pFeiertag.Name;
             pFeiertag.TFeiertagsKalender.Feiertage.Where(lFeiertag => lFeiertag.Name == lName &&
                                                                       lFeiertag.Datum.Day == lTagImMonat &&
-                                                                      lFeiertag.Datum.Month == lMonatImJahr).ToList().ForEach(o => o.JedesJahrAnDiesemTag = false);
+                                                                      lFeiertag.Datum.Month == lMonatImJahr &&
+                                                                      lFeiertag.Datum <= pFeiertag.Datum).ToList().ForEach(o => o.JedesJahrAnDiesemTag = false);
         }
     }
 }
