@@ -5,6 +5,7 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using CsvHelper;
 using CsvHelper.Configuration;
 using Cytanex.TimeSafeZeiterfassung.Common;
@@ -25,12 +26,12 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 			List<BenutzerExport> lMitarbeiter = FülleMitarbeiteListeAb(pMitarbeiterListe);
 			CsvConfiguration lCSVKonfiguration = ErzeugeCSVKonfiguration(pKultur);
 
-			// Disposing the writer also closes the passed stream; callers cannot write to it
-			// afterwards.
-			using (StreamWriter fileWriter = new StreamWriter(pExportDatei))
+			// The writer leaves the passed stream open so the caller can use it afterwards.
+			using (StreamWriter fileWriter = new StreamWriter(pExportDatei, new UTF8Encoding(false), 1024, true))
 			using (CsvWriter csvWriter = new CsvWriter(fileWriter, lCSVKonfiguration))
 			{
 				csvWriter.WriteRecords(lMitarbeiter);
+				csvWriter.Flush();
 				fileWriter.Flush();
 				// Rewinds the stream so the caller can read the export right away; it happens
 				// before the writer is disposed.
@@ -200,9 +201,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 				lMitarbeiter.WebBenutzerName = pBenutzerExport.WebBenutzerName;
 
 				lFeldName = "Benutzer.WebPasswort";
-				// The password column is always written empty on export, so re-importing an
-				// exported file passes an empty value here.
-				lMitarbeiter.WebPasswort = BcMitarbeiter.VerschlüsslePasswort(pBenutzerExport.WebPasswort);
+				// The password column is always written empty on export, so an empty value keeps
+				// the stored password of an existing employee.
+				if (pBenutzerExport.ID == null || !string.IsNullOrEmpty(pBenutzerExport.WebPasswort))
+					lMitarbeiter.WebPasswort = BcMitarbeiter.VerschlüsslePasswort(pBenutzerExport.WebPasswort);
 
 				lFeldName = "Benutzer.GeräteFingerabdruck1";
 				lMitarbeiter.Fingerabdruck1V2006 = pBenutzerExport.GeräteFingerabdruck1;
