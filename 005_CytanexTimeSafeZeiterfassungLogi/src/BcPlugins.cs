@@ -23,14 +23,12 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             string lAppPath = Assembly.GetAssembly(typeof(BcPlugins)).Location;
             lAppPath = Path.GetDirectoryName(lAppPath);
             
-            // The patterns overlap. In the subfolders, "*.dll" already matches the "*Plugin.dll"
-            // files, so the same module can be found twice. The returned list is not deduplicated.
+            // In the subfolders, "*.dll" already matches the "*Plugin.dll" files, so each subfolder
+            // is searched with "*.dll" alone.
             List<IPlugin> lRueckgabe = PluginFactory.BesorgeIndividualFunktionen(lAppPath, "IndividualFunktion*.dll");
             lRueckgabe.AddRange(PluginFactory.BesorgeIndividualFunktionen(lAppPath, "*Plugin.dll"));
             lRueckgabe.AddRange(PluginFactory.BesorgeIndividualFunktionen(Path.Combine(lAppPath, "IndividualFunktionen"), "*.dll"));
-            lRueckgabe.AddRange(PluginFactory.BesorgeIndividualFunktionen(Path.Combine(lAppPath, "IndividualFunktionen"), "*Plugin.dll"));
             lRueckgabe.AddRange(PluginFactory.BesorgeIndividualFunktionen(Path.Combine(lAppPath, "Plugins"), "*.dll"));
-            lRueckgabe.AddRange(PluginFactory.BesorgeIndividualFunktionen(Path.Combine(lAppPath, "Plugins"), "*Plugin.dll"));
             
             return lRueckgabe;
         }
