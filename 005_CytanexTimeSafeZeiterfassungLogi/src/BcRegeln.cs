@@ -165,11 +165,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                 for (int j = i + 1; j < lBuchungen.Count; j++)
                 {
                     TBuchung lB2 = lBuchungen[j];
-                    // The comparisons are strict, so bookings that only touch (one goes at 10:00,
-                    // the next comes at 10:00) do not count as overlapping. Each overlapping pair
-                    // adds its own error booking.
+                    // The comparisons with the go time are strict, so bookings that only touch (one
+                    // goes at 10:00, the next comes at 10:00) do not count as overlapping. Each
+                    // overlapping pair adds its own error booking.
                     if (
-                        (lB2.Kommt > lB1.Kommt && lB2.Kommt < lB1.Geht) ||
+                        (lB2.Kommt >= lB1.Kommt && lB2.Kommt < lB1.Geht) ||
                         (lB2.Geht > lB1.Kommt && lB2.Geht < lB1.Geht))
                     {
                         lFehlerAufgetreten = true;
@@ -461,10 +461,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                         if (lDauerImZeitbereich < lPause.IntDauer)
                         {
                             TBuchung? lBuchung;
-                            if (lTPParameter.PausenVerletzungKorrigieren)
+                            if (lTPParameter.PausenVerletzungKorrigieren &&
+                                lTPParameter.PausenKorrekturBuchungsartID.HasValue)
                             {
-                                // This path reads PausenKorrekturBuchungsartID.Value without
-                                // checking HasValue, unlike the minimum-break check further down.
+                                // This path reads PausenKorrekturBuchungsartID.Value only after
+                                // checking HasValue, like the minimum-break check further down.
                                 lBuchung = NeueBuchung(pTagessumme, lTPParameter.PausenKorrekturBuchungsartID.Value, lFehlerArt, pGlobaleDaten.Uhr.AktuelleZeit);
                                 // The duration is negative, and equal to the missing break time.
                                 // For example, 45 minutes taken against a required 60 gives -15.
@@ -1110,12 +1111,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                 {
                     lFehlerAufgetreten = true;
                     TBuchung lBuchung;
-                    if (lWPParameter.MaximaleArbeitszeitÜberschreitungKorrigieren)
+                    if (lWPParameter.MaximaleArbeitszeitÜberschreitungKorrigieren &&
+                        lWPParameter.MaxKorrekturBuchungsArtID.HasValue)
                     {
                         lBuchung = NeueBuchung(pTagessumme, lWPParameter.MaxKorrekturBuchungsArtID.Value, lFehlerArt, pGlobaleDaten.Uhr.AktuelleZeit);
                         // The correction is negative, and equal to the excess. For example, a
                         // maximum of 2400 against 2520 worked gives -120.
-                        // MaxKorrekturBuchungsArtID is read without a check.
+                        // MaxKorrekturBuchungsArtID is checked before it is read.
                         lBuchung.Dauer = lWPParameter.IntMaximaleArbeitszeit - lIstZeit;
                     }
                     else
