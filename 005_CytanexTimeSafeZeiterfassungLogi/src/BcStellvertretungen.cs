@@ -63,7 +63,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
 		internal static TStellvertretung ErzeugeStellvertretungAusAntrag(TSZDB pDB, TAntrag pAntrag)
 		{
 			// A request without a deputy creates nothing. The caller has to handle null.
-			if (pAntrag.StellvertretungID == Guid.Empty)
+			if (!pAntrag.StellvertretungID.HasValue || pAntrag.StellvertretungID == Guid.Empty)
 				return null;
 			TStellvertretung s = BcStellvertretungen.ErzeugeNeueStellvertretung(pDB);
 			s.Von = pAntrag.Von;
