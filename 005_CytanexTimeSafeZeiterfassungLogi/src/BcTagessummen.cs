@@ -576,7 +576,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                     lTagessumme.Ruhezeit = null;
                 }
                 // Letztes Gehen des Tages als Ruhezeitbezug merken
-                var lRuhezeitBezugNeu = lTagessumme.Buchungen.Where(lBu => lBu.HatStartUndStop).OrderByDescending(lBu => lBu.Geht).FirstOrDefault()?.Geht;
+                var lRuhezeitBezugNeu = lTagessumme.Buchungen.Where(lBu => lBu.HatStartUndStop && lBu.GelöschtDB == 0).OrderByDescending(lBu => lBu.Geht).FirstOrDefault()?.Geht;
                 if (lRuhezeitBezugNeu != null)
                 {
                     // Stored as an absolute time, because Geht is minutes after midnight of its
