@@ -178,7 +178,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
             if (xAIIZeit?.TArbeitsschritt != null)
                 pZeiteintrag.ArbeitsschrittID = xAIIZeit.TArbeitsschritt.Id;
             if (xAIIZeit?.TKostenstelle != null)
-                pZeiteintrag.KostenstelleID = xAIIZeit.TKostenstelle.Id;
+                pZeiteintrag.TKostenstelle = xAIIZeit.TKostenstelle;
         }
 
         public void ObjektWirdGespeichert(TSZDB pDB, IDatenObjekt pObjekt, DateTime pZeitpunkt) { }
