@@ -31,7 +31,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
                 // added, so only one certificate per subject stays in the store.
                 foreach (X509Certificate2 lAlteZertifikatDefinition in lSpeicher.Certificates.Find(X509FindType.FindBySubjectName, pSubject, false))
                 {
-                    lSpeicher.Remove(lAlteZertifikatDefinition);
+                    if (string.Equals(lAlteZertifikatDefinition.GetNameInfo(X509NameType.SimpleName, false), pSubject, StringComparison.OrdinalIgnoreCase))
+                    {
+                        lSpeicher.Remove(lAlteZertifikatDefinition);
+                    }
                 }
 
                 lSpeicher.Add(lZertifikat);
