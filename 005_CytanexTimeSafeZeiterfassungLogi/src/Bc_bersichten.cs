@@ -247,10 +247,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         private static Color BestimmeAnAbwesendFarbe(List<TBuchung> pBuchungen)
         {
             // One absent booking is enough to make the day red, even if other bookings count as
-            // present; deleted bookings are counted too.
-            if (pBuchungen.Where(lBu => !lBu.TBuchungsArtDB.AlsAnwesendAnzeigen).Any())
+            // present; deleted bookings are ignored.
+            if (pBuchungen.Where(lBu => !lBu.Geloescht && !lBu.TBuchungsArtDB.AlsAnwesendAnzeigen).Any())
                 return Color.Red;
-            else if (pBuchungen.Where(lBu => lBu.TBuchungsArtDB.AlsAnwesendAnzeigen).Any())
+            else if (pBuchungen.Where(lBu => !lBu.Geloescht && lBu.TBuchungsArtDB.AlsAnwesendAnzeigen).Any())
                 return Color.Green;
             else
                 return Color.White; //ohne Buchungen bleibt der Tag weiß
