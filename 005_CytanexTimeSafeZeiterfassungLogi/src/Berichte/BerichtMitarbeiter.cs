@@ -74,14 +74,14 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
 				BerichtsFunktionen.AssembliesHinzufügen(this);
 				
 					// Flattens each employee so the detail fields can bind to plain member names
-					// such as OrgEinheit. An employee whose TOrgEinheit is null throws a
-					// NullReferenceException when ToList runs this projection.
+					// such as OrgEinheit. An employee whose TOrgEinheit is null gets an empty
+					// OrgEinheit in this projection.
 					var mitarbeiter = pMitarbeiter.Select(p => new
 					{
 						p,
 						p._Name,
 						p.PersonalNummer,
-						OrgEinheit = p.TOrgEinheit.Name,
+						OrgEinheit = p.TOrgEinheit?.Name,
 						p.GeraeteKartenNr,
 						p.GeraeteBenutzerNr
 					});
