@@ -239,14 +239,14 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
                     lTSSaldo.mBilanzUrlaubUebertrag = 0;
 
                 // Bezug erst nach Jahreswechsel starten, ansonsten wird der Uebertrag doppelt angerechnet
-                var lLetzterSaldo = lTagesSummenPerson[lTagesSummenPerson.Count - 1];
+                var lLetzterSaldo = lTagesSummenPerson.LastOrDefault();
                 // FerienBezug is treated as a running total. Vacation taken in the year is the
                 // last value minus the value on the day before the start, so days already included
                 // in the carry-over are not counted twice.
                 var lÜbertrag = lTagesSummenPerson.FirstOrDefault(x => x.Datum < lUrlaubsStartdatum);
-                if (lÜbertrag == null)
+                if (lLetzterSaldo != null && lÜbertrag == null)
                     lTSSaldo.mBilanzUrlaubBezug = lLetzterSaldo.FerienBezug;
-                else
+                else if (lLetzterSaldo != null)
                     lTSSaldo.mBilanzUrlaubBezug = lLetzterSaldo.FerienBezug - lÜbertrag.FerienBezug;
                 // Grand totals add up the per-employee values after the yearly vacation figures
                 // are set, so they include the overwritten taken values.
@@ -286,8 +286,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
                 BerichtsFunktionen.AssembliesHinzufügen(this);
                 mTSSalden.Sort(delegate (BerichtSaldoÜbersicht.TSSaldo p1, BerichtSaldoÜbersicht.TSSaldo p2)
                 {
-                    p1.Saldo.TBenutzer.TOrgEinheit.Name.CompareTo(p2.Saldo.TBenutzer.TOrgEinheit.Name);
-                    return 1000 * p1.Saldo.TBenutzer._Name.CompareTo(p2.Saldo.TBenutzer._Name);
+                    int lOrgVergleich = p1.Saldo.TBenutzer.TOrgEinheit.Name.CompareTo(p2.Saldo.TBenutzer.TOrgEinheit.Name);
+                    if (lOrgVergleich != 0)
+                        return lOrgVergleich;
+                    return p1.Saldo.TBenutzer._Name.CompareTo(p2.Saldo.TBenutzer._Name);
                 });
                 DataSource = mTSSalden;
                 mReport = this;
