@@ -128,10 +128,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
             name = Path.Combine(pVerzeichnis, name);
             if (System.IO.File.Exists(name))
             {
-                // The reader is never disposed, so the file can stay open until it is
-                // garbage-collected.
-                XmlReader reader = XmlReader.Create(name);
-                pReport.LoadLayout(reader);
+                // The reader is disposed after loading, so the file is closed again.
+                using (XmlReader reader = XmlReader.Create(name))
+                {
+                    pReport.LoadLayout(reader);
+                }
                 pReport.Document.Name = pageName;
                 return true;
             }
@@ -158,9 +159,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
                 System.IO.File.Delete(name);
             }
 
-            // The writer is neither flushed nor disposed here.
-            XmlWriter writer = XmlWriter.Create(name);
-            pReport.SaveLayout(writer);
+            // The writer is flushed and closed when it is disposed.
+            using (XmlWriter writer = XmlWriter.Create(name))
+            {
+                pReport.SaveLayout(writer);
+            }
             return name;
         }
 
