@@ -104,6 +104,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
 			{
 				var fotoStream = new System.IO.MemoryStream();
 				image.Save(fotoStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+				fotoStream.Position = 0;
 				((GrapeCity.ActiveReports.SectionReportModel.Picture)rpt.Detail.Controls["mBildPassfoto"]).Image = GrapeCity.ActiveReports.Document.Drawing.Image.FromStream(fotoStream);
 			}
 			else
