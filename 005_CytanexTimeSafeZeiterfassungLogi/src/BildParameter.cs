@@ -20,16 +20,15 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         {
             get
             {
-                // Only the hash of the joined text is kept, so two different parameter sets can
-                // share a key. A null color adds nothing to the text, so Farbe1=1 with Farbe2 null
-                // and Farbe1 null with Farbe2=1 both give "1", plus the Schraffur and Symbol
-                // parts.
-                return string.Format("{0}{1}{2}{3}",
+                // The parts are joined with a separator, so a null color leaves an empty part
+                // and different parameter sets give different keys. The key also names the
+                // web client's image files, so the separator must be valid in a file name.
+                return string.Format("{0}_{1}_{2}_{3}",
                     Farbe1,
                     Farbe2,
                     Schraffur,
                     Symbol
-                ).GetHashCode().ToString();
+                );
             }
         }
         /** >Datei:BildParameter<File
