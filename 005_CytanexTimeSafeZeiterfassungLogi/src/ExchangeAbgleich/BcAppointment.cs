@@ -214,9 +214,9 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ExchangeAbgleich
                     string lKalender = BestimmeKalender(pDB, lBuchung, pAllgKalender);
                     if (string.IsNullOrEmpty(lKalender))
                     {
-                        // This leaves the whole method, so the remaining bookings in the list are
-                        // not deleted either.
-                        return;
+                        // Only this booking is skipped; the remaining bookings in the list are
+                        // still deleted.
+                        continue;
                     }
                     // The anchor mailbox, and the impersonation when enabled, must point at the
                     // owner's mailbox before the delete call.
