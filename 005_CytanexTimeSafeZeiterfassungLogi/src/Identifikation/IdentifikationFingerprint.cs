@@ -43,7 +43,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Identifikation
             }
         }
 
-        public bool LeserAngeschlossen { get { return mLeser == null; } }
+        public bool LeserAngeschlossen { get { return mLeser != null; } }
 
         public bool LiefereIdentifikationsMerkmal(Int32 pTimeoutInMillisekunden, out object pIdentifikationsmerkmal)
         {
