@@ -216,9 +216,11 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.KABA
                     continue;
                 }
 
-                // Satzart must be numeric: Convert.ToInt32 throws on anything else and ends the
-                // whole run.
-                TStempelFunktion lStempelfunktion = lStempelfunktionen.FirstOrDefault(o => o.FunktionsNummer == Convert.ToInt32(lBooking.Satzart));
+                // A Satzart that is not numeric cannot match a stamp function and is skipped.
+                int lSatzart;
+                if (!int.TryParse(lBooking.Satzart, out lSatzart))
+                    continue;
+                TStempelFunktion lStempelfunktion = lStempelfunktionen.FirstOrDefault(o => o.FunktionsNummer == lSatzart);
                 if (lStempelfunktion == null)
                     continue;
 
@@ -405,8 +407,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.KABA
                     default:
                         throw new NotSupportedException($"Uhrkennung {Uhrkennung} unbekannt");
                 }
-                // Throws FormatException if the time field is not exactly yyMMddHHmmss, so a
-                // single bad line stops reading the whole file.
+                // Throws FormatException if the time field is not exactly yyMMddHHmmss; the
+                // reader skips such a line.
                 Zeitpunkt = DateTime.ParseExact(lZeitpunkt, "yyMMddHHmmss", null);
 
                 Fehlerkennung = TeilDesStrings(ref lIndex, 1, pBookingZeile);
@@ -476,7 +478,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.KABA
             string[] lBookings = File.ReadAllLines(pDateiname);
             foreach (string lBooking in lBookings)
             {
-                lEinträge.Add(new BookingEintrag(lBooking));
+                try
+                {
+                    lEinträge.Add(new BookingEintrag(lBooking));
+                }
+                catch (FormatException)
+                {
+                }
             }
 
             return lEinträge;
