@@ -177,7 +177,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.PCLeser
                 {
                     // The path is encoded as ASCII, so non-ASCII characters in the profile path
                     // become question marks in the name handed to the DLL.
-                    AvzSaveClrBMPFile(Encoding.ASCII.GetBytes(pVorschauBild), bitmap);
+                    this._AvzSaveClrBMPFile(Encoding.ASCII.GetBytes(pVorschauBild), bitmap);
                     return new Fingerabdruck(feature);
                 }
             }
@@ -259,6 +259,9 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.PCLeser
 
         [DllImport("AvzScannerPlus.dll", CallingConvention = CallingConvention.StdCall)]
         private static extern void AvzSaveClrBMPFile(byte[] pFileName, byte[] pBildPuffer78400Bytes);
+
+        protected virtual void _AvzSaveClrBMPFile(byte[] pFileName, byte[] pBildPuffer78400Bytes)
+            => AvzSaveClrBMPFile(pFileName, pBildPuffer78400Bytes);
 
         [DllImport("AvzScannerPlus.dll", CallingConvention = CallingConvention.StdCall)]
         private static extern int AvzProcess(
@@ -390,6 +393,12 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.PCLeser
 
         protected override void _AvzSaveHueBMPFile(byte[] pFileName, byte[] pBildPuffer78400Bytes)
             => AvzSaveHueBMPFile(pFileName, pBildPuffer78400Bytes);
+
+        [DllImport("AvzScannerPlusPlus.dll", CallingConvention = CallingConvention.StdCall)]
+        private static extern void AvzSaveClrBMPFile(byte[] pFileName, byte[] pBildPuffer78400Bytes);
+
+        protected override void _AvzSaveClrBMPFile(byte[] pFileName, byte[] pBildPuffer78400Bytes)
+            => AvzSaveClrBMPFile(pFileName, pBildPuffer78400Bytes);
 
         [DllImport("AvzScannerPlusPlus.dll", CallingConvention = CallingConvention.StdCall)]
         private static extern int AvzProcess(
