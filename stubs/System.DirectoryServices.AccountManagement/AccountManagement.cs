@@ -83,7 +83,15 @@ namespace System.DirectoryServices.AccountManagement
     public class PrincipalSearcher : IDisposable
     {
         public Principal QueryFilter { get; set; }
-        public System.Collections.Generic.IEnumerable<Principal> FindAll() { return new Principal[0]; }
+        public PrincipalSearchResult<Principal> FindAll() { return new PrincipalSearchResult<Principal>(); }
+        public void Dispose() { }
+    }
+
+    /// <summary>The principals a search found (here none); disposing it releases the search.</summary>
+    public class PrincipalSearchResult<T> : System.Collections.Generic.IEnumerable<T>, IDisposable
+    {
+        public System.Collections.Generic.IEnumerator<T> GetEnumerator() { return ((System.Collections.Generic.IEnumerable<T>)new T[0]).GetEnumerator(); }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
         public void Dispose() { }
     }
 }

@@ -81,21 +81,24 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
             {
                 // Searches the domain of the signed-in Windows user, for enabled accounts only,
                 // whose Name matches the wildcard pattern.
-                PrincipalContext _Context = new PrincipalContext(ContextType.Domain, Environment.UserDomainName);
-                UserPrincipal _UserPrincipal = new UserPrincipal(_Context)
+                using (PrincipalContext _Context = new PrincipalContext(ContextType.Domain, Environment.UserDomainName))
+                using (UserPrincipal _UserPrincipal = new UserPrincipal(_Context)
                 {
                     Enabled = true,
                     Name = pSuchbegriff,
-                };
-                PrincipalSearcher _Searcher = new PrincipalSearcher
+                })
+                using (PrincipalSearcher _Searcher = new PrincipalSearcher
                 {
                     QueryFilter = _UserPrincipal
-                };
-                List<Principal> _Users = _Searcher.FindAll().ToList();
-                foreach (var u in _Users.OrderBy(o => o.Name))
+                })
+                using (PrincipalSearchResult<Principal> _Ergebnis = _Searcher.FindAll())
                 {
-                    var _BenutzerVM = new ADBenutzerVM((UserPrincipal)u);
-                    rueckgabe.Add(_BenutzerVM);
+                    List<Principal> _Users = _Ergebnis.ToList();
+                    foreach (var u in _Users.OrderBy(o => o.Name))
+                    {
+                        var _BenutzerVM = new ADBenutzerVM((UserPrincipal)u);
+                        rueckgabe.Add(_BenutzerVM);
+                    }
                 }
             }
             catch (Exception ex)
