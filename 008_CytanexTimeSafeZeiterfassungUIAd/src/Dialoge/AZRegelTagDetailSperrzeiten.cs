@@ -80,9 +80,14 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
         //========================================================================
         private void LöscheSperrzeit()
         {
-            // Delete(false) removes the row without the grid's confirmation prompt; with no active
-            // row nothing happens.
-            mGridSperrzeiten.ActiveRow?.Delete(false);
+            // The grid itself does not allow deletion, so the entry is removed from the list directly;
+            // with no active row nothing happens.
+            Zeitbereich tZeitbereich = mGridSperrzeiten.ActiveRow?.ListObject as Zeitbereich;
+            if (tZeitbereich != null)
+            {
+                mParameter.Sperrzeiten.Remove(tZeitbereich);
+                mGridSperrzeiten.DataBind();
+            }
         }
 
         #endregion Ereignisbehandlungsroutinen
