@@ -216,12 +216,22 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge {
                 // The Visible checks only hold on the TS-200 panel, because a child reports
                 // invisible while its panel is hidden. Values are clamped to 0..100, for example
                 // 150 becomes 100 and -5 becomes 0. In-range values are left to the binding.
-                int lLautstärke = Convert.ToInt32(mTextLautstärke.Text);
+                int lLautstärke;
+                if (!int.TryParse(mTextLautstärke.Text, out lLautstärke)) {
+                    e.Cancel = true;
+                    mTextLautstärke.Focus();
+                    return;
+                }
                 if (lLautstärke > 100) mGerät.Lautstaerke = 100;
                 else if (lLautstärke < 0) mGerät.Lautstaerke = 0;
             }
             if (mTextSchliesszeit.Visible) {
-                int lSchliessZeit = Convert.ToInt32(mTextSchliesszeit.Text);
+                int lSchliessZeit;
+                if (!int.TryParse(mTextSchliesszeit.Text, out lSchliessZeit)) {
+                    e.Cancel = true;
+                    mTextSchliesszeit.Focus();
+                    return;
+                }
                 if (lSchliessZeit > 100) mGerät.Schliesszeit = 100;
                 else if (lSchliessZeit < 0) mGerät.Schliesszeit = 0;
             }
