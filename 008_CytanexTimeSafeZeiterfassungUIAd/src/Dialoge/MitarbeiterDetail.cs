@@ -30,6 +30,8 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
         /// StoppeRFIDLeser.
         /// </summary>
         private IIdentifikationsGerät mRFIDLeser;
+        /// <summary>Set once the password box's text changes after Load set the placeholder.</summary>
+        private bool mPasswortGeändert;
         private IContainer components;
         private Infragistics.Win.Misc.UltraButton mButtonAbbrechen;
         private Infragistics.Win.Misc.UltraPanel mPanelButtons;
@@ -203,6 +205,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
             // The password box has no data binding. It starts with an eight-character placeholder,
             // and only mTextPasswort_Validating writes a value back to the employee.
             mTextPasswort.Text = "12345678";
+            mTextPasswort.TextChanged += (s, a) => mPasswortGeändert = true;
 
             mComboAustrittsDatum.Value = Mitarbeiter.AustrittsDatumDB;
             AktualisiereAbdrücke();
@@ -479,7 +482,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
                 // The exit date must fall strictly after the first working-time model's GueltigAb.
                 // For example, if the model starts on 01.03., an exit on 01.03. is rejected and
                 // 02.03. is accepted.
-                if ((mComboAustrittsDatum.Value != null) && !e.Cancel && ((DateTime?)mComboAustrittsDatum.Value <= Mitarbeiter.ErstesAZModell.GueltigAb))
+                if ((mComboAustrittsDatum.Value is DateTime) && !e.Cancel && ((DateTime?)mComboAustrittsDatum.Value <= Mitarbeiter.ErstesAZModell.GueltigAb))
                 {
                     mTabControl.SelectedTab = mTabControl.Tabs[0];
                     e.Cancel = true;
@@ -497,8 +500,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 
         private void mTextPasswort_Validating(object sender, CancelEventArgs e)
         {
-            // Runs each time the box is validated. Whatever text it holds at that moment is
-            // encrypted and stored, including the placeholder set in Load.
+            // Runs each time the box is validated. The text it holds at that moment is encrypted
+            // and stored, unless it was not changed since Load set the placeholder.
+            if (!mPasswortGeändert) { return; }
             Mitarbeiter._WebPasswort = BcMitarbeiter.VerschlüsslePasswort(mTextPasswort.Text);
         }
 
