@@ -46,6 +46,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 
             set
             {
+                if (value == null)
+                    return;
+
                 decimal lPromille    = value.Value * Convert.ToDecimal(mTagesSollZeit) / 100.0M;
                 // Decimal % keeps the sign, so subtracting it truncates toward zero: 50% of 485
                 // gives 242.5, stored as 242.
