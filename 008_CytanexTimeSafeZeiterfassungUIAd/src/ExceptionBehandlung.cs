@@ -147,6 +147,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             {
                 Anzeigen(new FacException(FacException.ExDetail.EingabeNichtKorrekt, null, e.DataErrorInfo.Exception));
             }
+            else
+            {
+                Anzeigen(new FacException(FacException.ExDetail.EingabeNichtKorrekt, e.ErrorText, e.DataErrorInfo.Exception));
+            }
         }
     }
 }
