@@ -283,8 +283,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             {
                 case System.Collections.Generic.List<T> pListe:
                     // A bound List<T> is filled directly to avoid one change notification per
-                    // item; the Clear above already raised a reset.
+                    // item; a single reset afterwards updates the bound controls.
                     pListe.AddRange(pEinträge);
+                    pThis.ResetBindings(false);
                     break;
 
                 default:
