@@ -210,7 +210,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 
                 // The cockpit tooltips are computed after the list is shown, so loading the list
                 // does not wait for them.
-                Task.Run(() => { AktualisiereCockpitDaten(); });
+                BeginInvoke((Action)AktualisiereCockpitDaten);
 
             }
             finally
@@ -294,7 +294,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
         }
 
         /// <summary>
-        /// Laufzeitdaten berechnen und in die Tooltips schreiben - mit gute Tat und Gewissensbissen zum Multithreading
+        /// Laufzeitdaten berechnen und in die Tooltips schreiben
         /// </summary>
         private void AktualisiereCockpitDaten()
         {
