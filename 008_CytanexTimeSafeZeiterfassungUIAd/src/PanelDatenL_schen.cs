@@ -203,9 +203,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 
 			mTextFortschritt.Select(mTextFortschritt.Text.Length, 0);
 			mTextFortschritt.ScrollToCaret();
-			// The deletion runs on the UI thread. DoEvents lets the progress text repaint between
+			// The deletion runs on the UI thread. Refresh repaints the progress text between
 			// callbacks.
-			Application.DoEvents();
+			mTextFortschritt.Refresh();
 		}
 
 
