@@ -70,6 +70,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 
             base.Aktivieren();
 
+            mDropDownAnzeigeFilter.SelectionChanged -= new EventHandler(mDropDownAnzeigeFilter_SelectionChanged);
+            mDropDownAnzeigeFilter.SelectionChanged += new EventHandler(mDropDownAnzeigeFilter_SelectionChanged);
+
             mGridGeräte.ActiveRow = null;
         }
 
