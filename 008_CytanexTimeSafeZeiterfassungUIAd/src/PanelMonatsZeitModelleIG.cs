@@ -145,6 +145,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 
         private void ErstelleMonatsArbeitszeitRegel()
         {
+            Speichern();
 
             TAZRegelMonat modell = BcAZRegelnMonat.ErzeugeNeueAZRegelMonat(TSZDB);
             modell.Name = Properties.Resources.Neu;
