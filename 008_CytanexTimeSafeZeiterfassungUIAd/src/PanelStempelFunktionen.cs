@@ -685,8 +685,8 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                     break;
 			}
 
-			// Trimming assumes BezeichnungDB is not null; a null name here throws before the save.
-			lSF.BezeichnungDB = lSF.BezeichnungDB.Trim();
+			// A null name is left as null; any other name is trimmed before the save.
+			lSF.BezeichnungDB = lSF.BezeichnungDB?.Trim();
 
 			Speichern();
 		}
@@ -876,11 +876,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
 			lStempelfunktion.BezeichnungDB = Properties.Resources.Neu;
 			lStempelfunktion.Icon = Properties.Resources.stempelfunktion12;
 			Speichern();
-			// The new function is saved first, then added to the binding source; the index
-			// returned by Add is used as the grid row index, which assumes the grid rows follow
-			// the binding order.
+			// The new function is saved first, then added to the binding source; the grid row is
+			// looked up by the list index returned by Add, so sorting or filtering does not matter.
 			int lNeueID = mBindStempelFunktionen.Add(lStempelfunktion); // Neues Objekt hinzufügen
-            mGrid.ActiveRow = mGrid.Rows[lNeueID];   // Neue Zeile selektieren
+            mGrid.ActiveRow = mGrid.Rows.GetRowWithListIndex(lNeueID);   // Neue Zeile selektieren
 			BearbeiteStempelfunktion();
 		}
 
