@@ -1149,6 +1149,7 @@ namespace TSZ.Tests.Mono
         db.tAntragsArt.Remove(db.tAntragsArt.Find(lArtID));
         BcTSZDB.Speichere(db, D.G);
       }
+      SetzeAntragsfilterZurück();
     }
 
     [Fact]
@@ -1422,6 +1423,13 @@ namespace TSZ.Tests.Mono
       }
     }
 
+    /// <summary>The request panel's state filter keeps the state chosen last for the next panel (a static field, as in the
+    /// program); puts back its start value, which the other tests' panels list Ben's open request under.</summary>
+    private static void SetzeAntragsfilterZurück()
+    {
+      typeof(FilterAnträge).GetField("LetzterZustandID", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, TAntrag.AntragsStatus.InBearbeitung);
+    }
+
     /// <summary>Removes what ErzeugeKursAntragVonBen made: the request type and its requests still there, with their bookings.</summary>
     private void LöscheKursAntrag(Guid pArt)
     {
@@ -1472,6 +1480,7 @@ namespace TSZ.Tests.Mono
         lPanel.DeAktivieren();
       }
       LöscheKursAntrag(lArt);
+      SetzeAntragsfilterZurück();
       Assert.Equal(1, lVorher);
       Assert.Equal(0, lNachher);
     }

@@ -101,6 +101,11 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 		/// </summary>
 		private void mDropDownZustand__SelektionGeändert(DropDown pQuelle, DropDown._SelektionGeändertEventArgs pArgumente)
 		{
+			if (!mNoEvents)
+			{
+				LetzterZustandID = SelektierterAnzeigeFilter;
+				LetzteAntragID = SelektierteAntragsArtID.GetValueOrDefault();
+			}
 			OnGeändert(GeändertEventArgs.Empty);
 		}
 
