@@ -41,7 +41,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 			lArbeitsschritte.Insert(0, new TArbeitsschritt() { Bezeichnung = Properties.Resources.Alle });
 			mBindingSourceArbeitsschritte.DataSource = lArbeitsschritte;
 
-			List<TKostenstelle> lKostenstellen = TSZDBEx.SucheVerwendeteKostenstellen(pDB, pVon, pBis).OrderBy(lKST => lKST.ListenBezeichnung).Where(lKST => lKST != null).ToList();
+			List<TKostenstelle> lKostenstellen = TSZDBEx.SucheVerwendeteKostenstellen(pDB, pVon, pBis).Where(lKST => lKST != null).OrderBy(lKST => lKST.ListenBezeichnung).ToList();
 			lKostenstellen.Insert(0, new TKostenstelle() { Bezeichnung = Properties.Resources.Alle });
 			mBindKostenstelle.DataSource = lKostenstellen;
 
