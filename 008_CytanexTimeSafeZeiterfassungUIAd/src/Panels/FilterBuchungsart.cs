@@ -159,7 +159,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 				// data value.
 				var tBuchungsArt = mDropDownBuchungsart.ValueList.ValueListItems.All.Cast<ValueListItem>().Where(x => x.DataValue != null && ((TBuchungsArt)x.DataValue).Id == value)
 					.FirstOrDefault();
-				mDropDownBuchungsart.Value = tBuchungsArt;
+				if(tBuchungsArt != null)
+				{
+					mDropDownBuchungsart.Value = tBuchungsArt.DataValue;
+				}
 			}
 		}
 		#endregion
