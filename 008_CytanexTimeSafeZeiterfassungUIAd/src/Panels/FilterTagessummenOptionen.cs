@@ -29,9 +29,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
         public FilterTagessummenOptionen()
         {
             this.InitializeComponent();
-            // Replaces the shared object for all instances; its fields start false until
+            // Creates the shared object once for all instances; its fields start false until
             // DatenAktualisieren or a checkbox sets them.
-            mTagessummenFilterWerte = new TagessummenFilterWerte();
+            if (mTagessummenFilterWerte == null)
+                mTagessummenFilterWerte = new TagessummenFilterWerte();
         }
 
         public void DatenAktualisieren()
