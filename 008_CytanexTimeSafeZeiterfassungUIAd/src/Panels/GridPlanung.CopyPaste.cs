@@ -64,9 +64,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
                 return;
             try
             {
-                // The iterator is lazy. Each enumeration validates again and may throw
+                // The iterator is lazy. Materialising it validates every target and may throw
                 // ZielZelleUngültig.
-                var lZielzellen = LiefereZielZellen();
+                var lZielzellen = LiefereZielZellen().ToList();
 
                 // nachfragen, falls Einträge schon existieren
                 if (lZielzellen.Any(lZelle => lZelle.Value is TPlantagStamm)
