@@ -830,6 +830,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 
         private void SetzeZellenDarstellung(Infragistics.Win.UltraWinGrid.UltraGridCell pZelle, Logik.DomainLayer.BildParameter pBildParameter, Boolean pKursiv)
         {
+            // Reset so the clone below does not start from a shared cached appearance assigned
+            // earlier.
+            pZelle.Appearance = null;
             // Eindeutigen Schlüssel bestimmen
             String lSchlüssel = string.Format("Zelle{0}{1}", pBildParameter.Schlüssel, pKursiv);
             // Wenn die Darstellung nicht da ist - neu anlegen.
