@@ -251,9 +251,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 
       if (!mDarstellungen.ContainsKey(lKey))
       {
-        // Reset before Clone, so the cached appearance starts from defaults and not from whatever
-        // this row held before.
-        pZeile.Appearance.Reset();
+        // A fresh appearance before Clone, so the cached appearance starts from defaults and not
+        // from whatever this row held before.
+        pZeile.Appearance = new Infragistics.Win.Appearance();
         Infragistics.Win.Appearance lDarstellung = (Infragistics.Win.Appearance)pZeile.Appearance.Clone();
 
         if (pHintergrundfarbe != Color.Empty)
