@@ -119,13 +119,12 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
             
             var ModellZeile = mGridArbeitsschritte.ActiveRow;
             mGridArbeitsschritte.ActiveCell = ModellZeile.Cells[mGridSpaltenKeyNummer];
-            mGridArbeitsschritte.PerformAction(UltraGridAction.EnterEditMode);
 
             // The flag gates mGrid_BeforeEnterEditMode, which cancels every edit mode entry while
             // it is false; it is set only here and cleared in BeforeRowActivate, so a cell becomes
             // editable only through this method and stays editable until another row is activated.
             mBearbeitenAktiv = true; // diese Variable ist zwingend notwendig,  da die Ereignis
-            mGridArbeitsschritte.PerformAction(UltraGridAction.CommitRow); // OnBeforeEnterEditMode leider auch während AfterCellEnter und dort ungewollt den Edit-Modus anspringt
+            mGridArbeitsschritte.PerformAction(UltraGridAction.EnterEditMode); // OnBeforeEnterEditMode leider auch während AfterCellEnter und dort ungewollt den Edit-Modus anspringt
         }
 
         private void ArbeitsschrittLöschen()
