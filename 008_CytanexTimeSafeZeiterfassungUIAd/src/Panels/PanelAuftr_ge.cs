@@ -117,6 +117,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
             if (mGridAufträge.ActiveRow == null) { return; }
 
             TAuftrag zuLöschenderAuftrag = FormHilfsfunktionen.DatenObjektAusZeile<TAuftrag>(mGridAufträge.ActiveRow);
+            if (zuLöschenderAuftrag == null) { return; }
 
             if (Meldungen.WirklichLöschen(zuLöschenderAuftrag.Bezeichnung, zuLöschenderAuftrag.Aktiv))
             {
