@@ -292,6 +292,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels {
       }
 
       TKostenstelle aktuellKostenstelle = FormHilfsfunktionen.DatenObjektAusZeile<TKostenstelle>(mGridKostenstellen.ActiveRow);
+      if(aktuellKostenstelle == null) {
+        return;
+      }
 
       // The confirmation receives the Aktiv state, so the prompt can differ for active and
       // inactive entries.
