@@ -211,6 +211,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.API_V1
             // The password is stored only in the form returned by VerschlüsslePasswort. It is
             // never copied into any result.
             if (pParameter.PasswortWurdeGesetzt) pBenutzer.WebPasswort = Logik.DomainLayer.BcMitarbeiter.VerschlüsslePasswort(pParameter.Passwort);
+            if (pParameter.InAnwesenheitsÜbersichtAusblendenWurdeGesetzt) pBenutzer.InAnwesenheitsübersichtAusblenden = pParameter.InAnwesenheitsÜbersichtAusblenden;
             if (pParameter.EMailPrivatWurdeGesetzt) pBenutzer.EMailPrivat = pParameter.EMailPrivat; 
             if (pParameter.NotizenWurdeGesetzt) pBenutzer.Notizen = pParameter.Notizen; 
             if (pParameter.ProfilbildWurdeGesetzt) pBenutzer.TBenutzerPassbild.passbildBytes = pParameter.Profilbild;
