@@ -29,7 +29,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
 
             mMasterPage = (IntranetMaster)this.Master;
             mTSZDB = Global.DBStart();
-            if (Request.QueryString["Ziel"] != null)
+            if (Request.QueryString["Ziel"] != null && IstLokaleUrl(Request.QueryString["Ziel"]))
                 mZielUrl = Request.QueryString["Ziel"];
 
             SessionDaten.SessionLöschen(this);
@@ -44,6 +44,14 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                 lSession.AngemeldeterBenutzer = null;
 
             }
+        }
+
+        private static bool IstLokaleUrl(string pUrl)
+        {
+            Uri lUri;
+            string lUrl = pUrl.Trim().Replace("\t", "").Replace("\r", "").Replace("\n", "");
+            return lUrl.Length > 0 && !lUrl.StartsWith("//") && !lUrl.StartsWith("/\\") && !lUrl.StartsWith("\\")
+                && Uri.TryCreate(lUrl, UriKind.Relative, out lUri);
         }
 
         protected override void InitializeCulture()
