@@ -221,10 +221,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                 switch (lArtDerDauer)
                 {
                     case ArtDerDauerWerte.Undefiniert:
-                        mValidator.IsValid = true;
+                        mValidator.IsValid = false;
                         mValidator.Text = Texte.AntragArtDerDauerWählen;
                         mTextDatumBis.Focus();
-                        return true;
+                        return false;
 
                     case ArtDerDauerWerte.Dauer:
                         var lVonMinuten = KonvertierFunktionen.NullableMinutenFromString(mTextVon.Text, true);
