@@ -114,6 +114,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen
                     return null;
                 }
                 var vMyCookieValue = FormsAuthentication.Decrypt(vMyCookie.Value);
+                if (vMyCookieValue == null || vMyCookieValue.Expired)
+                {
+                    return null;
+                }
                 return BcMitarbeiter.PrüfeAnmeldung(pDB, vMyCookieValue.Name, null, true);
             }
             catch (Exception)
