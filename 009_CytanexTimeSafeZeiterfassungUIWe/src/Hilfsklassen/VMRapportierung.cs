@@ -120,7 +120,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen
                     case Berechtigung.RechtEigeneRapportierenImWeb.Lesen:
 
                         VisierungSichtbar = false;
-                        lRecordHinzufügenMöglich = true;
+                        lRecordHinzufügenMöglich = false;
                         lRecordÄndernMöglich = false;
                         break;
 
@@ -328,6 +328,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen
                         var lÄnderung = false;
                         bool lLetzeÄndertUnterdrücken = true;
                         var lNeu = false;
+                        var lAbgelehnt = false;
                         if (lBuchung == null)
                         {
                             //neu
@@ -394,6 +395,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen
                             else if (!lRapportBuchung.VisierungOK && lBuchung.VisierungsStatus == TBuchung.VisierungsStatusWert.Quittiert)
                             {
                                 lÄnderung = true;
+                                lAbgelehnt = true;
                                 lBuchung.VisierungsStatus = TBuchung.VisierungsStatusWert.Abgelehnt;
                             }
                         }
@@ -401,7 +403,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient.Hilfsklassen
                         if (lÄnderung)
                         {
                             //Status
-                            switch (StatusFürNeueBuchungen)
+                            switch (lAbgelehnt ? BuchungsStatus.InBearbeitung : StatusFürNeueBuchungen)
                             {
                                 case BuchungsStatus.Ok:
 
