@@ -244,6 +244,17 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                     && int.TryParse(Request.QueryString["Stempeln"], out var funktion))
                 {
                     Stempeln(funktion);
+
+                    // Den Stempel-Parameter entfernen, damit die Funktion nicht erneut ausgeführt wird
+                    var query = HttpUtility.ParseQueryString(Request.QueryString.ToString());
+                    query.Remove("Stempeln");
+
+                    var newurl = Request.Url.AbsolutePath;
+                    if (query.Count > 0)
+                        newurl += "?" + query.ToString();
+
+                    Response.Redirect(newurl, false);
+                    Context.ApplicationInstance.CompleteRequest();
                 }
 
                 // Sesseioninformationen speichern
