@@ -306,7 +306,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
         {
           case mKeyMitarbeiter:
             {
-              SetzeZellenDarstellung(pZelle, pTextHAlign: HorizontalAlign.Left, pText: pMitarbeiter._Name);
+              SetzeZellenDarstellung(pZelle, pTextHAlign: HorizontalAlign.Left, pText: System.Web.HttpUtility.HtmlEncode(pMitarbeiter._Name));
               break;
             }
           case mKeyMitarbeiterInformation:
@@ -331,7 +331,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
               if (lLetzterAbschluss > lLetzterPlanabschluss) { lLetzterPlanabschluss = lLetzterAbschluss; }
               Boolean lSchreibschutz = lDaten.Datum <= lLetzterPlanabschluss;
               
-              string lKuerzel = lDaten.Plantag?.PlantagStamm?.Kürzel;
+              string lKuerzel = System.Web.HttpUtility.HtmlEncode(lDaten.Plantag?.PlantagStamm?.Kürzel);
               string lToolTip = BcPlanung.BestimmeToolTip(lDaten, pMitDetail);
 
               SetzeZellenDarstellung(pZelle, lBildParameter.Farbe1 ?? -1, pKursiv: lSchreibschutz, pText: lKuerzel, pToolTip: lToolTip);
@@ -422,9 +422,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
         case mKeyDienstplan:
           {
             if (pMitDetail == true)
-            { SetzeZellenDarstellung(pZelle, pPlantagZeile.PlantagStamm.FarbCode, pTextHAlign: HorizontalAlign.Right, pText: pPlantagZeile.PlantagStamm._KürzelBezeichnung, pColumnSpan: 2); }
+            { SetzeZellenDarstellung(pZelle, pPlantagZeile.PlantagStamm.FarbCode, pTextHAlign: HorizontalAlign.Right, pText: System.Web.HttpUtility.HtmlEncode(pPlantagZeile.PlantagStamm._KürzelBezeichnung), pColumnSpan: 2); }
             else
-            { SetzeZellenDarstellung(pZelle, pPlantagZeile.PlantagStamm.FarbCode, pTextHAlign: HorizontalAlign.Right, pText: pPlantagZeile.PlantagStamm._KürzelBezeichnung); }
+            { SetzeZellenDarstellung(pZelle, pPlantagZeile.PlantagStamm.FarbCode, pTextHAlign: HorizontalAlign.Right, pText: System.Web.HttpUtility.HtmlEncode(pPlantagZeile.PlantagStamm._KürzelBezeichnung)); }
             break;
           }
         case mKeyTag:
@@ -664,8 +664,11 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
         Planungsansicht.Daten.mPlantagZeilen.Clear();
       }
 
-      public static readonly List<MitarbeiterZeile> mMitarbeiterZeilen = new List<MitarbeiterZeile>();
-      public static readonly Dictionary<TPlantagStamm, PlantagZeile> mPlantagZeilen = new Dictionary<TPlantagStamm, PlantagZeile>();
+      [ThreadStatic] private static List<MitarbeiterZeile> sMitarbeiterZeilen;
+      [ThreadStatic] private static Dictionary<TPlantagStamm, PlantagZeile> sPlantagZeilen;
+
+      public static List<MitarbeiterZeile> mMitarbeiterZeilen { get { return sMitarbeiterZeilen ?? (sMitarbeiterZeilen = new List<MitarbeiterZeile>()); } }
+      public static Dictionary<TPlantagStamm, PlantagZeile> mPlantagZeilen { get { return sPlantagZeilen ?? (sPlantagZeilen = new Dictionary<TPlantagStamm, PlantagZeile>()); } }
       public static readonly Dictionary<String, DateTime> mDatumDerSpalte = new Dictionary<string, DateTime>();
 
       public static void BerechnePlantagSummen(DateTime pVon, DateTime pBis)
