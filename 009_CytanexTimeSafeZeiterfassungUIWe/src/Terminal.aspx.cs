@@ -242,7 +242,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient {
                 mKSNr.Value = Request.QueryString["KSNr"];
 
                 int lStempeln;
-                if (mPanelStempeln.Visible && int.TryParse(Request.QueryString["Stempeln"], out lStempeln)) {
+                if (!IsPostBack && mPanelStempeln.Visible && int.TryParse(Request.QueryString["Stempeln"], out lStempeln)) {
                     this.ErzeugeStempelung(lStempeln);
                 }
 
