@@ -64,6 +64,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal
 			Programm.GlobaleDaten = BcSystemeinstellungen.ErzeugeGlobaleDaten(AssemblyInfo.AnwendungsVerzeichnis);
 
 			PrüfeDBVersion();
+			if (BcDBUpdates.IstDBUpdateNotwendig(Programm.GlobaleDaten.SystemEinstellungen))
+			{
+				return;
+			}
 
 			InitialisiereIdentifikationsServer();
 
@@ -222,7 +226,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.WindowsTerminal
 		{
 			TopMost = false;
 			mTimeoutTimer.Stop();
-			mTimeoutTimerAktiv = true;
+			mTimeoutTimerAktiv = false;
 			Programm.GlobaleDaten.AngemeldeterMitarbeiter = null;
 			mPictureboxFoto.Image = null;
 			// Requires an active panel; the status defaults to empty.
