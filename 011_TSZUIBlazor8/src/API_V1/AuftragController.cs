@@ -100,7 +100,7 @@ public class AuftragController : ControllerBasis
 
         if (pParameter.ID != null) //Probe anhand der ID machen
         {
-            auftrag = db.tAuftrag.Find(pParameter.ID.Value);
+            auftrag = db.tAuftrag.Find(pParameter.ID.Value) ?? auftrag;
         }
 
         pNeuerDatensatz = auftrag == null;
