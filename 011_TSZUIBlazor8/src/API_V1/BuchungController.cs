@@ -124,7 +124,7 @@ namespace TSZ.UI.Blazor8.API_V1
 
 		private List<TBuchung> LiefereBuchungen(TSZDB pDB, BuchungPostParameter pParameter)
 		{
-			Guid? lAuftragsID = null;
+			Guid? lAuftragsID = pParameter.AuftragID;
 			if (pParameter.AuftragsNr.HatInhalt())
 				lAuftragsID = pDB.SucheAuftragsId(pParameter.AuftragsNr);
 
