@@ -188,6 +188,9 @@ namespace TSZ.UI.Blazor8.API_V1
 			if(pParameter.NotizenWurdeGesetzt)
 				pBenutzer.Notizen = pParameter.Notizen;
 
+			if(pParameter.InAnwesenheitsÜbersichtAusblendenWurdeGesetzt)
+				pBenutzer.InAnwesenheitsübersichtAusblenden = pParameter.InAnwesenheitsÜbersichtAusblenden;
+
 			if(pParameter.ProfilbildWurdeGesetzt)
 				pBenutzer.TBenutzerPassbild.passbildBytes = pParameter.Profilbild;
 
