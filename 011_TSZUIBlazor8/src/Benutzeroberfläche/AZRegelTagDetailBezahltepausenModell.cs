@@ -107,9 +107,10 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
         public void LöscheBezahltepause(PflichtPause pBezahltepause)
         {
-            // Removes the break by reference; unlike adding a break, this does not raise Geändert.
+            // Removes the break by reference and, like adding a break, raises Geändert.
             RegelParameter.BezPausen.Remove(pBezahltepause);
             AktualisiereBezahltePausen();
+            Geändert?.Invoke();
         }
 
         public void TextfeldMindestlängeFokusVerloren()
