@@ -64,8 +64,9 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             // Remove matches the first equal element, which is the same instance the sorted copy
             // handed out.
             RegelParameter.Blockzeiten.Remove(pBlockzeit);
-            // Unlike adding and editing, deleting does not raise Geändert.
+            // Like adding and editing, deleting raises Geändert.
             AktualsiereBlockzeiten();
+            Geändert?.Invoke();
         }
 
         private void AktualsiereBlockzeiten()
