@@ -48,6 +48,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.SplitButton
                     // Text follows the optional icon; an empty Text leaves an icon-only button.
                     button.AddContent(14, Text);
                 }));
+                activator.AddComponentParameter(24, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, OnMainClick));
                 activator.CloseComponent();
             }));
             builder.AddAttribute(15, "ChildContent", (RenderFragment)(menu =>
