@@ -86,6 +86,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.StatusAktivInaktivAlleFil
 
         void IDisposable.Dispose()
         {
+            FilterModell.Aktualisiere -= LöseAktualisierungAus;
         }
     }
 }
