@@ -42,9 +42,9 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Anonym
         public void RefreshPageAfterError()
         {
             FehlerAnzeige?.Recover();
-            // Navigates to the current relative location without forcing a full page load or
+            // Navigates to the current location without forcing a full page load or
             // replacing the history entry.
-            mNavigationManager.NavigateTo(".", false, false);
+            mNavigationManager.NavigateTo(mNavigationManager.Uri, false, false);
         }
     }
 }
