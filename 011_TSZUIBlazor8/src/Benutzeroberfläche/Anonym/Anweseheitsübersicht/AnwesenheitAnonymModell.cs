@@ -145,6 +145,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Anonym.Anweseheitsübersicht
         {
 	        // Stopping the timer here as well restarts the 60-second wait after a manual refresh.
 	        mAktualisierungstimer.Stop();
+            try
+            {
             using (var lDB = TSZDBFunktionen.NeueDBZumÄndern())
             {
                 var lGeräteÜberfällig = BcGeräte.SindGeräteÜberfällig(lDB, mKontext.GD);
@@ -159,8 +161,11 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Anonym.Anweseheitsübersicht
                 // component must marshal onto its own render context.
                 Geändert?.Invoke();
             }
-
-            mAktualisierungstimer.Start();
+            }
+            finally
+            {
+                mAktualisierungstimer.Start();
+            }
         }
 
         public void ButtonAktualisieren()
