@@ -140,7 +140,7 @@ public class AnträgeSeiteModell : IDisposable
     public bool HatBerechtigungAntragStellen => (int)this.Berechtigungen.WebAnträgeStellen > 0;
 
     public ZeitFilterModell ZFModell { get; set; }
-    public MitarbeiterOrgEinheitenMehrfachModell MFModell { get; }
+    public MitarbeiterOrgEinheitenMehrfachModell MFModell { get; private set; }
     public AnträgeDataGridModell ADGModell { get; set; }
 
 
@@ -152,9 +152,8 @@ public class AnträgeSeiteModell : IDisposable
     {
         mDB = TSZDBFunktionen.NeueDB();
         mKontext.AktualisiereBerechtigungen(mDB);
-        // The returned model is discarded, so MFModell still holds the employee selection built in
-        // the constructor.
-        BestimmeMitarbeiterFilterModell();
+        // MFModell is replaced so the employee selection reflects the reloaded rights.
+        MFModell = BestimmeMitarbeiterFilterModell();
         Aktualisieren();
     }
 
@@ -231,7 +230,7 @@ public class AnträgeSeiteModell : IDisposable
         Task.Delay(1);
         // The background pass opens its own database instance instead of using mDB, which
         // ButtonAktualisieren can replace and Dispose can close while the task is still running.
-        TSZDB lDB2 = TSZDBFunktionen.NeueDBZumÄndern();
+        using TSZDB lDB2 = TSZDBFunktionen.NeueDBZumÄndern();
         foreach (var lAntrag in ADGModell.Anträge)
         {
             // nur wenn noch nicht bestückt
