@@ -35,7 +35,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 			get => default(Feld?);
 			set
 			{
-				if (value == mAusgewähltesFeld)
+				if (value == null)
 				{
 					return;    
 				}
