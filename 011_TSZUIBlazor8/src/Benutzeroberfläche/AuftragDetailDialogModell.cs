@@ -71,7 +71,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         mSelektierteOrgEinheiten = Organisationseinheiten;
       } else {
         // Deferred query: it re-reads Auftrag.OrgeinheitenIDs each time it is enumerated until the
-        // setter replaces it.
+        // setter or a save attempt replaces it.
         mSelektierteOrgEinheiten = Organisationseinheiten
           .Where(oe => Auftrag.OrgeinheitenIDs.Contains(oe.Id));
       }
@@ -144,6 +144,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
     }
 
     private void ÜbernehmeDaten() {
+      mSelektierteOrgEinheiten = mSelektierteOrgEinheiten.ToList();
       // Selecting every unit is stored as the "all" marker instead of the id list; e.g. 5 of 5
       // selected stores the marker, 4 of 5 stores four ids.
       if (mSelektierteOrgEinheiten.Count() == Organisationseinheiten.Count) {
