@@ -177,8 +177,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             RechteFremderRapportImWeb = Enum.GetValues(typeof(RechtFremdeRapportierenImWeb)).Cast<RechtFremdeRapportierenImWeb>().Distinct().ToList();
             RechteTagessummenImWeb = Enum.GetValues(typeof(RechtTagessummenImWeb)).Cast<RechtTagessummenImWeb>().Distinct().ToList();
             RechteAnträgeStellenImWeb = Enum.GetValues(typeof(RechtAnträgeStellenImWeb)).Cast<RechtAnträgeStellenImWeb>().Distinct().ToList();
-            // Vollzugriff_gemäss_Urlaubsanspruch is not offered and has no case in
-            // ÜbersetzeRechteAnträgeBewilligenImWeb, so translating a stored value of it throws.
+            // Vollzugriff_gemäss_Urlaubsanspruch is not offered; a stored value of it is still
+            // translated by ÜbersetzeRechteAnträgeBewilligenImWeb.
             RechteAnträgeBewilligenImWeb = Enum.GetValues(typeof(RechtAnträgeBewilligenImWeb)).Cast<RechtAnträgeBewilligenImWeb>().Distinct().Where(r => r != RechtAnträgeBewilligenImWeb.Vollzugriff_gemäss_Urlaubsanspruch).ToList();
             RechteAnwesenheitsübersicht = Enum.GetValues(typeof(RechtAnwesenheitsübersicht)).Cast<RechtAnwesenheitsübersicht>().Distinct().ToList();
             // The detail lists are sorted by their translated text, so the order follows the
@@ -390,6 +390,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                     return Strings["Bewilligen gemäss Liste"];
                 case RechtAnträgeBewilligenImWeb.Vollzugriff:
                     return Strings["Vollzugriff"];                
+                case RechtAnträgeBewilligenImWeb.Vollzugriff_gemäss_Urlaubsanspruch:
+                    return Strings["Antrag stellen"];
                 default:
                     throw new ApplicationException($"Unbekannter Enum-Wert {pRechtAnträgeBewilligen}");
             }
