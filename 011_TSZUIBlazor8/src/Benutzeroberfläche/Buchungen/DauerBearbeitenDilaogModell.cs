@@ -20,6 +20,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
 
         private int mDauer;
         private int mDauerEinesUrlaubstages;
+        private int mLetzteDauerEinesUrlaubstages;
 
         //------------------------------------------------------------------------------
         public System.Action? Geändert { get; set; } = null;
@@ -52,12 +53,21 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
                 // Captures the day count under the old day length, so changing the length of a
                 // leave day keeps the number of days and rescales the duration instead. Reading
                 // AnzahlTage after the assignment would give the wrong count.
-                var tmpAnzahlTage = AnzahlTage;
+                var tmpAnzahlTage = mDauerEinesUrlaubstages == 0 && mLetzteDauerEinesUrlaubstages != 0
+                    ? ((double)mDauer) / ((double)mLetzteDauerEinesUrlaubstages)
+                    : AnzahlTage;
+                if (mDauerEinesUrlaubstages != 0)
+                {
+                    mLetzteDauerEinesUrlaubstages = mDauerEinesUrlaubstages;
+                }
 
                 mDauerEinesUrlaubstages = KonvertierFunktionen.MinutenFromString(value);
                 // Truncates toward zero: 1.5 days at 480 minutes gives 720, while 1.25 days at 470
                 // gives 587 rather than 587.5.
-                mDauer = (int) (tmpAnzahlTage*mDauerEinesUrlaubstages);
+                if (mDauerEinesUrlaubstages != 0)
+                {
+                    mDauer = (int) (tmpAnzahlTage*mDauerEinesUrlaubstages);
+                }
             }
         }
         //------------------------------------------------------------------------------
@@ -85,6 +95,10 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
         {
             get
             {              
+                if (mTagessumme == null)
+                {
+                    return string.Empty;
+                }
                 var tmpSoll = KonvertierFunktionen.MinutenToString(mTagessumme.SollZeit);
                 var tmpIst = KonvertierFunktionen.MinutenToString(mTagessumme.IstZeit);
                 // Overtime is actual minus target and is negative when the target was not reached.
@@ -98,7 +112,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
         {
             // TextInfo2 reads Plantag without a null check, so it may only be shown while this is
             // true.
-            get => mTagessumme.Plantag != null; 
+            get => mTagessumme?.Plantag != null; 
         }
         //------------------------------------------------------------------------------
         public string TextInfo2
