@@ -405,7 +405,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
         {
             get
             {
-                return (Zeitraum?.Start != null);
+                return (Zeitraum?.Start != null && Zeitraum?.End != null);
             }
         }
 
@@ -463,8 +463,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungen
             if (DauerVonBisHatFehler)
                 return false;
 
-            // Only the start date is checked here, while booking creation dereferences both start
-            // and end, so a range with a start but no end passes this check.
+            // Both start and end date are checked here, since booking creation dereferences both
+            // start and end.
             if (!IstZeitraumGesetzt)
                 return false;
 
