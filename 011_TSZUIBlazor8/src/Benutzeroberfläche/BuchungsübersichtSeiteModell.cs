@@ -27,7 +27,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
 
         public BuchungsübersichtTabelleModell BÜTModell { get; set; }
         public ZeitFilterModell ZFModell { get; set; }
-        public MitarbeiterOrgEinheitenMehrfachModell MFModell { get; }
+        public MitarbeiterOrgEinheitenMehrfachModell MFModell { get; private set; }
 
         public Berechtigung Berechtigungen { get { return mKontext.Berechtigungen; } }
 
@@ -182,7 +182,10 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
             // rights.
             mKontext.AktualisiereBerechtigungen(mDB);
 
-            BestimmeMitarbeiterFilterModell();
+            var altesMFModell = MFModell;
+            MFModell = BestimmeMitarbeiterFilterModell();
+            altesMFModell.Geändert -= Aktualisieren;
+            altesMFModell.Dispose();
             // &= can only clear a flag whose permission was lost. It never switches a flag on.
             BÜTModell.FeiertageAnzeigen &= FeiertageAnzeigenMöglich;
             BÜTModell.BuchungenAnzeigen &= BuchungenAnzeigenMöglich;
