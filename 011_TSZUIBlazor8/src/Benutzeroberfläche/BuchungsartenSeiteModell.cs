@@ -103,6 +103,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         {
             // A fresh context drops cached entities, so changes made elsewhere become visible, and
             // permissions are re-read against it.
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDB();
             mKontext.AktualisiereBerechtigungen(mDB);
             mOrgEinheiten = BestimmeOrganisationseinheiten();
@@ -115,8 +116,9 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             // passed through to the progress service unchanged.
             mFortschrittService.AnzeigenAsync(500, mStrings["Daten werden geladen ..."]);
 
-            // Each call creates a new context without disposing the previous one, so Dispose only
-            // releases the last one.
+            // Each call disposes the previous context and creates a new one, which Dispose
+            // releases at the end.
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDB();
             Buchungsarten = [.. mDB.SucheBuchungsarten(pAktiv: LiefereStatusAusEnum(StatusFilterModell.SelektierterStatus)).OrderBy(b => b.Name)];
 
