@@ -120,9 +120,9 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Buchungsrapport.MitarbeiterRapport
 		public Berechtigung Berechtigungen => mKontext.Berechtigungen;
 
 		/// <summary>
-		/// Relies on the enum order: any right above NurLesen20 counts as permission to create.
+		/// Relies on the enum order: any right above NurLesen20 except NurLesen70 counts as permission to create.
 		/// </summary>
-		public bool HatBerechtigungEigeneBuchungErstellen => Berechtigungen.WebEigeneRapportieren > RechtEigeneRapportierenImWeb.NurLesen20;
+		public bool HatBerechtigungEigeneBuchungErstellen => Berechtigungen.WebEigeneRapportieren > RechtEigeneRapportierenImWeb.NurLesen20 && Berechtigungen.WebEigeneRapportieren != RechtEigeneRapportierenImWeb.NurLesen70;
 
 		public bool HatBerechtigungFremdeBuchungErstellen => Berechtigungen.WebFremdeRapportieren > RechtFremdeRapportierenImWeb.MitAnmerkungen30;
 
