@@ -476,11 +476,11 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.EinstellungenMailversand
                             builder4.AddComponentParameter(296, "Class", "flex-none");
                             builder4.AddComponentParameter(297, "FullWidth", false);
                             builder4.AddComponentParameter(298, "Style", "width: 350px;");
-                            // The login name and password have no OnBlur handler. Their values
-                            // only change SystemEinstellungen, and they are stored whenever
-                            // SpeichereEinstellungen next runs from another field.
+                            // The login name and password are saved when the field loses focus,
+                            // like the other settings on this page.
                             builder4.AddComponentParameter(299, "Value", Modell.SystemEinstellungen.MailLoginName);
                             builder4.AddComponentParameter(300, "ValueChanged", EventCallback.Factory.Create<string>(this, wert => Modell.SystemEinstellungen.MailLoginName = wert));
+                            builder4.AddComponentParameter(301, "OnBlur", EventCallback.Factory.Create<FocusEventArgs>(this, Modell.SpeichereEinstellungen));
                             builder4.CloseComponent();
 
                             builder4.OpenComponent<MudTextField<string>>(302);
@@ -495,6 +495,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.EinstellungenMailversand
                             builder4.AddComponentParameter(309, "Style", "width: 350px;");
                             builder4.AddComponentParameter(310, "Value", Modell.SystemEinstellungen.MailLoginPasswort);
                             builder4.AddComponentParameter(311, "ValueChanged", EventCallback.Factory.Create<string>(this, wert => Modell.SystemEinstellungen.MailLoginPasswort = wert));
+                            builder4.AddComponentParameter(312, "OnBlur", EventCallback.Factory.Create<FocusEventArgs>(this, Modell.SpeichereEinstellungen));
                             builder4.CloseComponent();
 
                             builder4.OpenComponent<MudText>(313);
