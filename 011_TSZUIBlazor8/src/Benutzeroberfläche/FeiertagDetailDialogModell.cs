@@ -94,7 +94,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             }
 
             Feiertag.Name = Name;
-            // Datum.Value throws when no date was picked; validation does not check the date.
+            // Datum has a value here, as validation checks the date.
             Feiertag.Datum = Datum.Value;
             Feiertag.JedesJahrAnDiesemTag = JedesJahrAnDiesemTag;
             Feiertag.ProzBezahlt = ProzBezahlt;
@@ -107,10 +107,10 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         {
             ValidierungsfehlerAnzeigen = true;
             // Triggers the form's own field messages, but its result does not decide the outcome;
-            // only the name check does.
+            // only the name and date checks do.
             Form.Validate();
 
-            if (!IstNameDesFeiertagsGültig)
+            if (!IstNameDesFeiertagsGültig || !Datum.HasValue)
             {
                 return false;
             }
