@@ -66,7 +66,9 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                 // are moved into the selected year.
                 int JahresNummer = (AusgewähltesJahr.HasValue) ? AusgewähltesJahr.Value : feiertag.Datum.Year;
 
-                // A 29 February source date throws here when the target year is not a leap year.
+                // A 29 February source date is skipped when the target year is not a leap year.
+                if (feiertag.Datum.Month == 2 && feiertag.Datum.Day == 29 && !DateTime.IsLeapYear(JahresNummer))
+                    continue;
                 DateTime neueDatum = new DateTime(JahresNummer, feiertag.Datum.Month, feiertag.Datum.Day);
                 // Created with the source year, not JahresNummer, and Datum is then overwritten
                 // with the moved date.
