@@ -49,6 +49,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             mFortschrittService.AnzeigenAsync(500, Strings["Daten werden geladen ..."]);
             // A new context is used for every reload so changes saved by the detail dialogs in
             // their own contexts show up.
+            mDB?.Dispose();
             mDB = TSZ.UI.Blazor8.Logik.TSZDBFunktionen.NeueDBZumÄndern();
             Feiertagskalender = TSZDBEx.SucheFeiertagskalender(mDB, null);
             Geändert?.Invoke();
@@ -64,9 +65,6 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             {
                 return;
             }
-            // This context is replaced at once by AktualisiereFeiertagskalender, so the list is
-            // always loaded from a fresh context.
-            mDB = TSZ.UI.Blazor8.Logik.TSZDBFunktionen.NeueDB();
             AktualisiereFeiertagskalender();
 
             return;
@@ -90,7 +88,6 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             {
                 return;
             }
-            mDB = TSZ.UI.Blazor8.Logik.TSZDBFunktionen.NeueDB();
             AktualisiereFeiertagskalender();
             return;
         }
