@@ -58,9 +58,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         /// </summary>
         private void AktualisierenMitarbeiterAuswahl()
         {
-            // The new filter model is returned and dropped here; MFModell is get-only and keeps
-            // the one built in the constructor, so the reload still uses the old selection.
-            BestimmeMitarbeiterFilterModell();
+            // The filter model is rebuilt for the new year before the reload.
+            MFModell = BestimmeMitarbeiterFilterModell();
             Aktualisieren();
         }
 
@@ -87,7 +86,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         /// </summary>
         public Action AktualisiereSeite { get; set; }
 
-        public MitarbeiterOrgEinheitenMehrfachModell MFModell { get; }
+        public MitarbeiterOrgEinheitenMehrfachModell MFModell { get; private set; }
 
         public ZeitFilterJahrModell ZFModellJahr { get; set; }
 
@@ -271,12 +270,12 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         /// <returns>Gefilterte Datensätze ohne ungültige Zeitkontenz</returns>
         public List<JahresÜbersichtsDatensatz> EntferneDatensatzDeaktivierteZeitkonten(List<JahresÜbersichtsDatensatz> pDatensätze)
         {
-            // Substring match: a row is dropped if its label merely contains the name of a hidden
-            // account, so short or overlapping account names can remove other rows too.
+            // A row is dropped if its label is the name of a hidden account or that name in the
+            // sum format.
             List<JahresÜbersichtsDatensatz> lFiltertDatensatz = [];
             foreach (JahresÜbersichtsDatensatz lDatensatz in pDatensätze)
             {
-                if (lDatensatz.BuchungsArt.Contains(mKontext.GD.SystemEinstellungen.ZK3Bezeichnung))
+                if (IstZeitkontoZeile(lDatensatz.BuchungsArt, mKontext.GD.SystemEinstellungen.ZK3Bezeichnung))
                 {
                     if (!mKontext.GD.SystemEinstellungen.ZK3Sichtbar)
                     {
@@ -284,7 +283,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                     }
                 }
 
-                if (lDatensatz.BuchungsArt.Contains(mKontext.GD.SystemEinstellungen.ZK4Bezeichnung))
+                if (IstZeitkontoZeile(lDatensatz.BuchungsArt, mKontext.GD.SystemEinstellungen.ZK4Bezeichnung))
                 {
                     if (!mKontext.GD.SystemEinstellungen.ZK4Sichtbar)
                     {
@@ -292,7 +291,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                     }
                 }
 
-                if (lDatensatz.BuchungsArt.Contains(mKontext.GD.SystemEinstellungen.ZK5Bezeichnung))
+                if (IstZeitkontoZeile(lDatensatz.BuchungsArt, mKontext.GD.SystemEinstellungen.ZK5Bezeichnung))
                 {
                     if (!mKontext.GD.SystemEinstellungen.ZK5Sichtbar)
                     {
@@ -300,7 +299,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                     }
                 }
 
-                if (lDatensatz.BuchungsArt.Contains(mKontext.GD.SystemEinstellungen.ZK6Bezeichnung))
+                if (IstZeitkontoZeile(lDatensatz.BuchungsArt, mKontext.GD.SystemEinstellungen.ZK6Bezeichnung))
                 {
                     if (!mKontext.GD.SystemEinstellungen.ZK6Sichtbar)
                     {
@@ -308,7 +307,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                     }
                 }
 
-                if (lDatensatz.BuchungsArt.Contains(mKontext.GD.SystemEinstellungen.ZK7Bezeichnung))
+                if (IstZeitkontoZeile(lDatensatz.BuchungsArt, mKontext.GD.SystemEinstellungen.ZK7Bezeichnung))
                 {
                     if (!mKontext.GD.SystemEinstellungen.ZK7Sichtbar)
                     {
@@ -319,6 +318,16 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                 lFiltertDatensatz.Add(lDatensatz);
             }
             return lFiltertDatensatz;
+        }
+
+        private bool IstZeitkontoZeile(string pBuchungsArt, string pBezeichnung)
+        {
+            if (string.IsNullOrEmpty(pBezeichnung))
+            {
+                return false;
+            }
+            return pBuchungsArt == pBezeichnung
+                || pBuchungsArt == string.Format(mStrings["JahresübersichtSumme"], pBezeichnung);
         }
 
         private MitarbeiterOrgEinheit LiefereMitarbeiterLautBerechtigung(TSZKontext pKontext, Berechtigung.RechtJahresübersichtImWeb pZugriffsrecht, int pJahr)
