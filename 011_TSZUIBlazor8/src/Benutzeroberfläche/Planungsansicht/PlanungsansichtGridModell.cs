@@ -504,14 +504,24 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Planungsansicht
                 mIsAsyncFunctionRunning = true; // Sperre aktivieren, damit für einen Benutzer nur ein Thred gleichzetig arbtetiet.
                 // The cockpit data is read on a separate database instance, lNeueDB, which is
                 // disposed when this method ends after the await.
-                await Task.Run(() =>
+                try
                 {
-                    lCockpitDaten = BcCockpit.LiefereCockpitDaten(lNeueDB, mKontext.GD, lMitarbeiter);
-                    MitarbeiterCockpitInfos.Add(pMitarbeiterId, lCockpitDaten);
-                });
-                // Aktualisieren releases the flag and then notifies the view, so the next
-                // employee's load can start.
-                Aktualisieren();
+                    await Task.Run(() =>
+                    {
+                        lCockpitDaten = BcCockpit.LiefereCockpitDaten(lNeueDB, mKontext.GD, lMitarbeiter);
+                        MitarbeiterCockpitInfos.Add(pMitarbeiterId, lCockpitDaten);
+                    });
+                }
+                catch (Exception lEx)
+                {
+                    System.Diagnostics.Debug.WriteLine(lEx);
+                }
+                finally
+                {
+                    // Aktualisieren releases the flag and then notifies the view, so the next
+                    // employee's load can start.
+                    Aktualisieren();
+                }
             }
         }
 
