@@ -32,7 +32,7 @@ public class PlanungsansichtSeiteModell : IDisposable
     
     public ZeitFilterModell ZFModell { get; set; }
 
-    public MitarbeiterOrgEinheitenMehrfachModell MFModell { get; }
+    public MitarbeiterOrgEinheitenMehrfachModell MFModell { get; private set; }
     public Berechtigung Berechtigungen => mKontext.Berechtigungen;
 
     public bool HatBerechtigungAntragStellen => Berechtigungen.WebAnträgeStellen > 0;
@@ -101,7 +101,8 @@ public class PlanungsansichtSeiteModell : IDisposable
         // changed elsewhere are picked up.
         mDB = TSZDBFunktionen.NeueDB();
         mKontext.AktualisiereBerechtigungen(mDB);
-        BestimmeMitarbeiterFilterModell();
+        MFModell?.Dispose();
+        MFModell = BestimmeMitarbeiterFilterModell();
         Aktualisieren();
     }
 
