@@ -135,6 +135,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Tagessummen
             // The single-employee update passes false here, while the full reload in
             // AktualisiereDaten passes true.
             TagessummenUILogik.ErsetzeTagessummen(lSortierteListe.ToList(), TagessummenDataGridModell.Tagessummen, false);
+            // The status panel covers all selected employees, not only the changed one.
+            BcTagessummen.SucheTagessummen(mDB, MitarbeiterFilterModell.SelektierteMitarbeiterIDs.ToList(), ZeitFilterModell.Zeitraum.Start ?? DateTime.Today, ZeitFilterModell.Zeitraum.End ?? DateTime.Today, mKontext.GD, lGeräteÜberfällig, out lStatus);
             TagessummenStatusModell.SetzeStatus(lStatus, lGeräteÜberfällig);
         }
 
@@ -205,9 +207,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Tagessummen
             }
 
             var lAnzuzeigendeTagessummen = TagessummenDataGridModell.LiefereTagessummenGemässSortierungImGrid();
-            // Start and End are dereferenced with .Value, so the period must have both ends set
-            // once the grid has rows.
-            var lBericht = FacBerichte.LiefereTagessummenBericht(lAnzuzeigendeTagessummen, ZeitFilterModell.Zeitraum.Start.Value, ZeitFilterModell.Zeitraum.End.Value, false, mKontext.GD);
+            // A missing start or end falls back to today, as when the data is loaded.
+            var lBericht = FacBerichte.LiefereTagessummenBericht(lAnzuzeigendeTagessummen, ZeitFilterModell.Zeitraum.Start ?? DateTime.Today, ZeitFilterModell.Zeitraum.End ?? DateTime.Today, false, mKontext.GD);
             await BerichtAnzeige.ZeigeBerichtAlsDialog(lBericht, mDialogService);
         }
 
@@ -220,7 +221,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Tagessummen
                 return;
             }
             List<TTagessumme> lAnzuzeigendeTagessummen = TagessummenDataGridModell.Tagessummen;
-            var lBericht = FacBerichte.LiefereSaldoÜbersichtBericht(mDB, lAnzuzeigendeTagessummen, ZeitFilterModell.Zeitraum.Start.Value, ZeitFilterModell.Zeitraum.End.Value, mKontext.GD);
+            var lBericht = FacBerichte.LiefereSaldoÜbersichtBericht(mDB, lAnzuzeigendeTagessummen, ZeitFilterModell.Zeitraum.Start ?? DateTime.Today, ZeitFilterModell.Zeitraum.End ?? DateTime.Today, mKontext.GD);
             await BerichtAnzeige.ZeigeBerichtAlsDialog(lBericht, mDialogService);
         }
 
