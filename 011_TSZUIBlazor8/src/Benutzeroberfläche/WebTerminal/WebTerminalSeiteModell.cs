@@ -316,10 +316,13 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.WebTerminal
             }
             // Each refresh swaps mDB for a new changeable context. Later reads in
             // SetzeAuftragsdaten and LiefereStellvertretungen use whichever context is current.
+            TSZDB lAlteDB = mDB;
             mDB = TSZDBFunktionen.NeueDBZumÄndern();
+            lAlteDB?.Dispose();
             TBenutzer lMitarbeiter = mDB.tBenutzer.Find(mKontext.UserID);
             if (lMitarbeiter != null)
             {
+                mMitarbeiter = lMitarbeiter;
                 // If the employee is not found, the previous cockpit data stays in place.
                 mCockpit = BcCockpit.LiefereCockpitDaten(mDB, mKontext?.GD, lMitarbeiter);
             }
