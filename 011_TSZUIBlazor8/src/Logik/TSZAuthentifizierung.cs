@@ -93,7 +93,7 @@ namespace TSZ.UI.Blazor8.Logik
             var BaseUrl = new Uri(pNavigationManager.BaseUri.Trim('/'));
             var Uri = new Uri(pNavigationManager.Uri.Trim('/'));
             NameValueCollection lSammlung = HttpUtility.ParseQueryString(Uri.Query);
-            string DownOnLink = Uri.AbsolutePath.Replace(BaseUrl.AbsolutePath, "");
+            string DownOnLink = BaseUrl.AbsolutePath == "/" ? Uri.AbsolutePath.TrimEnd('/') : Uri.AbsolutePath.Replace(BaseUrl.AbsolutePath, "");
             DownOnLink = DownOnLink?.Trim('/');
             if (!string.IsNullOrEmpty(DownOnLink))
             {
@@ -150,10 +150,10 @@ namespace TSZ.UI.Blazor8.Logik
             var BaseUrl = new Uri(pNavigationManager.BaseUri.Trim('/'));
             var Uri = new Uri(pNavigationManager.Uri.Trim('/'));
             NameValueCollection lSammlung = HttpUtility.ParseQueryString(Uri.Query);
-            string DownOnLink = Uri.AbsolutePath.Replace(BaseUrl.AbsolutePath, "");
+            string DownOnLink = BaseUrl.AbsolutePath == "/" ? Uri.AbsolutePath.TrimEnd('/') : Uri.AbsolutePath.Replace(BaseUrl.AbsolutePath, "");
             if (!string.IsNullOrEmpty(DownOnLink))
             {
-                lSammlung.Add("Ziel", BaseUrl.AbsolutePath + DownOnLink);
+                lSammlung.Add("Ziel", BaseUrl.AbsolutePath.TrimEnd('/') + DownOnLink);
             }
             return lSammlung.ToString();
         }
@@ -322,7 +322,7 @@ namespace TSZ.UI.Blazor8.Logik
             var Ergebnis = await mSignInManager.PasswordSignInAsync(userName: pBenutzername,
                                                                     password: pPasswort,
                                                                     isPersistent: pAnmeldungSpeichern,
-                                                                    lockoutOnFailure: false);
+                                                                    lockoutOnFailure: true);
             return Ergebnis.Succeeded;
         }
     }
