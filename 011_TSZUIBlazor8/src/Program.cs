@@ -125,12 +125,18 @@ namespace TSZ.UI.Blazor8
             
             builder.Services.AddRazorComponents().AddInteractiveServerComponents();
             builder.Services.AddRazorPages(KonfiguriereRazorPages);
-            builder.Services.AddServerSideBlazor(KonfiguriereBlazor);
+            builder.Services.AddServerSideBlazor(o => { KonfiguriereBlazor(o); o.DetailedErrors = builder.Environment.IsDevelopment(); });
             builder.Services.AddScoped<AuthenticationStateProvider,
                 RevalidatingIdentityAuthenticationStateProvider<TSZUser>>();
             builder.Services.AddLocalization();
             // Only registers the options; they are resolved after Build and applied per request.
             KonfiguriereLokalisierungsProvider(builder);
+
+            if (builder.Environment.IsDevelopment())
+            {
+                builder.Logging.AddDebug();
+                builder.Logging.AddConsole();
+            }
 
             mApp = builder.Build();
 
@@ -142,10 +148,6 @@ namespace TSZ.UI.Blazor8
 
             if (mApp.Environment.IsDevelopment())
             {
-                // Logging providers added to the builder after Build have no effect on the built
-                // app.
-                builder.Logging.AddDebug();
-                builder.Logging.AddConsole();
                 mApp.UseDeveloperExceptionPage();
 
             }
