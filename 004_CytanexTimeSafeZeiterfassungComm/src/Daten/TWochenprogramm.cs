@@ -66,10 +66,12 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
         }
 
         /// <summary>
-        /// Leaves the Geändert subscription of the dropped object in place.
+        /// Unsubscribes the dropped object from Geändert, so it no longer writes into WPParameter.
         /// </summary>
         public void CacheLöschen()
         {
+            if (mWPParameterCache != null)
+                mWPParameterCache.Geändert -= mWPParameterCache_Geändert;
             mWPParameterCache = null;
         }
         /// <summary>
