@@ -79,6 +79,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
         /// </summary>
         public void LöscheCache()
         {
+            if (mParameterCache != null)
+                mParameterCache.Geändert -= new SerialisierbareKlasse.GeändertEventHandler<SerialisierbareKlasse.GeändertEventArgs>(mWPParameterCache_Geändert);
             mParameterCache = null;
         }
 
@@ -92,12 +94,15 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
         public TAZRegelMonat Instanz { get { return this; } }
 
         /// <summary>
-        /// The cache is set without subscribing Geändert, so later changes to pParameter do not
-        /// update Parameter.
+        /// The previously cached object is unsubscribed; the new one writes its changes into Parameter.
         /// </summary>
         public void SetzeParameterCache(AZRegelMonatParameter pParameter)
         {
+            if (mParameterCache != null)
+                mParameterCache.Geändert -= new SerialisierbareKlasse.GeändertEventHandler<SerialisierbareKlasse.GeändertEventArgs>(mWPParameterCache_Geändert);
             mParameterCache = pParameter;
+            if (mParameterCache != null)
+                mParameterCache.Geändert += new SerialisierbareKlasse.GeändertEventHandler<SerialisierbareKlasse.GeändertEventArgs>(mWPParameterCache_Geändert);
         }
     }
 }
