@@ -79,8 +79,10 @@ namespace Cytanex.TimeSafeZeiterfassung.Common.Daten
 
         public void LöscheCache()
         {
-            // The handler stays attached here, so later changes to a previously returned object
-            // still write into Zugriffsrechte.
+            // The handler is detached, so a previously returned object no longer writes into
+            // Zugriffsrechte.
+            if (mBerechtigungCache != null)
+                mBerechtigungCache.Geändert -= mCache_Geändert;
             mBerechtigungCache = null;
         }
 
