@@ -211,6 +211,50 @@ namespace TSZ.Tests.Db
     }
   }
 
+  /// <summary>The employees' CSV export and import (the admin's employee panel), and yearly holidays of a calendar.</summary>
+  public class MitarbeiterImportUndFeiertageTests : LogikDatenbankBasis
+  {
+    public MitarbeiterImportUndFeiertageTests(NeueLogikDatenbank pDB) : base(pDB) { }
+
+    [Fact]
+    public void ExportierteMitarbeiterBehaltenBeimEinlesenIhrPasswort()
+    {
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        NeuerMitarbeiter(db, "Import");
+        BcTSZDB.Speichere(db, G);
+      }
+      var lKultur = System.Globalization.CultureInfo.GetCultureInfo("de-CH");
+      using (var lDatei = new MemoryStream())
+      {
+        using (var db = G.NeueTSZDB)
+          BcImportExport.ExportiereMitarbeiter(db.SucheMitarbeiter(), lDatei, lKultur);
+        BcImportExport.ImportiereMitarbeiter(lDatei, G.Lizenz, G, lKultur);   // the password column is empty
+      }
+      using (var db = G.NeueTSZDB)
+        Assert.Equal("Import", BcMitarbeiter.PrüfeAnmeldung(db, "import", "geheim")?.Nachname);
+    }
+
+    [Fact]
+    public void SchalttagFehltImGewöhnlichenJahr()
+    {
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        var k = BcFeiertage.NeuerFeiertagsKalender(db);
+        k.Name = "Jährlich";
+        foreach (var (lName, lDatum) in new[] { ("Neujahr", new DateTime(2024, 1, 1)), ("Schalttag", new DateTime(2024, 2, 29)) })
+        {
+          var ft = BcFeiertage.NeuerFeiertag(db, k, 2024);
+          (ft.Name, ft.Datum, ft.JedesJahrAnDiesemTag) = (lName, lDatum, true);
+        }
+        BcTSZDB.Speichere(db, G);
+        BcFeiertage.ErzeugeJährlicheFeiertage(db, 2025, k);
+        BcTSZDB.Speichere(db, G);
+        Assert.Equal(new[] { new DateTime(2025, 1, 1) }, k.Feiertage.Where(ft => ft.Datum.Year == 2025).Select(ft => ft.Datum));
+      }
+    }
+  }
+
   /// <summary>The day-total report of an employee, as the programs print it (German culture).</summary>
   public class TagessummenBerichtTests : LogikDatenbankBasis
   {
@@ -483,6 +527,32 @@ namespace TSZ.Tests.Db
         var ts = BcTagessummen.SucheTagessummen(db, new List<Guid> { id }, dienstag, dienstag, G, false, out var status).Single();
         Assert.Equal((504, 480), (ts.SollZeit, ts.IstZeit));
         Assert.True(status.BuchungenSindFehlerfrei);
+      }
+    }
+
+    [Fact]
+    public void PausenfensterOhneKorrekturBuchungsartGibtEineFehlerbuchung()
+    {
+      Guid id;
+      var dienstag = new DateTime(2025, 3, 4);
+      using (var db = G.NeueTSZDBZumÄndern)
+      {
+        var m = NeuerMitarbeiter(db, "Fenster");
+        m.Startdatum = dienstag;
+        var tp = DienstagsProgramm(db, m, "Mittagspause", 504);
+        // 00:30 break between 12:00 and 13:00, to be corrected, but no correction booking type chosen
+        tp._TPParameter.PflichtPausen.Add(new PflichtPause { _Von = "12:00", _Bis = "13:00", _Dauer = "00:30" });
+        tp._TPParameter.PausenVerletzungKorrigieren = true;
+        tp._TPParameter.PausenKorrekturBuchungsartID = null;
+        NeueBuchung(db, m, dienstag, 450, 960, Arbeitszeit);
+        id = m.Id;
+        BcTSZDB.Speichere(db, G);
+      }
+      using (var db = G.NeueTSZDB)
+      {
+        var ts = BcTagessummen.SucheTagessummen(db, new List<Guid> { id }, dienstag, dienstag, G, false, out _).Single();
+        Assert.Equal(510, ts.IstZeit);
+        Assert.Contains(ts.Buchungen, b => b.FehlerArtID == Konstanten.FehlerArt.PausenregelungVerletzt && b.Dauer == 0);
       }
     }
   }
