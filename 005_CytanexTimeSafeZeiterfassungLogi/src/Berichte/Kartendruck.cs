@@ -96,7 +96,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
 			TBenutzer instanz = (TBenutzer)Fields["Instanz"].Value;
 
 			((GrapeCity.ActiveReports.SectionReportModel.Label)rpt.Detail.Controls["mLabelName"]).Text = instanz._Name;
-			((GrapeCity.ActiveReports.SectionReportModel.Label)rpt.Detail.Controls["mLabelOrgEinheit"]).Text = instanz.TOrgEinheit.Name;
+			((GrapeCity.ActiveReports.SectionReportModel.Label)rpt.Detail.Controls["mLabelOrgEinheit"]).Text = instanz.TOrgEinheit?.Name;
 			((GrapeCity.ActiveReports.SectionReportModel.Label)rpt.Detail.Controls["mLabelPersNr"]).Text = instanz.PersonalNummerDB;
 
 			System.Drawing.Image image = instanz.Passbild;
