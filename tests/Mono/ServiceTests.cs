@@ -392,6 +392,42 @@ namespace TSZ.Tests.Mono
       }
     }
 
+    [Fact]
+    public void KABA_Buchungsdatei_mit_unlesbaren_Zeilen_übernimmt_die_übrigen()
+    {
+      string lOrdner = Path.Combine(Path.GetTempPath(), "tsz-mono-kaba-" + Guid.NewGuid().ToString("N"));
+      Guid lID;
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        db.tBenutzer.Find(D.Ben).GeraeteKartenNr = "4711";
+        var lG = BcGeräte.NeuesClientModeGerät(db);
+        lG.GeraeteTyp = "KABA B-Comm Server";
+        lG.KABABCommBookingFileName = Path.Combine(lOrdner, "booking.txt");
+        lG.KABABCommStammsatzFileName = Path.Combine(lOrdner, "master.txt");
+        lG.KABAKartenNummerTyp = (int)Konstanten.KABAKartenNummerTyp.BadgeNr;
+        lID = lG.Id;
+        BcTSZDB.Speichere(db, D.G);
+      }
+      // Ben's card three times, as the fake KABA writes it: with a blank Satzart, cut off in the time, and whole
+      string lZeit = DateTime.Now.ToString("yyMMddHHmmss");
+      Directory.CreateDirectory(lOrdner);
+      File.WriteAllText(Path.Combine(lOrdner, "booking.txt"), "AA0  2" + lZeit + "04711\r\nAA0012" + lZeit.Substring(0, 6) + "\r\nAA0012" + lZeit + "04711\r\n");
+      FacService.Starte(false);
+      try
+      {
+        Assert.True(MonoDatenbank.Warte(() =>
+        {
+          using (var db = D.G.NeueTSZDB)
+            return db.SucheZeiteinträge(pMitarbeiterID: D.Ben).Any(z => z.TGeraet != null && z.TGeraet.Id == lID);
+        }, 60));
+      }
+      finally
+      {
+        FacService.Stoppe();
+        RäumeGeräteAuf(g => g.Id == lID);
+      }
+    }
+
     /// <summary>
     /// Devices of a test are hidden afterwards and their time entries removed, so the service leaves them alone
     /// and the other tests see only their own entries.
