@@ -228,7 +228,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
                 }
                 else
                 {
-                    pZelle.Text     = pMitarbeiter._Name;
+                    pZelle.Text     = Server.HtmlEncode(pMitarbeiter._Name);
                     pZelle.CssClass = mCSS_MitarbeiterSpalte;
                 }
             }
