@@ -156,6 +156,20 @@ namespace TSZ.Tests.Webclient
     }
 
     [Fact]
+    public void MitarbeiterPerPutSpeichertAusblendenInAnwesenheitsübersicht()
+    {
+      using var client = mSite.NeuerClient();
+      Mitarbeiter(client);
+      foreach (bool wert in new[] { true, false })
+      {
+        var put = Rest(client, HttpMethod.Put, "API/V1/Mitarbeiter", new { PersonalNr = "W1", InAnwesenheitsÜbersichtAusblenden = wert });
+        Assert.True(put.IsSuccessStatusCode, put.Content.ReadAsStringAsync().Result);
+        string text = Rest(client, HttpMethod.Post, "API/V1/Mitarbeiter", new { PersonalNr = "W1" }).Content.ReadAsStringAsync().Result;
+        Assert.Contains("\"InAnwesenheitsÜbersichtAusblenden\":" + (wert ? "true" : "false"), text);
+      }
+    }
+
+    [Fact]
     public void AnmeldungÖffnetWebterminalMitMitarbeiter()
     {
       using var client = mSite.NeuerClient();
@@ -202,6 +216,32 @@ namespace TSZ.Tests.Webclient
 
       string einträge = client.GetStringAsync("Zeiteintraege.aspx").Result;
       Assert.Contains("Kommen", Regex.Match(einträge, "<table class=\"Tabelle\">.*</table>", RegexOptions.Singleline).Value);
+    }
+
+    [Fact]
+    public void StempelnPerAdresseWirdBeimPostbackNichtWiederholt()
+    {
+      using var client = mSite.NeuerClient();
+      Mitarbeiter(client);
+      Assert.Equal(HttpStatusCode.Found, Anmelden(client, "wanda", "geheim1").StatusCode);
+      int Einträge() => Convert.ToInt32(mSite.Sql("SELECT COUNT(*) FROM \"dbo\".\"tZeiteintrag\" z JOIN \"dbo\".\"tBenutzer\" b ON z.\"BenutzerID\" = b.\"ID\" WHERE b.\"PersonalNummer\" = 'W1'"));
+      int vorher = Einträge();
+      string terminal = client.GetStringAsync("WebTerminal.aspx?Stempeln=1").Result;
+      Assert.Equal(vorher + 1, Einträge());
+      // "Gehen" posts back to the same address: it stamps once, the address's stamp is not repeated.
+      string ziel = Regex.Match(terminal, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)\"[^>]*>Gehen<").Groups[1].Value;
+      Assert.NotEqual("", ziel);
+      var formular = new Dictionary<string, string>
+      {
+        ["__EVENTTARGET"] = ziel,
+        ["__EVENTARGUMENT"] = "",
+        ["__VIEWSTATE"] = WebclientSite.Feld(terminal, "__VIEWSTATE"),
+        ["__EVENTVALIDATION"] = WebclientSite.Feld(terminal, "__EVENTVALIDATION"),
+      };
+      string aktion = WebUtility.HtmlDecode(Regex.Match(terminal, "<form [^>]*action=\"([^\"]*)\"").Groups[1].Value).TrimStart('.', '/');
+      Assert.Contains("Stempeln=1", aktion);
+      Assert.Equal(HttpStatusCode.OK, client.PostAsync(aktion, new FormUrlEncodedContent(formular)).Result.StatusCode);
+      Assert.Equal(vorher + 2, Einträge());
     }
 
     [Fact]
