@@ -93,8 +93,9 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         public void LöscheMindestpause(PflichtPause pMindestpause)
         {
             RegelParameter.PflichtPausen.Remove(pMindestpause);
-            // Removing a break does not raise Geändert, unlike adding or editing.
+            // Removing a break raises Geändert, like adding or editing.
             AktualisiereMindestpausen();
+            Geändert?.Invoke();
         }
 
         /// <summary>
