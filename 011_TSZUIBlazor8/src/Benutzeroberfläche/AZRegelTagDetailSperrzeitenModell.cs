@@ -87,8 +87,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         public void LöscheSperrzeit(Zeitbereich pBlockzeit)
         {
             RegelParameter.Sperrzeiten.Remove(pBlockzeit);
-            // Deleting does not raise Geändert.
             AktualisiereSperrzeiten();
+            Geändert?.Invoke();
         }
 
         /// <summary>
