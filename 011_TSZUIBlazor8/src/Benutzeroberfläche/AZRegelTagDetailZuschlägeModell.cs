@@ -84,9 +84,10 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         /// </summary>
         public void LöscheZuschlag(ZuschlagProTageszeit pZuschlag)
         {
-            // Deleting does not raise Geändert, unlike adding and editing.
+            // Deleting raises Geändert, like adding and editing.
             RegelParameter.ZuschlägeProTageszeit.Remove(pZuschlag);
             AktualisiereZuschläge();
+            Geändert?.Invoke();
         }
 
         /// <summary>
