@@ -37,6 +37,31 @@ namespace TSZ.Tests.Blazor
     }
 
     [Fact]
+    public async Task BuchungenWerdenNachAuftragsIDGefiltert()
+    {
+      var lApi = mSite.Api();
+      var lHeute = DateTime.Today;
+      var lAuftrag = await Json(await lApi.PutAsJsonAsync("API/V1/Auftrag", new { Auftragsnummer = "A-Filter", Bezeichnung = "Filter", Aktiv = true }));
+      var lMitAuftrag = await Json(await lApi.PutAsJsonAsync("API/V1/Buchung", new { PersNr = "1", Datum = lHeute, Start = 780, Stop = 840, Buchungsart = "Arbeitszeit", AuftragNr = "A-Filter" }));
+      await Json(await lApi.PutAsJsonAsync("API/V1/Buchung", new { PersNr = "1", Datum = lHeute, Start = 840, Stop = 900, Buchungsart = "Arbeitszeit" }));
+
+      var lListe = await Json(await lApi.PostAsJsonAsync("API/V1/Buchung", new { PersonalNr = "1", Von = lHeute, Bis = lHeute, AuftragID = lAuftrag.GetProperty("ID").GetGuid() }));
+      var lBuchung = Assert.Single(lListe.GetProperty("Datensätze").EnumerateArray());
+      Assert.Equal(lMitAuftrag.GetProperty("ID").GetGuid(), lBuchung.GetProperty("ID").GetGuid());
+    }
+
+    [Fact]
+    public async Task AuftragMitUnbekannterIDWirdÜberSeineNummerGespeichert()
+    {
+      var lApi = mSite.Api();
+      var lNeu = await lApi.PutAsJsonAsync("API/V1/Auftrag", new { Auftragsnummer = "A-Nummer", Bezeichnung = "Erst", Aktiv = true });
+      Assert.Equal(HttpStatusCode.Created, lNeu.StatusCode);
+      var lGeändert = await lApi.PutAsJsonAsync("API/V1/Auftrag", new { Auftragsnummer = "A-Nummer", ID = Guid.NewGuid(), Bezeichnung = "Zweit" });
+      Assert.Equal(HttpStatusCode.OK, lGeändert.StatusCode);
+      Assert.Equal((await Json(lNeu)).GetProperty("ID").GetGuid(), (await Json(lGeändert)).GetProperty("ID").GetGuid());
+    }
+
+    [Fact]
     public async Task FalscherOderFehlenderSchlüsselGibt401()
     {
       var lFalsch = await mSite.Api("falsch").PutAsJsonAsync("API/V1/Buchung", new { PersNr = "1", Datum = DateTime.Today, Buchungsart = "Arbeitszeit" });
@@ -60,6 +85,16 @@ namespace TSZ.Tests.Blazor
       var lMitarbeiter = Assert.Single(lListe.GetProperty("Datensätze").EnumerateArray());
       Assert.Equal("Muster", lMitarbeiter.GetProperty("Nachname").GetString());
       Assert.Equal("anna", lMitarbeiter.GetProperty("Benutzername").GetString());
+    }
+
+    [Fact]
+    public async Task MitarbeiterWirdInDerAnwesenheitsübersichtAusgeblendet()
+    {
+      var lApi = mSite.Api();
+      await Json(await lApi.PutAsJsonAsync("API/V1/Mitarbeiter", new { PersonalNr = "1", InAnwesenheitsÜbersichtAusblenden = true }));
+      var lMitarbeiter = Assert.Single((await Json(await lApi.PostAsJsonAsync("API/V1/Mitarbeiter", new { PersonalNr = "1" }))).GetProperty("Datensätze").EnumerateArray());
+      Assert.True(lMitarbeiter.GetProperty("InAnwesenheitsÜbersichtAusblenden").GetBoolean());
+      await Json(await lApi.PutAsJsonAsync("API/V1/Mitarbeiter", new { PersonalNr = "1", InAnwesenheitsÜbersichtAusblenden = false }));
     }
 
     [Fact]
