@@ -161,10 +161,11 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         public void ButtonAktualisieren()
         {
             // A fresh database instance drops cached entities, so permissions and rows are read
-            // anew; the old instance is replaced without being disposed.
+            // anew; the old instance is disposed.
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDB();
             mKontext.AktualisiereBerechtigungen(mDB);
-            BestimmeMitarbeiterFilterModell();
+            MFModell = BestimmeMitarbeiterFilterModell();
             Aktualisieren();
         }
 
