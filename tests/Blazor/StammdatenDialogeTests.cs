@@ -1,4 +1,5 @@
 using Cytanex.TimeSafeZeiterfassung.Common.Daten;
+using Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Routing;
 using Microsoft.AspNetCore.Components.Web;
@@ -131,6 +132,34 @@ namespace TSZ.Tests.Blazor
             await lGespeichert;
 
             Assert.Contains(lSeite.Feiertagskalender, k => k.Name == "Kalender Test");
+        }
+
+        /// <summary>Holidays copied into a year that is no leap year: 29 February is left out, the others are copied.</summary>
+        [Fact]
+        public async Task FeiertageEinfügenÜberspringtDen29FebruarImGemeinjahr()
+        {
+            await using var lScope = mSite.Services.CreateAsyncScope();
+            var lKontext = mSite.Sitzung(lScope);
+            using var lDB = TSZDBFunktionen.NeueDBZumÄndern();
+            var lKalender = BcFeiertage.NeuerFeiertagsKalender(lDB);
+            var lFeiertage = new List<TFeiertag> { new() { Name = "Schalttag", Datum = new DateTime(2024, 2, 29) }, new() { Name = "Bundesfeier", Datum = new DateTime(2024, 8, 1) } };
+            var lModell = new FeiertagEinfügenDialogModell(lDB, lKontext, lKontext.Strings, lScope.ServiceProvider.GetRequiredService<IDialogService>(), lFeiertage, lKalender, 2025);
+
+            Assert.True(lModell.FügeFeiertageEin());
+            Assert.Equal([new DateTime(2025, 8, 1)], lDB.tFeiertag.Local.Where(f => f.TFeiertagsKalender == lKalender).Select(f => f.Datum));
+        }
+
+        /// <summary>A holiday whose date was cleared is not saved; the dialog stays open.</summary>
+        [Fact]
+        public async Task FeiertagOhneDatumWirdNichtGespeichert()
+        {
+            await using var lScope = mSite.Services.CreateAsyncScope();
+            var lKontext = mSite.Sitzung(lScope);
+            using var lDB = TSZDBFunktionen.NeueDBZumÄndern();
+            var lModell = new FeiertagDetailDialogModell(lDB, lKontext, lKontext.Strings, lScope.ServiceProvider.GetRequiredService<IDialogService>(), null, BcFeiertage.NeuerFeiertagsKalender(lDB), 2025) { Name = "Bundesfeier", Datum = null };
+
+            Assert.False(lModell.ValidierungIstOk());
+            Assert.False(lModell.Speichere());
         }
 
         /// <summary>
