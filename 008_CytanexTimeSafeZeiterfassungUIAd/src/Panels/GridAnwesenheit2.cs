@@ -120,9 +120,9 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
 
             if (!this.mDarstellungen.ContainsKey(lKey))
             {
-                // Reset happens before Clone, so the new appearance starts from defaults and not
-                // from a cached appearance this row may already hold.
-                pZeile.Appearance.Reset();
+                // A fresh appearance before Clone, so the new appearance starts from defaults and
+                // not from a cached appearance this row may already hold.
+                pZeile.Appearance = new Infragistics.Win.Appearance();
                 Infragistics.Win.Appearance lNeueDarstellung = (Infragistics.Win.Appearance)pZeile.Appearance.Clone();
                 lNeueDarstellung.BackColor = pHintergrundfarbe;
                 // The text colour is chosen for contrast against the background: black on light
