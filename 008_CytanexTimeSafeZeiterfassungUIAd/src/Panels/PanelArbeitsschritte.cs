@@ -132,6 +132,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Panels
             if ( mGridArbeitsschritte.ActiveRow == null ) return;
 
             var Arbeitsschritt = FormHilfsfunktionen.DatenObjektAusZeile<Common.Daten.TArbeitsschritt>(mGridArbeitsschritte.ActiveRow);
+            if (Arbeitsschritt == null) return;
 
 
             // Löschen verifizieren
