@@ -294,7 +294,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                 Speichern();
                 //Neuen Eintrag selektieren
                 int index = mBindTagesprogramme.Add(tp);
-                mGridTagesprogramme.ActiveRow = mGridTagesprogramme.Rows[index];
+                mGridTagesprogramme.ActiveRow = mGridTagesprogramme.Rows.GetRowWithListIndex(index);
                 GridAktualisieren(mGridTagesprogramme);
             }
             else
@@ -382,7 +382,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                 if (AZRegelTagDetail.Zeige(this.ParentForm, TSZDB, tpNeu) == DialogResult.OK)
                 {
                     int index = mBindTagesprogramme.Add(tpNeu);
-                    mGridTagesprogramme.ActiveRow = mGridTagesprogramme.Rows[index];
+                    mGridTagesprogramme.ActiveRow = mGridTagesprogramme.Rows.GetRowWithListIndex(index);
                     GridAktualisieren(mGridTagesprogramme);
                 }
                 else
