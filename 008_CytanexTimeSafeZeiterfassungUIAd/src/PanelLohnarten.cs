@@ -150,10 +150,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             var neueLohnart = BcLohn.ErzeugeNeueLohnart(TSZDB);
             neueLohnart.Beschreibung = Resources.Neu;
             neueLohnart.Nummer = "9999";
-            // The index returned by Add is used to pick the grid row, on the assumption that grid
-            // rows and the list have the same order at this point.
+            // The grid row is looked up by the list index returned by Add, so sorting does not
+            // matter.
             int i = mBindeLohnarten.Add(neueLohnart);
-            mGrid.ActiveRow = mGrid.Rows[i];
+            mGrid.ActiveRow = mGrid.Rows.GetRowWithListIndex(i);
 
             GridAktualisieren(mGrid);
 
