@@ -250,9 +250,8 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             // The entry is added to the binding list only after the dialog is confirmed; a
             // cancelled new entry never appears in the grid.
             int vNeuePos = mBindPlantagStamm.Add( vNeuerEintrag );
-            // Add returns the index in the binding list, which is taken to match the grid row
-            // index.
-            mGrid.ActiveRow = mGrid.Rows[ vNeuePos ];
+            // Add returns the index in the binding list; the grid row is looked up by it.
+            mGrid.ActiveRow = mGrid.Rows.GetRowWithListIndex( vNeuePos );
             mGrid.ActiveRow.Refresh( RefreshRow.ReloadData );
             GridAktualisieren( this.mGrid );
          }
@@ -326,7 +325,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             if ( BearbeiteEintrag( vDesignKopie ) )
             {
                int vNeuePos = mBindPlantagStamm.Add( vDesignKopie );
-               mGrid.ActiveRow = mGrid.Rows[ vNeuePos ];
+               mGrid.ActiveRow = mGrid.Rows.GetRowWithListIndex( vNeuePos );
                GridAktualisieren( this.mGrid );
             }
 
