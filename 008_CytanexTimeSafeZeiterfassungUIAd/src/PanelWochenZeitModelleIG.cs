@@ -142,10 +142,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
       if (AZRegelWocheDetail.Zeige(ParentForm, TSZDB, tNeuesWochenprogramm) == DialogResult.OK)
       {
         Speichern();
-        // Add returns the list index of the new item, used directly as the grid row index to
-        // activate it.
+        // Add returns the list index of the new item; the grid row with that list index is
+        // activated.
         var tNeuePosition = mBindWochenprogramm.Add(tNeuesWochenprogramm);
-        mGridWochenprogramme.ActiveRow = mGridWochenprogramme.Rows[tNeuePosition];
+        mGridWochenprogramme.ActiveRow = mGridWochenprogramme.Rows.GetRowWithListIndex(tNeuePosition);
         GridAktualisieren(mGridWochenprogramme);
       }
       else
@@ -170,7 +170,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
         {
           Speichern();
           var tNeuePosition = mBindWochenprogramm.Add(tDuplikat);
-          mGridWochenprogramme.ActiveRow = mGridWochenprogramme.Rows[tNeuePosition];
+          mGridWochenprogramme.ActiveRow = mGridWochenprogramme.Rows.GetRowWithListIndex(tNeuePosition);
           GridAktualisieren(mGridWochenprogramme);
         }
         else
