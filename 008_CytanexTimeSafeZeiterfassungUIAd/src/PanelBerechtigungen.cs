@@ -118,7 +118,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                 // Add returns the index of the new item in the binding list, and that index is
                 // used to activate the new row.
                 var pos = mBindBerechtigungen.Add(ngrp);
-                mGridBerechtigungen.ActiveRow = mGridBerechtigungen.Rows[pos];
+                mGridBerechtigungen.ActiveRow = mGridBerechtigungen.Rows.GetRowWithListIndex(pos);
                 GridAktualisieren(mGridBerechtigungen);
             }
             else
@@ -143,7 +143,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             if (BerechtigungDetail._Anzeigen(this.ParentForm, TSZDB, bnd) == System.Windows.Forms.DialogResult.OK)
             {
                 var pos = mBindBerechtigungen.Add(bnd);
-                mGridBerechtigungen.ActiveRow = mGridBerechtigungen.Rows[pos];
+                mGridBerechtigungen.ActiveRow = mGridBerechtigungen.Rows.GetRowWithListIndex(pos);
                 GridAktualisieren(mGridBerechtigungen);
             }
             else
