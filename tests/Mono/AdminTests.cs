@@ -180,6 +180,27 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Arbeitsschrittpanel_Neu_öffnet_die_Nummer_zum_Bearbeiten()
+    {
+      // "Neu" on the work steps panel: the new step's number cell is in edit mode
+      MeldeSuperUserAn();
+      bool lBearbeitet;
+      using (var lForm = new Form())
+      {
+        var lPanel = ZeigePanel(lForm, new PanelArbeitsschritte());
+        typeof(PanelArbeitsschritte).GetMethod("ArbeitsschrittHinzufügen", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPanel, null);
+        lBearbeitet = Feld<UltraGrid>(lPanel, "mGridArbeitsschritte").Controls.OfType<DataGridView>().Single().IsCurrentCellInEditMode;
+        lPanel.DeAktivieren();
+      }
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        db.tArbeitsschritt.RemoveRange(db.tArbeitsschritt.Where(a => a.Nummer == "<Neu>"));
+        BcTSZDB.Speichere(db, D.G);
+      }
+      Assert.True(lBearbeitet);
+    }
+
+    [Fact]
     public void Antragsdialog_bietet_die_Antragsarten_an()
     {
       // a request type as PanelAntragsarten creates one; the dialog opened for the signed-in employee as PanelAnträge does
