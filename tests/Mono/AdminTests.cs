@@ -1240,6 +1240,63 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Einsatzplanung_Einfügen_mit_ungültigem_Ziel_ändert_nichts()
+    {
+      // Ben's last two days of the range planned "S" and "F", both copied and pasted on the last day, whose neighbour is
+      // no day: the overwrite question answered Yes, the invalid target reported, and the last day keeps its "F"
+      MeldeEinsatzplanerAn();
+      Guid lS, lF;
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        var lStamm = BcPlanung.NeuerPlantagStamm(db);
+        lStamm.Kürzel = "S";
+        lStamm.Bezeichnung = "Spätdienst";
+        lS = lStamm.id;
+        lStamm = BcPlanung.NeuerPlantagStamm(db);
+        lStamm.Kürzel = "F";
+        lStamm.Bezeichnung = "Frühdienst";
+        lF = lStamm.id;
+        BcTSZDB.Speichere(db, D.G);
+      }
+      string lText;
+      DateTime lBis;
+      using (var lForm = new Form { Width = 1400, Height = 700 })
+      {
+        var lPanel = ZeigePanel(lForm, new PanelPlanung());
+        var lPlanung = Feld<GridPlanung>(lPanel, "mGridPlanung");
+        var lGrid = Feld<UltraGrid>(lPlanung, "mGrid");
+        var lFilter = Feld<object>(lPanel, "mFilterDatumsbereich");
+        var lVon = (DateTime)lFilter.GetType().GetProperty("Von").GetValue(lFilter);
+        lBis = (DateTime)lFilter.GetType().GetProperty("Bis").GetValue(lFilter);
+        var lBen = lGrid.Rows.Single(r => r.Cells["MitarbeiterName"].Text.StartsWith("Ben"));
+        Func<DateTime, UltraGridCell> lZelle = d => lBen.Cells["_PT_" + ((d - lVon).Days + 1)];
+        var lDB = Feld<TSZDB>(lPlanung, "mTSZDB");
+        lZelle(lBis.AddDays(-1)).Value = lDB.tPlantagStamm.Find(lS);
+        lZelle(lBis).Value = lDB.tPlantagStamm.Find(lF);
+        lGrid.Selected.Cells.Clear();
+        lGrid.Selected.Cells.Add(lZelle(lBis.AddDays(-1)));
+        lGrid.Selected.Cells.Add(lZelle(lBis));
+        typeof(GridPlanung).GetMethod("CopyPasteKopiereSelektion", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPlanung, null);
+        typeof(GridPlanung).GetField("mAktiveZelle", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(lPlanung, lZelle(lBis));
+        using (var lJa = new Timer { Interval = 300 })
+        {
+          lJa.Tick += (s, e) => Application.OpenForms.OfType<Form>().SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "Yes" || b.Text == "OK")?.PerformClick();
+          lJa.Start();
+          typeof(GridPlanung).GetMethod("CopyPasteFügeSelektionEin", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lPlanung, null);
+        }
+        lText = lZelle(lBis).Text;
+        lPanel.DeAktivieren();
+      }
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        db.tPlantag.RemoveRange(db.tPlantag.Where(p => p.PlantagStammID == lS || p.PlantagStammID == lF));
+        db.tPlantagStamm.RemoveRange(db.tPlantagStamm.Where(p => p.id == lS || p.id == lF));
+        BcTSZDB.Speichere(db, D.G);
+      }
+      Assert.Equal("F", lText);
+    }
+
+    [Fact]
     public void Einsatzplanung_bleibt_nach_einem_Klick_gerollt()
     {
       // the grid rolled halfway by its scroll bar, a cell of Ben clicked (the panel reloads the rows): the cell stays where it
