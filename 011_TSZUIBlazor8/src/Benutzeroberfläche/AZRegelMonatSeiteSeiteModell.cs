@@ -58,7 +58,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             mFortschrittService.AnzeigenAsync(500, Strings["Daten werden geladen ..."]);
 
             // A new context is created on every refresh so the list shows saved changes rather
-            // than cached entities; the old context is not disposed here.
+            // than cached entities; the old context is disposed.
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDBZumÄndern();
             MonatsArbeitszeitRegeln = mDB.SucheAZRegelnMonat();
             Geändert?.Invoke();
@@ -128,6 +129,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
             // Bei der Arbeitszeitregel wird das DB-Objekt verwendet. Es muss aktualisiert werden, da speichern die
             // Objekte verwirft.
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDB();
             AktualisiereArbeitszeitRegeln();
         }
@@ -153,6 +155,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
             // Bei der Arbeitszeitregel wird das DB-Objekt verwendet. Es muss aktualisiert werden, da speichern die
             // Objekte verwirft.
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDB();
             AktualisiereArbeitszeitRegeln();
         }
