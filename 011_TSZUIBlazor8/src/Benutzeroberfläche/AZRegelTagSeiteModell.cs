@@ -121,7 +121,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
             // A fresh context is created on every reload so the list reflects the current database
             // state rather than tracked entities from an earlier load; the previous context is
-            // replaced without being disposed here.
+            // disposed.
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDBZumÄndern();
             // Passing null as the search term loads all names; name filtering happens afterwards
             // per row in SucheFilter using SucheText.
@@ -170,6 +171,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             }
 
             // This context is overwritten at once by the reload below, which creates its own.
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDB();
             AktualisiereArbeitszeitRegeln();
         }
@@ -193,6 +195,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
                 return;
             }
 
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDB();
             AktualisiereArbeitszeitRegeln();
         }
