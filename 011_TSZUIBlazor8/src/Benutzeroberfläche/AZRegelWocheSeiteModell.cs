@@ -77,8 +77,9 @@ public class AZRegelWocheSeiteModell : IDisposable
         // as given.
         mFortschrittService.AnzeigenAsync(500, Strings["Daten werden geladen ..."]);
 
-        // The previous context is replaced without being disposed here; only the last one is
-        // disposed in Dispose.
+        // The previous context is disposed and replaced here; the last one is disposed in
+        // Dispose.
+        mDB?.Dispose();
         mDB = TSZDBFunktionen.NeueDBZumÄndern();
         ArbeitszeitRegeln = TSZDBEx.SucheAZRegelnWoche(mDB, default);
         
@@ -139,6 +140,7 @@ public class AZRegelWocheSeiteModell : IDisposable
         }
 
         // Immediately overwritten by the reload below, which creates its own context.
+        mDB?.Dispose();
         mDB = TSZDBFunktionen.NeueDB();
         AktualisiereArbeitszeitRegeln();
     }
@@ -161,6 +163,7 @@ public class AZRegelWocheSeiteModell : IDisposable
             return;
         }
 
+        mDB?.Dispose();
         mDB = TSZDBFunktionen.NeueDB();
         AktualisiereArbeitszeitRegeln();
     }
