@@ -47,6 +47,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Antragsarten
 
         public void ButtonAktualisieren()
         {
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDB();
             mKontext.AktualisiereBerechtigungen(mDB);
 
@@ -59,7 +60,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Antragsarten
             mFortschrittService.AnzeigenAsync(0500, Strings["Daten werden geladen ..."]);
 
             // A new context is created on every reload so that the list shows changes other
-            // contexts have saved, but the previous context is not disposed.
+            // contexts have saved; the previous context is disposed.
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDB();
 
             this.Antragsarten = this.mDB.SucheAntragsarten(LiefereAktivitätsStatusAusEnum(StatusFilterModell.SelektierterStatus));
