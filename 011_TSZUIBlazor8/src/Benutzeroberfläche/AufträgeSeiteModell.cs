@@ -69,6 +69,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
       mFortschrittService.AnzeigenAsync(500, Strings["Daten werden geladen ..."]);
       // A fresh instance so changes saved through other database instances are visible in the
       // list.
+      mDB?.Dispose();
       mDB = TSZDBFunktionen.NeueDB();
 
       var lAktivität = LiefereAktivitätsStatusAusEnum(StatusFilterModell.SelektierterStatus);
