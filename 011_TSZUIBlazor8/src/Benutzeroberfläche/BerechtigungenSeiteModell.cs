@@ -68,6 +68,7 @@ public class BerechtigungenSeiteModell : IDisposable
 
     public void ButtonAktualisieren()
     {
+        mDB?.Dispose();
         mDB = TSZDBFunktionen.NeueDB();
         // Rights are refreshed before the list reload, against the context just created here.
         mKontext.AktualisiereBerechtigungen(mDB);
@@ -79,6 +80,7 @@ public class BerechtigungenSeiteModell : IDisposable
     {
         mFortschrittService.AnzeigenAsync(500, Strings["Daten werden geladen ..."]);
 
+        mDB?.Dispose();
         mDB = TSZDBFunktionen.NeueDB();
         // Sorted by name so the order does not depend on the database.
         Berechtigungen = TSZDBEx.SucheBerechtigungen(mDB, default).OrderBy(b => b.Name).ToList();
