@@ -136,6 +136,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
       // A fresh context per refresh means the grid shows current database state rather than
       // entities cached by an earlier query.
+      mDB?.Dispose();
       mDB = TSZDBFunktionen.NeueDB();
       // The result is ordered by Nummer, so the grid order does not depend on how the query sorts.
       Kostenstellen = TSZDBEx.SucheKostenstellen(mDB,
@@ -252,8 +253,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
     /// <inheritdoc />
     public void Dispose()
     {
-      // Only the context held in mDB is disposed; contexts replaced by earlier refreshes are not
-      // disposed here.
+      // Only the context held in mDB is disposed here; contexts replaced by earlier refreshes were
+      // disposed when they were replaced.
       mDB?.Dispose();
 
     } //Dispose 
