@@ -86,6 +86,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
     {
       // The context is replaced before the permissions refresh and again inside
       // AktualisiereLohnarten, so permissions are read from one context and the list from another.
+      mDB?.Dispose();
       mDB = TSZDBFunktionen.NeueDBZumÄndern();
       mKontext.AktualisiereBerechtigungen(mDB);
 
@@ -104,6 +105,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
 
       // Each refresh replaces mDB; entities in the list belong to this newest context, which the
       // delete path depends on.
+      mDB?.Dispose();
       mDB = TSZDBFunktionen.NeueDBZumÄndern();
 
       // No explicit sort is applied here, unlike the cost centre list.
