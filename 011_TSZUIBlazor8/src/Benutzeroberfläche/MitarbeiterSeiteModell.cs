@@ -99,6 +99,7 @@ public class MitarbeiterSeiteModell : IDisposable
     public void Aktualisieren()
     {
         // neue Datenbank verbindung
+        mDB?.Dispose();
         mDB = TSZDBFunktionen.NeueDB();
         // Must run before Geändert, so the grid already holds the new list and connection when
         // listeners redraw.
