@@ -79,6 +79,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             mFortschrittService.AnzeigenAsync(500, Strings["Daten werden geladen ..."]);
             // A new context each time so changes saved through other contexts become visible
             // instead of cached entities.
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDB();
             Organisationseinheiten = TSZDBEx.SucheOrgEinheiten(mDB).OrderBy(o => o.Name).ToList();
             Geändert?.Invoke();
@@ -100,6 +101,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
             }
 
             // AktualisiereOrganisationsEinheiten creates a new context itself as well.
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDB();
             AktualisiereOrganisationsEinheiten();
         }
