@@ -71,7 +71,8 @@ public class TerminalsSeiteModell : IDisposable
   if (lResult.Canceled) return;
 
   // A new context, so that changes saved by the dialog are read fresh and not taken from the old
-  // cache. The old mDB is not disposed here.
+  // cache. The old mDB is disposed.
+  mDB?.Dispose();
   mDB = TSZDBFunktionen.NeueDBZumÄndern();
   AktualisiereGeräteListe();
  }
@@ -121,6 +122,7 @@ public class TerminalsSeiteModell : IDisposable
  {
   // Replace the context before refreshing rights, so both the rights and the list come from the
   // current database state.
+  mDB?.Dispose();
   mDB = TSZDBFunktionen.NeueDBZumÄndern();
   mKontext.AktualisiereBerechtigungen(mDB);
   AktualisiereGeräteListe();
