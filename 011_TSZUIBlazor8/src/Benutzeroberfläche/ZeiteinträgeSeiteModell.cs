@@ -61,6 +61,7 @@ public class ZeiteinträgeSeiteModell : IDisposable
 
  public void ButtonAktualisieren()
  {
+  mDB?.Dispose();
   mDB = TSZDBFunktionen.NeueDB();
   mKontext.AktualisiereBerechtigungen(mDB);
   // The filter model is rebuilt so that changed rights take effect at once. The new instance gets
