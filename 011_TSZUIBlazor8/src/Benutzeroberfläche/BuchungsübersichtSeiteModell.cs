@@ -56,7 +56,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
             BÜTModell.BuchungsstatusAnzeigen = BuchungsstatusAnzeigenMöglich;
             BÜTModell.ArbeitszeitmodellAnzeigen = ArbeitszeitmodellAnzeigenMöglich;
             // Detail texts appear only with the Haltepunkte detail permission.
-            BÜTModell.DetailtexteAnzeigen = mKontext.Berechtigungen.DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Haltepunkte);
+            BÜTModell.DetailtexteAnzeigen = (mKontext.Berechtigungen.DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>()).Contains(DetailsBuchungsübersichtWert.Haltepunkte);
             BÜTModell.Buchungsfarbe = BestimmeBuchungsfarbe(mKontext.Berechtigungen.DetailsBuchungsübersicht);
 
             // Time filter changes reload the table directly and do not go through Aktualisieren,
@@ -69,7 +69,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
         /// depends on whether the bookings are currently shown.
         /// </summary>
         BuchungsfarbeWert BestimmeBuchungsfarbe(List<DetailsBuchungsübersichtWert> pDetails) {
-            if(!pDetails.Contains(DetailsBuchungsübersichtWert.Buchungen))
+            if(pDetails == null || !pDetails.Contains(DetailsBuchungsübersichtWert.Buchungen))
                 return BuchungsfarbeWert.NurSollzeit;
             if(BuchungenAnzeigen)
                 return BuchungsfarbeWert.IstUndSollZeitMitBuchungen;
@@ -77,7 +77,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
 
         }
 
-        public bool ArbeitszeitmodellAnzeigenMöglich { get { return mKontext.Berechtigungen.DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Sollzeit); } }
+        public bool ArbeitszeitmodellAnzeigenMöglich { get { return (mKontext.Berechtigungen.DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>()).Contains(DetailsBuchungsübersichtWert.Sollzeit); } }
 
         public bool ArbeitszeitmodellAnzeigen {
             // The getter ANDs the stored flag with the permission, so a stored true reads as false
@@ -89,7 +89,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
             }
         }
 
-        public bool FeiertageAnzeigenMöglich { get => mKontext.Berechtigungen.DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Feiertag); }
+        public bool FeiertageAnzeigenMöglich { get => (mKontext.Berechtigungen.DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>()).Contains(DetailsBuchungsübersichtWert.Feiertag); }
 
         public bool FeiertageAnzeigen {
             get => BÜTModell.FeiertageAnzeigen && FeiertageAnzeigenMöglich;
@@ -106,7 +106,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
                 BÜTModell.Aktualisieren();
             }
         }
-        public bool BuchungenAnzeigenMöglich { get { return mKontext.Berechtigungen.DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Buchungen); } }
+        public bool BuchungenAnzeigenMöglich { get { return (mKontext.Berechtigungen.DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>()).Contains(DetailsBuchungsübersichtWert.Buchungen); } }
 
         public bool BuchungsstatusAnzeigen {
             get => BÜTModell.BuchungsstatusAnzeigen && BuchungsstatusAnzeigenMöglich;
@@ -115,7 +115,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
                 BÜTModell.Aktualisieren();
             }
         }
-        public bool BuchungsstatusAnzeigenMöglich { get { return mKontext.Berechtigungen.DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Status); } }
+        public bool BuchungsstatusAnzeigenMöglich { get { return (mKontext.Berechtigungen.DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>()).Contains(DetailsBuchungsübersichtWert.Status); } }
 
         /// <summary>
         /// Maps the overview access right to the staff and units that may be chosen. Keine yields
@@ -191,7 +191,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
             BÜTModell.BuchungenAnzeigen &= BuchungenAnzeigenMöglich;
             BÜTModell.BuchungsstatusAnzeigen &= BuchungsstatusAnzeigenMöglich;
             BÜTModell.ArbeitszeitmodellAnzeigen &= ArbeitszeitmodellAnzeigenMöglich;
-            BÜTModell.DetailtexteAnzeigen &= mKontext.Berechtigungen.DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Haltepunkte);
+            BÜTModell.DetailtexteAnzeigen &= (mKontext.Berechtigungen.DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>()).Contains(DetailsBuchungsübersichtWert.Haltepunkte);
             BÜTModell.Buchungsfarbe &= BestimmeBuchungsfarbe(mKontext.Berechtigungen.DetailsBuchungsübersicht);
             Aktualisieren();
         }
