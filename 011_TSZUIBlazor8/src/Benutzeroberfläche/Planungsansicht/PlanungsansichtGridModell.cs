@@ -92,8 +92,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Planungsansicht
 
             // Both display options are fixed for the lifetime of the model from the user's
             // permissions. Showing tooltips switches the booking display from colour to symbol.
-            SaldoAnzeigen = mKontext.Berechtigungen.DetailsPlanungsübersicht.Contains(DetailsPlanungsübersichtWert.TeiersaldoEinblenden);
-            ToolTipAnzeigen = mKontext.Berechtigungen.DetailsPlanungsübersicht.Contains(DetailsPlanungsübersichtWert.ToolTipEinblenden);
+            SaldoAnzeigen = (mKontext.Berechtigungen.DetailsPlanungsübersicht ?? new List<DetailsPlanungsübersichtWert>()).Contains(DetailsPlanungsübersichtWert.TeiersaldoEinblenden);
+            ToolTipAnzeigen = (mKontext.Berechtigungen.DetailsPlanungsübersicht ?? new List<DetailsPlanungsübersichtWert>()).Contains(DetailsPlanungsübersichtWert.ToolTipEinblenden);
             Buchungsfarbe = ToolTipAnzeigen ? BuchungsfarbeWert.Symbol : BuchungsfarbeWert.Farbe;
         }
 
