@@ -867,6 +867,24 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Mitarbeiter_Passwortfeld_betreten_und_verlassen_behält_das_Passwort()
+    {
+      // Ben's detail, the password box entered and left again without typing: his password stays "geheim"
+      MeldeSuperUserAn();
+      string lPasswort = null;
+      using (BeiDialog<MitarbeiterDetail>(d =>
+      {
+        Feld<Control>(d, "mTextPasswort").Focus();
+        Feld<Control>(d, "mTextVorname").Focus();
+        lPasswort = d.Mitarbeiter._WebPasswort;
+        d.DialogResult = DialogResult.Cancel;
+      }))
+      using (var db = D.G.NeueTSZDBZumÄndern)
+        typeof(MitarbeiterDetail).GetMethod("ZeigeMitarbeiter", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, db, db.tBenutzer.Find(D.Ben) });
+      Assert.Equal(BcMitarbeiter.VerschlüsslePasswort("geheim"), lPasswort);
+    }
+
+    [Fact]
     public void Lizenzdialog_nennt_Programm_Version_und_Jahr_ohne_leere_Teile()
     {
       // the title shown at each start and under Hilfe → Über: "product, version", then the copyright year on its own line
