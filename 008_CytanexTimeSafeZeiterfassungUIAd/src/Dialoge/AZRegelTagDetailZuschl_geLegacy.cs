@@ -77,9 +77,14 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
 
         private void LöscheZuschlag()
         {
-             // Passing false deletes without a confirmation prompt. With no active row nothing
-             // happens.
-             mGridZuschlägeNachTageszeit.ActiveRow?.Delete(false);
+             // The grid itself does not allow deletion, so the entry is removed from the list
+             // directly. With no active row nothing happens.
+             ZuschlagProTageszeit lZuschlag = mGridZuschlägeNachTageszeit.ActiveRow?.ListObject as ZuschlagProTageszeit;
+             if (lZuschlag != null)
+             {
+                 mParameter.ZuschlägeProTageszeit.Remove(lZuschlag);
+                 mGridZuschlägeNachTageszeit.DataBind();
+             }
         }
 
         #endregion
