@@ -103,10 +103,14 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
         /// </summary>
         private void LöschePause()
         {
-            UltraGridRow vGridRow = mGridPflichtPausen.ActiveRow;
-            // A null-conditional call because with no active row the delete button does nothing;
-            // passing false deletes without the grid's confirmation prompt.
-            vGridRow?.Delete(false);
+            // The grid itself does not allow deletion, so the entry is removed from the list
+            // directly; with no active row the delete button does nothing.
+            PflichtPause vPflichtPause = mGridPflichtPausen.ActiveRow?.ListObject as PflichtPause;
+            if (vPflichtPause != null)
+            {
+                mParameter.PflichtPausen.Remove(vPflichtPause);
+                mGridPflichtPausen.DataBind();
+            }
         }
 
         #endregion
