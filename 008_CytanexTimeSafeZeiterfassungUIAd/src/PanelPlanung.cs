@@ -111,8 +111,8 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
                 // Datenübergabe bewirkt automatisches Aktualisieren der im Grid angezeigten Daten.
                 mGridPlanung.SetzeDaten(TSZDB, lSelektierteMitarbeiter, lAlleVerdichtetenPlantagDaten, mFilterDatumsbereich.Von, mFilterDatumsbereich.Bis, lDienstpläne);
 
-                // Cockpitdaten in Hintergrundthread aktualisieren.
-                Task.Run(() => mGridPlanung.AktualisiereCockpitDaten());
+                // Cockpitdaten nach dem Anzeigen im UI-Thread aktualisieren, da sie die Zeilen des Grids ändern.
+                BeginInvoke((Action)mGridPlanung.AktualisiereCockpitDaten);
             }
             finally
             {
