@@ -28,25 +28,25 @@ internal class AssemblyRef
     //
     internal const string BaseResourceName = "Infragistics.Win.AppStyling.RunTime.strings";
 
-    private const string AssemblyPrefix = "Fensarix";
+    private const string AssemblyPrefix = "Infragistics";
 
     /// <summary>
     /// This is a full assembly display name, so the version, culture and public key token must all
     /// match the built design assembly exactly. If any part differs, strong-name resolution of
     /// design-time types that refer to it fails.
     /// </summary>
-    public const string Design = "Fensarix.Win.v19.2.Design, Version=19.2.20192.302, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb";
+    public const string Design = "Infragistics.Win.v19.2.Design, Version=19.2.20192.302, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb";
 
     /// <summary>
     /// The version suffix is part of the name itself. It has to be changed together with the
     /// version in Design so both refer to the same release.
     /// </summary>
-    internal const string AssemblyName = "Fensarix.Win.AppStylistSupport.v19.2";
+    internal const string AssemblyName = "Infragistics.Win.AppStylistSupport.v19.2";
 
     /// <summary>
     /// This is the product name without the version suffix, unlike AssemblyName.
     /// </summary>
-    internal const string AssemblyProduct = "Fensarix.Win.AppStylistSupport";
+    internal const string AssemblyProduct = "Infragistics.Win.AppStylistSupport";
 
     internal const string AssemblyDescriptionBase = "Infragistics AppStylistSupport Control class library";
 
