@@ -14,7 +14,7 @@ using Xunit;
 namespace TSZ.Tests.Webclient
 {
   /// <summary>
-  /// The 009 site (built into 009_*/bin) served by the host in stubs/WebHost under mono, on its own copy of the
+  /// The 009 site (built into Cytanex.TimeSafeZeiterfassung.UI.Webclient/bin) served by the host in stubs/WebHost under mono, on its own copy of the
   /// site folder whose TimeSafeZeiterfassung.config points at a fresh test database.
   /// </summary>
   public sealed class WebclientSite : IDisposable
@@ -31,10 +31,10 @@ namespace TSZ.Tests.Webclient
       var root = new DirectoryInfo(AppContext.BaseDirectory);
       while (root != null && !File.Exists(Path.Combine(root.FullName, "TimeSafeZeiterfassung.sln"))) root = root.Parent;
       Assert.NotNull(root);
-      string site = Path.Combine(root.FullName, "009_CytanexTimeSafeZeiterfassungUIWe");
+      string site = Path.Combine(root.FullName, "Cytanex.TimeSafeZeiterfassung.UI.Webclient");
       string host = Path.Combine(root.FullName, "stubs", "WebHost", "bin", "TSZ.WebHost.exe");
       Assert.True(File.Exists(Path.Combine(site, "bin", "Cytanex.TimeSafeZeiterfassung.UI.Webclient.dll")) && File.Exists(host),
-        "build 009_CytanexTimeSafeZeiterfassungUIWe/Webclient.csproj first");
+        "build Cytanex.TimeSafeZeiterfassung.UI.Webclient/Webclient.csproj first");
 
       ErzeugeDatenbank();
 
