@@ -200,15 +200,13 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer
         }
 
         /// <summary>
-        /// Überprüft ob ein Gerät Zeiteinträge hat.
+        /// Überprüft ob ein Gerät keine Zeiteinträge hat.
         /// </summary>
         /// <param name="pDB">Datenbank.</param>
         /// <param name="pGerät">TGerät.</param>
         /// <returns>true, wenn das Gerät keine Zeiteinträge hat.</returns>
-        public static Boolean HatZeiteinträge(TSZDB pDB, TGerät pGerät)
+        public static Boolean HatKeineZeiteinträge(TSZDB pDB, TGerät pGerät)
         {
-            // This returns true when the terminal has no time entries, which is the opposite of
-            // what the method name suggests. Callers must read the result with that in mind.
             return !pGerät.tZeiteintrag.Any();
         }
 

@@ -365,7 +365,7 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool
             if (Control.ModifierKeys == Keys.Shift)
             {
                 // endgültig löschen
-                if (BcGeräte.HatZeiteinträge(TSZDB, lGerät))
+                if (BcGeräte.HatKeineZeiteinträge(TSZDB, lGerät))
                 {
                     string lBeschreibung = lGerät.Beschreibung + " - " + lGerät.Identifikation;
                     var lAntwort = Meldungen.ZeigeMeldungAn(

@@ -79,9 +79,8 @@ public class TerminalsSeiteModell : IDisposable
 
  public bool GerätKannEndgültigGelöschtWerden(TGerät pGerät)
  {
-  // This returns HatZeiteinträge as it stands, so the result is true exactly when the device has
-  // time entries.
-  return BcGeräte.HatZeiteinträge(mDB, pGerät);
+  // Only a device without time entries can be deleted for good.
+  return BcGeräte.HatKeineZeiteinträge(mDB, pGerät);
  }
 
  public async void GerätEndgültigLöschen(TGerät pGerät)
