@@ -353,8 +353,8 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.Webclient
             return TBuchung.VisierungsStatusWert.Automatisch;
 
           default:
-            // This fallback only shows the error, and the caller still receives NichtVisiert and
-            // goes on saving.
+            // This fallback shows the error page, which ends the request, so the caller does not
+            // go on saving.
             FehlerKeineBerechtigung();
             return TBuchung.VisierungsStatusWert.NichtVisiert;
         }

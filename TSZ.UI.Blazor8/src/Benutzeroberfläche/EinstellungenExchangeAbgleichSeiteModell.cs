@@ -250,8 +250,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         public async Task LöscheZertifikat() 
         {
             // The labels are swapped on purpose: the confirming button cancels and the declining
-            // button, coloured red, deletes. The dialog result is cancelled only when the dialog
-            // is dismissed.
+            // button, coloured red, deletes. Abbrechen, like dismissing the dialog, cancels the
+            // result.
             var result = await Dialoge.ZeigeBestätigungDialog(mDialogService,
                Strings["ExchangeAPIZertifikatLöschenMeldung"],
                pBestätigungButtonBeschriftung: Strings["Abbrechen"],
