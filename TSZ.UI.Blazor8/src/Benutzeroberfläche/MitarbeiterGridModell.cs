@@ -254,7 +254,7 @@ public class MitarbeiterGridModell : IDisposable
         }
 
         // Deaktivieren
-        DeaktiviereMitarbeiter(pMitarbeiter.Id);
+        SchalteMitarbeiterAktivUm(pMitarbeiter.Id);
         // mitarbeiter aktualisieren
         AktualisiereMitarbeiter(pMitarbeiter);
         // Aktualisieren
@@ -263,8 +263,8 @@ public class MitarbeiterGridModell : IDisposable
     // Mitarbeiter aktivieren
     internal void MitarbeiterAktivieren(TBenutzer pMitarbeiter)
     {
-        // Deaktivieren
-        DeaktiviereMitarbeiter(pMitarbeiter.Id);
+        // Aktiv umschalten: der inaktive Mitarbeiter wird aktiv
+        SchalteMitarbeiterAktivUm(pMitarbeiter.Id);
         // mitarbeiter aktualisieren
         AktualisiereMitarbeiter(pMitarbeiter);
         // Aktualisieren
@@ -338,14 +338,14 @@ public class MitarbeiterGridModell : IDisposable
 	}
 
     // deaktiviert einen Mitarbeiter
-    private void DeaktiviereMitarbeiter(Guid pMitarbeiterId)
+    private void SchalteMitarbeiterAktivUm(Guid pMitarbeiterId)
     {
         // Zu ändern
         using (var lDB = TSZDBFunktionen.NeueDBZumÄndern())
         {
             // Mitarbeiter holen
             TBenutzer? lMitarbeiter = lDB.tBenutzer.Find(pMitarbeiterId);
-			// Deaktivieren
+			// Aktiv umschalten
 			BcMitarbeiter.Lösche(lDB, lMitarbeiter, mKontext.GD.Lizenz);
             // Speichern
             BcTSZDB.Speichere(lDB, mKontext.GD, true);
