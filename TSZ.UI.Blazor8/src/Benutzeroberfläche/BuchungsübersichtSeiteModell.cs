@@ -56,8 +56,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
             BÜTModell.BuchungsstatusAnzeigen = BuchungsstatusAnzeigenMöglich;
             BÜTModell.ArbeitszeitmodellAnzeigen = ArbeitszeitmodellAnzeigenMöglich;
             // Detail texts appear only with the Haltepunkte detail permission.
-            BÜTModell.DetailtexteAnzeigen = (mKontext.Berechtigungen.DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>()).Contains(DetailsBuchungsübersichtWert.Haltepunkte);
-            BÜTModell.Buchungsfarbe = BestimmeBuchungsfarbe(mKontext.Berechtigungen.DetailsBuchungsübersicht);
+            BÜTModell.DetailtexteAnzeigen = DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Haltepunkte);
+            BÜTModell.Buchungsfarbe = BestimmeBuchungsfarbe(DetailsBuchungsübersicht);
 
             // Time filter changes reload the table directly and do not go through Aktualisieren,
             // so bookings are not reread from the DB.
@@ -69,7 +69,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
         /// depends on whether the bookings are currently shown.
         /// </summary>
         BuchungsfarbeWert BestimmeBuchungsfarbe(List<DetailsBuchungsübersichtWert> pDetails) {
-            if(pDetails == null || !pDetails.Contains(DetailsBuchungsübersichtWert.Buchungen))
+            if(!pDetails.Contains(DetailsBuchungsübersichtWert.Buchungen))
                 return BuchungsfarbeWert.NurSollzeit;
             if(BuchungenAnzeigen)
                 return BuchungsfarbeWert.IstUndSollZeitMitBuchungen;
@@ -77,7 +77,12 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
 
         }
 
-        public bool ArbeitszeitmodellAnzeigenMöglich { get { return (mKontext.Berechtigungen.DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>()).Contains(DetailsBuchungsübersichtWert.Sollzeit); } }
+        /// <summary>
+        /// The user's booking overview details; a rights object without them (e.g. the web super user's) has none.
+        /// </summary>
+        List<DetailsBuchungsübersichtWert> DetailsBuchungsübersicht => mKontext.Berechtigungen.DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>();
+
+        public bool ArbeitszeitmodellAnzeigenMöglich { get { return DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Sollzeit); } }
 
         public bool ArbeitszeitmodellAnzeigen {
             // The getter ANDs the stored flag with the permission, so a stored true reads as false
@@ -89,7 +94,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
             }
         }
 
-        public bool FeiertageAnzeigenMöglich { get => (mKontext.Berechtigungen.DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>()).Contains(DetailsBuchungsübersichtWert.Feiertag); }
+        public bool FeiertageAnzeigenMöglich { get => DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Feiertag); }
 
         public bool FeiertageAnzeigen {
             get => BÜTModell.FeiertageAnzeigen && FeiertageAnzeigenMöglich;
@@ -106,7 +111,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
                 BÜTModell.Aktualisieren();
             }
         }
-        public bool BuchungenAnzeigenMöglich { get { return (mKontext.Berechtigungen.DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>()).Contains(DetailsBuchungsübersichtWert.Buchungen); } }
+        public bool BuchungenAnzeigenMöglich { get { return DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Buchungen); } }
 
         public bool BuchungsstatusAnzeigen {
             get => BÜTModell.BuchungsstatusAnzeigen && BuchungsstatusAnzeigenMöglich;
@@ -115,7 +120,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
                 BÜTModell.Aktualisieren();
             }
         }
-        public bool BuchungsstatusAnzeigenMöglich { get { return (mKontext.Berechtigungen.DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>()).Contains(DetailsBuchungsübersichtWert.Status); } }
+        public bool BuchungsstatusAnzeigenMöglich { get { return DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Status); } }
 
         /// <summary>
         /// Maps the overview access right to the staff and units that may be chosen. Keine yields
@@ -172,7 +177,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
             // A new DB instance for each refresh, so data saved since the last load is read.
             mDB = TSZDBFunktionen.NeueDB();
             BÜTModell.Buchungseinträge = LiefereBuchungseinträgeAusDB();
-            BÜTModell.Buchungsfarbe = BestimmeBuchungsfarbe(mKontext.Berechtigungen.DetailsBuchungsübersicht);
+            BÜTModell.Buchungsfarbe = BestimmeBuchungsfarbe(DetailsBuchungsübersicht);
             Geändert?.Invoke();
         }
 
@@ -191,8 +196,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche {
             BÜTModell.BuchungenAnzeigen &= BuchungenAnzeigenMöglich;
             BÜTModell.BuchungsstatusAnzeigen &= BuchungsstatusAnzeigenMöglich;
             BÜTModell.ArbeitszeitmodellAnzeigen &= ArbeitszeitmodellAnzeigenMöglich;
-            BÜTModell.DetailtexteAnzeigen &= (mKontext.Berechtigungen.DetailsBuchungsübersicht ?? new List<DetailsBuchungsübersichtWert>()).Contains(DetailsBuchungsübersichtWert.Haltepunkte);
-            BÜTModell.Buchungsfarbe &= BestimmeBuchungsfarbe(mKontext.Berechtigungen.DetailsBuchungsübersicht);
+            BÜTModell.DetailtexteAnzeigen &= DetailsBuchungsübersicht.Contains(DetailsBuchungsübersichtWert.Haltepunkte);
+            BÜTModell.Buchungsfarbe &= BestimmeBuchungsfarbe(DetailsBuchungsübersicht);
             Aktualisieren();
         }
 

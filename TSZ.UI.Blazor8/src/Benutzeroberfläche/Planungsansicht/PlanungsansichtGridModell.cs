@@ -92,8 +92,9 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Planungsansicht
 
             // Both display options are fixed for the lifetime of the model from the user's
             // permissions. Showing tooltips switches the booking display from colour to symbol.
-            SaldoAnzeigen = (mKontext.Berechtigungen.DetailsPlanungsübersicht ?? new List<DetailsPlanungsübersichtWert>()).Contains(DetailsPlanungsübersichtWert.TeiersaldoEinblenden);
-            ToolTipAnzeigen = (mKontext.Berechtigungen.DetailsPlanungsübersicht ?? new List<DetailsPlanungsübersichtWert>()).Contains(DetailsPlanungsübersichtWert.ToolTipEinblenden);
+            var lDetails = mKontext.Berechtigungen.DetailsPlanungsübersicht ?? new List<DetailsPlanungsübersichtWert>();
+            SaldoAnzeigen = lDetails.Contains(DetailsPlanungsübersichtWert.TeiersaldoEinblenden);
+            ToolTipAnzeigen = lDetails.Contains(DetailsPlanungsübersichtWert.ToolTipEinblenden);
             Buchungsfarbe = ToolTipAnzeigen ? BuchungsfarbeWert.Symbol : BuchungsfarbeWert.Farbe;
         }
 
