@@ -128,15 +128,15 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Tagessummen
             bool lGeräteÜberfällig = BcGeräte.SindGeräteÜberfällig(mDB, mKontext.GD);
             // A missing period start or end falls back to today. With neither set, only today's
             // totals are loaded.
-            lTagessummenLautDB = BcTagessummen.SucheTagessummen(mDB, new List<Guid> { pBenutzerID }, ZeitFilterModell.Zeitraum.Start ?? DateTime.Today, ZeitFilterModell.Zeitraum.End ?? DateTime.Today, mKontext.GD, lGeräteÜberfällig, out lStatus);
+            // The status panel covers all selected employees, so their totals are searched; only
+            // the changed employee's totals are replaced in the grid.
+            lTagessummenLautDB = BcTagessummen.SucheTagessummen(mDB, MitarbeiterFilterModell.SelektierteMitarbeiterIDs.ToList(), ZeitFilterModell.Zeitraum.Start ?? DateTime.Today, ZeitFilterModell.Zeitraum.End ?? DateTime.Today, mKontext.GD, lGeräteÜberfällig, out lStatus);
             // Sorted by employee name, then newest date first, the same order the full reload
             // uses, so single-employee updates keep the grid order consistent.
-            var lSortierteListe = lTagessummenLautDB.OrderBy(x => x.TBenutzer._Name).ThenByDescending(x => x.Datum);
+            var lSortierteListe = lTagessummenLautDB.Where(x => x.BenutzerID == pBenutzerID).OrderBy(x => x.TBenutzer._Name).ThenByDescending(x => x.Datum);
             // The single-employee update passes false here, while the full reload in
             // AktualisiereDaten passes true.
             TagessummenUILogik.ErsetzeTagessummen(lSortierteListe.ToList(), TagessummenDataGridModell.Tagessummen, false);
-            // The status panel covers all selected employees, not only the changed one.
-            BcTagessummen.SucheTagessummen(mDB, MitarbeiterFilterModell.SelektierteMitarbeiterIDs.ToList(), ZeitFilterModell.Zeitraum.Start ?? DateTime.Today, ZeitFilterModell.Zeitraum.End ?? DateTime.Today, mKontext.GD, lGeräteÜberfällig, out lStatus);
             TagessummenStatusModell.SetzeStatus(lStatus, lGeräteÜberfällig);
         }
 
