@@ -316,9 +316,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.WebTerminal
             }
             // Each refresh swaps mDB for a new changeable context. Later reads in
             // SetzeAuftragsdaten and LiefereStellvertretungen use whichever context is current.
-            TSZDB lAlteDB = mDB;
+            mDB?.Dispose();
             mDB = TSZDBFunktionen.NeueDBZumÄndern();
-            lAlteDB?.Dispose();
             TBenutzer lMitarbeiter = mDB.tBenutzer.Find(mKontext.UserID);
             if (lMitarbeiter != null)
             {
