@@ -244,10 +244,8 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.Berichte
                 // last value minus the value on the day before the start, so days already included
                 // in the carry-over are not counted twice.
                 var lÜbertrag = lTagesSummenPerson.FirstOrDefault(x => x.Datum < lUrlaubsStartdatum);
-                if (lLetzterSaldo != null && lÜbertrag == null)
-                    lTSSaldo.mBilanzUrlaubBezug = lLetzterSaldo.FerienBezug;
-                else if (lLetzterSaldo != null)
-                    lTSSaldo.mBilanzUrlaubBezug = lLetzterSaldo.FerienBezug - lÜbertrag.FerienBezug;
+                if (lLetzterSaldo != null)
+                    lTSSaldo.mBilanzUrlaubBezug = lÜbertrag == null ? lLetzterSaldo.FerienBezug : lLetzterSaldo.FerienBezug - lÜbertrag.FerienBezug;
                 // Grand totals add up the per-employee values after the yearly vacation figures
                 // are set, so they include the overwritten taken values.
                 pSummenSaldo.mSollzeit += lTSSaldo.mSollzeit;
