@@ -73,7 +73,13 @@ namespace EntityFramework.PostgreSql
     protected override DbProviderFactory DbProviderFactory => PostgreSqlProviderFactory.Instance;
 
     public override void ChangeDatabase(string databaseName) => mInnen.ChangeDatabase(databaseName);
-    public override void Open() => mInnen.Open();
+    // Open and Close take a connection from Npgsql's pool and give it back, which a thread abort (the service's
+    // stop) in between would leave miscounted, so that every later Open on it spins; in a finally block the abort waits.
+    public override void Open()
+    {
+      try { }
+      finally { mInnen.Open(); }
+    }
     public override Task OpenAsync(CancellationToken cancellationToken) => mInnen.OpenAsync(cancellationToken);
 
     public override DataTable GetSchema() => mInnen.GetSchema();
@@ -105,11 +111,15 @@ namespace EntityFramework.PostgreSql
     }
     public override void Close()
     {
-      // A thread aborted (the service's stop) may leave the connection in the middle of a message;
-      // it must not go back to the pool, where the next user would read the rest of it.
-      if ((System.Threading.Thread.CurrentThread.ThreadState & System.Threading.ThreadState.AbortRequested) != 0)
-        NpgsqlConnection.ClearPool(mInnen);
-      mInnen.Close();
+      try { }
+      finally
+      {
+        // A thread aborted (the service's stop) may leave the connection in the middle of a message;
+        // it must not go back to the pool, where the next user would read the rest of it.
+        if ((System.Threading.Thread.CurrentThread.ThreadState & System.Threading.ThreadState.AbortRequested) != 0)
+          NpgsqlConnection.ClearPool(mInnen);
+        mInnen.Close();
+      }
     }
 
     public override void EnlistTransaction(System.Transactions.Transaction transaction) => mInnen.EnlistTransaction(transaction);
