@@ -8,11 +8,13 @@ dotnet build tests/Mono/Mono.Tests.csproj -v q -nologo >/dev/null || { echo "bui
 for f in FakeOA200 SmtpSink FakeKABA; do dotnet build stubs/$f/$f.csproj -v q -nologo >/dev/null || exit 1; done
 RUNNER=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 XML=$(mktemp)
-# Mono 6.8 now and then dies by a signal while it starts; such a run (no result) is run once more.
+# Mono 6.8 now and then dies by a signal, or hangs in the report of a native crash; such a run (no result, killed
+# after 15 minutes) is run once more, without the fake devices it started (the next run would talk to them).
 for try in 1 2; do
-  xvfb-run -a mono "$RUNNER" tests/Mono/bin/Debug/net48/Mono.Tests.dll -noshadow -noappdomain -xml "$XML" "$@"
+  xvfb-run -a timeout -s KILL 900 mono "$RUNNER" tests/Mono/bin/Debug/net48/Mono.Tests.dll -noshadow -noappdomain -xml "$XML" "$@"
   rc=$?
   [ $rc -lt 128 ] && break
+  pkill -f "stubs/(FakeOA200|SmtpSink|FakeKABA)/bin/"
 done
 failed=$(grep -o '<assembly [^>]*' "$XML" 2>/dev/null | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*' | awk '{s+=$1} END {print s+0}')
 rm -f "$XML"
