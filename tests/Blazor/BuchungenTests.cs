@@ -54,6 +54,19 @@ namespace TSZ.Tests.Blazor
       });
     }
 
+    /// <summary>The booking dialog's unit choice: choosing another unit tells its listeners the new unit, not the old one.</summary>
+    [Fact]
+    public void OrgeinheitswechselMeldetDieNeueOrgeinheit()
+    {
+      var lA = new TOrgEinheit { Id = Guid.NewGuid(), Name = "A" };
+      var lB = new TOrgEinheit { Id = Guid.NewGuid(), Name = "B" };
+      var lModell = new MitarbeiterOrgEinheitenEinfachModell(null!, new MitarbeiterOrgEinheit(new List<TBenutzer>(), [lA, lB]), null, lA.Id);
+      TOrgEinheit? lGemeldet = null;
+      lModell.Geändert += () => lGemeldet = lModell.SelektierteOrgeinheit;
+      lModell.SelektierteOrgeinheit = lB;
+      Assert.Same(lB, lGemeldet);
+    }
+
     [Fact]
     public void BuchungAusDemDialogWirdGespeichertUndAufDerSeiteGelistet()
     {

@@ -51,10 +51,10 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.Allgemein.MitarbeiterOrgEinheitenAu
                     return;
                 }
 
-                // Clearing the employee first keeps the selection from holding an employee of the
-                // previous unit, and this raises Geändert before the new unit is stored.
-                SelektierterMitarbeiter = null;
+                // The new unit is stored before the employee is cleared, so the Geändert that
+                // clearing raises sees the new unit and its employee list.
                 mSelektierteOrgeinheit = value;
+                SelektierterMitarbeiter = null;
             }
         }
 
