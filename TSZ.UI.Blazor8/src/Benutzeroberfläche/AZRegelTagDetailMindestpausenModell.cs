@@ -72,9 +72,9 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         /// </summary>
         public async void MindestpauseBearbeiten(PflichtPause pMindestpause)
         {
-            // The dialog edits the passed break object directly, so changes reach
-            // RegelParameter.PflichtPausen without copying back. A cancel only skips the refresh
-            // and the change event.
+            // The dialog edits a copy and writes it back into the passed break object on Ok, so
+            // changes reach RegelParameter.PflichtPausen. A cancel leaves it untouched and skips the
+            // refresh and the change event.
             var vModell = new MindestpauseDetailDialogModell(mStrings, mStrings["Mindestpausen"], pMindestpause, pArbeitszeitAnzeigen: true);
 
             var vDialogResultat = await Dialoge.ÖffneDialog<MindestpauseDetailDialog, MindestpauseDetailDialogModell>(mDialogService, x => x.Modell, vModell);

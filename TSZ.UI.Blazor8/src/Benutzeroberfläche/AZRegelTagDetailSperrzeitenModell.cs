@@ -67,7 +67,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche
         /// </summary>
         public async void SperrzeitBearbeiten(Zeitbereich pBlockzeit)
         {
-            // Edits are made on pBlockzeit itself, which is an element of
+            // The dialog writes its edits back into pBlockzeit on Ok, which is an element of
             // RegelParameter.Sperrzeiten, so a confirmed dialog only needs to sort again.
             var vModell = new ZeitbereichDetailDialogModell(mStrings, mStrings["Sperrzeiten"], pBlockzeit, null, pArbeitszeitAnzeigen: true);
 
