@@ -244,7 +244,7 @@ namespace Cytanex.TimeSafeZeiterfassung.Logik.DomainLayer.ANVIZ_Generation1
                                     // record from now on.
                                     lG2.TCPAdresse = lG.TCPAdresse;
                                     lG2.TCPPort = lG.TCPPort;
-                                    lG.Ausblenden = false;
+                                    lG2.Ausblenden = false;
 
                                     lAllgemeinerFehler = new Exception("An der Adresse " + lG.TCPAdresse + " wurde das Gerät " + lG.Identifikation + " erwartet, aber " + lGerät.Identifikation + " entdeckt. Die IP-Adressen wurden angepasst.");
                                 }
