@@ -15,6 +15,9 @@ public partial class ZeigeSaldo : Page
         String lID = Request.Params["ID"];
         if (String.IsNullOrEmpty(lID))
             return;
+        // Only for a logged-in user (the balance tooltips of Antraege and Planungsansicht).
+        if (SessionDaten.Neu(this).AngemeldeterBenutzer == null)
+            return;
         Guid lMitarbeiterID = new Guid(lID);
         var lDB = Global.DBStart();
         GlobaleDaten lGlobaleDaten = BcSystemeinstellungen.ErzeugeGlobaleDaten(Global.ServerPfad);

@@ -425,17 +425,28 @@ namespace TSZ.Tests.Webclient
     }
 
     [Fact]
+    public void SaldoNurFürAngemeldeteMitarbeiter()
+    {
+      using var client = mSite.NeuerClient();
+      Mitarbeiter(client);
+      object id = mSite.Sql("SELECT \"ID\" FROM \"dbo\".\"tBenutzer\" WHERE \"PersonalNummer\" = 'W1'");
+      Assert.Equal("", client.GetStringAsync("ZeigeSaldo.aspx?ID=" + id).Result);
+      Assert.Equal(HttpStatusCode.Found, Anmelden(client, "wanda", "geheim1").StatusCode);
+      Assert.StartsWith("Stand per gestern", client.GetStringAsync("ZeigeSaldo.aspx?ID=" + id).Result);
+    }
+
+    [Fact]
     public void HostSendetOhneChunkMarkenUndBeendetAnfragen()
     {
       using var client = mSite.NeuerClient();
       Mitarbeiter(client);
       Rechte("<Berechtigung><WebBuchungenBearbeiten>Vollzugriff</WebBuchungenBearbeiten></Berechtigung>");
       object id = mSite.Sql("SELECT \"ID\" FROM \"dbo\".\"tBenutzer\" WHERE \"PersonalNummer\" = 'W1'");
-      Assert.StartsWith("Stand per gestern", client.GetStringAsync("ZeigeSaldo.aspx?ID=" + id).Result);
 
       Assert.Equal(HttpStatusCode.Created, Rest(client, HttpMethod.Put, "API/V1/Buchung",
         new { PersNr = "W1", Datum = DateTime.Today, Start = 1260, Stop = 1290, Buchungsart = "Arbeitszeit" }).StatusCode);
       Assert.Equal(HttpStatusCode.Found, Anmelden(client, "wanda", "geheim1").StatusCode);
+      Assert.StartsWith("Stand per gestern", client.GetStringAsync("ZeigeSaldo.aspx?ID=" + id).Result);
       string liste = client.GetStringAsync("Buchungen.aspx").Result;
       string pdf = Encoding.Latin1.GetString(Absenden(client, liste, "mButtonAuswertung").Content.ReadAsByteArrayAsync().Result);
       Assert.StartsWith("%PDF-", pdf);
