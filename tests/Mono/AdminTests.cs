@@ -464,6 +464,34 @@ namespace TSZ.Tests.Mono
     }
 
     [Fact]
+    public void Zuschläge_melden_einen_Fehler_im_Grid_nach_zwei_Tagesprogrammen_einmal()
+    {
+      // the surcharge tab given a day program twice, a new surcharge, letters typed as its percentage: one message
+      MeldeSuperUserAn();
+      int lMeldungen = 0;
+      using (var lForm = new Form())
+      using (var lTimer = new Timer { Interval = 300 })
+      using (var db = D.G.NeueTSZDBZumÄndern)
+      {
+        lTimer.Tick += (s, e) => { foreach (var f in Application.OpenForms.OfType<Form>().Where(f => f.Modal).ToList()) { lMeldungen++; f.Close(); } };
+        lTimer.Start();
+        var lZuschläge = new AZRegelTagDetailZuschläge { Dock = DockStyle.Fill };
+        lForm.Controls.Add(lZuschläge);
+        lForm.Show();
+        lZuschläge.SetzeTagesprogramm(BcTagesprogramme.NeuesTagesprogramm(db));
+        lZuschläge.SetzeTagesprogramm(BcTagesprogramme.NeuesTagesprogramm(db));
+        typeof(AZRegelTagDetailZuschläge).GetMethod("ErstelleNeuenZuschlag", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lZuschläge, null);
+        var lGrid = Feld<UltraGrid>(lZuschläge, "mGridZuschlägeNachTageszeit");
+        lGrid.ActiveCell = lGrid.Rows[0].Cells["ProzZuschlag"];
+        lGrid.PerformAction(UltraGridAction.EnterEditMode);
+        lGrid.Controls.OfType<DataGridView>().Single().EditingControl.Text = "x";
+        lGrid.PerformAction(UltraGridAction.ExitEditMode);
+        for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+      }
+      Assert.Equal(1, lMeldungen);
+    }
+
+    [Fact]
     public void Datenlöschen_gibt_den_Stichtag_frei_sobald_bestätigt()
     {
       // "Verstanden" and "Backup auf anderem Weg" ticked: the cut-off date panel (Enabled bound to BackupIstOK) opens

@@ -17,6 +17,10 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
             InitializeComponent();
 
             mToolbarZuschläge.BeforeToolbarListDropdown += FormHilfsfunktionen.ToolbarKontextMenüUnterdrücken;
+            mGridZuschlägeNachTageszeit.Error += (o, e) =>
+                                                     {
+                                                         ExceptionBehandlung.Anzeigen(e);
+                                                     };
         }
 
         public override void SetzeTagesprogramm( TTagesprogramm pTagesprogramm )
@@ -31,12 +35,6 @@ namespace Cytanex.TimeSafeZeiterfassung.UI.AdminTool.Dialoge
             // them by time rather than as text.
             UltraGridEx.SetzeSortierer(mGridZuschlägeNachTageszeit, "_Von", UltraGridEx.NeuerZeitSortierer);
             UltraGridEx.SetzeSortierer(mGridZuschlägeNachTageszeit, "_Bis", UltraGridEx.NeuerZeitSortierer);
-
-            // Each call adds another handler to the grid's Error event.
-            mGridZuschlägeNachTageszeit.Error += (o, e) =>
-                                                     {
-                                                         ExceptionBehandlung.Anzeigen(e);
-                                                     };
 
         }
 
