@@ -11,6 +11,7 @@ using Microsoft.Extensions.Logging.Abstractions;
 using TSZ.UI.Blazor8.Benutzeroberfläche;
 using TSZ.UI.Blazor8.Benutzeroberfläche.DatenLöschen;
 using TSZ.UI.Blazor8.Benutzeroberfläche.NavMenu;
+using TSZ.UI.Blazor8.Benutzeroberfläche.WebTerminal;
 using TSZ.UI.Blazor8.Logik;
 using Xunit;
 
@@ -109,6 +110,35 @@ namespace TSZ.Tests.Blazor
             await lRenderer.Dispatcher.InvokeAsync(() => DatenLöschenVersuch.Letztes.DatenJetztLöschen());
             Assert.StartsWith("Datenlöschung gestartet, ", DatenLöschenVersuch.Letztes.TextFortschritt);
             Assert.DoesNotContain("Daten Loeschen", DatenLöschenVersuch.Letztes.TextFortschritt);
+        }
+
+        /// <summary>
+        /// The web terminal's 30-second cockpit refresh waits while the page's dispatcher is busy (a render or a
+        /// click; here 32 s, past the refresh due 30 s after the model is made), so the stamp functions the page
+        /// is listing stay the same objects until it is done.
+        /// </summary>
+        [Fact]
+        public async Task WebterminalAktualisiertNichtWährendDieSeiteArbeitet()
+        {
+            await using var lScope = mSite.Services.CreateAsyncScope();
+            var lKontext = mSite.Sitzung(lScope);
+            var lDispatcher = Dispatcher.CreateDefault();
+            var lModell = await lDispatcher.InvokeAsync(() => new WebTerminalSeiteModell(lKontext, lKontext.Strings, new Browser(), null,
+                lScope.ServiceProvider.GetRequiredService<NavigationManager>(), new TSZ.UI.Blazor8.HttpAufruf(null)));
+            try
+            {
+                await lDispatcher.InvokeAsync(() =>
+                {
+                    var lVorher = lModell.Stempelfunktionen.ToList();
+                    Assert.NotEmpty(lVorher);
+                    Thread.Sleep(32000);
+                    Assert.Equal(lVorher, lModell.Stempelfunktionen);
+                });
+            }
+            finally
+            {
+                await lDispatcher.InvokeAsync(lModell.Dispose);
+            }
         }
 
         private void SetzeLizenzKey(string pKey)

@@ -31,6 +31,9 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.WebTerminal
         private readonly NavigationManager mNavigationManager;
         private readonly HttpAufruf mHttpAufruf;
         private readonly System.Timers.Timer mAktualisierungstimer;
+        // The page's dispatcher, current while the page makes this model in Initialisiere. The
+        // timer's cockpit reload runs on it, so it does not overlap rendering or a click.
+        private readonly System.Threading.SynchronizationContext mSeitenKontext = System.Threading.SynchronizationContext.Current;
         private DateTime mNächsterCockpitAbgleich = DateTime.MinValue;
         CockpitDaten mCockpit;
         private TBenutzer mMitarbeiter;
@@ -342,7 +345,8 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.WebTerminal
         }
 
         /// <summary>
-        /// Runs on a timer thread, not the render thread. The timer is switched off while the
+        /// Runs on a timer thread, not the render thread; the cockpit reload is sent to the page's
+        /// dispatcher and waited for. The timer is switched off while the
         /// handler works, so a slow cockpit reload cannot overlap the next tick. The finally block
         /// always switches it back on, even if the reload throws.
         /// </summary>
@@ -357,7 +361,7 @@ namespace TSZ.UI.Blazor8.Benutzeroberfläche.WebTerminal
                 // raises Geändert.
                 if (DateTime.Now >= mNächsterCockpitAbgleich)
                 {
-                    AktualisiereCockpit();
+                    mSeitenKontext.Send(_ => AktualisiereCockpit(), null);
                     mNächsterCockpitAbgleich = DateTime.Now.AddSeconds(30);
                 }
                 // Raised on every tick, so the displayed time (Zeit) re-renders once per second.
